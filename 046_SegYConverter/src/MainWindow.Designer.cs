@@ -1,0 +1,41 @@
+namespace SegYConverter
+{
+    partial class MainWindow
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel viewerPanel;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.viewerPanel = new System.Windows.Forms.Panel();
+            this.SuspendLayout();
+            // 
+            // viewerPanel
+            // 
+            this.viewerPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.viewerPanel.Location = new System.Drawing.Point(0, 0);
+            this.viewerPanel.Name = "viewerPanel";
+            this.viewerPanel.Size = new System.Drawing.Size(284, 262);
+            this.viewerPanel.TabIndex = 0;
+            // 
+            // MainWindow
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 262);
+            this.Controls.Add(this.viewerPanel);
+            this.Name = "MainWindow";
+            this.Text = "SegYConverter";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WpfContextMenu
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,42 @@
+namespace CreatingImage3D
+{
+    partial class ViewerForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.viewerPanel = new System.Windows.Forms.Panel();
+            this.SuspendLayout();
+            // 
+            // viewerPanel
+            // 
+            this.viewerPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.viewerPanel.Location = new System.Drawing.Point(0, 0);
+            this.viewerPanel.Name = "viewerPanel";
+            this.viewerPanel.Size = new System.Drawing.Size(534, 512);
+            this.viewerPanel.TabIndex = 0;
+            // 
+            // ViewerForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(534, 512);
+            this.Controls.Add(this.viewerPanel);
+            this.Name = "ViewerForm";
+            this.Text = "ImageViz - Creating 3D data example";
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Panel viewerPanel;
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WpfRenderAreaExaminer
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace WpfRenderAreaBase
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

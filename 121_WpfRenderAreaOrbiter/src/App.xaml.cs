@@ -1,0 +1,7 @@
+using System.Windows;
+namespace WpfRenderAreaOrbiter
+{
+    public partial class App : Application
+    {
+    }
+}

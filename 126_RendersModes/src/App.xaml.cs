@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace RendersModes
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Runtime.CompilerServices;
+using IXLAVIK;
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Fields;
+using IXLAVIK.ImageViz.Nodes.Images;
+using IXLAVIK.ImageViz.Fields;
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
+{
+	/// <summary>
+	/// Wrapper over a native 2D flip engine; axisSelection chooses the flip.
+	/// </summary>
+	public class SoFlipAxisProcessing2d : SoImageVizEngine
+	{
+		/// <summary>
+		/// Integer values go to native code: 0 X, 1 Y, 2 CENTER, which differs from the 3D engine's
+		/// third value.
+		/// </summary>
+		public enum AxisSelections : int
+		{
+			X_AXIS = 0,
+			Y_AXIS = 1,
+			CENTER = 2
+		}
+		public SoSFEnum<SoFlipAxisProcessing2d.AxisSelections> axisSelection
+		{
+			get
+			{
+				if(HasDispose)
+				    throw new ObjectDisposedException("Object already disposed.");
+				SoSFEnum<SoFlipAxisProcessing2d.AxisSelections> @this_ = m_axisSelection;
+				return @this_;
+			}
+ 		}
+		public SoSFImageDataAdapter inImage
+		{
+			get
+			{
+				if(HasDispose)
+				    throw new ObjectDisposedException("Object already disposed.");
+				SoSFImageDataAdapter @this_ = m_inImage;
+				return @this_;
+			}
+ 		}
+		public SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outImage
+		{
+			
+ 			get
+ 			{
+				if(HasDispose)
+				    throw new ObjectDisposedException("Object already disposed.");
+				SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outImage;
+				return @this_;
+			}
+		}
+		static private void NativeDerivedClassInit()
+		{
+			if(!classInitialized)
+			    throw new Exception("Unexpected behavior of static constructors.");
+			ShadowSoFlipAxisProcessing2d.NativeDerivedClassInit();
+		}
+		/// <summary>
+		/// Adopts a native object; handle before fields, and any failure disposes the wrapper.
+		/// </summary>
+		protected internal SoFlipAxisProcessing2d(IntPtr obj, SoNetBase.ConstructorCommand c): base(SoNetBase.ConstructorCommand.NONE)
+		{
+			bool _success = false;
+
+			try
+			{
+                		if(!classInitialized)
+					throw new Exception("Unexpected behavior of static constructors.");
+				unsafe
+				{
+					global::SoFlipAxisProcessing2d* _nativePtr = (global::SoFlipAxisProcessing2d *)obj.ToPointer();
+					this.SetUnmanagedHandle(new IntPtr(_nativePtr), true);
+					// Keeps the wrapper alive while native code uses the engine.
+					this.CandidateForStrongReference = true;
+					this.InitializeManagedFields();
+				}
+				_success = true;
+			}
+			finally
+			{
+				if(! _success)
+					this.Dispose(true);
+			}
+		}
+		protected internal SoFlipAxisProcessing2d(SoNetBase.ConstructorCommand c) : base(c)
+		{
+			bool _success = false;
+
+			try
+			{
+				if(!classInitialized)
+                   	    throw new Exception("Unexpected behavior of static constructors.");
+				_success = true;
+			}
+			finally
+			{
+				if(!_success)
+				    this.Dispose(true);
+			}
+		}
+		/// <summary>
+		/// classInitialized is set before NativeDerivedClassInit, which throws when it is false;
+		/// the base class is initialised first.
+		/// </summary>
+		static SoFlipAxisProcessing2d()
+		{
+			classInitialized = true;
+
+			// Force calling IXLAVIK static constructor.
+			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+
+			NativeDerivedClassInit();
+		}
+
+		private SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outImage;
+		private static bool classInitialized = false;
+		private SoSFImageDataAdapter m_inImage;
+		private SoSFEnum<SoFlipAxisProcessing2d.AxisSelections> m_axisSelection;
+	}
+}

@@ -1,0 +1,149 @@
+namespace IXLAVIK.ImageViz.Engines {
+    public partial class SoImageVizEngine : IXLAVIK.Inventor.Engines.SoEngine {
+        /// <summary>
+        /// Set at the very start of the static constructor; every constructor checks it to detect
+        /// being entered before static initialisation ran.
+        /// </summary>
+        private static bool classInitialized;
+        /// <summary>
+        /// Native callback handles created elsewhere; DisposeInternal frees each one and resets it
+        /// to zero.
+        /// </summary>
+        private System.IntPtr nativeOnProgressCallback;
+        private System.IntPtr nativeOnEndCallback;
+        private System.IntPtr nativeOnBeginCallback;
+        internal System.EventHandler<SoImageVizEngine.EventArg> onBegin;
+        internal System.EventHandler<SoImageVizEngine.EventArg> onEnd;
+        internal System.EventHandler<SoImageVizEngine.EventArg> onProgress;
+        /// <summary>
+        /// Registers the native class. Only valid from the static constructor once classInitialized
+        /// is set.
+        /// </summary>
+        private static void NativeDerivedClassInit() {
+            if ((classInitialized == false)) {
+                throw new System.Exception("Unexpected behavior of static constructors.");
+            }
+            Module1.atxn();
+        }
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        protected override unsafe void DisposeInternal([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposingManaged) {
+            // Managed disposal is refused while the object is still referenced, so the callback
+            // handles below stay alive for any remaining user.
+            if ((disposingManaged && this.IsDisposable==false)) {
+                throw new IXLAVIK.Inventor.IllegalObjectStateException("Object still referenced.");
+            }
+            // The handles are freed only once, on the first dispose; zeroing each pointer
+            // afterwards keeps a second pass from freeing it again.
+            if ((base.HasDispose == false)) {
+                NativeHandle* beginHandle = ((NativeHandle*)(((System.IntPtr)(this.nativeOnBeginCallback)).ToPointer()));
+                void* beginResult;
+                // A null handle means that callback was never registered, so there is nothing to
+                // free.
+                if ((beginHandle != null)) {
+                    beginResult = Module1.DeleteStackBlock(beginHandle, 1);
+                }
+                else {
+                    beginResult = null;
+                }
+                this.nativeOnBeginCallback = System.IntPtr.Zero;
+                NativeHandle* endHandle = ((NativeHandle*)(((System.IntPtr)(this.nativeOnEndCallback)).ToPointer()));
+                void* endResult;
+                if ((endHandle != null)) {
+                    endResult = Module1.DeleteStackBlock(endHandle, 1);
+                }
+                else {
+                    endResult = null;
+                }
+                this.nativeOnEndCallback = System.IntPtr.Zero;
+                NativeHandle* progressHandle = ((NativeHandle*)(((System.IntPtr)(this.nativeOnProgressCallback)).ToPointer()));
+                void* progressResult;
+                if ((progressHandle != null)) {
+                    progressResult = Module1.DeleteStackBlock(progressHandle, 1);
+                }
+                else {
+                    progressResult = null;
+                }
+                this.nativeOnProgressCallback = System.IntPtr.Zero;
+            }
+            // The base is disposed last, after the callback handles, so the native engine is not
+            // released while its callbacks still point into this wrapper.
+            base.DisposeInternal(disposingManaged);
+        }
+        protected internal unsafe SoImageVizEngine(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand command) : 
+                base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.Managed) {
+            bool succeeded = false;
+            try {
+                if ((classInitialized == false)) {
+                    throw new System.Exception("Unexpected behavior of static constructors.");
+                }
+                void* pointer = obj.ToPointer();
+                global::SoImageVizEngine* nativeObject = ((global::SoImageVizEngine*)(pointer));
+                System.IntPtr handle = new System.IntPtr(((void*)(nativeObject)));
+                base.SetUnmanagedHandle(handle, true);
+                // Marks the wrapper as one that may be held strongly while native code uses it.
+                this.CandidateForStrongReference = true;
+                this.InitializeManagedFields();
+                succeeded = true;
+            }
+            finally {
+                if ((succeeded == false)) {
+                    this.Dispose(true);
+                }
+            }
+        }
+        
+        protected internal SoImageVizEngine(IXLAVIK.Inventor.SoNetBase.ConstructorCommand command) : 
+                base(command) {
+            bool succeeded = false;
+            try {
+                if ((classInitialized == false)) {
+                    throw new System.Exception("Unexpected behavior of static constructors.");
+                }
+                succeeded = true;
+            }
+            finally {
+                if ((succeeded == false)) {
+                    this.Dispose(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The flag is set before NativeDerivedClassInit, which checks it; SoNetBase is initialised
+        /// first so the native library is ready for the class registration.
+        /// </summary>
+        static SoImageVizEngine() {
+            classInitialized = true;
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+            NativeDerivedClassInit();
+        }
+        
+        public enum ComputeModes {
+            
+            MODE_2D = 0,
+            
+            MODE_3D = 1,
+            
+            MODE_AUTO = 2,
+        }
+
+        /// <summary>
+        /// Fields are read by unshown members; m_progress carries the progress value passed to
+        /// onProgress.
+        /// </summary>
+        public struct EventArg {
+            private System.IntPtr m_engine;
+            private float m_progress;
+        }
+
+        public enum Neighborhood3ds {
+            
+            CONNECTIVITY_6 = 0,
+            
+            CONNECTIVITY_18 = 1,
+            
+            CONNECTIVITY_26 = 2,
+        }
+    }
+}

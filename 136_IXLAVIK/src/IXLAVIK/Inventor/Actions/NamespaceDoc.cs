@@ -1,0 +1,9 @@
+namespace IXLAVIK.Inventor.Actions
+{
+	/// <summary>
+	/// Contains all actions in Open Inventor.
+	/// </summary>
+	public class NamespaceDoc
+	{
+	}
+}

@@ -1,0 +1,69 @@
+using IXLAVIK.Inventor.Elements;
+using IXLAVIK.Inventor.SbLinear;
+
+namespace IXLAVIK.Inventor.Caches {
+    public partial class SoNormalCache : SoCache {
+        protected internal unsafe SoNormalCache(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
+         : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.Constructed) {
+            bool shouldDisposeOnError = false;
+            try {
+                {
+                    void* _obj = obj.ToPointer();
+                    System.IntPtr _m = new System.IntPtr(_obj);
+                    this.SetUnmanagedHandle(_m, true);
+                }
+                this.InitializeManagedFields();
+                shouldDisposeOnError = true;
+            }
+            finally {
+                if ((!shouldDisposeOnError)) {
+                    this.Dispose(true);
+                }
+            }
+        }
+        protected internal SoNormalCache(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
+         : base(c) {
+        }
+        /// <summary>
+        /// Get method
+        /// </summary>
+        public unsafe SoNormalBindingElement.Bindings GetNormalBinding() {
+            System.IntPtr _r;
+            _r = base.UnmanagedHandle;
+            var _y = Module1.czwb(( global::SoNormalCache*)_r.ToPointer());
+            SoNormalBindingElement.Bindings a = ((SoNormalBindingElement.Bindings)(_y));
+            
+            System.GC.KeepAlive(this);
+            return a;
+        }
+        
+        public void Set(SbVec3f[] normals, SoNormalBindingElement.Bindings normalBinding) {
+            // Starts at index 0; use the three-argument overload for any other start.
+            this.Set(normals, normalBinding, 0);
+        }
+        /// <summary>
+        /// Get method
+        /// </summary>
+        public unsafe System.Int32 GetStartIndex() {
+            System.IntPtr _r;
+            _r = base.UnmanagedHandle;
+            var _y = Module1.czwc(( global::SoNormalCache*)_r.ToPointer());
+            
+            
+            System.GC.KeepAlive(this);
+            return _y;
+        }
+        /// <summary>
+        /// Get method
+        /// </summary>
+        public unsafe System.Int32 GetNum() {
+            System.IntPtr _r;
+            _r = base.UnmanagedHandle;
+            var _y = Module1.czvz(( global::SoNormalCache*)_r.ToPointer());
+            
+            
+            System.GC.KeepAlive(this);
+            return _y;
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace IXLAVIK.Inventor.Draggers {
+    using IXLAVIK;
+    using IXLAVIK.Runtime.InteropServices;
+    using IXLAVIK.Inventor.Nodekits;
+    using IXLAVIK.Inventor.SbLinear;
+    using IXLAVIK.Inventor.Fields;
+    using IXLAVIK.Inventor.Nodes;
+    using IXLAVIK.Inventor.Actions;
+    using IXLAVIK.Inventor.Details;
+    using IXLAVIK.Inventor.Base;
+
+    /// <summary>
+    /// Wrapper over a native one-axis scale dragger, exposing scaleFactor.
+    /// </summary>
+    public class SoScale1Dragger : SoDragger
+    {
+        private SoSFVec3f m_scaleFactor;
+
+        public SoSFVec3f scaleFactor
+        {
+            get
+            {
+                if (this.HasDispose)
+                {
+                    // The field belongs to native memory, so access after disposal throws.
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return this.m_scaleFactor;
+            }
+        }
+
+        /// <summary>
+        /// Adopts an existing native dragger; the base must not create one too.
+        /// </summary>
+        protected internal unsafe SoScale1Dragger(System.IntPtr obj, SoNetBase.ConstructorCommand c)
+            : base(SoNetBase.ConstructorCommand.NoCreation)
+        {
+            this.SetUnmanagedHandle(new System.IntPtr(((global::SoScale1Dragger*)obj.ToPointer())), true);
+            this.CandidateForStrongReference = true;
+            this.InitializeManagedFields();
+        }
+
+        protected internal unsafe SoScale1Dragger(SoNetBase.ConstructorCommand c)
+            : base(c)
+        {
+        }
+
+        public static unsafe SoNodekitCatalog GetClassNodekitCatalog()
+        {
+            global::SoNodekitCatalog* returnValue = global::SoScale1Dragger.getClassNodekitCatalog();
+
+            // A null native catalog maps to null.
+            if ((returnValue == null))
+            {
+                return null;
+            }
+            return SoNetBase.GetInstance<SoNodekitCatalog>(new System.IntPtr(returnValue));
+        }
+    }
+}

@@ -1,0 +1,89 @@
+namespace IXLAVIK.Inventor.Draggers {
+    using IXLAVIK;
+    using IXLAVIK.Runtime.InteropServices;
+    using IXLAVIK.Inventor.Nodekits;
+    using IXLAVIK.Inventor.SbLinear;
+    using IXLAVIK.Inventor.Fields;
+    using IXLAVIK.Inventor.Nodes;
+    using IXLAVIK.Inventor.Actions;
+    using IXLAVIK.Inventor.Details;
+    using IXLAVIK.Inventor.Base;
+
+    /// <summary>
+    /// Wrapper over a native spot light dragger, exposing rotation, translation and the angle
+    /// field.
+    /// </summary>
+    public class SoSpotLightDragger : SoDragger
+    {
+        private SoSFFloat m_angle;
+
+        private SoSFVec3f m_translation;
+
+        private SoSFRotation m_rotation;
+
+        public SoSFRotation rotation
+        {
+            get
+            {
+                if (this.HasDispose)
+                {
+                    // Each getter throws after disposal, since all three fields point into the
+                    // native dragger.
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return this.m_rotation;
+            }
+        }
+        public SoSFVec3f translation
+        {
+            get
+            {
+                if (this.HasDispose)
+                {
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return this.m_translation;
+            }
+        }
+        public SoSFFloat angle
+        {
+            get
+            {
+                if (this.HasDispose)
+                {
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return this.m_angle;
+            }
+        }
+
+        /// <summary>
+        /// Wraps an existing native pointer. The strong-reference flag is set before the fields are
+        /// initialized.
+        /// </summary>
+        protected internal unsafe SoSpotLightDragger(System.IntPtr obj, SoNetBase.ConstructorCommand c)
+            : base(SoNetBase.ConstructorCommand.NoCreation)
+        {
+            this.SetUnmanagedHandle(new System.IntPtr(((global::SoSpotLightDragger*)obj.ToPointer())), true);
+            this.CandidateForStrongReference = true;
+            this.InitializeManagedFields();
+        }
+
+        protected internal unsafe SoSpotLightDragger(SoNetBase.ConstructorCommand c)
+            : base(c)
+        {
+        }
+
+        public static unsafe SoNodekitCatalog GetClassNodekitCatalog()
+        {
+            global::SoNodekitCatalog* returnValue = global::SoSpotLightDragger.getClassNodekitCatalog();
+
+            // A null catalog pointer returns null.
+            if ((returnValue == null))
+            {
+                return null;
+            }
+            return SoNetBase.GetInstance<SoNodekitCatalog>(new System.IntPtr(returnValue));
+        }
+    }
+}

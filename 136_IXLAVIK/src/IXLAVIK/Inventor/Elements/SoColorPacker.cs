@@ -1,0 +1,130 @@
+using System;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+using System.Diagnostics;
+using IXLAVIK.Inventor.Elements;
+using IXLAVIK.Inventor.Generic;
+
+#pragma warning disable 1591
+
+namespace IXLAVIK.Inventor.Elements
+{
+    // Class
+    public class SoColorPacker : global::IXLAVIK.Inventor.SoNetBase
+    {
+        /// <summary>
+        /// Shared delete routine handed to the object manager when the native packer is released.
+        /// </summary>
+        private static SoNetBase.DeleteDelegate deleteDelegate;
+        private static bool classInitialized;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
+        {
+
+          // Only schedules native deletion when no dispose override took over and this wrapper
+          // owns the native object.
+          if ((!this.HasDispose) && (this.DeleteUnmanagedWhenDisposing))
+          {
+            if (this.UnmanagedHandleNoThrow != System.IntPtr.Zero)
+            {
+              // Deletion is deferred through the object manager rather than done inline, so it is
+              // safe from the finaliser thread too.
+              PanObjectManager.ScheduleDelete(deleteDelegate,UnmanagedHandleNoThrow, this.GetType(),disposingManaged);
+            }
+            else
+            {
+              // A zero handle at dispose means construction never completed; this reports it
+              // instead of freeing nothing silently.
+              Trace.Fail(string.Format("Attempt to schedule delete of an uninitialized managed object of type {0}", this.GetType().FullName));
+            }
+          };
+          // Base cleanup always runs, whether or not deletion was scheduled.
+          base.DisposeInternal(disposingManaged);
+        }
+    
+            
+        //
+        // C++ :       SoColorPacker(void *obj, ConstructorCommand c)
+        //
+        protected internal unsafe SoColorPacker(System.IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.CALL_DERIVED_CONSTRUCTOR)
+        {
+            if (!classInitialized)
+            {
+                throw new Exception("Unexpected behavior of static constructors.");
+            }
+            System.IntPtr hndl;
+            Module1.SoColorPacker* cast_obj = (Module1.SoColorPacker*)obj.ToPointer();
+            hndl = new System.IntPtr((void*)cast_obj);
+            base.SetUnmanagedHandle(hndl);
+            base.InitializeManagedFields();
+        }
+	    
+        protected internal SoColorPacker(SoNetBase.ConstructorCommand c) : base(c)
+        {
+            if (!classInitialized)
+            {
+                throw new Exception("Unexpected behavior of static constructors.");
+            }
+        }
+
+        // Methods
+        //
+        // C++ :   void reallocate(int size)
+        //
+        public unsafe void Reallocate(int size) { 
+        	System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+        	Module1.efrw((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), size); 
+        }
+	    
+        //
+        // C++ :   SbBool transpMatch(uint64_t nodeId)
+        //
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool TranspMatch(ulong nodeId) { 
+        	bool result;System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+        	result = (Module1.efrr((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), nodeId) != 0);  
+        	return result; 
+        }
+	    
+        //
+        // C++ :   int getSize()
+        //
+        public unsafe int GetSize() { 
+        	int result;
+        	System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+        	result = Module1.efrt((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer()); 
+        	return result; 
+        }
+	    
+        //
+        // C++ :   uint32_t * getPackedColors()
+        //
+        public unsafe SbNativeArray<uint> GetPackedColors() { 
+        	System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; 
+        	// The array length comes from GetSize, so Reallocate must be called first or the view
+        	// may not cover the native buffer; the view points at native memory owned by the
+        	// packer.
+        	return SbNativeArrayFactory<uint>.CreateInstance((uint*)Module1.efrp((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer()), GetSize(), true); 
+        }
+	    
+        //
+        // C++ :   void setNodeIds(uint64_t diffNodeId, uint64_t tNodeId)
+        //
+        public unsafe void SetNodeIds(ulong diffNodeId, ulong tNodeId) {
+        	System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; 
+        	Module1.efrs((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), diffNodeId, tNodeId); 
+        }
+	    
+        //
+        // C++ :   SbBool diffuseMatch(uint64_t nodeId)
+        //
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool DiffuseMatch(ulong nodeId) { 
+        	bool result;System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+        	result = (Module1.efrq((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), nodeId) != 0);  
+        	return result;
+        }
+    }
+
+}

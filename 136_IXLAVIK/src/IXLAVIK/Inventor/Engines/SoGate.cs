@@ -1,0 +1,126 @@
+#pragma warning disable 1591
+
+namespace IXLAVIK.Inventor.Engines
+{
+    using IXLAVIK.Inventor;
+    using IXLAVIK.Inventor.Engines;
+    using IXLAVIK.Inventor.Fields;
+    using IXLAVIK.Inventor.Generic;
+
+    /// <summary>
+    /// SoGate class is an engine with an input, an output, an enable and a trigger field.
+    /// </summary>
+    public sealed partial class SoGate : SoEngine
+    {
+        /// <summary>
+        /// Backing fields returned by the properties below; InitializeManagedFields is expected to
+        /// fill them once the handle is set.
+        /// </summary>
+        private IXLAVIK.Inventor.Fields.SoMField m_input;
+        private IXLAVIK.Inventor.Engines.SoEngineOutput m_output;
+        private IXLAVIK.Inventor.Fields.SoSFBool m_enable;
+        private IXLAVIK.Inventor.Fields.SoSFTrigger m_trigger;
+
+        /*c++
+            SoSFBool enable;
+        */
+        public IXLAVIK.Inventor.Fields.SoSFBool enable
+        {
+            get
+            {
+                // Each field getter checks for disposal first, so a disposed engine never hands
+                // out a field tied to freed native memory.
+                if (HasDispose
+                    ) {
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return m_enable;
+            }
+        }
+
+        /*c++
+            SoSFTrigger trigger;
+        */
+        public IXLAVIK.Inventor.Fields.SoSFTrigger trigger
+        {
+            get
+            {
+                if (HasDispose
+                    ) {
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return m_trigger;
+            }
+        }
+
+        /*c++
+            SoMField input;
+        */
+        public IXLAVIK.Inventor.Fields.SoMField input
+        {
+            get
+            {
+                if (HasDispose
+                    ) {
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return m_input;
+            }
+        }
+
+        /*c++
+            SoEngineOutput output;
+        */
+        public IXLAVIK.Inventor.Engines.SoEngineOutput output
+        {
+            get
+            {
+                if (HasDispose
+                    ) {
+                    throw new System.ObjectDisposedException("Object already disposed.");
+                }
+                return m_output;
+            }
+        }
+
+        /// <summary>
+        /// Wraps an existing native gate; its fields are bound only after the handle is set.
+        /// </summary>
+        protected internal unsafe SoGate(System.IntPtr obj, SoNetBase.ConstructorCommand c)
+        : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            bool success = false;
+            try {
+                global::SoGate* ptr = (global::SoGate*)obj.ToPointer();
+                System.IntPtr handle = new System.IntPtr(ptr);
+                this.SetUnmanagedHandle(handle, true);
+                // Must follow SetUnmanagedHandle, since the field wrappers are built from the
+                // native object.
+                InitializeManagedFields();
+                success = true;
+            }
+            finally {
+                if (!success
+                    ) {
+                    Dispose(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Passes the construction command on to the base class and does no setup of its own.
+        /// </summary>
+        protected internal SoGate(SoNetBase.ConstructorCommand c)
+        : base(c)
+        {
+        }
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected sealed override void Evaluate()
+        {
+            // The class is sealed and evaluation happens natively, so a managed call here always
+            // throws.
+            throw new System.Exception("This type does not support derivation");
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace IXLAVIK.Inventor.Nodes
+{
+    using IXLAVIK.Inventor;
+    using IXLAVIK.Base;
+    using IXLAVIK.GL;
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Runtime.CompilerServices;
+using IXLAVIK.Inventor.Actions;
+using IXLAVIK.Inventor.Base;
+using IXLAVIK.Inventor.Data;
+using IXLAVIK.Inventor.Details;
+using IXLAVIK.Inventor.Elements;
+using IXLAVIK.Inventor.Fields;
+using IXLAVIK.Inventor.GL;
+using IXLAVIK.Inventor.Nodekits;
+using IXLAVIK.Inventor.Sensors;
+using IXLAVIK.SbLinear;
+
+namespace IXLAVIK.Inventor.Nodes
+{
+    #region SoAlgebraicSphere
+
+    /// <summary>
+    /// Wraps a native algebraic sphere node; radius is its only exposed field.
+    /// </summary>
+    public class SoAlgebraicSphere : SoAlgebraicShape
+    {
+        private static bool classInitialized;
+
+
+        private SoSFFloat m_radius;
+
+
+        #region Fields
+        public SoSFFloat radius
+        {
+            get
+            {
+                if (HasDispose) throw new ObjectDisposedException("Object already disposed.");
+                return m_radius;
+            }
+        }
+        #endregion
+
+
+        static SoAlgebraicSphere()
+        {
+            // Set first: NativeDerivedClassInit throws if it runs while this is still false.
+            classInitialized = true;
+            // Runs the SoNetBase type initializer, if not yet run, before the native ClassInit
+            // call.
+            RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+            NativeDerivedClassInit();
+        }
+
+
+        static void NativeDerivedClassInit()
+        {
+            if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
+            native.SoAlgebraicSphere.ClassInit();
+        }
+
+        protected internal SoAlgebraicSphere(IntPtr obj, ConstructorCommand c)
+            : base(ConstructorCommand.Nothing)
+        {
+            var allocationSuccess = false;
+            try
+            {
+                if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
+
+                unsafe {
+                    var nativePtr = new IntPtr(((native.SoAlgebraicSphere*)obj.ToPointer()));
+                    SetUnmanagedHandle(nativePtr, true);
+                }
+
+                InitializeManagedFields();
+
+                allocationSuccess = true;
+            }
+            finally
+            {
+                // Disposes the partly built wrapper when any step above threw.
+                if (!allocationSuccess) Dispose(true);
+            }
+        }
+
+        /// <summary>
+        /// Leaves handling of c to the base constructor; this type only checks static
+        /// initialization.
+        /// </summary>
+        protected internal SoAlgebraicSphere(ConstructorCommand c)
+            : base(c)
+        {
+            var allocationSuccess = false;
+            try
+            {
+                if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
+                allocationSuccess = true;
+            }
+            finally
+            {
+                if (!allocationSuccess) Dispose(true);
+            }
+        }
+    }
+
+    #endregion
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Security.Permissions;
+using IXLAVIK.Inventor.Fields;
+using IXLAVIK.Inventor.Misc;
+
+
+namespace IXLAVIK.Inventor.Nodes
+{
+	public partial class SoFragmentShader : SoShaderObject
+	{
+		private         static  bool    classInitialized ;
+		/// <summary>
+		/// Called only from the static constructor. It throws if the flag was not set first.
+		/// </summary>
+		private static void NativeDerivedClassInit()
+		{
+			if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+			global::Module1.bxce() ;
+		}
+		#pragma warning disable 
+		protected internal SoFragmentShader(SoNetBase.ConstructorCommand c):base(c)
+		{
+			bool throwIt = false ;
+			try
+			{
+				if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+				throwIt = true ;
+			}
+			finally
+			{
+				if (!throwIt) { Dispose(true) ; }
+			}
+		}
+		#pragma warning restore 
+		#pragma warning disable 
+		/// <summary>
+		/// Wraps an existing native fragment shader. A failure before throwIt is set disposes the
+		/// wrapper in finally.
+		/// </summary>
+		protected internal unsafe SoFragmentShader(global::System.IntPtr obj, SoNetBase.ConstructorCommand c):base(SoNetBase.ConstructorCommand.BEFORE)
+		{
+			bool throwIt = false ;
+			try
+			{
+				if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+				global::SoFragmentShader* native_obj = (global::SoFragmentShader*)obj.ToPointer() ;
+				base.SetUnmanagedHandle(new global::System.IntPtr(native_obj), true) ;
+				InitializeManagedFields() ;
+				throwIt = true ;
+			}
+			finally
+			{
+				if (!throwIt) { Dispose(true) ; }
+			}
+		}
+		#pragma warning restore 
+		/// <summary>
+		/// The flag is set before the SoNetBase static constructor and native registration.
+		/// </summary>
+		static SoFragmentShader()
+		{
+			classInitialized = true ;
+			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;//Register the base class
+			NativeDerivedClassInit() ;
+		}
+		/// <summary>
+		/// SourceTypes is cast to the native enum by its numeric value. A native result other than
+		/// zero means supported.
+		/// </summary>
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+		public unsafe static bool IsSupported(SoShaderObject.SourceTypes sourceType, SoState state)
+		{
+			if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+			#pragma warning disable 
+			bool returnValue ;
+			returnValue = global::Module1.cwxy((global::SoShaderObject.SourceType)sourceType, (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer()) != 0 ;
+			// Keeps state reachable until the native call returns, so its handle stays valid.
+			global::System.GC.KeepAlive(state) ;
+			return returnValue ;
+			#pragma warning restore 
+		}
+		/// <summary>
+		/// Uses a null state for a query made without a render state.
+		/// </summary>
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+		public static bool IsSupported(SoShaderObject.SourceTypes sourceType)
+		{
+			if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+			#pragma warning disable 
+			return IsSupported(sourceType, (SoState)null) ;
+			#pragma warning restore 
+		}
+		/// <summary>
+		/// Returns the native unsigned value unchanged. Like every static member here, it throws if
+		/// class initialization did not complete.
+		/// </summary>
+		public static uint GetMaxTextureImageUnit()
+		{
+			if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+			#pragma warning disable 
+			return global::Module1.cwxz() ;
+			#pragma warning restore 
+		}
+	}
+}

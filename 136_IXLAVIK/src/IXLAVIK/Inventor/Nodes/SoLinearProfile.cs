@@ -1,0 +1,79 @@
+#pragma warning disable 1591
+
+namespace IXLAVIK.Inventor.Nodes
+{
+	using global::System;
+	using global::System.Collections;
+	using global::System.Collections.Generic;
+	using global::System.ComponentModel;
+	using global::System.Runtime.CompilerServices;
+	using global::System.Runtime.InteropServices;
+	using global::System.Text;
+
+	using global::IXLAVIK;
+	using global::IXLAVIK.Collections;
+	using global::IXLAVIK.Fields;
+	using global::IXLAVIK.Picking;
+	using global::IXLAVIK.Inventor;
+	using global::IXLAVIK.Inventor.Devices;
+	using global::IXLAVIK.Inventor.Actions;
+	using global::IXLAVIK.Inventor.Details;
+	using global::IXLAVIK.Inventor.Engines;
+	using global::IXLAVIK.Inventor.Events;
+	using global::IXLAVIK.Inventor.Elements;
+	using global::IXLAVIK.Inventor.Errors;
+	using global::IXLAVIK.Inventor.Fields;
+	using global::IXLAVIK.Inventor.Interfaces;
+	using global::IXLAVIK.Inventor.Manips;
+	using global::IXLAVIK.Inventor.Nodekits;
+	using global::IXLAVIK.Inventor.Nodes;
+	using global::IXLAVIK.Inventor.Paths;
+	using global::IXLAVIK.Inventor.Projection;
+	using global::IXLAVIK.Inventor.Sensors;
+	using global::IXLAVIK.Inventor.Threads;
+
+	public partial class SoLinearProfile : SoProfile
+	{
+		#region Constructors
+
+		/// <summary>
+		///Internal managed API constructor.
+		/// </summary>
+		protected internal SoLinearProfile(SoNetBase.ConstructorCommand c) : base(c)
+		{
+		}
+
+		/// <summary>
+		///Internal user native API constructor.
+		/// </summary>
+		protected internal unsafe SoLinearProfile(IntPtr obj, SoNetBase.ConstructorCommand c) : base(ConstructorCommand.STANDARD)
+		{
+			// Stays true until the try block finishes, so a failure while wrapping the native
+			// pointer disposes the instance.
+			var disposeObject = true;
+
+			try
+			{
+
+				void* pUnmanagedObject;
+				pUnmanagedObject = obj.ToPointer();
+				var uObj = new IntPtr( pUnmanagedObject);
+				// The handle has to be set before the inherited field wrappers, index and linkage,
+				// are initialized.
+				SetUnmanagedHandle(uObj, true);
+				InitializeManagedFields();
+
+				disposeObject = false;
+			}
+			finally
+			{
+				if (disposeObject == true)
+				{
+					Dispose(true);
+				}
+			}
+		}
+		#endregion
+	}
+}
+#pragma warning restore 1591

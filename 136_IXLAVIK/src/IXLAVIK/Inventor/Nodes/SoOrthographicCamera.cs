@@ -1,0 +1,62 @@
+using System;
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Fields;
+using IXLAVIK.Inventor.Misc;
+
+namespace IXLAVIK.Inventor.Nodes
+{
+   public partial class SoOrthographicCamera : SoCamera
+   {
+       /// <summary>
+       /// Same guard as in SoCamera: construction fails unless this class's static constructor has
+       /// run.
+       /// </summary>
+       protected internal SoOrthographicCamera(SoNetBase.ConstructorCommand c)
+         : base(c)
+      {
+          if (!classInitialized)
+              throw new System.Exception("Unexpected behavior of static constructors.");
+      }
+      //! C++ Helper constructor
+      protected internal unsafe SoOrthographicCamera(System.IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.ALREADY_CONSTRUCTED)
+      {
+          if (!classInitialized)
+              throw new System.Exception("Unexpected behavior of static constructors.");
+          SetUnmanagedHandle((System.IntPtr)(global::SoOrthographicCamera*)obj.ToPointer(), true);
+          InitializeManagedFields();
+      }
+      /// <summary>
+      /// Hides the base GetViewVolume(); both pass 0 for the aspect ratio.
+      /// </summary>
+      public SbViewVolume GetViewVolume()
+      {
+          return GetViewVolume(0f);
+      }
+      public IXLAVIK.Inventor.Fields.SoSFFloat height
+      {
+          get
+          {
+              if (HasDispose) throw new ObjectDisposedException("Object already disposed.");
+              return m_height;
+          }
+      }
+      private static void NativeDerivedClassInit()
+      {
+          if (!classInitialized)
+              throw new System.Exception("Unexpected behavior of static constructors.");
+          Module1.cgaw();
+      }
+      private static bool classInitialized;
+      /// <summary>
+      /// Sets the flag before forcing SoNetBase initialization and the native setup, which checks
+      /// the flag.
+      /// </summary>
+      static SoOrthographicCamera()
+      {
+          classInitialized = true;
+          System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+          NativeDerivedClassInit();
+      }
+      IXLAVIK.Inventor.Fields.SoSFFloat m_height;
+   }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.Security.Permissions;
+using IXLAVIK.Inventor.Fields;
+using IXLAVIK.Inventor.Misc;
+
+
+namespace IXLAVIK.Inventor.Nodes
+{
+	public partial class SoTessellationEvaluationShader : SoShaderObject
+	{
+		private         static  bool    classInitialized ;
+		/// <summary>
+		/// Called only from the static constructor. It throws if the flag was not set first.
+		/// </summary>
+		private static void NativeDerivedClassInit()
+		{
+			if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+			global::Module1.cmkc() ;
+		}
+		#pragma warning disable 
+		protected internal SoTessellationEvaluationShader(SoNetBase.ConstructorCommand c):base(c)
+		{
+			bool throwIt = false ;
+			try
+			{
+				if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+				throwIt = true ;
+			}
+			finally
+			{
+				if (!throwIt) { Dispose(true) ; }
+			}
+		}
+		#pragma warning restore 
+		#pragma warning disable 
+		/// <summary>
+		/// Wraps an existing native tessellation evaluation shader. A failure before throwIt is set
+		/// disposes it in finally.
+		/// </summary>
+		protected internal unsafe SoTessellationEvaluationShader(global::System.IntPtr obj, SoNetBase.ConstructorCommand c):base(SoNetBase.ConstructorCommand.BEFORE)
+		{
+			bool throwIt = false ;
+			try
+			{
+				if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+				global::SoTessellationEvaluationShader* native_obj = (global::SoTessellationEvaluationShader*)obj.ToPointer() ;
+				base.SetUnmanagedHandle(new global::System.IntPtr(native_obj), true) ;
+				InitializeManagedFields() ;
+				throwIt = true ;
+			}
+			finally
+			{
+				if (!throwIt) { Dispose(true) ; }
+			}
+		}
+		#pragma warning restore 
+		/// <summary>
+		/// The flag is set before the SoNetBase static constructor and native registration.
+		/// </summary>
+		static SoTessellationEvaluationShader()
+		{
+			classInitialized = true ;
+			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;//Register the base class
+			NativeDerivedClassInit() ;
+		}
+		/// <summary>
+		/// SourceTypes is cast to the native enum by its numeric value. A native result other than
+		/// zero means the source type is supported.
+		/// </summary>
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+		public unsafe static bool IsSupported(SoShaderObject.SourceTypes sourceType, SoState state)
+		{
+			if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+			#pragma warning disable 
+			bool returnValue ;
+			returnValue = global::Module1.dcib((global::SoShaderObject.SourceType)sourceType, (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer()) != 0 ;
+			// Keeps state reachable until the native call returns, so its handle stays valid.
+			global::System.GC.KeepAlive(state) ;
+			return returnValue ;
+			#pragma warning restore 
+		}
+		/// <summary>
+		/// Uses a null state for a query made without a render state.
+		/// </summary>
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+		public static bool IsSupported(SoShaderObject.SourceTypes sourceType)
+		{
+			if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors.") ; }
+			#pragma warning disable 
+			return IsSupported(sourceType, (SoState)null) ;
+			#pragma warning restore 
+		}
+	}
+}

@@ -1,0 +1,303 @@
+#define TRACE
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+using Microsoft.Win32.SafeHandles;
+
+namespace IXLAVIK.Inventor
+{
+	public partial class SoInput : SoNetBase
+	{
+		private static DeleteDelegate deleteDelegate;
+
+		private bool? m_isFullyWrittenInDotNet;
+
+		private GCHandle m_setInputParameters_parameters_StrongReference;
+
+		private IntPtr m_SetBufferNativeBufferHandle;
+
+		internal bool IsFullyWrittenInDotNet
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				if (m_isFullyWrittenInDotNet.HasValue)
+				{
+					bool result = m_isFullyWrittenInDotNet.Value;
+					GC.KeepAlive(this);
+					return result;
+				}
+				// The value is computed once and cached in the nullable; later reads return the
+				// cached result.
+				m_isFullyWrittenInDotNet = _get_IsFullyWrittenInDotNet_Impl();
+				bool result2 = m_isFullyWrittenInDotNet.Value;
+				GC.KeepAlive(this);
+				return result2;
+			}
+		}
+
+		private void SoInputDispose([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
+		{
+			// The buffer owned by SetBuffer is freed at most once, and the handle is zeroed so
+			// repeated disposal does nothing.
+			if (m_SetBufferNativeBufferHandle != IntPtr.Zero)
+			{
+				Marshal.FreeHGlobal(m_SetBufferNativeBufferHandle);
+			}
+			m_SetBufferNativeBufferHandle = IntPtr.Zero;
+		}
+
+		private void ExtraConstructor()
+		{
+			m_SetBufferNativeBufferHandle = IntPtr.Zero;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected static bool CheckFileCompression(byte byte1, byte byte2)
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+			return Module1.cxvq(byte1, byte2) != 0;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected bool CheckHeader()
+		{
+			return CheckHeader(false);
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected bool CheckInventorHeader()
+		{
+			return CheckInventorHeader(false);
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
+		{
+			// Cleanup runs only on the first disposal; the base disposal still runs every time.
+			if (!HasDispose)
+			{
+				// The pin on the parameters given to SetInputParameters is released along with the
+				// input.
+				if (m_setInputParameters_parameters_StrongReference.IsAllocated)
+				{
+					m_setInputParameters_parameters_StrongReference.Free();
+				}
+				SoInputDispose(disposingManaged);
+				if (DeleteUnmanagedWhenDisposing)
+				{
+					if (UnmanagedHandleNoThrow != IntPtr.Zero)
+					{
+						IntPtr unmanagedHandleNoThrow = UnmanagedHandleNoThrow;
+						// The native delete is deferred through the object manager and not done
+						// inline.
+						PanObjectManager.ScheduleDelete(deleteDelegate, unmanagedHandleNoThrow, GetType(), disposingManaged);
+					}
+					else
+					{
+						// A wrapper with no native handle cannot be deleted, so this reports it
+						// through Trace.
+						Trace.Fail($"Attempt to schedule delete of an uninitialized managed object of type {GetType().FullName}");
+					}
+				}
+			}
+			base.DisposeInternal(disposingManaged);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal bool CallReadHex(out uint l)
+		{
+			return ReadHex(out l);
+		}
+
+		protected internal unsafe SoInput(IntPtr obj, ConstructorCommand c)
+			: base(ConstructorCommand.SearchForWrapper)
+		{
+			IntPtr val = new IntPtr((void*)obj.ToPointer());
+			SetUnmanagedHandle(val);
+			InitializeManagedFields();
+			ExtraConstructor();
+		}
+
+		protected internal SoInput(ConstructorCommand c)
+			: base(c)
+		{
+			ExtraConstructor();
+		}
+
+		public unsafe static void AddDirectoryFirst(string dirName)
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+			// A null name is passed to native code as a null pointer; the ANSI copy is always
+			// freed after the call, and FreeHGlobal on zero does nothing.
+			IntPtr hGlobalAnsi = ((dirName != null) ? Marshal.StringToHGlobalAnsi(dirName) : IntPtr.Zero);
+			Module1.cxtu((sbyte*)(void*)hGlobalAnsi);
+			Marshal.FreeHGlobal(hGlobalAnsi);
+		}
+
+		public unsafe SoInputParameters GetInputParameters()
+		{
+			global::SoInputParameters* ptr = null;
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			ptr = Module1.cxum((global::SoInput*)unmanagedHandle.ToPointer());
+			if (ptr == null)
+			{
+				GC.KeepAlive(this);
+				return null;
+			}
+			SoNetBase result = Module1.caxx(ptr, typeof(SoInputParameters));
+			GC.KeepAlive(this);
+			return (SoInputParameters)result;
+		}
+
+		public unsafe static void AddDirectoryLast(string dirName)
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+			IntPtr hGlobalAnsi = ((dirName != null) ? Marshal.StringToHGlobalAnsi(dirName) : IntPtr.Zero);
+			Module1.cxtv((sbyte*)(void*)hGlobalAnsi);
+			Marshal.FreeHGlobal(hGlobalAnsi);
+		}
+
+		public unsafe void SetInputParameters(SoInputParameters parameters)
+		{
+			// Any earlier pin is released first, so calling this repeatedly never leaks handles.
+			if (m_setInputParameters_parameters_StrongReference.IsAllocated)
+			{
+				m_setInputParameters_parameters_StrongReference.Free();
+			}
+			if (parameters != null)
+			{
+				// A normal handle keeps the parameters alive while the native input refers to
+				// them; null clears the setting without pinning anything.
+				GCHandle setInputParameters_parameters_StrongReference = GCHandle.Alloc(parameters, GCHandleType.Normal);
+				m_setInputParameters_parameters_StrongReference = setInputParameters_parameters_StrongReference;
+			}
+			IntPtr unmanagedHandle = SoNetBase.GetUnmanagedHandle(parameters);
+			IntPtr unmanagedHandle2 = UnmanagedHandle;
+			Module1.cxul((global::SoInput*)unmanagedHandle2.ToPointer(), (global::SoInputParameters*)unmanagedHandle.ToPointer());
+			GC.KeepAlive(this);
+		}
+
+		public static void AddEnvDirectoriesLast(string envVarName)
+		{
+			// The default separators are colon and semicolon, so either one splits the variable's
+			// directory list.
+			AddEnvDirectoriesLast(envVarName, ":;");
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool Read(out string n)
+		{
+			return Read(out n, false);
+		}
+
+		public unsafe static void AddEnvDirectoriesFirst(string envVarName, string dirSep)
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+			IntPtr hGlobalAnsi = ((envVarName != null) ? Marshal.StringToHGlobalAnsi(envVarName) : IntPtr.Zero);
+			IntPtr hGlobalAnsi2 = ((dirSep != null) ? Marshal.StringToHGlobalAnsi(dirSep) : IntPtr.Zero);
+			Module1.cxtw((sbyte*)(void*)hGlobalAnsi, (sbyte*)(void*)hGlobalAnsi2);
+			Marshal.FreeHGlobal(hGlobalAnsi);
+			Marshal.FreeHGlobal(hGlobalAnsi2);
+		}
+
+		public static void AddEnvDirectoriesFirst(string envVarName)
+		{
+			AddEnvDirectoriesFirst(envVarName, ":;");
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool ReadBitMask(out string n)
+		{
+			return ReadBitMask(out n, false);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool OpenFile(string fileName, [MarshalAs(UnmanagedType.U1)] bool okIfNotFound)
+		{
+			return OpenFile(fileName, okIfNotFound, false);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool OpenFile(string fileName)
+		{
+			return OpenFile(fileName, false, false);
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool IsFileVRML2()
+		{
+			bool result = false;
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			result = Module1.cxuy((global::SoInput*)unmanagedHandle.ToPointer()) != 0;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		public unsafe void SetFileVRML2([MarshalAs(UnmanagedType.U1)] bool flag)
+		{
+			int num = (flag ? 1 : 0);
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			Module1.cxuz((global::SoInput*)unmanagedHandle.ToPointer(), num);
+			GC.KeepAlive(this);
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		public unsafe int GetVRMLVersion()
+		{
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			int result = Module1.cxto((global::SoInput*)unmanagedHandle.ToPointer());
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		public unsafe void SetVRMLVersion(int flag)
+		{
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			Module1.cxtp((global::SoInput*)unmanagedHandle.ToPointer(), flag);
+			GC.KeepAlive(this);
+		}
+
+		public static void ClearDirectories()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+			Module1.cxtz();
+		}
+
+		public unsafe static System.Collections.ArrayList GetDirectories()
+		{
+			int num = 0;
+			int num2 = 0;
+			// Each native string in the list is copied into a managed string, and the result keeps
+			// the search order; an empty list gives an empty ArrayList.
+			global::SbStringList* ptr = Module1.ctbz();
+			num2 = Module1.ctav((global::SbPList*)ptr);
+			System.Collections.ArrayList arrayList = new System.Collections.ArrayList(num2);
+			num = 0;
+			// The guard skips the do-while when the count is zero, because the body would
+			// otherwise run once.
+			if (0 < num2)
+			{
+				global::SbString** ptr2;
+				do
+				{
+					ptr2 = Module1.ctby(ptr, num);
+					arrayList.Add(new string(Module1.ctbv(*(long*)ptr2)));
+				}
+				while (++num < num2);
+			}
+			return arrayList;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace IXLAVIK.Inventor.Win
+{
+    /// <summary>
+    /// Empty marker class that carries group documentation for this namespace.
+    /// </summary>
+    public class NamespaceGroupDoc
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// Opaque 24-byte mirror; keep Size equal to the native size.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+unsafe struct SoBaseStereo
+{
+    private long __PlaceHolder;
+}

@@ -1,0 +1,8 @@
+namespace IXLAVIK.Inventor.Caches;
+
+/// <summary>
+/// Empty holder for namespace documentation of the caches namespace.
+/// </summary>
+public class NamespaceDoc
+{
+}

@@ -1,0 +1,8 @@
+namespace IXLAVIK.Inventor.Devices;
+
+/// <summary>
+/// Empty holder for namespace group documentation of devices.
+/// </summary>
+public class NamespaceGroupDoc
+{
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IXLAVIK.Inventor
+{
+    public sealed unsafe class SbNativeStringArray
+    {
+        //data
+        NativeType nativeType;
+        private void* pData = null;
+        private Int32 elementCount = 0;
+        /// <summary>
+        /// Both init paths set this to true.
+        /// </summary>
+        private Boolean isConst = false;
+
+        internal enum NativeType
+        {
+            /// <summary>
+            /// Picks whether pData is read as SbString or SbName elements.
+            /// </summary>
+            SB_STRING,
+            SB_NAME
+        }
+
+        void InitConstructor(global::SbName* data, Int32 size)
+        {
+            nativeType = NativeType.SB_NAME;
+            elementCount = size;
+            pData = data;
+            isConst = true;
+        }
+
+        void InitConstructor(global::SbString* data, Int32 size)
+        {
+            nativeType = NativeType.SB_STRING;
+            elementCount = size;
+            pData = data;
+            isConst = true;
+        }
+
+        internal SbNativeStringArray(void* data, Int32 size, NativeType nativeType)
+        {
+            // Any value other than SB_STRING is treated as SB_NAME.
+            if (nativeType == NativeType.SB_STRING)
+            {
+                this.InitConstructor((global::SbString*)data, size);
+            }
+            else
+            {
+                this.InitConstructor((global::SbName*)data, size);
+            }
+        }
+
+        /// <summary>
+        /// Builds the array with an element count of 0.
+        /// </summary>
+        internal SbNativeStringArray(void* data, NativeType nativeType)
+        {
+            if (nativeType == NativeType.SB_STRING)
+            {
+                this.InitConstructor((global::SbString*)data, 0);
+            }
+            else
+            {
+                this.InitConstructor((global::SbName*)data, 0);
+            }
+        }
+
+
+        internal Boolean WellKnown
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                // False only for a negative count. Both constructors shown give 0 or the passed
+                // size.
+                return elementCount >= 0;
+            }
+        }
+
+    } // SbNativeStringArray
+
+} // namespace IXLAVIK.Inventor

@@ -1,0 +1,9 @@
+namespace IXLAVIK.MeshViz.Data {
+ /// <summary>
+ /// Empty class that carries group documentation for this namespace.
+ /// </summary>
+ public class NamespaceGroupDoc {
+  public NamespaceGroupDoc(){}
+}
+
+}

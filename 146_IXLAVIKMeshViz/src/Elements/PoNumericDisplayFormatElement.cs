@@ -1,0 +1,94 @@
+using System;
+using System.ComponentModel;
+using IXLAVIK.Inventor;
+
+namespace IXLAVIK.MeshViz.Elements;
+
+/// <summary>
+/// Managed view of the state element that holds the numeric display format.
+/// </summary>
+public class PoNumericDisplayFormatElement : IXLAVIK.Inventor.Elements.SoReplacedElement
+{
+  private static bool classInitialized;
+
+  private static void NativeDerivedClassInit()
+  {
+    if (!PoNumericDisplayFormatElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    Module1.pib();
+  }
+
+  protected internal PoNumericDisplayFormatElement(SoNetBase.ConstructorCommand c)
+    : base(c)
+  {
+    if (!PoNumericDisplayFormatElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+  }
+
+  protected internal unsafe PoNumericDisplayFormatElement(
+    nint obj,
+    SoNetBase.ConstructorCommand c)
+    : base(SoNetBase.ConstructorCommand.DERIVED_CLASS)
+  {
+    if (!PoNumericDisplayFormatElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    nint handle = new nint((void*) (global::PoNumericDisplayFormatElement*) ((nint) obj).ToPointer());
+    this.SetUnmanagedHandle(handle);
+    this.InitializeManagedFields();
+  }
+
+  /// <summary>
+  /// The flag is set before the native registration, which is guarded by it.
+  /// </summary>
+  static PoNumericDisplayFormatElement()
+  {
+    PoNumericDisplayFormatElement.classInitialized = true;
+    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (SoNetBase).TypeHandle);
+    PoNumericDisplayFormatElement.NativeDerivedClassInit();
+  }
+
+  /// <summary>
+  /// Returns null when no format is set; otherwise the native pointer is wrapped as
+  /// PbNumericDisplayFormat.
+  /// </summary>
+  public static unsafe IXLAVIK.MeshViz.Graph.PbNumericDisplayFormat Get(IXLAVIK.Inventor.Misc.SoState state)
+  {
+    if (!PoNumericDisplayFormatElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
+    PbNumericDisplayFormat* format = Module1.ryh((SoState*) ((nint) statePtr).ToPointer());
+    System.GC.KeepAlive((object) state);
+    if (format == null)
+      return null;
+    System.Type managedType = typeof (IXLAVIK.MeshViz.Graph.PbNumericDisplayFormat);
+    return Module1.vui(format, managedType);
+  }
+
+  /// <summary>
+  /// numericDisplayFormat gets no KeepAlive, so its handle stays valid only while the caller keeps
+  /// the object reachable.
+  /// </summary>
+  public static unsafe void Set(
+    IXLAVIK.Inventor.Misc.SoState state,
+    IXLAVIK.Inventor.Nodes.SoNode node,
+    IXLAVIK.MeshViz.Graph.PbNumericDisplayFormat numericDisplayFormat)
+  {
+    if (!PoNumericDisplayFormatElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
+    nint formatPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) numericDisplayFormat);
+    Module1.ryg((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PbNumericDisplayFormat*) ((nint) formatPtr).ToPointer());
+    System.GC.KeepAlive((object) state);
+    System.GC.KeepAlive((object) node);
+  }
+
+  [EditorBrowsable(EditorBrowsableState.Never)]
+  [Obsolete("")]
+  public static int GetClassStackIndex()
+  {
+    if (!PoNumericDisplayFormatElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    return Module1.ryf();
+  }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.ComponentModel;
+using IXLAVIK.Inventor;
+
+namespace IXLAVIK.MeshViz.Elements;
+
+/// <summary>
+/// Managed view of the state element that holds the current profile node.
+/// </summary>
+public class PoProfileElement : IXLAVIK.Inventor.Elements.SoReplacedElement
+{
+  private static bool classInitialized;
+
+  private static void NativeDerivedClassInit()
+  {
+    if (!PoProfileElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    Module1.pxr();
+  }
+
+  protected internal PoProfileElement(SoNetBase.ConstructorCommand c)
+    : base(c)
+  {
+    if (!PoProfileElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+  }
+
+  protected internal unsafe PoProfileElement(
+    nint obj,
+    SoNetBase.ConstructorCommand c)
+    : base(SoNetBase.ConstructorCommand.DERIVED_CLASS)
+  {
+    if (!PoProfileElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    nint handle = new nint((void*) (global::PoProfileElement*) ((nint) obj).ToPointer());
+    this.SetUnmanagedHandle(handle);
+    this.InitializeManagedFields();
+  }
+
+  [EditorBrowsable(EditorBrowsableState.Never)]
+  [Obsolete("")]
+  public static int GetClassStackIndex()
+  {
+    if (!PoProfileElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    return Module1.sbn();
+  }
+
+  /// <summary>
+  /// The flag is set before base setup and the guarded native init, so those calls do not throw.
+  /// </summary>
+  static PoProfileElement()
+  {
+    PoProfileElement.classInitialized = true;
+    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (SoNetBase).TypeHandle);
+    PoProfileElement.NativeDerivedClassInit();
+  }
+
+  /// <summary>
+  /// Needs no state. A null native default comes back as null.
+  /// </summary>
+  public static unsafe IXLAVIK.MeshViz.Nodes.PoProfile GetDefault()
+  {
+    if (!PoProfileElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    PoProfile* profile = Module1.sbl();
+    if (profile == null)
+      return null;
+    return Module1.vun(profile, typeof (IXLAVIK.MeshViz.Nodes.PoProfile));
+  }
+
+  /// <summary>
+  /// The parameter named filter is the profile. It gets no KeepAlive, so the caller must keep it
+  /// reachable until sbo returns.
+  /// </summary>
+  public static unsafe void Set(
+    IXLAVIK.Inventor.Misc.SoState state,
+    IXLAVIK.Inventor.Nodes.SoNode node,
+    IXLAVIK.MeshViz.Nodes.PoProfile filter)
+  {
+    if (!PoProfileElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
+    nint profilePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) filter);
+    Module1.sbo((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PoProfile*) ((nint) profilePtr).ToPointer());
+    System.GC.KeepAlive((object) state);
+    System.GC.KeepAlive((object) node);
+  }
+
+  /// <summary>
+  /// Returns null when the state holds no profile; otherwise the native pointer is wrapped as
+  /// PoProfile.
+  /// </summary>
+  public static unsafe IXLAVIK.MeshViz.Nodes.PoProfile Get(IXLAVIK.Inventor.Misc.SoState state)
+  {
+    if (!PoProfileElement.classInitialized)
+      throw new Exception("Unexpected behavior of static constructors.");
+    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
+    PoProfile* profile = Module1.sbp((SoState*) ((nint) statePtr).ToPointer());
+    System.GC.KeepAlive((object) state);
+    if (profile == null)
+      return null;
+    System.Type managedType = typeof (IXLAVIK.MeshViz.Nodes.PoProfile);
+    return Module1.vun(profile, managedType);
+  }
+}

@@ -1,0 +1,87 @@
+using System;
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Fields;
+using System.Runtime.CompilerServices;
+namespace IXLAVIK.MeshViz.Graph
+{
+	/// <summary>
+	/// Class <b>PoCircle</b> is a Circle character.
+	/// </summary>
+	/// <remarks>
+	/// <para>
+	/// The two inherited classes are PoCircleThreePoints, PoCircleCenterRadius.
+	///  </para>
+	/// </remarks>
+	public class PoCircle : PoGraphMaster
+	{
+		#region Members
+
+
+		#endregion
+
+		protected internal PoCircle(ConstructorCommand c)
+			: base(c)
+		{
+		}
+		///<summary>
+		///Internal constructor for global C functions who already have an instance  allocated
+		///on C++ side and want return an allocated C# object.
+		///</summary>
+		#pragma warning disable CA2211 // NonConstantFieldsShouldNotBeVisible
+		protected internal unsafe PoCircle(IntPtr obj, ConstructorCommand c)
+			: base(ConstructorCommand.BUILDED)
+		{
+			// Stays false until every step below has run, so the finally block can tell a partial
+			// build from a complete one.
+			bool success = false;
+			try
+			{
+				global::PoCircle* _obj = (global::PoCircle*)obj.ToPointer();
+				IntPtr _unmanaged_handle = new IntPtr(_obj);
+				// The handle is attached before the managed fields are set up, because those
+				// fields wrap parts of this native object.
+				SetUnmanagedHandle(_unmanaged_handle, true);
+				CandidateForStrongReference = true;
+				InitializeManagedFields();
+				success = true;
+			}
+			finally
+			{
+				// If any step threw, the wrapper is disposed at once so a half-built object never
+				// keeps hold of the native handle.
+				if (!success) Dispose(true); 
+			}
+
+		}
+		#pragma warning restore
+
+		public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()
+		{
+			// Runs the base library's static setup first so the native side is initialised before
+			// the catalog is requested.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+			global::SoNodekitCatalog* buf = PoCircle_API.PoCircle_GetClassNodekitCatalog();
+			// A null catalog pointer is returned as null rather than wrapped.
+			if (buf == null)
+				return null;
+			IntPtr _unmanaged_handle = new IntPtr(buf);
+			return GetInstance<IXLAVIK.Inventor.Nodekits.SoNodekitCatalog>(_unmanaged_handle);
+		}
+	} //PoCircle
+} //IXLAVIK
+
+namespace IXLAVIK.MeshViz.Graph
+{
+#region C Api
+	unsafe static class PoCircle_API
+	{
+
+		#region Static initializer for class SoNodekitCatalog
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
+		public static global::SoNodekitCatalog* PoCircle_GetClassNodekitCatalog() => Module1.rjv();
+		#endregion
+
+	}
+#endregion
+} //IXLAVIK

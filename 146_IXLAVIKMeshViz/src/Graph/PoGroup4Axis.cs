@@ -1,0 +1,133 @@
+using System;
+using System.Runtime.CompilerServices;
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Fields;
+using IXLAVIK.Inventor.Nodekits;
+namespace IXLAVIK.MeshViz.Graph;
+public partial class PoGroup4Axis : PoBaseAxis {
+   /// <summary>
+   /// Same pattern as the other wrappers: null when the native catalog pointer is zero.
+   /// </summary>
+   public static IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog() {
+      // Forces SoNetBase's static initialisation before the native call.
+      RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+      var catalog = NativeMethods.PoGroup4AxisGetClassNodekitCatalog();
+      if (catalog == IntPtr.Zero)
+         return null;
+      return SoNetBase.GetInstance<IXLAVIK.Inventor.Nodekits.SoNodekitCatalog>(catalog);
+   }
+   /// <summary>
+   /// Position-numbered (LINEAR = 0, LOGARITHMIC = 1), so keep this order.
+   /// </summary>
+   public enum AxisTypes : int {
+      LINEAR,
+      LOGARITHMIC,
+   };
+   SoSFVec2f m_gradEnd;
+   SoSFString m_xTitle;
+   SoSFString m_yTitle;
+   SoSFVec2f m_start;
+   SoSFVec2f m_end;
+   SoSFVec2f m_gradStart;
+   #region Fields Accessors
+   /// <summary>
+   /// Two-dimensional group: start, end and graduation bounds are SbVec2f. All accessors throw
+   /// after disposal.
+   /// </summary>
+   public SoSFVec2f start {
+      get {
+         if (HasDispose)
+            throw new ObjectDisposedException("Object already disposed.");
+         return m_start;
+      }
+   }
+   public SoSFVec2f end {
+      get {
+         if (HasDispose)
+            throw new ObjectDisposedException("Object already disposed.");
+         return m_end;
+      }
+   }
+   public SoSFVec2f gradStart {
+      get {
+         if (HasDispose)
+            throw new ObjectDisposedException("Object already disposed.");
+         return m_gradStart;
+      }
+   }
+   public SoSFVec2f gradEnd {
+      get {
+         if (HasDispose)
+            throw new ObjectDisposedException("Object already disposed.");
+         return m_gradEnd;
+      }
+   }
+   public SoSFString xTitle {
+      get {
+         if (HasDispose)
+            throw new ObjectDisposedException("Object already disposed.");
+         return m_xTitle;
+      }
+   }
+   public SoSFString yTitle {
+      get {
+         if (HasDispose)
+            throw new ObjectDisposedException("Object already disposed.");
+         return m_yTitle;
+      }
+   }
+   #endregion Fields Accessors
+   /// <summary>
+   /// Builds the group without titles; both are passed as null.
+   /// </summary>
+   public PoGroup4Axis(SbVec2f _start, SbVec2f _end, AxisTypes _xAxisType, AxisTypes _yAxisType) : base(SoNetBase.ConstructorCommand.dummy) {
+      var disposeFlag = false;
+      // On any exception before the flag is set, the finally block disposes the partly built node
+      // and the exception propagates.
+      try {
+         CommonConstructor(_start, _end, _xAxisType, _yAxisType, null, null);
+         InitializeManagedFields();
+         disposeFlag = true;
+      } finally {
+         if (disposeFlag is not true) {
+            Dispose(true);
+         }
+      }
+   }
+   /// <summary>
+   /// Only the X title is set; the Y title stays null.
+   /// </summary>
+   public PoGroup4Axis(SbVec2f _start, SbVec2f _end, AxisTypes _xAxisType, AxisTypes _yAxisType, string xTtle) : base(SoNetBase.ConstructorCommand.dummy) {
+      var disposeFlag = false;
+      try {
+         CommonConstructor(_start, _end, _xAxisType, _yAxisType, xTtle, null);
+         InitializeManagedFields();
+         disposeFlag = true;
+      } finally {
+         if (disposeFlag is not true) {
+            Dispose(true);
+         }
+      }
+   }
+   /// <summary>
+   /// Adopts an existing native node through its pointer rather than allocating a new one.
+   /// </summary>
+   protected internal unsafe PoGroup4Axis(IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.dummy) {
+      var disposeFlag = false;
+      try {
+         var unmanagedHandle3 = new IntPtr(obj.ToPointer());
+         SetUnmanagedHandle(unmanagedHandle3, true);
+         CandidateForStrongReference = true;
+         InitializeManagedFields();
+         disposeFlag = true;
+      } finally {
+         if (disposeFlag is not true) {
+            Dispose(true);
+         }
+      }
+   }
+   /// <summary>
+   /// Forwards to the base class without binding field wrappers.
+   /// </summary>
+   protected internal PoGroup4Axis(SoNetBase.ConstructorCommand c) : base(c) { }
+}

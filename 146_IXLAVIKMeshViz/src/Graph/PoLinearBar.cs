@@ -1,0 +1,83 @@
+using System;
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Fields;
+using System.Runtime.CompilerServices;
+namespace IXLAVIK.MeshViz.Graph
+{
+	/// <summary>
+	/// Class <b>PoLinearBar</b> defines a bar chart built along the Y axis.
+	/// </summary>
+	public partial class PoLinearBar : PoBar
+	{
+		#region Members
+
+
+		#endregion
+
+		///<summary>
+		///Internal constructor for global C functions who already have an instance  allocated
+		///on C++ side and want return an allocated C# object.
+		///</summary>
+		#pragma warning disable CA2211 // NonConstantFieldsShouldNotBeVisible
+		protected internal unsafe PoLinearBar(IntPtr obj, ConstructorCommand c)
+			: base(ConstructorCommand.BUILDED)
+		{
+			// Stays false until every step below has run, so the finally block can tell a partial
+			// build from a complete one.
+			bool success = false;
+			try
+			{
+				global::PoLinearBar* _obj = (global::PoLinearBar*)obj.ToPointer();
+				IntPtr _unmanaged_handle = new IntPtr(_obj);
+				// The handle is attached before the managed fields are set up, because those
+				// fields wrap parts of this native object.
+				SetUnmanagedHandle(_unmanaged_handle, true);
+				CandidateForStrongReference = true;
+				InitializeManagedFields();
+				success = true;
+			}
+			finally
+			{
+				// If any step threw, the wrapper is disposed at once so a half-built object never
+				// keeps hold of the native handle.
+				if (!success) Dispose(true); 
+			}
+
+		}
+		#pragma warning restore
+
+		protected internal PoLinearBar(ConstructorCommand c)
+			: base(c)
+		{
+		}
+		public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()
+		{
+			// Runs the base library's static setup first so the native side is initialised before
+			// the catalog is requested.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+			global::SoNodekitCatalog* buf = PoLinearBar_API.PoLinearBar_GetClassNodekitCatalog();
+			// A null catalog pointer is returned as null rather than wrapped.
+			if (buf == null)
+				return null;
+			IntPtr _unmanaged_handle = new IntPtr(buf);
+			// The catalog comes back through GetInstance, not from a new wrapper built here.
+			return GetInstance<IXLAVIK.Inventor.Nodekits.SoNodekitCatalog>(_unmanaged_handle);
+		}
+	} //PoLinearBar
+} //IXLAVIK
+
+namespace IXLAVIK.MeshViz.Graph
+{
+#region C Api
+	unsafe static class PoLinearBar_API
+	{
+
+		#region Static initializer for class SoNodekitCatalog
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
+		public static global::SoNodekitCatalog* PoLinearBar_GetClassNodekitCatalog() => Module1.rrs();
+		#endregion
+
+	}
+#endregion
+} //IXLAVIK

@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+using IXLAVIK;
+
+namespace IXLAVIK.MeshViz
+{
+    /// <summary>
+    /// Total size is fixed at 904 bytes regardless of declared fields.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 904)]
+    unsafe struct SoShaderParameterStruct
+    {
+        private long tbk;
+    }
+}

@@ -1,0 +1,12 @@
+using IXLAVIK;
+using IXLAVIK.Inventor;
+namespace IXLAVIK.ScaleViz.Actions
+{
+	/// <summary>
+	/// Placeholder type with no members.
+	/// </summary>
+	public class NamespaceGroupDoc
+	{
+	}
+	
+} // END NAMESPACE IXLAVIK.ScaleViz.Actions

@@ -1,0 +1,14 @@
+namespace IXLAVIK.VolumeViz.Elements
+{
+    using global::System;
+
+    /// <summary>Manages the state elements used by Open Inventor VolumeViz to efficiently
+    /// perform volume rendering.</summary>
+    public class NamespaceGroupDoc
+    {
+        /// <exclude/>
+        public NamespaceGroupDoc()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace IXLAVIK.VolumeViz.Nodes
+{
+    using global::System;
+
+    /// <summary>Contains the Open Inventor nodes that define volume visualization
+    /// in Open Inventor scene graphs.</summary>
+    public class NamespaceDoc
+    {
+        /// <exclude/>
+        public NamespaceDoc()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace IXLAVIK.VolumeViz.Readers
+{
+    using global::System;
+
+    /// <summary>Loads data into the memory-resident data model for visualization.</summary>
+    public class NamespaceGroupDoc
+    {
+        /// <exclude/>
+        public NamespaceGroupDoc()
+        {
+        }
+    }
+}

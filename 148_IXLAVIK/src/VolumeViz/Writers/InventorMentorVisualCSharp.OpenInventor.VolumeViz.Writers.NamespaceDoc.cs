@@ -1,0 +1,13 @@
+namespace IXLAVIK.VolumeViz.Writers
+{
+    using global::System;
+
+    /// <summary>Saves data to different formats.</summary>
+    public class NamespaceDoc
+    {
+        /// <exclude/>
+        public NamespaceDoc()
+        {
+        }
+    }
+}

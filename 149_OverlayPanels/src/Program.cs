@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace OverlayPanels
+{
+    public partial class App : Application
+    {
+    }
+}
