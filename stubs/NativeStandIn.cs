@@ -1,5 +1,315 @@
-// Stand-in for the toolkit's native core (a renderer and engine that can't be had): this file and
-// the rest of stubs/ let the managed wrappers run; nothing here draws or computes what the engine did.
-internal static partial class NativeStandIn
+// Stand-in for the toolkit's native core (a renderer and engine that can't be had). This file and the rest of
+// stubs/ let the managed wrappers run: every native object is a fresh zeroed block, and what a wrapper sets on
+// it (a field value, a name, a flag, the elements of a multiple field) is kept with that block so that the
+// wrapper reads back what it set. Nothing here draws, reads scene files or computes what the engine did.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+internal static unsafe partial class NativeStandIn
 {
+    const int BlockSize = 512;
+
+    static readonly object gate = new object();
+    static readonly Dictionary<IntPtr, Dictionary<string, IntPtr>> slots = new Dictionary<IntPtr, Dictionary<string, IntPtr>>();
+    static readonly Dictionary<IntPtr, Dictionary<string, object>> objects = new Dictionary<IntPtr, Dictionary<string, object>>();
+    static readonly Dictionary<IntPtr, MultipleValues> multiple = new Dictionary<IntPtr, MultipleValues>();
+
+    static void* Zeroed(int size)
+    {
+        var p = (byte*)Marshal.AllocHGlobal(size);
+        for (int i = 0; i < size; i++) p[i] = 0;
+        return p;
+    }
+
+    /// <summary>A new native object: a zeroed block, distinct from every other.</summary>
+    internal static void* New()
+    {
+        return Zeroed(BlockSize);
+    }
+
+    /// <summary>Frees a block made by New and what was kept with it.</summary>
+    internal static void Delete(void* handle)
+    {
+        if (handle == null) return;
+        var h = new IntPtr(handle);
+        lock (gate)
+        {
+            Dictionary<string, IntPtr> kept;
+            if (slots.TryGetValue(h, out kept))
+                foreach (var s in kept.Values) Marshal.FreeHGlobal(s);
+            slots.Remove(h);
+            objects.Remove(h);
+            MultipleValues m;
+            if (multiple.TryGetValue(h, out m) && m.Data != IntPtr.Zero) Marshal.FreeHGlobal(m.Data);
+            multiple.Remove(h);
+        }
+        Marshal.FreeHGlobal(h);
+    }
+
+    /// <summary>The block where the value named key of this object is kept (zeroed until first set).</summary>
+    internal static void* Slot(void* handle, string key)
+    {
+        var h = new IntPtr(handle);
+        lock (gate)
+        {
+            Dictionary<string, IntPtr> kept;
+            if (!slots.TryGetValue(h, out kept)) slots[h] = kept = new Dictionary<string, IntPtr>();
+            IntPtr s;
+            if (!kept.TryGetValue(key, out s)) kept[key] = s = new IntPtr(Zeroed(BlockSize));
+            return s.ToPointer();
+        }
+    }
+
+    internal static void SetObject(void* handle, string key, object value)
+    {
+        var h = new IntPtr(handle);
+        lock (gate)
+        {
+            Dictionary<string, object> kept;
+            if (!objects.TryGetValue(h, out kept)) objects[h] = kept = new Dictionary<string, object>();
+            kept[key] = value;
+        }
+    }
+
+    internal static T GetObject<T>(void* handle, string key)
+    {
+        lock (gate)
+        {
+            Dictionary<string, object> kept;
+            object v;
+            if (objects.TryGetValue(new IntPtr(handle), out kept) && kept.TryGetValue(key, out v) && v is T) return (T)v;
+            return default(T);
+        }
+    }
+
+    /// <summary>Two native objects hold the same values.</summary>
+    internal static bool Same(void* a, void* b)
+    {
+        if (a == b) return true;
+        if (a == null || b == null) return false;
+        lock (gate)
+        {
+            Dictionary<string, IntPtr> sa, sb;
+            slots.TryGetValue(new IntPtr(a), out sa);
+            slots.TryGetValue(new IntPtr(b), out sb);
+            var keys = new HashSet<string>();
+            if (sa != null) keys.UnionWith(sa.Keys);
+            if (sb != null) keys.UnionWith(sb.Keys);
+            foreach (var k in keys)
+            {
+                var pa = (byte*)Slot(a, k);
+                var pb = (byte*)Slot(b, k);
+                for (int i = 0; i < BlockSize; i++) if (pa[i] != pb[i]) return false;
+            }
+            Dictionary<string, object> oa, ob;
+            objects.TryGetValue(new IntPtr(a), out oa);
+            objects.TryGetValue(new IntPtr(b), out ob);
+            if ((oa == null ? 0 : oa.Count) != (ob == null ? 0 : ob.Count)) return false;
+            if (oa != null)
+                foreach (var kv in oa)
+                {
+                    object other;
+                    if (!ob.TryGetValue(kv.Key, out other) || !Equals(kv.Value, other)) return false;
+                }
+            MultipleValues ma, mb;
+            multiple.TryGetValue(new IntPtr(a), out ma);
+            multiple.TryGetValue(new IntPtr(b), out mb);
+            int na = ma == null ? 0 : ma.Num, nb = mb == null ? 0 : mb.Num;
+            if (na != nb) return false;
+            if (na > 0)
+            {
+                if (ma.ElementSize != mb.ElementSize) return false;
+                var da = (byte*)ma.Data; var db = (byte*)mb.Data;
+                for (int i = 0; i < na * ma.ElementSize; i++) if (da[i] != db[i]) return false;
+            }
+            return true;
+        }
+    }
+
+    /// <summary>Copies every value kept with src to dst.</summary>
+    internal static void CopyAll(void* dst, void* src)
+    {
+        if (dst == null || src == null || dst == src) return;
+        lock (gate)
+        {
+            Dictionary<string, IntPtr> ss;
+            if (slots.TryGetValue(new IntPtr(src), out ss))
+                foreach (var kv in ss)
+                {
+                    var d = (byte*)Slot(dst, kv.Key); var s = (byte*)kv.Value;
+                    for (int i = 0; i < BlockSize; i++) d[i] = s[i];
+                }
+            Dictionary<string, object> os;
+            if (objects.TryGetValue(new IntPtr(src), out os))
+                foreach (var kv in os) SetObject(dst, kv.Key, kv.Value);
+            MultipleValues ms;
+            if (multiple.TryGetValue(new IntPtr(src), out ms))
+            {
+                MFSetNum(dst, 0, ms.ElementSize);
+                MFSetValues(dst, 0, ms.Num, ms.Data.ToPointer(), ms.ElementSize);
+            }
+        }
+    }
+
+    // ---- multiple-value fields: the elements of one field in one growable block ----
+    sealed class MultipleValues
+    {
+        internal int Num, Capacity, ElementSize;
+        internal IntPtr Data;
+    }
+
+    static MultipleValues MF(void* handle, int elementSize)
+    {
+        var h = new IntPtr(handle);
+        MultipleValues m;
+        if (!multiple.TryGetValue(h, out m)) multiple[h] = m = new MultipleValues();
+        if (m.ElementSize == 0 && elementSize > 0) m.ElementSize = elementSize;
+        return m;
+    }
+
+    static void Reserve(MultipleValues m, int num)
+    {
+        if (m.ElementSize == 0 || num <= m.Capacity) return;
+        int cap = Math.Max(num, Math.Max(4, m.Capacity * 2));
+        var data = (byte*)Zeroed(cap * m.ElementSize);
+        if (m.Data != IntPtr.Zero)
+        {
+            var old = (byte*)m.Data;
+            for (int i = 0; i < m.Num * m.ElementSize; i++) data[i] = old[i];
+            Marshal.FreeHGlobal(m.Data);
+        }
+        m.Data = new IntPtr(data);
+        m.Capacity = cap;
+    }
+
+    internal static int MFNum(void* handle)
+    {
+        lock (gate) return MF(handle, 0).Num;
+    }
+
+    internal static void MFSetNum(void* handle, int num, int elementSize)
+    {
+        lock (gate)
+        {
+            var m = MF(handle, elementSize);
+            Reserve(m, num);
+            if (num < m.Num && m.Data != IntPtr.Zero)
+            {
+                var d = (byte*)m.Data;
+                for (int i = num * m.ElementSize; i < m.Num * m.ElementSize; i++) d[i] = 0;
+            }
+            m.Num = Math.Max(0, num);
+        }
+    }
+
+    /// <summary>Address of element index (the field grows to hold it).</summary>
+    internal static void* MFAddr(void* handle, int index, int elementSize)
+    {
+        lock (gate)
+        {
+            var m = MF(handle, elementSize);
+            if (m.ElementSize == 0) return null;
+            Reserve(m, Math.Max(index + 1, m.Num));
+            return (byte*)m.Data + index * m.ElementSize;
+        }
+    }
+
+    internal static T MFGet<T>(void* handle, int index) where T : unmanaged
+    {
+        lock (gate)
+        {
+            var m = MF(handle, sizeof(T));
+            if (index < 0 || index >= m.Num) return default(T);
+            return ((T*)m.Data)[index];
+        }
+    }
+
+    internal static void MFSet1<T>(void* handle, int index, T value) where T : unmanaged
+    {
+        lock (gate)
+        {
+            var m = MF(handle, sizeof(T));
+            Reserve(m, index + 1);
+            ((T*)m.Data)[index] = value;
+            if (index >= m.Num) m.Num = index + 1;
+        }
+    }
+
+    internal static void MFSetValues(void* handle, int start, int num, void* values, int elementSize)
+    {
+        if (num <= 0 || values == null) return;
+        lock (gate)
+        {
+            var m = MF(handle, elementSize);
+            Reserve(m, start + num);
+            var d = (byte*)m.Data + start * m.ElementSize;
+            var s = (byte*)values;
+            for (int i = 0; i < num * m.ElementSize; i++) d[i] = s[i];
+            if (start + num > m.Num) m.Num = start + num;
+        }
+    }
+
+    internal static void MFDelete(void* handle, int start, int num)
+    {
+        lock (gate)
+        {
+            var m = MF(handle, 0);
+            if (num < 0) num = m.Num - start;
+            if (start < 0 || start >= m.Num || num <= 0) return;
+            num = Math.Min(num, m.Num - start);
+            var d = (byte*)m.Data;
+            for (int i = start * m.ElementSize; i < (m.Num - num) * m.ElementSize; i++) d[i] = d[i + num * m.ElementSize];
+            m.Num -= num;
+        }
+    }
+
+    internal static void MFInsert(void* handle, int start, int num)
+    {
+        lock (gate)
+        {
+            var m = MF(handle, 0);
+            if (num <= 0 || m.ElementSize == 0) return;
+            start = Math.Min(Math.Max(0, start), m.Num);
+            Reserve(m, m.Num + num);
+            var d = (byte*)m.Data;
+            for (int i = (m.Num + num) * m.ElementSize - 1; i >= (start + num) * m.ElementSize; i--) d[i] = d[i - num * m.ElementSize];
+            for (int i = start * m.ElementSize; i < (start + num) * m.ElementSize; i++) d[i] = 0;
+            m.Num += num;
+        }
+    }
+
+    internal static int MFFind<T>(void* handle, T value, bool addIfNotFound) where T : unmanaged
+    {
+        lock (gate)
+        {
+            var m = MF(handle, sizeof(T));
+            var v = (byte*)&value;
+            for (int i = 0; i < m.Num; i++)
+            {
+                var e = (byte*)m.Data + i * m.ElementSize;
+                bool same = true;
+                for (int b = 0; b < m.ElementSize && same; b++) same = e[b] == v[b];
+                if (same) return i;
+            }
+            if (!addIfNotFound) return -1;
+            MFSet1(handle, m.Num, value);
+            return m.Num - 1;
+        }
+    }
+}
+
+internal static unsafe partial class NativeStandIn
+{
+    /// <summary>The managed wrapper of a native object: the one already made for it, else a new one.</summary>
+    internal static object Wrap(void* handle, Type managedType)
+    {
+        return Wrap(new IntPtr(handle), managedType);
+    }
+
+    internal static object Wrap(IntPtr handle, Type managedType)
+    {
+        if (handle == IntPtr.Zero) return null;
+        return IXLAVIK.Inventor.PanObjectManager.GetManagedObjectFor(handle, managedType, !managedType.IsAbstract);
+    }
 }

@@ -1,3 +1,4 @@
+using AdvancedControls;
 namespace Images {
     using System;
 

@@ -1,3 +1,4 @@
+using AdvancedControls;
 namespace CartesianGrid3DVec
 {
 	using System;

@@ -1076,7 +1076,7 @@ namespace Meteo2D
 			// advancedTextBoxStartPoints
 			// 
 			this.advancedTextBoxStartPoints.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.advancedTextBoxStartPoints.ContentType = AdvancedControls.Mask.INTEGER;
+			this.advancedTextBoxStartPoints.ContentType = AdvancedControls.Mask.Digit;
 			this.advancedTextBoxStartPoints.DecimalControl = new DecimalControlBounds(1F, 0F, false);
 			this.advancedTextBoxStartPoints.DigitControl = new DigitControlBounds(10, 0, true);
 			this.advancedTextBoxStartPoints.Location = new System.Drawing.Point(248, 96);

@@ -459,7 +459,7 @@ namespace ImageHistogram
             // 
             // binSizeSlider
             // 
-            this.binSizeSlider.ContentType = AdvancedControls.Mask.Default;
+            this.binSizeSlider.ContentType = AdvancedControls.Mask.Decimal;
             this.binSizeSlider.Dock = System.Windows.Forms.DockStyle.Fill;
             this.binSizeSlider.FixedTitleWidth = false;
             this.binSizeSlider.Location = new System.Drawing.Point(3, 482);

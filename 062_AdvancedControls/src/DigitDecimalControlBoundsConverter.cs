@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 
+namespace AdvancedControls
+{
+
 /// <summary>
 /// Bounds for the decimal mode: a float range plus a flag saying whether the range is enforced. The
 /// TypeConverter attribute lets the designer show it as an expandable property and write it into
@@ -333,6 +336,9 @@ public class DigitControlBounds
         _activated = activated;
     }
 
+    // Two limits alone mean the bounds are enforced, as the callers' comments expect.
+    public DigitControlBounds(int maximum, int minimum) : this(maximum, minimum, true) { }
+
     public int Maximum
     {
         get { return _maximum; }
@@ -581,4 +587,5 @@ public class DigitControlBoundsConverter : TypeConverter
 
 
 
+}
 }

@@ -94,7 +94,7 @@ namespace PoreAnalysis
             // 
             // similarityValueSlider
             // 
-            this.similarityValueSlider.ContentType = AdvancedControls.Mask.Value;
+            this.similarityValueSlider.ContentType = AdvancedControls.Mask.Decimal;
             this.similarityValueSlider.Dock = System.Windows.Forms.DockStyle.Fill;
             this.similarityValueSlider.FixedTitleWidth = false;
             this.similarityValueSlider.Location = new System.Drawing.Point(3, 38);

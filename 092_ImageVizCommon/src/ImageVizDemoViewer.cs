@@ -128,7 +128,7 @@ namespace ImageVizCommon
          // 
          // sliceNumberSlider
          // 
-         sliceNumberSlider.ContentType       = AdvancedControls.Mask.FloatingPoint;
+         sliceNumberSlider.ContentType       = AdvancedControls.Mask.Decimal;
          sliceNumberSlider.Dock              = DockStyle.Fill;
          sliceNumberSlider.FixedTitleWidth   = false;
          sliceNumberSlider.Location          = new Point(197, 3);

@@ -5,11 +5,13 @@ namespace IXLAVIK.Inventor
 {
     public partial struct SbRotationd
     {
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4 * 8)]
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit, Size = 4 * 8)]
         [System.Runtime.CompilerServices.UnsafeValueType]
         public unsafe struct ad
         {
-            public double FixedElementField;
+            [System.Runtime.InteropServices.FieldOffset(0)] public double FixedElementField;
+            // Mono copies only the bytes its fields cover when the rotation is passed by value; these overlap the rest of the buffer.
+            [System.Runtime.InteropServices.FieldOffset(8)] fixed double _1[1]; [System.Runtime.InteropServices.FieldOffset(16)] fixed double _2[1]; [System.Runtime.InteropServices.FieldOffset(24)] fixed double _3[1];
         }
 
         /// <summary>

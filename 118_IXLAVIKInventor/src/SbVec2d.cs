@@ -10,11 +10,13 @@ namespace IXLAVIK.Inventor
             internal static readonly SbVec2d MinValue = new SbVec2d(Double.MinValue, Double.MinValue);
             internal static readonly SbVec2d MaxValue = new SbVec2d(Double.MaxValue, Double.MaxValue);
 
-		    [StructLayout(LayoutKind.Sequential, Size=2 * 8)]
+		    [StructLayout(LayoutKind.Explicit, Size=2 * 8)]
 		    [System.Runtime.CompilerServices.UnsafeValueType]
 		    public unsafe struct ae
 		    {
-			    public double FixedElementField;
+			    [FieldOffset(0)] public double FixedElementField;
+			    // Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			    [FieldOffset(8)] fixed double _1[1];
 		    }
 
             private ae vec;

@@ -13,10 +13,12 @@ namespace IXLAVIK.Inventor
 		/// The fixed buffer keeps the components inline and contiguous, so the struct is exactly
 		/// two floats with no array reference.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size=  sizeof(float) * 2)]
+		[StructLayout(LayoutKind.Explicit, Size=  sizeof(float) * 2)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed float _0_11[2];
+			[FieldOffset(0)] internal fixed float _0_11[2];
+			// Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			[FieldOffset(4)] fixed float _1[1];
 		}
 		
 		private _vecfixed vec;

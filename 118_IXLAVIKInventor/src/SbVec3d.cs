@@ -22,10 +22,12 @@ namespace IXLAVIK.Inventor
 		/// <summary>
 		/// Layout is pinned to three doubles, twenty-four bytes.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size = sizeof(double) * 3)]
+		[StructLayout(LayoutKind.Explicit, Size = sizeof(double) * 3)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed double _0_11[3];
+			[FieldOffset(0)] internal fixed double _0_11[3];
+			// Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			[FieldOffset(8)] fixed double _1[1]; [FieldOffset(16)] fixed double _2[1];
 		}
 		
 		private _vecfixed vec;

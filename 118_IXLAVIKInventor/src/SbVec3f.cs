@@ -23,10 +23,12 @@ namespace IXLAVIK.Inventor
 		/// <summary>
 		/// Layout is pinned to three floats, twelve bytes with no padding.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size = sizeof(float) * 3)]
+		[StructLayout(LayoutKind.Explicit, Size = sizeof(float) * 3)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed float _0_11[3];
+			[FieldOffset(0)] internal fixed float _0_11[3];
+			// Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			[FieldOffset(4)] fixed float _1[1]; [FieldOffset(8)] fixed float _2[1];
 		}
 		
 		private _vecfixed vec;

@@ -22,7 +22,7 @@ namespace IXLAVIK.Inventor
         /// <summary>
         ///  The array containing the four doubles
         /// </summary>
-        fixed double vec[4];
+        [System.Runtime.InteropServices.FieldOffset(0)] fixed double vec[4];
 
         /// <summary>
         ///  Constructor with values.

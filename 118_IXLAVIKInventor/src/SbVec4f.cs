@@ -11,10 +11,12 @@ namespace IXLAVIK.Inventor
 		/// <summary>
 		/// Layout is pinned to four floats, sixteen bytes.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size = sizeof(float) * 4)]
+		[StructLayout(LayoutKind.Explicit, Size = sizeof(float) * 4)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed float _0_11[4];
+			[FieldOffset(0)] internal fixed float _0_11[4];
+			// Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			[FieldOffset(4)] fixed float _1[1]; [FieldOffset(8)] fixed float _2[1]; [FieldOffset(12)] fixed float _3[1];
 		}
 		
 		private _vecfixed vec;

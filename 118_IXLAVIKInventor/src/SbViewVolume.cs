@@ -508,7 +508,7 @@ namespace IXLAVIK.Inventor {
             //
             worldView.MultVecMatrix(ref clipSpaceSrc, out SbVec4f res);
             dst = new SbVec3f();
-            dst.SetValue(res[0], res[1], res[2]);
+            dst.SetValue(res[0] / res[3], res[1] / res[3], res[2] / res[3]);
         }
 
         /// <summary>
@@ -1494,6 +1494,13 @@ namespace IXLAVIK.Inventor {
         }
 
         internal SbBox3f FrustumBbox => frustumBbox;
+
+        /// <summary>
+        /// Size in bytes of the view volume as the native side copies it.
+        /// </summary>
+        public static int SizeOf() {
+            return System.Runtime.InteropServices.Marshal.SizeOf(typeof(SbViewVolume));
+        }
 
         bool IsCameraOffsetSet() {
             return Convert.ToBoolean(mPStereoOffsetSet);

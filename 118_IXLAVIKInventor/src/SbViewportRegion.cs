@@ -515,6 +515,14 @@ public struct SbViewportRegion
         }
 
         /// <summary>
+        /// Size in bytes of the region as the native side copies it.
+        /// </summary>
+        public static int SizeOf()
+        {
+            return System.Runtime.InteropServices.Marshal.SizeOf(typeof(SbViewportRegion));
+        }
+
+        /// <summary>
         /// Sets the viewport scale for generating vector graphics from 
         /// the current window. The default scale is 1.0. The larger the scale, 
         /// the larger the output image will be.

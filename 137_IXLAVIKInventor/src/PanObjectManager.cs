@@ -198,6 +198,14 @@ namespace IXLAVIK.Inventor
         }
 
         /// <summary>
+        /// GetManagedObjectFor that builds the wrapper when none fits.
+        /// </summary>
+        internal static SoNetBase GetManagedObject(IntPtr handle, Type managedType)
+        {
+            return GetManagedObjectFor(handle, managedType, true);
+        }
+
+        /// <summary>
         /// Needs a non-public instance constructor taking (IntPtr, ConstructorCommand) and returns
         /// null without one. DontCreateInstance makes the wrapper adopt the given native object
         /// instead of allocating a new one.

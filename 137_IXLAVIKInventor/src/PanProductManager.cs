@@ -54,6 +54,14 @@ public class PanProductManager
     }
 
     /// <summary>
+    /// Runs once, from SoNetBase's static constructor: framework assemblies loaded from then on get
+    /// their module initializers checked.
+    /// </summary>
+    internal static void InitProduct() {
+        AppDomain.CurrentDomain.AssemblyLoad += new AssemblyLoadEventHandler(IxlavikNetAssemblyLoadEventHandler);
+    }
+
+    /// <summary>
     /// Request product license
     /// </summary>
     /// <param name="prodName"></param>

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace IXLAVIK.Inventor
 {
@@ -15,6 +16,31 @@ namespace IXLAVIK.Inventor
                 return new Nullable<T>();
             else
                 return new Nullable<T>(SbUtils.Marshall<T>(unmanagedHandle, nativeTypeSize));
+        }
+
+        /// <summary>
+        /// Copies the nativeTypeSize bytes of a native value into a managed struct.
+        /// </summary>
+        internal static T Marshall<T>(IntPtr unmanagedHandle, Int32 nativeTypeSize) where T : struct
+        {
+            byte[] bytes = new byte[Math.Max(Marshal.SizeOf(typeof(T)), nativeTypeSize)];
+            Marshal.Copy(unmanagedHandle, bytes, 0, nativeTypeSize);
+            GCHandle pinned = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+            try
+            {
+                return (T)Marshal.PtrToStructure(pinned.AddrOfPinnedObject(), typeof(T));
+            }
+            finally
+            {
+                pinned.Free();
+            }
+        }
+
+        /// <summary>
+        /// Named by the using aliases of the LDM files.
+        /// </summary>
+        internal static class MarshalByteEnum
+        {
         }
     }
 }

@@ -13,6 +13,11 @@ public sealed class SbVertexAttributeBinding : SoNetBase
 {
     private static DeleteDelegate deleteDelegate = SbVertexAttributeBindingDelete;
 
+    private static unsafe void SbVertexAttributeBindingDelete(IntPtr unmanagedHandle)
+    {
+        Module1.SbVertexAttributeBinding_delete((global::SbVertexAttributeBinding*)unmanagedHandle);
+    }
+
     public enum Bindings
     {
         /// <summary>

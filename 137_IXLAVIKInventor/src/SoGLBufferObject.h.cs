@@ -14,4 +14,11 @@ internal struct SoGLBufferObject
 	/// The size must track the native class size. Managed code never reads this field.
 	/// </summary>
 	private long m_reserved;
+
+	/// <summary>
+	/// Native target of the buffer; SoGLBufferObject.BufferObjectTargets casts to it value for value.
+	/// </summary>
+	internal enum BufferObjectTarget
+	{
+	}
 }

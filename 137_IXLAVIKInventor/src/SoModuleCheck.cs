@@ -14,6 +14,11 @@ public class SoModuleCheck : SoNetBase
 {
     private static DeleteDelegate deleteDelegate = SoModuleCheckDelete;
 
+    private static unsafe void SoModuleCheckDelete(IntPtr unmanagedHandle)
+    {
+        Module1.SoModuleCheck_delete((global::SoModuleCheck*)unmanagedHandle);
+    }
+
     [EditorBrowsable(EditorBrowsableState.Never)]
     protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
     {

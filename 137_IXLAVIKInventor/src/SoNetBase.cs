@@ -10,17 +10,49 @@ using System.Reflection;
 /// <summary>
 /// Base of every managed wrapper; holds at most one native handle, set once.
 /// </summary>
-public abstract class SoNetBase
+public abstract class SoNetBase : IDisposable
 {
     // delegate to delete unmanaged object
     internal delegate void DeleteDelegate(IntPtr unmanagedHandle);
 
+    /// <summary>
+    /// Constructors ignore the value; the wrappers pass it under many names, which all stand here.
+    /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal protected enum ConstructorCommand {
+    public enum ConstructorCommand {
         CreateInstance, 
             DontCreateInstance,
-            CreateFromInstance
+            CreateFromInstance,
+            ALLOC, ALLOCATE, ALREADY_CONSTRUCTED, AttachExisting, BEFORE, BUILDED, BaseClass, Blind, ByPass,
+            CALL_DERIVED_CONSTRUCTOR, CC_FORCE_NATLINKAGE, CM_STUB, CONSTRUCTOR,
+            CONSTRUCTOR_CPLUSPLUS_DEFER_INITIALIZE_MANAGED_FIELDS, CONTROL_ALLOCATION, COPYFROM_NATIVE,
+            CREATE_DERIVE_OBJECT, CREATOR, CallConstructor, Clone, Construct, Constructed, Constructing,
+            CppSkip, Create, Custom, DEFAULT, DEFER, DERIVED_CLASS, DISABLE, DISABLE_NOTIFY, DONT_CONSTRUCT,
+            DONT_CREATE, DONT_CREATE_UNMANAGED_INSTANCE, DONT_INVOKE, DONT_OVERRIDE_DBUSEHANDLE, DO_NOTHING,
+            Default, Deferred, DerivedClass, Direct, DirectConstruct, Disable, Disabled,
+            DoNotAllocateNativeInstance, DoNotConstruct, DoNotCreateUnmanagedObject, DoNotInitialize, Dummy,
+            Explicit, ExternalObject, FORCED, FROM_INTERNAL_STATIC_C_TOR, Firstinit, ForwardedCall,
+            FromManagedUnmanagedSignatureDisambiguation, Get, INHERITANCE, INIT, INTERNAL, INVALID,
+            IXLAVIK_SIMPLE_CONSTRUCTOR, Ignore, ImplicitDoNotCreateInstance, Import, Inherit, Inheritance,
+            Init, InitFromNative, InitializeManagedFieldsOnly, InstanceInternal, Intern, Internal,
+            InternalCallBack__, InternalConstructor, InternalCopyPtrData, KEEP_POINTER, MANAGED,
+            MANAGED_FROM_UNMANAGED, Managed, Management, ManualStart, NATIVE_DERIVED_CLASS, NO, NOINIT, NONE,
+            NOP, NOTALLOCATE, NOT_CONSTRUCT, NO_ALLOC_9212, NO_CONSTRUCT, NO_CONSTRUCTOR, Named,
+            NativeCreation, NativeDerivedClassInit, No, NoActionNativeHandleSet, NoAlloc, NoConstruct,
+            NoCppConstructor, NoCreateInstance, NoCreation, NoInit, NoInitialization, NoNativeConstruction,
+            NoOpCommand, NoSpecific, None, NormalConstructor, Nothing, OBJECT_IMPLEMENTATION, OnLocalHeap,
+            Opaque, Override, PLEASE_FOLLOW_INSTANCIABLE_PATTERN, PROCESSED, PVDummy, ReUse, Reconstruct, SKIP,
+            SKIP_CONSTRUCTION, SKIP_CONSTRUCTOR, SO_NETBASE_CONSTRUCTOR, SO_NET_UNINITIALIZED_CONSTRUCTOR,
+            STANDARD, SUPPRESS_CONSTRUCTOR, SearchForWrapper, Sentinel, Set, SetUnmanagedHandle, Setters,
+            Shallow, Shell, Skip, SkipConstructor, TOLERATE_VIRTUAL, TYPE_DELEGATION, UNTYPED_OBJECT,
+            Uninitialized, Unknow, Wrap, delayed_init, dummy, eOverride, kDeferInitToDerived, none, sonettag,
+            valueOnly
     }
+
+    /// <summary>
+    /// Native library of the DllImport declarations that name it.
+    /// </summary>
+    internal const string dllPath = "IXLAVIK.Inventor.Native";
 
     [EditorBrowsable(EditorBrowsableState.Never)]
     internal protected static Object ConstructorMutex;
@@ -119,6 +151,41 @@ public abstract class SoNetBase
         where ManagedType : SoNetBase {
 
         return (ManagedType)GetInstance(handle, typeof(ManagedType));
+    }
+
+    /// <summary>
+    /// The wrappers ask for the wrapper of a native pointer under the names below: each gives the
+    /// registered wrapper when its type fits, else builds one of managedType (null for a null pointer).
+    /// </summary>
+    internal static SoNetBase GetManagedObject(IntPtr handle, Type managedType) {
+        return PanObjectManager.GetManagedObject(handle, managedType);
+    }
+
+    internal static unsafe SoNetBase GetManagedObject(void* handle, Type managedType) { return GetManagedObject(new IntPtr(handle), managedType); }
+    internal static SoNetBase GetNetObjectStatic(IntPtr handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static SoNetBase GetCSharpObject(IntPtr handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static SoNetBase LookupManagedObject(IntPtr handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase UpCast(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase CastAs(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase fromPtr(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase TypeToSoNetBase(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase GetUnknownInstance(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase GetUnmanagedInstance(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase GetTypeSafeInstance(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase GetWrapper(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase GetManagedWrapper(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase CreateCSharpObject(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase CreateProperInstance(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase InterpretUnmanaged(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static unsafe SoNetBase Internal_DownCastSoNetInstance(void* handle, Type managedType) { return GetManagedObject(handle, managedType); }
+    internal static T Instantiate<T>(IntPtr handle) where T : SoNetBase { return (T)GetManagedObject(handle, typeof(T)); }
+    internal static T TryGetObjectFromHandleRef<T>(IntPtr handle) where T : SoNetBase { return (T)GetManagedObject(handle, typeof(T)); }
+
+    /// <summary>
+    /// Only finds a registered wrapper: with no type given, none is built.
+    /// </summary>
+    internal static SoNetBase GetObjectFromHandleRef(IntPtr handle) {
+        return PanObjectManager.GetManagedObjectFor(handle, typeof(SoNetBase), false);
     }
 
     /// <summary>
@@ -240,6 +307,16 @@ public abstract class SoNetBase
     [EditorBrowsable(EditorBrowsableState.Never)]
     internal protected void SetUnmanagedHandle(IntPtr v) {
         SetUnmanagedHandle(v, false);
+    }
+
+    /// <summary>
+    /// Callers name the ownership flag (deleteUnmanagedWhenDisposing) isOwner, own, deleteWrapper or
+    /// undefinedType, and the new-instance flag isFullyWrittenInCS.
+    /// </summary>
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    internal protected void SetUnmanagedHandle(IntPtr v, bool isOwner = false, bool isFullyWrittenInCS = false,
+        bool own = false, bool deleteWrapper = false, bool undefinedType = false) {
+        SetUnmanagedHandle(v, isOwner || own || deleteWrapper || undefinedType, isFullyWrittenInCS);
     }
     
     private void SetStateFlag(StateFlags flag, [MarshalAs(UnmanagedType.U1)] bool value) {
@@ -389,6 +466,15 @@ public abstract class SoNetBase
         {
             DisposeFromFinalizer();
         }
+    }
+
+    /// <summary>
+    /// Disposes the wrapper; SoDisposable seals it.
+    /// </summary>
+    public virtual void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
     }
 
     /// <summary>

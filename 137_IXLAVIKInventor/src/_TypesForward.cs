@@ -105,7 +105,7 @@ namespace IXLAVIK.Inventor {
                     IntPtr unmarshalledE0 = this.UnmanagedHandleNoThrow;
 #pragma warning disable 0219
                     bool __pb;
-                    __pb=PanObjectManager.ScheduleDelete(deleteDelegate, unmarshalledE0, this.GetType(), disposingManaged);
+                    PanObjectManager.ScheduleDelete(deleteDelegate, unmarshalledE0, this.GetType(), disposingManaged);
 #pragma warning restore 0219
                 }
             }

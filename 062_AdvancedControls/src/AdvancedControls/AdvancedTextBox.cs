@@ -111,6 +111,7 @@ namespace AdvancedControls
         {
             set
             {
+                _digitControlBound = value;
                 if (_trackbar != null)
                 {
                     if (_digitControlBound.Activated == true)
@@ -119,7 +120,6 @@ namespace AdvancedControls
                         this.Trackbar.Minimum = _digitControlBound.Minimum;
                     }
                 }
-                _digitControlBound = value;
             }
             get { return _digitControlBound; }
         }

@@ -416,6 +416,11 @@ namespace AdvancedControls
                 var localMin = boxBounds.Min;
                 var localMax = boxBounds.Max;
 
+                // Every slider change runs ValueChanged, which pulls a Min above its Max back
+                // down, so the Max sliders go to the top of the bounds before the Min ones move.
+                xMax.Value = localMax[0];
+                yMax.Value = localMax[1];
+                zMax.Value = localMax[2];
                 xMin.Value = Math.Max(min[0], localMin[0]);
                 xMax.Value = Math.Min(max[0], localMax[0]);
 

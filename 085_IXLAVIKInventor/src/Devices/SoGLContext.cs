@@ -1,10 +1,12 @@
-using IXLAVIK.Inventor.Helpers;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace IXLAVIK.Inventor.Devices
 {
+	// Inside the namespace, so that Helpers.SbGPUCapabilities comes before the native struct of that name.
+	using IXLAVIK.Inventor.Helpers;
+
 	/// <summary>
 	/// Managed view of a native GL context. Instances come from the native-to-managed lookup, so
 	/// one native context maps to the wrapper that GetManagedGLContext returns.

@@ -35,7 +35,7 @@ namespace IXLAVIK.Inventor.Errors
 			// outlives the disposed error object.
 			if (!base.HasDispose && HandlerCallback != null)
 			{
-				HandlerCallback = null;
+				m_handlerCallback = null;
 			}
 			base.DisposeInternal(disposingManaged);
 		}

@@ -15,6 +15,11 @@ public class SoError : SoNetBase
 
     private static DeleteDelegate deleteDelegate;
 
+    private static unsafe void SoErrorDelete(IntPtr unmanagedHandle)
+    {
+        Module1.SoError_delete((global::SoError*)unmanagedHandle);
+    }
+
     private static bool classInitialized;
 
     internal static ErrorCallback m_handlerCallback;

@@ -39,6 +39,11 @@ namespace IXLAVIK.Inventor.Helpers
         /// </summary>
         static private SoNetBase.DeleteDelegate deleteDelegate = new SoNetBase.DeleteDelegate( SbGraphicsCapabilitiesDelete );
 
+        private static unsafe void SbGraphicsCapabilitiesDelete(IntPtr unmanagedHandle)
+        {
+            Module1.SbGraphicsCapabilities_delete((global::SbGraphicsCapabilities*)unmanagedHandle);
+        }
+
         #endregion
 
         #region CONSTRUCTOR

@@ -1,0 +1,89 @@
+using System;
+
+namespace IXLAVIK.Inventor
+{
+    /// <summary>
+    /// The rest of SbVec4s: the components after X, indexed access, the value setters and the operators
+    /// its callers use. Components live in the same fixed buffer as X.
+    /// </summary>
+    public unsafe partial struct SbVec4s
+    {
+        public short Y
+        {
+            get { fixed (SbVec4s* p = &this) { return p->vec[1]; } }
+            set { fixed (SbVec4s* p = &this) { p->vec[1] = value; } }
+        }
+
+        public short Z
+        {
+            get { fixed (SbVec4s* p = &this) { return p->vec[2]; } }
+            set { fixed (SbVec4s* p = &this) { p->vec[2] = value; } }
+        }
+
+        public short W
+        {
+            get { fixed (SbVec4s* p = &this) { return p->vec[3]; } }
+            set { fixed (SbVec4s* p = &this) { p->vec[3] = value; } }
+        }
+
+        /// <summary>
+        /// Component i, 0 to 3; any other index throws IndexOutOfRangeException instead of reaching
+        /// past the buffer.
+        /// </summary>
+        public short this[int i]
+        {
+            get
+            {
+                if ((uint)i >= 4) throw new IndexOutOfRangeException();
+                fixed (SbVec4s* p = &this) { return p->vec[i]; }
+            }
+            set
+            {
+                if ((uint)i >= 4) throw new IndexOutOfRangeException();
+                fixed (SbVec4s* p = &this) { p->vec[i] = value; }
+            }
+        }
+
+        public void SetValue(short x, short y, short z, short w)
+        {
+            fixed (SbVec4s* p = &this)
+            {
+                p->vec[0] = x;
+                p->vec[1] = y;
+                p->vec[2] = z;
+                p->vec[3] = w;
+            }
+        }
+
+        /// <summary>
+        /// The array must hold exactly 4 values.
+        /// </summary>
+        public void SetValue(short[] v)
+        {
+            if (v == null || v.Length != 4)
+                throw new ArgumentException("Array must be of size 4");
+            SetValue(v[0], v[1], v[2], v[3]);
+        }
+
+        public int Dot(ref SbVec4s v)
+        {
+            return (int)X * (int)v.X + (int)Y * (int)v.Y + (int)Z * (int)v.Z + (int)W * (int)v.W;
+        }
+
+        /// <summary>
+        /// Products that leave the short range wrap, as in unchecked C# arithmetic.
+        /// </summary>
+        public static SbVec4s operator *(SbVec4s v, int d)
+        {
+            return new SbVec4s((short)(v.X * d), (short)(v.Y * d), (short)(v.Z * d), (short)(v.W * d));
+        }
+
+        /// <summary>
+        /// Each product is truncated toward zero to short.
+        /// </summary>
+        public static SbVec4s operator *(SbVec4s v, double d)
+        {
+            return new SbVec4s((short)(v.X * d), (short)(v.Y * d), (short)(v.Z * d), (short)(v.W * d));
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace IXLAVIK.Inventor.Devices {
+    public abstract partial class SoInteropBufferObject {
+        private static bool classInitialized;
+    }
+}
