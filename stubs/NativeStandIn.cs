@@ -313,3 +313,100 @@ internal static unsafe partial class NativeStandIn
         return IXLAVIK.Inventor.PanObjectManager.GetManagedObjectFor(handle, managedType, !managedType.IsAbstract);
     }
 }
+
+internal static unsafe partial class NativeStandIn
+{
+    static readonly Dictionary<IntPtr, string> classNames = new Dictionary<IntPtr, string>();
+    static readonly Dictionary<IntPtr, Dictionary<string, IntPtr>> fields = new Dictionary<IntPtr, Dictionary<string, IntPtr>>();
+    static readonly Dictionary<IntPtr, KeyValuePair<IntPtr, string>> fieldOwners = new Dictionary<IntPtr, KeyValuePair<IntPtr, string>>();
+    static readonly Dictionary<IntPtr, List<IntPtr>> children = new Dictionary<IntPtr, List<IntPtr>>();
+
+    /// <summary>A new native object of the named class (the name is kept for type queries).</summary>
+    internal static void* New(string className)
+    {
+        var p = New();
+        lock (gate) classNames[new IntPtr(p)] = className;
+        return p;
+    }
+
+    /// <summary>The class name given when the object was made, or null.</summary>
+    internal static string ClassName(void* handle)
+    {
+        lock (gate)
+        {
+            string name;
+            return classNames.TryGetValue(new IntPtr(handle), out name) ? name : null;
+        }
+    }
+
+    /// <summary>The native field named fieldName of a container: one block per (container, name), made on first use.</summary>
+    internal static void* Field(void* container, string fieldName)
+    {
+        var c = new IntPtr(container);
+        lock (gate)
+        {
+            Dictionary<string, IntPtr> own;
+            if (!fields.TryGetValue(c, out own)) fields[c] = own = new Dictionary<string, IntPtr>();
+            IntPtr f;
+            if (!own.TryGetValue(fieldName, out f))
+            {
+                own[fieldName] = f = new IntPtr(New());
+                fieldOwners[f] = new KeyValuePair<IntPtr, string>(c, fieldName);
+            }
+            return f.ToPointer();
+        }
+    }
+
+    /// <summary>The field of that name if the container has made it, else null.</summary>
+    internal static void* FindField(void* container, string fieldName)
+    {
+        lock (gate)
+        {
+            Dictionary<string, IntPtr> own;
+            IntPtr f;
+            return fields.TryGetValue(new IntPtr(container), out own) && own.TryGetValue(fieldName, out f) ? f.ToPointer() : null;
+        }
+    }
+
+    /// <summary>The names of the fields a container has made, in the order they were made.</summary>
+    internal static List<string> FieldNames(void* container)
+    {
+        lock (gate)
+        {
+            Dictionary<string, IntPtr> own;
+            return fields.TryGetValue(new IntPtr(container), out own) ? new List<string>(own.Keys) : new List<string>();
+        }
+    }
+
+    internal static void* FieldContainer(void* field)
+    {
+        lock (gate)
+        {
+            KeyValuePair<IntPtr, string> owner;
+            return fieldOwners.TryGetValue(new IntPtr(field), out owner) ? owner.Key.ToPointer() : null;
+        }
+    }
+
+    internal static string FieldName(void* field)
+    {
+        lock (gate)
+        {
+            KeyValuePair<IntPtr, string> owner;
+            return fieldOwners.TryGetValue(new IntPtr(field), out owner) ? owner.Value : null;
+        }
+    }
+
+    /// <summary>The children of a native group, in order (the list itself: callers change it under Gate).</summary>
+    internal static List<IntPtr> Children(void* group)
+    {
+        var g = new IntPtr(group);
+        lock (gate)
+        {
+            List<IntPtr> list;
+            if (!children.TryGetValue(g, out list)) children[g] = list = new List<IntPtr>();
+            return list;
+        }
+    }
+
+    internal static object Gate { get { return gate; } }
+}

@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using IXLAVIK.Inventor.Sensors;
 
-namespace IXLAVIK.Inventor
-{
     internal partial class InventorModuleInitializer
     {
         private static bool classInitialized;

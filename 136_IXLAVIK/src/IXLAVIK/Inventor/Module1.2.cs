@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Details;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.Inventor
-{
     internal unsafe partial class Module1
     {
         /// <summary>

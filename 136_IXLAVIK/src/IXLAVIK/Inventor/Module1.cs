@@ -1,7 +1,7 @@
-using System.Security;
-
 namespace IXLAVIK.Inventor
 {
+using System.Security;
+
     internal partial class Module1
     {
         /// <summary>

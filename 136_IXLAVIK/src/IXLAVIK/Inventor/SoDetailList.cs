@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,8 +13,6 @@ using IXLAVIK.Inventor.Details;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor
-{
   /// <summary>
   /// List of managed instances inheriting from SoDetail.
   /// 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,8 +12,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor
-{
   /// <summary>
   /// List of managed instances inheriting from SoEngine
   /// Only public methods from CollectionBase are expose here.

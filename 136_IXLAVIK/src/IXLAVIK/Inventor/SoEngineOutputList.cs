@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor
-{
   /// <summary>
   /// List of managed instances inheriting from SoEngineOutput
   /// Only public methods from CollectionBase are expose here.

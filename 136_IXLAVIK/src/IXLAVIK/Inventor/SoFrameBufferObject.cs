@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.ShadowVolumes;
 
 #pragma warning disable 1591
 
-namespace IXLAVIK.Inventor
-{
     // Class
     [Obsolete("See documentation for more details")]
     [EditorBrowsable(EditorBrowsableState.Never)]

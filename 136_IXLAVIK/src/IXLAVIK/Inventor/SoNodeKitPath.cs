@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor {
 using System;
 
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor {
     /// <summary>
     /// Wraps a native node-kit path; every call passes through to native code on this path's
     /// handle.

@@ -1,4 +1,6 @@
 #define TRACE
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.PanBase;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.ViewerComponents;
 using IXLAVIK.Inventor.SensorClasses;
-namespace IXLAVIK.Inventor
-{
     unsafe public partial class SoSceneManager : SoNetBase
     {
         //Native global delete delegate. Make sure the delegate don't get garbage collected.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.Inventor
-{
     /// <summary>
     /// Typed list of interpolator wrappers; the CollectionBase hooks reject any element that is not
     /// an SoVRMLInterpolator.

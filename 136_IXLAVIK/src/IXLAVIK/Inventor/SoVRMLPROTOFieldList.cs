@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Collections;
 using IXLAVIK.Inventor.VRMLnodes;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.Inventor
-{
 #region class SoVRMLPROTOFieldList
 	/// <summary>
 	/// Typed list of managed wrappers for the fields of a PROTO node; every insert, set, remove and

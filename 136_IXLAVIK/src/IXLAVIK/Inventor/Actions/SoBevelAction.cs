@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Actions
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Nodes;
 
 #pragma warning disable 1591
 
-namespace IXLAVIK.Inventor.Actions
-{
     /// <summary>
     /// Managed wrapper for the bevel action; settings are stored on the native instance, so the
     /// getters return the native state rather than a managed copy.

@@ -1,7 +1,7 @@
+namespace IXLAVIK.Inventor.Caches {
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor.Caches {
     /// <summary>
     /// Holds a cached bounding box, its center, and flags about what the cached geometry contains.
     /// </summary>

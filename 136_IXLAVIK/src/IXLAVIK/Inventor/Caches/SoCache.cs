@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Caches {
 using System;
 
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Caches {
     /// <summary>
     /// The base for the render caches; it tracks the elements a cache depends on.
     /// </summary>

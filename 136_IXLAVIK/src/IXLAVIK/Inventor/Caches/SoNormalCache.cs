@@ -1,7 +1,7 @@
+namespace IXLAVIK.Inventor.Caches {
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor.Caches {
     public partial class SoNormalCache : SoCache {
         protected internal unsafe SoNormalCache(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
          : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.Constructed) {

@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Caches {
 using System;
 
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Caches {
     /// <summary>
     /// Stores primitive counts, plus flags for 3D text and approximate counts.
     /// </summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Draggers
+{
 using System;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Details;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 
-namespace IXLAVIK.Inventor.Draggers
-{
     public partial class SoDirectionalLightDragger : SoDragger
     {
         /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Draggers
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.Inventor.Draggers
-{
     public partial class SoDragger : SoInteractionKit
     {
         public enum TrackerDirectModes

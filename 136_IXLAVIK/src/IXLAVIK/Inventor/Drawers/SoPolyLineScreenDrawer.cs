@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Drawers
+{
 using System;
 using System.Windows;
 using Microsoft.VisualC;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
 
-namespace IXLAVIK.Inventor.Drawers
-{
 	public partial class SoPolyLineScreenDrawer : SoScreenDrawer
 	{
 		public partial struct EventArg

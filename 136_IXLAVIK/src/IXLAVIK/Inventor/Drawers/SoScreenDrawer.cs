@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Drawers
+{
 using System;
 using System.Windows;
 using IXLAVIK.Inventor.Actions;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.SbLinear;
 
 
-namespace IXLAVIK.Inventor.Drawers
-{
 	public partial class SoScreenDrawer : SoNode
 	{
 		/// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -23,8 +25,6 @@ using IXLAVIK.Inventor.VRMLNodes;
 using MSLV = IXLAVIK.Inventor.SbLinear;
 using static NativeMethods;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// Managed proxy for the native bevel property element. The instance getters read one element,
     /// and the static setters write into a state on behalf of a node.

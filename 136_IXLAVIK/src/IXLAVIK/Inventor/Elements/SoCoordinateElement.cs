@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -23,8 +25,6 @@ using IXLAVIK.Inventor.VRMLNodes;
 using MSLV = IXLAVIK.Inventor.SbLinear;
 using static NativeMethods;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// Managed proxy for the native coordinate element. Its points are read either as 3D or 4D
     /// vectors.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -22,8 +24,6 @@ using IXLAVIK.Inventor.VRMLNodes;
 using MSLV = IXLAVIK.Inventor.SbLinear;
 using static NativeMethods;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// SoEnvironmentElement is an element that manages scene parameters that affect lighting,
     /// fog, and other aspects of the environment.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -22,8 +24,6 @@ using IXLAVIK.Inventor.VRMLNodes;
 using MSLV = IXLAVIK.Inventor.SbLinear;
 using static NativeMethods;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// Managed proxy for the native element that holds the current font name.
     /// </summary>

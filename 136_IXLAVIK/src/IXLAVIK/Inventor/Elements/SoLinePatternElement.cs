@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Misc;
 
 
-namespace IXLAVIK.Inventor.Elements
-{
   public partial class SoLinePatternElement : SoReplacedElement
   {
     private static bool classInitialized;

@@ -1,7 +1,7 @@
-using System;
-using IXLAVIK.Inventor.Misc;
 namespace IXLAVIK.Inventor.Elements
 {
+using System;
+using IXLAVIK.Inventor.Misc;
   /// <summary>
   /// Managed wrapper for the native viewport element. Every member checks classInitialized first,
   /// so nothing reaches the native library before the static constructor has run.

@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
-namespace IXLAVIK.Inventor.Elements
-{
   /// <summary>
   /// Managed wrapper for the native material binding element, covering both the binding mode and
   /// the face.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements 
+{
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -16,8 +18,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Devices;
 using IXLAVIK.Inventor.Generic;
 
-namespace IXLAVIK.Inventor.Elements 
-{
 	/// <summary>
 	/// Element to store material information.
 	/// </summary>

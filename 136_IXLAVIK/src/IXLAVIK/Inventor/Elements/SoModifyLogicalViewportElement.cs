@@ -1,7 +1,7 @@
-using System;
-using IXLAVIK.Inventor.Misc;
 namespace IXLAVIK.Inventor.Elements
 {
+using System;
+using IXLAVIK.Inventor.Misc;
   /// <summary>
   /// Managed wrapper for the native element that modifies the logical viewport.
   /// </summary>

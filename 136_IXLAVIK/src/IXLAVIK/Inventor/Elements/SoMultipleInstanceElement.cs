@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// Managed wrapper over the native multiple-instance element; each static call checks the class
     /// flag, forwards to the native element and maps native pointers back to managed objects.

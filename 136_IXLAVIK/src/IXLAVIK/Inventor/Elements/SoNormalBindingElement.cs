@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Elements {
 using System;
 using System.ComponentModel;
 
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Elements {
     /// <summary>
     /// Stores how normals bind to geometry as an integer on the traversal state.
     /// </summary>

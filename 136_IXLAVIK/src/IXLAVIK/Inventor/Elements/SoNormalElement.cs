@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// Managed wrapper over the native normal element; the instance getters read from the element
     /// object itself.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Elements
-{
     public partial class SoPolygonOffsetElement : SoReplacedElement
     {
         #region Enums

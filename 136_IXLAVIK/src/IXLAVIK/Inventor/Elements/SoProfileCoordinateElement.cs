@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// Managed wrapper over the native profile coordinate element, which can hold 2D or 3D
     /// coordinates.

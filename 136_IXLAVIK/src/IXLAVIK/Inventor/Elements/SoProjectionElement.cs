@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Projection;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Elements
-{
     public partial class SoProjectionElement : SoReplacedElement
     {
         #region Public methods

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Elements
-{
     public partial class SoProjectionMatrixElement : SoReplacedElement
     {
         #region Public methods

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
@@ -5,8 +7,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Elements
-{
     public partial class SoReplacedElement : SoElement
     {
         #region Static Constructor

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
@@ -6,8 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Elements
-{
     public partial class SoReplacedTextureElement : SoElement
     {
         #region Static Constructor

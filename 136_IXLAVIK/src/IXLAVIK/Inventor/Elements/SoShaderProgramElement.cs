@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Elements
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Elements
-{
     /// <summary>
     /// Managed wrapper over the native shader program element.
     /// </summary>

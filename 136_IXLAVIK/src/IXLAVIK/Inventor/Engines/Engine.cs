@@ -1,5 +1,7 @@
 #region Using directives
 
+namespace IXLAVIK.Inventor.Engines
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Details;
@@ -15,8 +17,6 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace IXLAVIK.Inventor.Engines
-{
     public partial class SoComposeVec4f : SoEngine
     {
         /// <summary>

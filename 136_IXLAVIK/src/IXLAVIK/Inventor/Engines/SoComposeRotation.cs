@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Engines
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 
-namespace IXLAVIK.Inventor.Engines
-{
   public partial class SoComposeRotation : SoEngine
   {
     private SoEngineOutput m_rotation;

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Engines
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.Engines
-{
 	public abstract partial class SoEngine : SoFieldContainer
 	{
 		/// <summary>

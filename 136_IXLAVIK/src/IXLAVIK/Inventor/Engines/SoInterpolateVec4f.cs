@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Engines
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
 
-namespace IXLAVIK.Inventor.Engines
-{
     /// <summary>
     /// Exposes the two SoMFVec4f inputs of an SoInterpolate engine. This type has no static
     /// constructor, so no per-class native init runs from here.

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Engines
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
 
-namespace IXLAVIK.Inventor.Engines
-{
     /// <summary>
     /// Wraps the one-shot engine. The inputs are duration, trigger, flags, disable and timeIn, and
     /// the outputs are timeOut, isActive and ramp. Every accessor throws ObjectDisposedException

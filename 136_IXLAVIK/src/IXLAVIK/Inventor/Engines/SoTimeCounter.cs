@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Engines
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
 
-namespace IXLAVIK.Inventor.Engines
-{
     /// <summary>
     /// Wraps the time counter engine. min, max and step are shorts. frequency, duty and timeIn,
     /// together with syncIn, reset and on, are the other inputs. output and syncOut are the

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Engines
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
 
-namespace IXLAVIK.Inventor.Engines
-{
     /// <summary>
     /// Wraps the track follower engine. Per-point data is held in multi-value fields (points,
     /// timeStamps, radius, the roll fields, headRotation). alpha, loop and useHeadRotationOnly are

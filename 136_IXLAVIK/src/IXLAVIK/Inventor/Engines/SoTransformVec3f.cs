@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Engines
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
 
-namespace IXLAVIK.Inventor.Engines
-{
     /// <summary>
     /// Wraps the vector transform engine. vector and matrix are multi-value inputs, and point,
     /// direction and normalDirection are outputs. Accessors throw ObjectDisposedException after

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// SoSFMaterial is a subclass of SoSFFieldContainer used to store an SoMaterial instance. 
     /// It is also derived from SoField and inherits all its functionality. 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Geo
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Actions;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Deprecated;
 
-namespace IXLAVIK.Inventor.Geo
-{
     #region SoGeoLOD class
 
     /// <summary>

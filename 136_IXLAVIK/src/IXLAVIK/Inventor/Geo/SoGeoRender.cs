@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Geo
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Actions;
@@ -11,8 +13,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Deprecated;
 
-namespace IXLAVIK.Inventor.Geo
-{
     #region SoGeoRender class
 
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Geo
+{
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.Inventor.Geo
-{
     [Obsolete("See documentation for more details"), EditorBrowsable(EditorBrowsableState.Never)]
     public partial class SoVRMLGeoLOD : SoVRMLParent
     {

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Geo
+{
 using System;
 using System.Runtime.CompilerServices;
 
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.Inventor.Geo
-{
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     [System.Obsolete("See documentation for more details")]
     public partial class

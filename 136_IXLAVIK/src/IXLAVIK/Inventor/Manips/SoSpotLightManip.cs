@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Manips
+{
 using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Nodes;
 using System;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Manips
-{
 	#region Classes
 
 	/// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Deprecated;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     #region SoArray class
 
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -13,8 +15,6 @@ using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.SbLinear;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     #region SoAsciiText
 
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Actions;
@@ -11,8 +13,6 @@ using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.SbLinear;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     #region SoBaseExtrusion
 
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Windows.Forms;
 using System.Xml.Schema;
@@ -5,8 +7,6 @@ using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.Inventor.Nodes
-{
     ///<summary> Automatically rotates subgraph to face camera.</summary> 
      public partial class SoBillboard : SoSeparator
      {

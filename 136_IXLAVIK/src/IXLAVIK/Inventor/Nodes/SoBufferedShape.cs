@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -10,8 +12,6 @@ using IXLAVIK.Inventor.Exceptions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Nodes
-{
   public partial class SoBufferedShape : IXLAVIK.Inventor.Nodes.SoShape
   {
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Exceptions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Nodes
-{
   public partial class SoCone : IXLAVIK.Inventor.Nodes.SoShape
   {
     /// <summary>

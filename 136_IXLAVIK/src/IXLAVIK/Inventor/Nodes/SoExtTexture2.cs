@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,8 +19,6 @@ using IXLAVIK.Inventor.EngineOutputs;
 using IXLAVIK.Inventor.STL;
 using IXLAVIK.Runtime;
 using IXLAVIK.Inventor.Nodes;
-namespace IXLAVIK.Inventor.Nodes
-{
     public partial class SoExtTexture2 : SoTexture
     {
         /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -5,8 +7,6 @@ using Microsoft.VisualC;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     [Obsolete("See documentation for more details"), EditorBrowsable(EditorBrowsableState.Never)]
     public partial class SoFrontBufferGroup : SoSeparator
     {

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Deprecated;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     #region SoFullSceneAntialiasing class
 
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.PanBase;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Managers;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     unsafe public partial class SoInteractiveComplexity : SoNode
     {
         /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Actions;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor.Rendering;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Deprecated;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     /// <summary>
     /// Distance-based level-of-detail group node.
     /// </summary>

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Deprecated;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     /// <summary>
     /// Level-of-detail group node selecting a child by projected screen area.
     /// </summary>

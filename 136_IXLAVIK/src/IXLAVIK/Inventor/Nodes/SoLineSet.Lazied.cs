@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoLineSetSystem = global::SoLineSet;
     public partial class SoLineSet : SoNonIndexedShape
     {

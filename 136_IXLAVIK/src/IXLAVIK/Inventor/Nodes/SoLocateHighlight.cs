@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -7,8 +9,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.Inventor.Nodes
-{
     ///<summary> Highlights geometry it encloses when it is located (i.e. when it is in the paths returned by picks or intersections).</summary> 
     ///<summary> Highlight when some paths are located</summary> 
      public partial class SoLocateHighlight : SoSeparator

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Collections.Generic;
 
-namespace IXLAVIK.Inventor.Nodes
-{
 	#region Classes
 
 	/// <summary>

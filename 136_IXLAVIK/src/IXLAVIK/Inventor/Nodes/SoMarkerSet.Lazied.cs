@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoMarkerSetSystem = global::SoMarkerSet;
     public partial class SoMarkerSet : SoPointSet
     {

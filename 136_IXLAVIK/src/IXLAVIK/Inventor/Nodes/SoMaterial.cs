@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.SbLinear;
 
 using IXLAVIK.Inventor.Details;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     /// <summary>
     /// Node that defines surface material properties for subsequent shapes. 
     /// </summary>

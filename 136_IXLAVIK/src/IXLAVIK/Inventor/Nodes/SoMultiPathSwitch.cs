@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -6,8 +8,6 @@ using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.Inventor.Nodes
-{
     ///<summary> Select the paths to be traversed by a MultiSwitch node.</summary> 
     ///<summary> Selection management</summary> 
      public partial class SoMultiPathSwitch : SoGroup

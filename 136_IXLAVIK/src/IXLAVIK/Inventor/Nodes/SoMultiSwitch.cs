@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.Inventor.Nodes
-{
     ///<summary> Chooses which of its child nodes to traverse.</summary> 
     ///<summary> This node controls traversal of its children.</summary> 
      public partial class SoMultiSwitch : SoGroup

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Exceptions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Nodes
-{
   /// <summary>
   /// Shape that draws a NURBS curve.
   /// </summary>

@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 
-namespace IXLAVIK.Inventor.Nodes
-{
 	#region Classes
 
 	/// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using System;
 
-namespace IXLAVIK.Inventor.Nodes
-{
 	#region Classes
 
 	/// <summary>

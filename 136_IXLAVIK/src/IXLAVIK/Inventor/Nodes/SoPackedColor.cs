@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Nodes
-{
 	#region Classes
 
 	/// <summary>

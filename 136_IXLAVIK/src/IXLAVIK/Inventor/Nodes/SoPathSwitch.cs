@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Windows.Forms;
 using System.Xml.Schema;
@@ -5,8 +7,6 @@ using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.Inventor.Nodes
-{
     ///<summary> Chooses which of its child node to traverse.</summary> 
     ///<summary> This node controls traversal of its children.</summary> 
      public partial class SoPathSwitch : SoGroup

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
 using System;
@@ -5,8 +7,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoPointSetSystem = global::SoPointSet;
     public partial class SoPointSet : SoNonIndexedShape
     {

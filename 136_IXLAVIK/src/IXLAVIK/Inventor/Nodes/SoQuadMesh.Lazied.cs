@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoQuadMeshSystem = global::SoQuadMesh;
     public partial class SoQuadMesh : SoNonIndexedShape
     {

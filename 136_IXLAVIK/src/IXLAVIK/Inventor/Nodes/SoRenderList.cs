@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using Runtime = System.Runtime;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.Inventor.Nodes
-{
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)][System.Obsolete("See documentation for more details")]
 public partial class SoRenderList : SoSeparator
 {

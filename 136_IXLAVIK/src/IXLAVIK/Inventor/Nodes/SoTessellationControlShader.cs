@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Security.Permissions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 
 
-namespace IXLAVIK.Inventor.Nodes
-{
 	public partial class SoTessellationControlShader : SoShaderObject
 	{
 		private         static  bool    classInitialized ;

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoTextPropertySystem = global::SoTextProperty;
 
     public partial class SoTextProperty : SoNode

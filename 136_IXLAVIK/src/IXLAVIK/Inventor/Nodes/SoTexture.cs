@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.Details;
 using IXLAVIK.Inventor.Elements.SoMultipleValueElements;
 using IXLAVIK.Inventor.Errors.SoReadErrors;
 
-namespace IXLAVIK.Inventor.Nodes
-{
   public abstract unsafe partial class SoTexture : SoNode
   {
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using IXLAVIK;
 using IXLAVIK.Inventor;
@@ -13,8 +15,6 @@ using IXLAVIK.Inventor.EngineOutputs;
 using IXLAVIK.Inventor.STL;
 using IXLAVIK.Runtime;
 using IXLAVIK.Inventor.Nodes;
-namespace IXLAVIK.Inventor.Nodes
-{
     public partial class SoTexture2Transform : SoNode
     {
         private static bool classInitialized;

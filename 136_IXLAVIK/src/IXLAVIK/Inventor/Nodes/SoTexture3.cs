@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.Linq;
 using IXLAVIK;
@@ -14,8 +16,6 @@ using IXLAVIK.Inventor.EngineOutputs;
 using IXLAVIK.Inventor.STL;
 using IXLAVIK.Runtime;
 using IXLAVIK.Inventor.Nodes;
-namespace IXLAVIK.Inventor.Nodes
-{
     public partial class SoTexture3 : SoTexture
     {
         private static bool classInitialized;

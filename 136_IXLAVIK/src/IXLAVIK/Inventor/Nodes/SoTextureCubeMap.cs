@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.EngineOutputs;
 using IXLAVIK.Inventor.STL;
 using IXLAVIK.Runtime;
 using IXLAVIK.Inventor.Nodes;
-namespace IXLAVIK.Inventor.Nodes
-{
     public partial class SoTextureCubeMap : SoTexture
     {
         private static bool classInitialized;

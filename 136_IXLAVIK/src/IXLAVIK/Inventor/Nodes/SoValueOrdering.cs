@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     [Obsolete("See documentation for more details"), EditorBrowsable(EditorBrowsableState.Never)]
     public partial class SoValueOrdering : SoRenderList
     {

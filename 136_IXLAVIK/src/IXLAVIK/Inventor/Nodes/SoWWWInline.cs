@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Nodes {
 using System;
 using System.ComponentModel;
 
@@ -9,7 +10,6 @@ using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.Sensors;
 
 
-namespace IXLAVIK.Inventor.Nodes {
     public partial class SoWWWInline : SoNode {
         /// <summary>
         /// Stays null when the node has no alternate representation; the getter returns whatever

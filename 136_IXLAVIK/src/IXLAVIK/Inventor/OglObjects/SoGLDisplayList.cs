@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.OglObjects
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -18,8 +20,6 @@ using IXLAVIK.Inventor.VolumeViz.Rendering;
 
 #pragma warning disable 1591
 
-namespace IXLAVIK.Inventor.OglObjects
-{
     // Class
     [Obsolete("See documentation for more details")]
     [EditorBrowsable(EditorBrowsableState.Never)]

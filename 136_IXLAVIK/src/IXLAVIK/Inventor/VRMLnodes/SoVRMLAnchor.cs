@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
@@ -10,8 +12,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
 	/// <summary>
 	/// VRML 2.0 group node for launching URLs.
 	///  

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using IXLAVIK.Inventor.Collections;
 using IXLAVIK.Inventor.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.Collections.Mfields;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
 	/// <remarks /> 
 	[Obsolete("See documentation for more details")]
 	[EditorBrowsable(EditorBrowsableState.Never)]

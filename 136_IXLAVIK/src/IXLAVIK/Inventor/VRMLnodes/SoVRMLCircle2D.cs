@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.VRMLnodes {
 using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -5,7 +6,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Actions;
 using System;
 using System.ComponentModel;
-namespace IXLAVIK.Inventor.VRMLnodes {
     /// <summary>
     /// 2D circle (centered at origin).
     /// </summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -5,8 +7,6 @@ using Microsoft.VisualC;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     [Obsolete("See documentation for more details"), EditorBrowsable(EditorBrowsableState.Never)]
     public partial class SoVRMLCollision : SoVRMLGroup
     {

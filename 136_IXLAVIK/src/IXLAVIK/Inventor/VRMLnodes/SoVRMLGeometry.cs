@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.VRMLnodes {
 using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -6,7 +7,6 @@ using IXLAVIK.Inventor.Actions;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-namespace IXLAVIK.Inventor.VRMLnodes {
 
     /// <summary>
     /// The Base class for all VRML geometry nodes.

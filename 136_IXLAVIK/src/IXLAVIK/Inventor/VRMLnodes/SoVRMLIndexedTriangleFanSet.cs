@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.VRMLnodes {
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
-namespace IXLAVIK.Inventor.VRMLnodes {
 /// <summary>
 /// Fan set over the shared triangle fields; index is its only extra field.
 /// </summary>

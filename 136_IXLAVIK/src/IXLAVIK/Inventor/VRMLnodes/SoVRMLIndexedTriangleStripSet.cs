@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.VRMLnodes {
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
-namespace IXLAVIK.Inventor.VRMLnodes {
 /// <summary>
 /// Indexed strip set; index is its only field beyond those shared with the other triangle sets.
 /// </summary>

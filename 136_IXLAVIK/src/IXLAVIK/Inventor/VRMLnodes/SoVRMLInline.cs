@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     #region SoVRMLInline
 
     /// <summary>

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.ComponentModel;
 
 
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     /// <summary>
     /// This is the VRML97 SoVRMLOrientationInterpolator node class.
     /// </summary>

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     [System.Obsolete("See documentation for more details")]
     public partial class

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
 [EditorBrowsableAttribute(EditorBrowsableState.Never)]
 [ObsoleteAttribute("See documentation for more details")]
 public partial class SoVRMLPROTOInstance : SoVRMLNode

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.Runtime.CompilerServices;
 
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     [System.Obsolete("See documentation for more details")]
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     public partial class

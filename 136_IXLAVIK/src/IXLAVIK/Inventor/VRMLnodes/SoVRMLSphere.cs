@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.VRMLnodes {
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
-namespace IXLAVIK.Inventor.VRMLnodes {
 [System.Obsolete("See documentation for more details")]
 [EditorBrowsable(EditorBrowsableState.Never)]
 public  class SoVRMLSphere : SoVRMLGeometry

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.ComponentModel;
 
@@ -5,8 +7,6 @@ using System.Runtime.InteropServices;
 
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     /// <summary>
     /// This is the VRML97 SoVRMLTimeSensor node class.
     /// </summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.VRMLnodes {
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
-namespace IXLAVIK.Inventor.VRMLnodes {
 /// <summary>
 /// Abstract base that holds the fields shared by the indexed triangle, fan and strip sets; it is
 /// never instantiated directly.

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.VRMLnodes {
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
-namespace IXLAVIK.Inventor.VRMLnodes {
 [System.Obsolete("See documentation for more details")]
 [EditorBrowsable(EditorBrowsableState.Never)]
 public  class SoVRMLTriangleSet2D : SoVRMLGeometry

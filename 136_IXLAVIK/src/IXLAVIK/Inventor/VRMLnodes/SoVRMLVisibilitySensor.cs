@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.Runtime.CompilerServices;
 
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     [System.Obsolete("See documentation for more details")]
     public partial class

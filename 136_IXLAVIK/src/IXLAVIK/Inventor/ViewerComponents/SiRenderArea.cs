@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Nodes;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.ViewerComponents
-{
 	/// <summary>
 	/// An interactive or still renderer, working on a window.
 	/// </summary>

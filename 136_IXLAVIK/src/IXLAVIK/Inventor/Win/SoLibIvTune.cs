@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Win
+{
 using System;
 
 using IXLAVIK.Inventor.Events;
 
-namespace IXLAVIK.Inventor.Win
-{
     /// <summary>
     /// This class lets the developer turn on the Ivtune toolbar 
     /// by pressing a top level key in a SoExaminerViewer. 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Win
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Win
-{
 	#region class SoWinColorEditor
 	unsafe public partial class SoWinColorEditor : SoWinComponent 
 	{

@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Gui.View {
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -50,7 +51,6 @@ using IXLAVIK.Inventor.Win;
 
 
 using IXLAVIK.Inventor.View;
-namespace IXLAVIK.Inventor.Gui.View {
   /// <summary>
   /// Managed wrapper over a native view node kit; it keeps the native handle and, after SetCamera,
   /// a GC handle on the viewer it was given.

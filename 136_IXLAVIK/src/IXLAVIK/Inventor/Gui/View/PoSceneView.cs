@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Gui.View {
 using System.Diagnostics.CodeAnalysis;
 
 using System;
@@ -46,7 +47,6 @@ using IXLAVIK.Inventor.Win;
 
 
 using IXLAVIK.Inventor.View;
-namespace IXLAVIK.Inventor.Gui.View {
   /// <summary>
   /// Scene view node kit; adds background and border visibility fields on top of the viewport
   /// fields it inherits from PoBaseView.

@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Gui.View {
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -34,7 +35,6 @@ using IXLAVIK.Inventor.Gui.Viewers;
 using IXLAVIK.Inventor.Gui.View;
 using IXLAVIK.Inventor.Win.Viewers;
 
-namespace IXLAVIK.Inventor.Gui.View {
   /// <summary>
   /// VRML2 conversion action that knows about views; it is marked obsolete and hidden from editor
   /// listings.

@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Gui.View {
 using System.Diagnostics.CodeAnalysis;
 
 using System;
@@ -45,7 +46,6 @@ using IXLAVIK.Inventor.Win;
 
 
 using IXLAVIK.Inventor.View;
-namespace IXLAVIK.Inventor.Gui.View {
   /// <summary>
   /// Plain view node kit; it adds no fields to PoBaseView, only its own class setup and catalog.
   /// </summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Win.Viewers
+{
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -10,8 +12,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Components.Stereo;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Win.Viewers
-{
 	public partial class SoWinViewer : SoWinRenderArea, SoStereoViewer
 	{
 		[EditorBrowsable(EditorBrowsableState.Never)]
