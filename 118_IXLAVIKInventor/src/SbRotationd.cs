@@ -10,7 +10,7 @@ namespace IXLAVIK.Inventor
         public unsafe struct ad
         {
             [System.Runtime.InteropServices.FieldOffset(0)] public double FixedElementField;
-            // Mono copies only the bytes its fields cover when the rotation is passed by value; these overlap the rest of the buffer.
+            // Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
             [System.Runtime.InteropServices.FieldOffset(8)] fixed double _1[1]; [System.Runtime.InteropServices.FieldOffset(16)] fixed double _2[1]; [System.Runtime.InteropServices.FieldOffset(24)] fixed double _3[1];
         }
 

@@ -15,7 +15,7 @@ namespace IXLAVIK.Inventor
 		    public unsafe struct ae
 		    {
 			    [FieldOffset(0)] public double FixedElementField;
-			    // Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			    // Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			    [FieldOffset(8)] fixed double _1[1];
 		    }
 

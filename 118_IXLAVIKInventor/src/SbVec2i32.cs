@@ -11,10 +11,12 @@ namespace IXLAVIK.Inventor
 		/// <summary>
 		/// Layout is pinned to two ints with no padding so the struct size is exactly eight bytes.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size = sizeof(int) * 2)]
+		[StructLayout(LayoutKind.Explicit, Size = sizeof(int) * 2)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed int _0_11[2];
+			[FieldOffset(0)] internal fixed int _0_11[2];
+			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
+			[FieldOffset(4)] fixed int _1[1];
 		}
 
 		private _vecfixed vec;

@@ -11,10 +11,12 @@ namespace IXLAVIK.Inventor
 		/// <summary>
 		/// Layout is pinned to two shorts, four bytes in total.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size = sizeof(short) * 2)]
+		[StructLayout(LayoutKind.Explicit, Size = sizeof(short) * 2)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed short _0_11[2];
+			[FieldOffset(0)] internal fixed short _0_11[2];
+			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
+			[FieldOffset(2)] fixed short _1[1];
 		}		
 		private _vecfixed vec;
 		public SbVec2s(short[] xy)

@@ -26,7 +26,7 @@ namespace IXLAVIK.Inventor
 		internal unsafe struct _vecfixed
 		{
 			[FieldOffset(0)] internal fixed double _0_11[3];
-			// Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(8)] fixed double _1[1]; [FieldOffset(16)] fixed double _2[1];
 		}
 		

@@ -11,10 +11,12 @@ namespace IXLAVIK.Inventor
 		/// <summary>
 		/// Layout is pinned to three ints, twelve bytes.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size =  sizeof(int) * 3)]
+		[StructLayout(LayoutKind.Explicit, Size =  sizeof(int) * 3)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed int _0_11[3];
+			[FieldOffset(0)] internal fixed int _0_11[3];
+			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
+			[FieldOffset(4)] fixed int _1[1]; [FieldOffset(8)] fixed int _2[1];
 		}
 		
 		private _vecfixed vec;

@@ -11,10 +11,12 @@ namespace IXLAVIK.Inventor
 		/// <summary>
 		/// Layout is pinned to three shorts, six bytes.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, Size = sizeof(short) * 3)]
+		[StructLayout(LayoutKind.Explicit, Size = sizeof(short) * 3)]
 		internal unsafe struct _vecfixed
 		{
-			internal fixed short _0_11[3];
+			[FieldOffset(0)] internal fixed short _0_11[3];
+			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
+			[FieldOffset(2)] fixed short _1[1]; [FieldOffset(4)] fixed short _2[1];
 		}
 		
 		private _vecfixed vec;

@@ -17,7 +17,7 @@ namespace IXLAVIK.Inventor
         /// <summary>
         ///  The array containing the four sbytes
         /// </summary>
-        fixed sbyte vec[4];
+        [System.Runtime.InteropServices.FieldOffset(0)] fixed sbyte vec[4];
 
         /// <summary>
         ///  Constructor with values.

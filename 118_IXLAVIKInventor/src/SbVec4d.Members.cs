@@ -9,8 +9,8 @@ namespace IXLAVIK.Inventor
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit)]
     public unsafe partial struct SbVec4d
     {
-        // Mono copies only the bytes its fields cover when the vector is passed by value; these
-        // overlap the rest of the fixed buffer.
+        // Mono copies and compares only the elements its fields cover when the vector is passed
+        // by value or tested with Equals; these overlap the rest of the fixed buffer.
         [System.Runtime.InteropServices.FieldOffset(8)] fixed double _1[1];
         [System.Runtime.InteropServices.FieldOffset(16)] fixed double _2[1];
         [System.Runtime.InteropServices.FieldOffset(24)] fixed double _3[1];

@@ -15,7 +15,7 @@ namespace IXLAVIK.Inventor
 		internal unsafe struct _vecfixed
 		{
 			[FieldOffset(0)] internal fixed float _0_11[4];
-			// Mono copies only the bytes its fields cover when the vector is passed by value; these overlap the rest of the buffer.
+			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(4)] fixed float _1[1]; [FieldOffset(8)] fixed float _2[1]; [FieldOffset(12)] fixed float _3[1];
 		}
 		

@@ -6,8 +6,15 @@ namespace IXLAVIK.Inventor
     /// The rest of SbVec4i32: the components after X, indexed access, the value setters and the operators
     /// its callers use. Components live in the same fixed buffer as X.
     /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit)]
     public unsafe partial struct SbVec4i32
     {
+        // Mono copies and compares only the elements its fields cover when the vector is passed
+        // by value or tested with Equals; these overlap the rest of the fixed buffer.
+        [System.Runtime.InteropServices.FieldOffset(4)] fixed int _1[1];
+        [System.Runtime.InteropServices.FieldOffset(8)] fixed int _2[1];
+        [System.Runtime.InteropServices.FieldOffset(12)] fixed int _3[1];
+
         public int Y
         {
             get { fixed (SbVec4i32* p = &this) { return p->vec[1]; } }

@@ -19,7 +19,7 @@ namespace IXLAVIK.Inventor
         /// <summary>
         ///  The array containing the four integers
         /// </summary>
-        fixed int vec[4];
+        [System.Runtime.InteropServices.FieldOffset(0)] fixed int vec[4];
 
         /// <summary>
         ///  Constructor with values.

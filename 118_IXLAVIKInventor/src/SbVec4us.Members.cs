@@ -6,8 +6,15 @@ namespace IXLAVIK.Inventor
     /// The rest of SbVec4us: the components after X, indexed access, the value setters and the operators
     /// its callers use. Components live in the same fixed buffer as X.
     /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit)]
     public unsafe partial struct SbVec4us
     {
+        // Mono copies and compares only the elements its fields cover when the vector is passed
+        // by value or tested with Equals; these overlap the rest of the fixed buffer.
+        [System.Runtime.InteropServices.FieldOffset(2)] fixed ushort _1[1];
+        [System.Runtime.InteropServices.FieldOffset(4)] fixed ushort _2[1];
+        [System.Runtime.InteropServices.FieldOffset(6)] fixed ushort _3[1];
+
         public ushort Y
         {
             get { fixed (SbVec4us* p = &this) { return p->vec[1]; } }
