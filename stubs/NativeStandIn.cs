@@ -43,6 +43,9 @@ internal static unsafe partial class NativeStandIn
             MultipleValues m;
             if (multiple.TryGetValue(h, out m) && m.Data != IntPtr.Zero) Marshal.FreeHGlobal(m.Data);
             multiple.Remove(h);
+            classNames.Remove(h);
+            children.Remove(h);
+            fields.Remove(h);
         }
         Marshal.FreeHGlobal(h);
     }
@@ -303,6 +306,11 @@ internal static unsafe partial class NativeStandIn
 {
     /// <summary>The managed wrapper of a native object: the one already made for it, else a new one.</summary>
     internal static object Wrap(void* handle, Type managedType)
+    {
+        return Wrap(new IntPtr(handle), managedType);
+    }
+
+    internal static object Wrap(long handle, Type managedType)
     {
         return Wrap(new IntPtr(handle), managedType);
     }

@@ -522,12 +522,8 @@ internal unsafe partial class externals {
     var s = (byte*)NativeStandIn.Slot(p0, "RefCount");
     return *(int*)s;
   }
-  // SoDisposable.Ref
-  internal static void SoRefCounter_Ref(global::SoRefCounter* p0) { }
   // SoDisposable.RegisterNativeRefCountCB, SoDisposable.UnregisterNativeRefCounfCB
   internal static void SoRefCounter_SetNotifyChange(void* p0) { }
   // SoDisposable.InvokeRefCountCB, SoDisposable.CandidateForStrongReference, SoDisposable.DisposeInternal
   internal static void SoRefCounter_SetUserData(global::SoRefCounter* p0, void* p1) { }
-  // SoDisposable.SoDisposableDelete
-  internal static void SoRefCounter_Unref(global::SoRefCounter* p0) { }
 }

@@ -208,7 +208,7 @@ namespace Images {
                     break;
                 case 4:
                     _myOffscreen.WriteToTIFF( _fileName + ".tiff",
-                            SoOffscreenRenderer.TIFFCompressionModes.TIFF_PACKBITS_COMPRESSION );
+                            SoOffscreenRenderer.TIFFCompressionModes.PACKBITS_COMPRESSION );
                     break;
                 case 5:
                     _myOffscreen.WriteToRaster( _fileName + ".jp2", new SoJP2ImageRW() );

@@ -324,12 +324,12 @@ namespace WaterLevel
 
             // The label node is the switch's only child, so ALL and NONE show or hide just that
             // text.
-            bubleSwitch.whichChild.Value = SoSwitch.ALL;
+            bubleSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
         }
 
         void HideBuble()
         {
-            bubleSwitch.whichChild.Value = SoSwitch.NONE;
+            bubleSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
         }
 
         #endregion

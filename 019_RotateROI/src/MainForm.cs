@@ -193,7 +193,7 @@ namespace RotateROI
       this.m_viewer.SetDecoration(false);
       // With viewing off, mouse events go to the dragger instead of orbiting the camera.
       this.m_viewer.SetViewing(false);
-      this.m_viewer.SetTransparencyType(SoGLRenderAction.TransparencyTypes.BLEND);
+      this.m_viewer.SetTransparencyType(SoGLRenderAction.TransparencyTypes.NO_SORT);
       this.m_viewer.ViewAll();
       // Saved after ViewAll so that returning home shows the whole scene.
       this.m_viewer.SaveHomePosition();

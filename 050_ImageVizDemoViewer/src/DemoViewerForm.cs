@@ -90,7 +90,7 @@ namespace ImageVizDemoViewer
             imData.switchBlend = new SoSwitch();
             // This is off by default. UpdateOverlay turns it on only for the overlay image, so the
             // translucent material and depth offset apply only there.
-            imData.switchBlend.whichChild.Value = (int)SoSwitch.SW_NONE;
+            imData.switchBlend.whichChild.Value = (int)SoSwitch.SO_SWITCH_NONE;
 
             imData.material.diffuseColor.Set1Value(0, new SbColor(1.0f, 1.0f, 1.0f));
             // 0.5 transparency matches the initial scrollAlpha value of 50, since (1 - 0.5) * 100
@@ -364,9 +364,9 @@ namespace ImageVizDemoViewer
                     ImageData imData = (ImageData)_mainSwitch.GetChild(i).UserData;
 
                     if (imData == selectedItem._imageData)
-                        imData.switchBlend.whichChild.Value = (int)SoSwitch.SW_ALL;
+                        imData.switchBlend.whichChild.Value = (int)SoSwitch.SO_SWITCH_ALL;
                     else
-                        imData.switchBlend.whichChild.Value = (int)SoSwitch.SW_NONE;
+                        imData.switchBlend.whichChild.Value = (int)SoSwitch.SO_SWITCH_NONE;
                 }
                 SbVec3f voxelSize = selectedItem._imageData.im.GetVoxelSize();
                 // The lift scales with the voxel size: 1.0 gives 0.1.

@@ -124,7 +124,7 @@ namespace SimpleClippingGroup
             m_viewer.SetDecoration(false);
             m_viewer.SetSize(MedicalHelper.ExampleWindowSize());
 
-            m_viewer.SetTransparencyType(IXLAVIK.Inventor.Actions.SoGLRenderAction.TransparencyTypes.BLEND);
+            m_viewer.SetTransparencyType(IXLAVIK.Inventor.Actions.SoGLRenderAction.TransparencyTypes.NO_SORT);
 
 			// The view is oriented before ViewAll, which frames the scene from that direction.
 			// SaveHomePosition then makes it the view that Home returns to.

@@ -91,7 +91,7 @@ namespace IterativeMorphoLut2D
 
             // NoneTraversal with an explicit child list: only the indices named in whichChildren
             // are drawn, and the first list shows all three layers.
-            Root = new SoMultiSwitch { traversalMode = { Value = SoMultiSwitch.TraversalModes.NoneTraversal } };
+            Root = new SoMultiSwitch { traversalMode = { Value = SoMultiSwitch.TraversalModes.NONE } };
             Root.whichChildren.Set("[ 0, 1, 2 ]");
 
             // thickening view

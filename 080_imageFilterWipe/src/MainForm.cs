@@ -422,9 +422,9 @@ namespace imageFilterWipe
                     SoKeyboardEvent.Keys key = kbdEvent.GetKey();
                     // Only 's', LEFT and RIGHT are passed straight to the scene manager. Returning
                     // true for these stops the viewer from acting on them itself.
-                    if ((key == SoKeyboardEvent.Keys.s) ||  // Viewing toggle
-                        (key == SoKeyboardEvent.Keys.LEFT) ||
-                        (key == SoKeyboardEvent.Keys.RIGHT)) {
+                    if ((key == SoKeyboardEvent.Keys.S) ||  // Viewing toggle
+                        (key == SoKeyboardEvent.Keys.LEFT_ARROW) ||
+                        (key == SoKeyboardEvent.Keys.RIGHT_ARROW)) {
                             processed = m_viewer.GetSceneManager().ProcessEvent(kbdEvent);
                     }
                 }
@@ -559,32 +559,32 @@ namespace imageFilterWipe
         {
             SoKeyboardEvent kbdEvent = (SoKeyboardEvent)node.GetEvent();
 
-            if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.a) ||
-                SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.c))
+            if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.A) ||
+                SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.C))
             {
                 //do nothing.
             }
             // Toggle filter
-            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.f))
+            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.F))
             {
                 node.SetHandled();
 
                 UI_activateFilter(!m_filterActive);
             }
             // Reset Home Position
-            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.h))
+            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.H))
             {
                 node.SetHandled();
 
                 m_viewer.ResetToHomePosition();
             }
             // Viewing mode toggle
-            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.s))
+            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.S))
             {
                 //do nothing.
             }
             // Reset window level
-            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.r))
+            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.R))
             {
                 node.SetHandled();
 
@@ -593,7 +593,7 @@ namespace imageFilterWipe
                 UI_updateWinCtrWidth(m_resetWinCtrWidth[0], m_resetWinCtrWidth[1]);
             }
             // Change image dip position
-            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.LEFT))
+            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.LEFT_ARROW))
             {
                 node.SetHandled();
 
@@ -608,7 +608,7 @@ namespace imageFilterWipe
 
             }
             // Change image dip position
-            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.RIGHT))
+            else if (SoKeyboardEvent.IsKeyPressEvent(kbdEvent, SoKeyboardEvent.Keys.RIGHT_ARROW))
             {
                 node.SetHandled();
 

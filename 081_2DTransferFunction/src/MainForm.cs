@@ -396,7 +396,7 @@ namespace _2DTransferFunction
             renderToTexProperty.size.Value = new SbVec2s( 256, 256 );
             // The texture is re-rendered every frame, so new regions, toggles, colour changes and
             // manip drags reach the volume without an explicit update.
-            renderToTexProperty.updatePolicy.Value = SoRenderToTextureProperty.UpdatePolicies.CONTINUOUSLY;
+            renderToTexProperty.updatePolicy.Value = SoRenderToTextureProperty.UpdatePolicies.EACH_FRAME;
             // Texels outside every region take the histogram viewer's background colour.
             renderToTexProperty.backgroundColor.Value = transferFunction2DViewer.GetBackgroundColor();
             renderToTexProperty.SetName("renderToTexProperty");

@@ -369,14 +369,14 @@ namespace medicalMultiView
 
             // Variable used for case up or down
             int scrollIncrement = 0;
-            if (SoKeyboardEvent.IsKeyPressEvent(event1, SoKeyboardEvent.Keys.UP))
+            if (SoKeyboardEvent.IsKeyPressEvent(event1, SoKeyboardEvent.Keys.UP_ARROW))
             {
                 // 10 is not a multiple of NUM_I, so a key press also shifts which slice starts
                 // each row of the grid.
                 scrollIncrement = 10;
             }
             else
-                if (SoKeyboardEvent.IsKeyPressEvent(event1, SoKeyboardEvent.Keys.DOWN))
+                if (SoKeyboardEvent.IsKeyPressEvent(event1, SoKeyboardEvent.Keys.DOWN_ARROW))
             {
                 scrollIncrement = -10;
             }

@@ -105,7 +105,7 @@ namespace UndefinedVoxel
       // interactive performance.  These changes are what
       // differentiate the interactive render area flavor of
       // render area from the canvas render area flavor.
-      this.RenderAreaOrbiter.SetAntialiasingMode( SoSceneManager.AntialiasingModes.NONE );
+      this.RenderAreaOrbiter.SetAntialiasingMode( SoSceneManager.AntialiasingModes.NO_ANTIALIASING );
       this.RenderAreaOrbiter.SetAntialiasingQuality( 1.0f );
     }
 

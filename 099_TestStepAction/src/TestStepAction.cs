@@ -121,7 +121,7 @@ namespace TestStepAction
             
             SoSearchStepAction searchStepAction = new SoSearchStepAction();
             searchStepAction.SetInterest(SoSearchAction.Interests.ALL);
-            searchStepAction.SetFind((int)SoSearchStepAction.Finds.NODE);
+            searchStepAction.SetFind((int)SoSearchStepAction.LookFors.NODE);
             searchStepAction.SetType(typeof(IXLAVIK.Inventor.Nodes.SoNode));
             searchStepAction.Apply(_root);
             searchStepAction.AddingPathCallBack = new IXLAVIK.Inventor.Actions.SoSearchStepAction.AddingPathCB(SearchStepActionCB);

@@ -429,7 +429,7 @@ namespace StandardSceneGraphHandling {
         private void keyCB(SoEventCallback sender)
         {
             SoKeyboardEvent keyboardEvent = (SoKeyboardEvent)sender.GetEvent();
-            if(keyboardEvent.GetKey() == SoKeyboardEvent.Key.DELETE && nodeToDelete != null)
+            if(keyboardEvent.GetKey() == SoKeyboardEvent.Keys.KEY_DELETE && nodeToDelete != null)
             {
                 // Removing the separator also removes its transform and material, so the relayout
                 // only sees shapes that are still present.

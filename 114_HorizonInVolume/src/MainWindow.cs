@@ -356,7 +356,7 @@ namespace HorizonInVolume
             RenderAreaOrbiter.SceneInteractor.ViewingCube.faceNegZ.Value = "$OIVNETHOME/examples/data/Inventor/ViewingCube/Faces/NSEW/zneg.png";
             // BLEND transparency is set so the material transparency values produce visible
             // see-through rendering.
-            RenderAreaOrbiter.Source.GetGLRenderAction().SetTransparencyType(SoGLRenderAction.TransparencyTypes.BLEND);
+            RenderAreaOrbiter.Source.GetGLRenderAction().SetTransparencyType(SoGLRenderAction.TransparencyTypes.NO_SORT);
             RenderAreaOrbiter.SetAntialiasingMode(SoSceneManager.AntialiasingModes.FSAA);
             RenderAreaOrbiter.SetAntialiasingQuality(1.0f);
 

@@ -586,7 +586,7 @@ namespace Actions
                         currentSelectedSeparator = separator;
                         // The picked node's name must be a key in nameSeparatorMap. Unboxing a
                         // missing entry throws.
-                        int index = (int)nameSeparatorMap[separator.GetStringName()];
+                        int index = (int)nameSeparatorMap[separator.GetName()];
                         shapesListBox.SelectedIndex = index;
                         
                         DrawLineSet(separator);
@@ -726,8 +726,8 @@ namespace Actions
                     // Each loaded child is assumed to be a named separator whose child 2 is the
                     // shape. The list index i becomes the map value, which keeps the map aligned
                     // with the list box.
-                    shapesListBox.Items.Add(((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i)).GetStringName());
-                    nameSeparatorMap.Add(((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i)).GetStringName(), i);
+                    shapesListBox.Items.Add(((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i)).GetName());
+                    nameSeparatorMap.Add(((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i)).GetName(), i);
                     // The per-type counters are advanced by the number of loaded shapes of each
                     // kind.
                     if (((SoGroup)((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i))).GetChild(2) is SoCone)
@@ -779,7 +779,7 @@ namespace Actions
             SetColor(currentSelectedSeparator);
             RemoveLineSet();
             SoSearchAction  searchaction = new SoSearchAction();
-            searchaction.SetFind((int)SoSearchAction.FindFlags.NAME);
+            searchaction.SetFind((int)SoSearchAction.LookFors.NAME);
             searchaction.SetName(shapesListBox.Text);
             searchaction.Apply(_root);
             SoPath foundPath = searchaction.GetPath();

@@ -6,3 +6,4 @@ namespace IXLAVIK.Inventor.Base { }
 namespace IXLAVIK.SbLinear { }
 namespace IXLAVIK.Base { }
 namespace IXLAVIK.Base.SbLinear { }
+namespace IXLAVIK.PanBase { }

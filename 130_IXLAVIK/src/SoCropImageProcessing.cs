@@ -85,6 +85,16 @@ namespace IXLAVIK
                             }
                         }
 
+                        protected new unsafe void InitializeManagedFields()
+                        {
+                            m_areaOrigin = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "areaOrigin")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_areaSize = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "areaSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+                            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
+                        }
+
 						/// <summary>
 						/// Constructor to construct managed part.
 						/// </summary>

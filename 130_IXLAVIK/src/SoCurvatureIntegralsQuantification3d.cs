@@ -71,6 +71,13 @@ namespace IXLAVIK
                             }
                         }
 
+                        protected new unsafe void InitializeManagedFields()
+                        {
+                            m_outResult = new SoImageVizEngineAnalysisOutput<SoCurvatureIntegralsQuantification3d.SbCurvatureIntegralsDetail>(this, "outResult");
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
+                        }
+
 						/// <summary>
 						/// Constructor to construct managed part.
 						/// </summary>

@@ -69,6 +69,16 @@ namespace IXLAVIK
                             }
                         }
 
+                        protected new unsafe void InitializeManagedFields()
+                        {
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_sharpeningFactor = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sharpeningFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+                            base.InitializeManagedFields();
+                        }
+
+                        public unsafe SoDeblurProcessing2d() : this(new IntPtr(global::Module1.NewNativeObject("SoDeblurProcessing2d")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 						/// <summary>
 						/// Constructor to construct managed part.
 						/// </summary>

@@ -68,6 +68,13 @@ namespace IXLAVIK
                             }
                         }
 
+                        protected new unsafe void InitializeManagedFields()
+                        {
+                            m_inColorImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_outColorImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outColorImage");
+                            base.InitializeManagedFields();
+                        }
+
 						/// <summary>
 						/// Constructor to construct managed part.
 						/// </summary>

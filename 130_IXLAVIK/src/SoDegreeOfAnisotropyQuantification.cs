@@ -77,6 +77,15 @@ namespace IXLAVIK
                             }
                         }
 
+                        protected new unsafe void InitializeManagedFields()
+                        {
+                            m_outResult = new SoImageVizEngineAnalysisOutput<SoDegreeOfAnisotropyQuantification.SbAnisotropyDegreeDetail>(this, "outResult");
+                            m_interceptDistance = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interceptDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
+                        }
+
 						/// <summary>
 						/// Constructor to construct managed part.
 						/// </summary>

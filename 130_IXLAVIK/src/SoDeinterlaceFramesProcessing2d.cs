@@ -81,6 +81,15 @@ namespace IXLAVIK
                             }
                         }
 
+                        protected new unsafe void InitializeManagedFields()
+                        {
+                            m_outOddImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outOddImage");
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_splitMode = new SoSFEnum<SoDeinterlaceFramesProcessing2d.SplitModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "splitMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_outEvenImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outEvenImage");
+                            base.InitializeManagedFields();
+                        }
+
 						/// <summary>
 						/// Constructor to construct managed part.
 						/// </summary>

@@ -5,7 +5,7 @@
 [System.Runtime.CompilerServices.UnsafeValueTypeAttribute()]
 [System.Runtime.CompilerServices.NativeCppClassAttribute()]
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 440)]
-internal struct SoLDMResourceManager
+internal partial struct SoLDMResourceManager
 {
 	private long nativeData;
 }

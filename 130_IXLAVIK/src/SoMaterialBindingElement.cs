@@ -4,7 +4,7 @@
 /// </summary>
 [System.Runtime.CompilerServices.NativeCppClassAttribute()]
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 56)]
-internal struct SoMaterialBindingElement
+internal partial struct SoMaterialBindingElement
 {
 	private long nativeData;
 }

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 64)]
-unsafe struct SoBaseContextCache
+unsafe partial struct SoBaseContextCache
 {
     private long __PlaceHolder;
 }

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 32)]
-unsafe struct SoBaseContextObject
+unsafe partial struct SoBaseContextObject
 {
     private long __PlaceHolder;
 }

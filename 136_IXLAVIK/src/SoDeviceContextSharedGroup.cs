@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 136)]
-unsafe struct SoDeviceContextSharedGroup
+unsafe partial struct SoDeviceContextSharedGroup
 {
     private long __PlaceHolder;
 }

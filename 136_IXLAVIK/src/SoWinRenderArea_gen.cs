@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Win
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -7,28 +9,18 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
-using IXLAVIK.Inventor.Cameras;
 using IXLAVIK.Inventor.Details;
 using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Elements;
-using IXLAVIK.Inventor.Elements.MarkerSets;
 using IXLAVIK.Inventor.Events;
-using IXLAVIK.Inventor.Exceptions;
 using IXLAVIK.Inventor.Fields;
-using IXLAVIK.Inventor.Foundation;
-using IXLAVIK.Inventor.Geometry;
-using IXLAVIK.Inventor.InventorC;
-using IXLAVIK.Inventor.Lists;
 using IXLAVIK.Inventor.Manips;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Sensors;
-using IXLAVIK.Inventor.Threads;
-using IXLAVIK.Inventor.VR.Devices;
 using IXLAVIK.Inventor.Win;
-using IXLAVIK.Inventor.Win.Devices;namespace IXLAVIK.Inventor.Win
-{
+using IXLAVIK.Inventor.Win.Devices;
     /// <summary>
     /// Render area (sometimes called &quot;canvas&quot;) used to render a scene on Windows platforms.
     /// Derives from SoWinGLWidget, so it is itself a Windows widget.
@@ -303,6 +295,24 @@ using IXLAVIK.Inventor.Win.Devices;namespace IXLAVIK.Inventor.Win
             // C#-additional constructions code
             this.ExtraConstructor();
 
+        }
+
+        /// <summary>
+        /// Constructor; buildNow false leaves the building of the window to the caller.
+        /// </summary>
+        public SoWinRenderArea(Control parent, string name, [MarshalAs(UnmanagedType.U1)] bool buildInsideParent, [MarshalAs(UnmanagedType.U1)] bool getMouseInput, [MarshalAs(UnmanagedType.U1)] bool buildNow)
+            :
+            base(SoNetBase.ConstructorCommand.Default)
+        {
+            if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
+
+            this.CommonConstructor(parent, name, buildInsideParent, getMouseInput, buildNow);
+
+            // C#-wrapper managed fields initialization
+            this.InitializeManagedFields();
+
+            // C#-additional constructions code
+            this.ExtraConstructor();
         }
 
         /// <summary>
@@ -759,7 +769,7 @@ using IXLAVIK.Inventor.Win.Devices;namespace IXLAVIK.Inventor.Win
 
         [Obsolete("See documentation for more details")]
         [EditorBrowsable(EditorBrowsableState.Never)]
-		public unsafe void SetOverlaySceneManager(IXLAVIK.Inventor.Misc.SoSceneManager sm)
+		public unsafe void SetOverlaySceneManager(IXLAVIK.Inventor.SoSceneManager sm)
 		{
 			// Any previous handle is freed before taking the new one, so a repeated call does not
 			// leak handles. A null manager leaves no handle allocated.
@@ -794,14 +804,14 @@ using IXLAVIK.Inventor.Win.Devices;namespace IXLAVIK.Inventor.Win
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [Obsolete("See documentation for more details")]
-		public unsafe global::IXLAVIK.Inventor.Misc.SoSceneManager GetOverlaySceneManager()
+		public unsafe global::IXLAVIK.Inventor.SoSceneManager GetOverlaySceneManager()
 		{
             global::SoSceneManager* tmp_SoSceneManager = null;
             IntPtr tmp_ptr = this.UnmanagedHandle;
             tmp_SoSceneManager = Module1.eqkx((global::SoWinRenderArea*)tmp_ptr.ToPointer());
             // A null native pointer returns null without calling cllb.
             if (tmp_SoSceneManager == null) return null;
-            return (global::IXLAVIK.Inventor.Misc.SoSceneManager)Module1.cllb(tmp_SoSceneManager, typeof(global::IXLAVIK.Inventor.Misc.SoSceneManager));
+            return (global::IXLAVIK.Inventor.SoSceneManager)Module1.cllb(tmp_SoSceneManager, typeof(global::IXLAVIK.Inventor.SoSceneManager));
         }
 
 
@@ -978,18 +988,18 @@ using IXLAVIK.Inventor.Win.Devices;namespace IXLAVIK.Inventor.Win
         }
 
 
-        public unsafe IXLAVIK.Inventor.Misc.SoSceneManager GetSceneManager()
+        public unsafe IXLAVIK.Inventor.SoSceneManager GetSceneManager()
         {
             global::SoSceneManager* tmp_SoSceneManager = null;
             IntPtr tmp_ptr = this.UnmanagedHandle;
             tmp_SoSceneManager = Module1.eqkp((global::SoWinRenderArea*)tmp_ptr.ToPointer());
             // A null native pointer returns null without calling cllb.
             if (tmp_SoSceneManager == null) return null;
-            return (IXLAVIK.Inventor.Misc.SoSceneManager)Module1.cllb(tmp_SoSceneManager, typeof(IXLAVIK.Inventor.Misc.SoSceneManager));
+            return (IXLAVIK.Inventor.SoSceneManager)Module1.cllb(tmp_SoSceneManager, typeof(IXLAVIK.Inventor.SoSceneManager));
         }
 
 
-        public unsafe void SetSceneManager(IXLAVIK.Inventor.Misc.SoSceneManager sm)
+        public unsafe void SetSceneManager(IXLAVIK.Inventor.SoSceneManager sm)
         {
             // Same replace-then-hold rule: the old handle is freed, and a new one is taken only
             // for a non-null manager.
@@ -1227,7 +1237,7 @@ using IXLAVIK.Inventor.Win.Devices;namespace IXLAVIK.Inventor.Win
 			// never open the tool. The shortcut fires only when Shift was held with the configured
 			// key.
 			var keyboardEvent = soEvent.GetType() == typeof(IXLAVIK.Inventor.Events.SoKeyboardEvent) ? soEvent as IXLAVIK.Inventor.Events.SoKeyboardEvent : null;
-			if (null != keyboardEvent && keyboardEvent.WasShiftDown() && keyboardEvent.GetKey() == global::IXLAVIK.Inventor.Debug.SoLibIvTune.Shortcut)
+			if (null != keyboardEvent && keyboardEvent.WasShiftDown() && keyboardEvent.GetKey() == global::IXLAVIK.Inventor.Win.SoLibIvTune.Shortcut)
 			{
 				System.Reflection.Assembly currentAssembly = System.Reflection.Assembly.GetAssembly(this.GetType());
 				// The tool assembly is requested by strong name with the same version as this
@@ -1247,7 +1257,7 @@ using IXLAVIK.Inventor.Win.Devices;namespace IXLAVIK.Inventor.Win
 						// Start is looked up by its (SoSceneManager, Control) signature, including
 						// non-public methods. A new form is created as the host control, and it
 						// receives the current scene manager.
-						ivTuneType.GetMethod("Start", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new System.Type[] { typeof(IXLAVIK.Inventor.Misc.SoSceneManager), typeof(System.Windows.Forms.Control) }, null).Invoke(null, new object[] { GetSceneManager(), form });
+						ivTuneType.GetMethod("Start", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new System.Type[] { typeof(IXLAVIK.Inventor.SoSceneManager), typeof(System.Windows.Forms.Control) }, null).Invoke(null, new object[] { GetSceneManager(), form });
 						return true;
 					}
 				}

@@ -86,7 +86,7 @@ namespace IXLAVIK.LDM
       }
     }
 
-    public struct DataInfoBox
+    public partial struct DataInfoBox
     {
       private IXLAVIK.LDM.SoLDMDataAccess.ErrorValues errorFlag;
 

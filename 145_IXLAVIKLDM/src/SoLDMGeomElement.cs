@@ -20,7 +20,6 @@ namespace IXLAVIK.LDM
   using IXLAVIK.LDM.Actions;
   using IXLAVIK.LDM.Elements;
   using IXLAVIK.LDM.Nodes;
-  using FieldValuesMap = IXLAVIK.Inventor.SoFieldHelper.FieldValuesMap;
 using IXLAVIK.Inventor.UI;
 
   /// <summary>

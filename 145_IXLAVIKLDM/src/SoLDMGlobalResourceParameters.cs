@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM
+{
 using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.LDM.Nodes;
@@ -7,8 +9,6 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Security;
 
-namespace IXLAVIK.LDM
-{
 
  public sealed partial class SoLDMGlobalResourceParameters : SoNetBase
 {
@@ -668,6 +668,20 @@ USE_FAKE_DATA
 /// </summary>
 internal static SoLDMGlobalResourceParameters.LDMLoadCB m_loadCallback;
 internal static SoLDMGlobalResourceParameters.LDMMonitoringCB monitoringCB;
+
+/// <summary>
+/// Sets the callback called with the loading figures of each data set (null removes it); userData goes
+/// to the native side with it.
+/// </summary>
+public static unsafe void SetMonitoringCB(SoLDMGlobalResourceParameters.LDMMonitoringCB callback, int userData)
+{
+if (!SoLDMGlobalResourceParameters.classInitialized)
+{
+throw new Exception("Unexpected behavior of static constructors.");
+}
+SoLDMGlobalResourceParameters.monitoringCB = callback;
+global::Module1.SoLDMGlobalResourceParameters_setMonitoringCB(callback != null ? 1 : 0, userData);
+}
 }
 
  public partial class SoLDMLargeDataManagement : SoNetBase
@@ -722,6 +736,14 @@ protected internal SoLDMLargeDataManagement(SoNetBase.ConstructorCommand c) : ba
 
  private static  SoNetBase.DeleteDelegate deleteDelegate;
 private bool? m_isFullyWrittenInDotNet;
+
+/// <summary>
+/// True for a manager written in .NET (a derived class outside the toolkit).
+/// </summary>
+private bool _get_IsFullyWrittenInDotNet_Impl()
+{
+return IsDerivedFromExternal;
+}
 }
 
 }

@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM
+{
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -5,8 +7,6 @@ using System.Collections.Generic;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Generic;
 
-namespace IXLAVIK.LDM
-{
 	public partial class SoLDMMediator : IXLAVIK.Inventor.SoNetBase
 	{
 

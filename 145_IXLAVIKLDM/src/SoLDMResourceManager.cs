@@ -1,3 +1,4 @@
+namespace IXLAVIK.LDM {
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Devices;
@@ -12,7 +13,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.LDM {
     /// <summary>
     /// Managed wrapper over the native resource manager; every instance member forwards to native
     /// code through the unmanaged handle, so the object must stay alive until the native call

@@ -19,7 +19,6 @@ namespace IXLAVIK.LDM
   using IXLAVIK.LDM.Actions;
   using IXLAVIK.LDM.Elements;
   using IXLAVIK.LDM.Nodes;
-  using FieldValuesMap = IXLAVIK.Inventor.SoFieldHelper.FieldValuesMap;
 using IXLAVIK.Inventor.UI;
 
   /// <summary>
@@ -92,6 +91,20 @@ using IXLAVIK.Inventor.UI;
       global::System.Boolean __retVal = IsCulled(tileBox, out distToScreenCenter, 7);
       // The third argument 7 is always passed when the caller does not specify it; its meaning is
       // set by the full overload.
+      return __retVal;
+    }
+
+    /// <summary>
+    /// Whether the tile box is culled by the planes selected in cullBits; gives its distance to the camera
+    /// along the view direction.
+    /// </summary>
+    [return: MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    public unsafe bool IsCulled(IXLAVIK.Inventor.SbBox3f tileBox, out float distToScreenCenter, int cullBits)
+    {
+      float d;
+      bool __retVal = global::Module1.SoLDMTileVisitor_isCulled(UnmanagedHandle.ToPointer(), &tileBox, &d, cullBits) != 0;
+      global::System.GC.KeepAlive(this);
+      distToScreenCenter = d;
       return __retVal;
     }
 

@@ -1,3 +1,4 @@
+namespace IXLAVIK.LDM {
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Devices;
@@ -11,7 +12,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.LDM {
     public partial class SoLDMTopoOctree : SoNetBase {
         /// <summary>
         /// Held in a static field so the delegate cannot be collected while native code may still
@@ -40,6 +40,20 @@ namespace IXLAVIK.LDM {
         
         public void Init(SbVec3i32 dimension, SbVec3i32 tileDim) {
             Init(dimension, tileDim, 0);
+        }
+
+        /// <summary>
+        /// Builds the octree of a volume of the given dimension cut in tiles of tileDim voxels, with
+        /// border voxels around each tile.
+        /// </summary>
+        public unsafe void Init(SbVec3i32 dimension, int tileDim, int border) {
+            global::Module1.SoLDMTopoOctree_init(UnmanagedHandle.ToPointer(), &dimension, tileDim, tileDim, tileDim, border);
+            GC.KeepAlive(this);
+        }
+
+        public unsafe void Init(SbVec3i32 dimension, SbVec3i32 tileDim, int border) {
+            global::Module1.SoLDMTopoOctree_init(UnmanagedHandle.ToPointer(), &dimension, tileDim[0], tileDim[1], tileDim[2], border);
+            GC.KeepAlive(this);
         }
         
         [return: MarshalAs(UnmanagedType.U1)]

@@ -199,7 +199,7 @@ namespace IXLAVIK.LDM
 			long* result_base_ptr = (long*)global::Module1.lpj((global::SoVolumeHistogram*)tmp0_this.ToPointer());
 			// The length comes from HistoSize at the moment of the call. If later values change
 			// the size, an array taken earlier keeps its old length.
-			SbNativeArray<long> result = SbNativeArrayFactory<long>.CreateInstance(result_base_ptr, (long)this.HistoSize, managed: true);
+			SbNativeArray<long> result = SbNativeArrayFactory<long>.CreateInstance(result_base_ptr, (long)this.HistoSize, true);
 			GC.KeepAlive(this);
 			return result;
 		}

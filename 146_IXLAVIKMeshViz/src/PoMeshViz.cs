@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz
-{
 	/// <summary>
 	/// Sealed static accessor class; its constructors only wrap a native handle.
 	/// </summary>

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz
+{
 using System.Runtime.InteropServices;
 using IXLAVIK;
 
-namespace IXLAVIK.MeshViz
-{
     /// <summary>
     /// Total size is fixed at 904 bytes regardless of declared fields.
     /// </summary>

@@ -18,4 +18,15 @@ internal unsafe partial class Module1
     {
         return NativeStandIn.FindField(container, fieldName);
     }
+
+    /// <summary>SoTypeList::getLength: the stand-in keeps no type catalog, so its lists are empty.</summary>
+    internal static int SoTypeList_getLength(void* list)
+    {
+        return 0;
+    }
+
+    internal static System.Type SoTypeList_get(void* list, int index)
+    {
+        return null;
+    }
 }

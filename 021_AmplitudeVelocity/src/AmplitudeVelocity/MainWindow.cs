@@ -232,7 +232,7 @@ namespace AmplitudeVelocity
             RenderAreaSource.SetSceneGraph(root);
             RenderAreaSource.ViewAll(default(SbViewportRegion));
             RenderAreaSource.SetAntialiasingMode(SoSceneManager.AntialiasingModes.FSAA);
-            RenderAreaSource.GetGLRenderAction().SetTransparencyType(SoGLRenderAction.TransparencyTypes.BLEND);
+            RenderAreaSource.GetGLRenderAction().SetTransparencyType(SoGLRenderAction.TransparencyTypes.NO_SORT);
             RenderAreaSource.SetAntialiasingQuality(1.0f);
             #endregion
             // Both transfer functions start at a combined opacity of 0.5 through the per-sample

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -8,8 +10,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz
-{
     namespace Engines
     {
         namespace ImageFiltering
@@ -63,6 +63,16 @@ namespace IXLAVIK.ImageViz
                                 if ( ! done )
                                     this.Dispose(true);
                             }
+                    }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inReferenceImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inReferenceImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_matchingMode = new SoSFEnum<MatchingModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "matchingMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
                     }
                     protected internal SoMatchContrastProcessing( SoNetBase.ConstructorCommand c )
                         : base( c )
@@ -294,6 +304,14 @@ namespace IXLAVIK.ImageViz
                                 if ( ! done )
                                     this.Dispose(true);
                             }
+                    }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outRealImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outRealImage");
+                            m_mathematicalOperator = new SoSFEnum<MathematicalOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mathematicalOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inRealImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inRealImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
                     }
                     protected internal SoMathematicalFunctionProcessing( SoNetBase.ConstructorCommand c )
                         : base( c )

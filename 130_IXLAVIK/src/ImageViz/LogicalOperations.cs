@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -8,8 +10,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz
-{
     namespace Engines
     {
         namespace ArithmeticAndLogic
@@ -61,6 +61,13 @@ namespace IXLAVIK.ImageViz
                                 if ( ! done )
                                     this.Dispose(true);
                             }
+                    }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
                     }
                     /// <summary>
                     /// Variant for derived or managed-side construction: the command goes straight
@@ -236,6 +243,15 @@ namespace IXLAVIK.ImageViz
                                 if ( ! done )
                                     this.Dispose(true);
                             }
+                    }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+                            m_logicalOperator = new SoSFEnum<LogicalOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "logicalOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_operandValue = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "operandValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
                     }
                     protected internal SoLogicalValueProcessing( SoNetBase.ConstructorCommand c )
                         : base( c )

@@ -1,3 +1,4 @@
+namespace IXLAVIK.ImageViz {
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +8,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Devices;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz {
 public partial class SbImageDataAccessor : SoNetBase {
     /// <summary>
     /// Shared by every instance; handed to the object manager so the native object is freed through
@@ -315,6 +315,58 @@ public partial class SbImageDataAccessor : SoNetBase {
     public double GetVoxel(int x, int y, int z, int t) {
       return this.GetVoxel(x, y, z, t, 0);
     }
+    /// <summary>
+    /// The region covering the whole image (every voxel of every time step and channel).
+    /// </summary>
+    public static unsafe SubVolumeRegion CreateFullRegion(SoImageDataAdapter image) {
+      void* _res = Module1.SbImageDataAccessor_createFullRegion((void*)SoNetBase.GetUnmanagedHandle(image));
+      GC.KeepAlive(image);
+      return (SubVolumeRegion) SoNetBase.GetManagedWrapper(_res, typeof(SubVolumeRegion));
+    }
+
+    /// <summary>
+    /// Reads the row into values, one voxel per element from x = 0: the list's count is the number of
+    /// voxels read.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool GetRow(IList<double> values, int y, int z, int t, int c) {
+      for (int x = 0; x < values.Count; x++)
+        values[x] = this.GetVoxel(x, y, z, t, c);
+      return true;
+    }
+
+    /// <summary>
+    /// Writes values into the row from x = 0; false if a voxel could not be written.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool SetRow(IList<double> values, int y, int z, int t, int c) {
+      bool _res = true;
+      for (int x = 0; x < values.Count; x++)
+        _res &= this.SetVoxel(values[x], x, y, z, t, c);
+      return _res;
+    }
+
+    /// <summary>
+    /// Reads the column into values, one voxel per element from y = 0.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool GetColumn(IList<double> values, int x, int z, int t, int c) {
+      for (int y = 0; y < values.Count; y++)
+        values[y] = this.GetVoxel(x, y, z, t, c);
+      return true;
+    }
+
+    /// <summary>
+    /// Writes values into the column from y = 0; false if a voxel could not be written.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool SetColumn(IList<double> values, int x, int z, int t, int c) {
+      bool _res = true;
+      for (int y = 0; y < values.Count; y++)
+        _res &= this.SetVoxel(values[y], x, y, z, t, c);
+      return _res;
+    }
+
     // Nested Types
 
     public partial class SubVolumeRegion : SoNetBase, Region {
@@ -341,6 +393,26 @@ public partial class SbImageDataAccessor : SoNetBase {
       }
 
       protected internal SubVolumeRegion(ConstructorCommand c) : base(c) { }
+
+      public unsafe SbBox4i32 GetExtent() {
+        IntPtr _this = this.UnmanagedHandle;
+        return *(SbBox4i32*)Module1.SbImageDataAccessor_SubVolumeRegion_getExtent(_this.ToPointer());
+      }
+
+      public unsafe SbVec4i32 GetPosition(ulong i) {
+        IntPtr _this = this.UnmanagedHandle;
+        return *(SbVec4i32*)Module1.SbImageDataAccessor_SubVolumeRegion_getPosition(_this.ToPointer(), i);
+      }
+
+      public unsafe SbVec4i32 GetSize() {
+        IntPtr _this = this.UnmanagedHandle;
+        return *(SbVec4i32*)Module1.SbImageDataAccessor_SubVolumeRegion_getSize(_this.ToPointer());
+      }
+
+      public unsafe ulong GetNumVoxel() {
+        IntPtr _this = this.UnmanagedHandle;
+        return Module1.SbImageDataAccessor_SubVolumeRegion_getNumVoxel(_this.ToPointer());
+      }
     }
 
     /// <summary>

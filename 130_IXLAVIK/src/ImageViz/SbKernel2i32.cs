@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz {
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.ImageViz {
 /// <summary>
 /// A resizable 2D integer kernel whose storage lives on the native side.
 /// </summary>
@@ -30,7 +30,23 @@ public class SbKernel2i32 : SoNetBase {
       InitializeManagedFields();
     }
 
+    public unsafe SbKernel2i32() : this(new IntPtr(global::Module1.NewNativeObject("SbKernel2i32")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     protected internal SbKernel2i32(ConstructorCommand c) : base(c) { }
+
+    /// <summary>
+    /// A kernel of numRows rows and numCols columns.
+    /// </summary>
+    public SbKernel2i32(ulong numRows, ulong numCols) : this() {
+      this.SetSize(numRows, numCols);
+    }
+
+    /// <summary>
+    /// The size as (rows, columns).
+    /// </summary>
+    public SbVec2i32 GetSize() {
+      return new SbVec2i32((int)this.GetNumRows(), (int)this.GetNumCols());
+    }
 
     public unsafe ulong GetNumCols() {
       ulong _res;

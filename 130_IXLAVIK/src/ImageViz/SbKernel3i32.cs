@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz {
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.ImageViz {
 /// <summary>
 /// A resizable 3D integer kernel; every accessor takes column, row, slice in that order.
 /// </summary>

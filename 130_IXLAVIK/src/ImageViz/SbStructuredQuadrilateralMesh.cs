@@ -14,7 +14,6 @@ namespace IXLAVIK.ImageViz
     using IXLAVIK.Inventor.Nodes;
 
     using IXLAVIK.ImageViz;
-    using IXLAVIK.ImageViz.Actions;
     using IXLAVIK.ImageViz.Engines;
     using IXLAVIK.ImageViz.Nodes.Images;
 

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz {
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.ImageViz {
 public sealed class SoImageViz : SoNetBase {
     protected internal unsafe SoImageViz(IntPtr obj, ConstructorCommand c) : base(ConstructorCommand.DoNotInitialize) {
       global::SoImageViz* _resval;

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -8,8 +10,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz
-{
     namespace Engines
     {
         namespace ImageFiltering
@@ -51,6 +51,15 @@ namespace IXLAVIK.ImageViz
                                 if ( ! done )
                                     this.Dispose(true);
                             }
+                    }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_kernelSize = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
                     }
                     protected internal SoMajorityFilterProcessing( SoNetBase.ConstructorCommand c )
                         : base( c )

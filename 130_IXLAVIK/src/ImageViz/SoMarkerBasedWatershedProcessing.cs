@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -8,8 +10,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz
-{
     namespace Engines
     {
         namespace ImageSegmentation
@@ -65,6 +65,20 @@ namespace IXLAVIK.ImageViz
                                     this.Dispose(true);
                             }
                     }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outObjectImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outObjectImage");
+                            m_outputMode = new SoSFEnum<OutputModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "outputMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inMarkerImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMarkerImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inGrayImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_neighborhood3d = new SoSFEnum<SoImageVizEngine.Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_precisionMode = new SoSFEnum<PrecisionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precisionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
+                    }
+
+                    public unsafe SoMarkerBasedWatershedProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoMarkerBasedWatershedProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
                     protected internal SoMarkerBasedWatershedProcessing( SoNetBase.ConstructorCommand c )
                         : base( c )
                     {

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -8,8 +10,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz
-{
     namespace Engines
     {
         namespace ArithmeticAndLogic
@@ -50,6 +50,14 @@ namespace IXLAVIK.ImageViz
                                 if ( ! done )
                                     this.Dispose(true);
                             }
+                    }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
                     }
                     protected internal SoMaskImageProcessing( SoNetBase.ConstructorCommand c )
                         : base( c )

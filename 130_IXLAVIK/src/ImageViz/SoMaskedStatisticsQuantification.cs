@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor.SbLinear;
 using System.Runtime.CompilerServices;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz
-{
     namespace Engines
     {
         namespace ImageAnalysis
@@ -50,6 +50,15 @@ namespace IXLAVIK.ImageViz
                                 if ( ! done )
                                     this.Dispose(true);
                             }
+                    }
+
+                    protected new unsafe void InitializeManagedFields()
+                    {
+                            m_outResult = new SoImageVizEngineAnalysisOutput<SbStatisticsDetail>(this, "outResult");
+                            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inMaskImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                            base.InitializeManagedFields();
                     }
                     protected internal SoMaskedStatisticsQuantification( SoNetBase.ConstructorCommand c )
                         : base( c )

@@ -93,7 +93,14 @@ namespace IXLAVIK
 				/// through CallComputeBBox.
 				/// </summary>
 				[System.ComponentModel.EditorBrowsable(EditorBrowsableState.Advanced)]
-				abstract protected void ComputeBBox(out SbBox3f box, out SbVec3f center);
+				virtual protected unsafe void ComputeBBox(out SbBox3f box, out SbVec3f center) {
+						SbBox3f b;
+						SbVec3f c;
+						global::Module1.SoAlgebraicShape_computeBBox((global::SoAlgebraicShape*)UnmanagedHandle.ToPointer(), &b, &c);
+						box = b;
+						center = c;
+						GC.KeepAlive(this);
+				}
 				/// <summary>
 				/// Native class registration, reached only from the static constructor.
 				/// </summary>
@@ -138,6 +145,15 @@ namespace IXLAVIK
 							// Disposes the partly built wrapper if any step throws.
 							if (!success) Dispose(true);
 						}
+				}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+						m_rayIntersection = new Inventor.Fields.SoSFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rayIntersection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_workspace = new Inventor.Fields.SoSFEnum<SoAlgebraicShape.ASWorkSpaces>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "workspace")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_shaderSlots = new Inventor.Fields.SoMFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shaderSlots")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_generateTransparency = new Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "generateTransparency")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						base.InitializeManagedFields();
 				}
 				/// <summary>
 				/// Constructor for the concrete shapes derived from this class, with the

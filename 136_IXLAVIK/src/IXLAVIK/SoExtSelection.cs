@@ -185,6 +185,16 @@ namespace IXLAVIK
                        if (HasDispose) { throw new ObjectDisposedException("Object already disposed.");};
                        return m_pointFilterCallback;
                    }
+                   set {
+                       if (HasDispose) { throw new ObjectDisposedException("Object already disposed."); }
+                       m_pointFilterCallback = value;
+                       // The native node calls back through this node's weak reference while a filter is set.
+                       unsafe {
+                           PanReferenceManager.AllocWeakReference(this);
+                           Module1.SoExtSelection_setPointFilterCallback((global::SoExtSelection*)UnmanagedHandle.ToPointer(), value != null ? PanReferenceManager.GetWeakReference(this).ToPointer() : null);
+                       }
+                       GC.KeepAlive(this);
+                   }
                }
 
 
@@ -504,6 +514,36 @@ static void NativeDerivedClassInit()
                            Dispose(true);
                        }
                    }
+               }
+
+               protected new unsafe void InitializeManagedFields()
+               {
+                   m_lassoPolicy = new SoSFEnum<SoExtSelection.LassoPolicies>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lassoPolicy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_lassoType = new SoSFEnum<SoExtSelection.LassoTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lassoType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_lassoMode = new SoSFEnum<SoExtSelection.LassoModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lassoMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_lassoColor = new SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lassoColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_animateLasso = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "animateLasso")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_lassoPattern = new SoSFUShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lassoPattern")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_lassoWidth = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lassoWidth")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_lassoPatternScaleFactor = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lassoPatternScaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   base.InitializeManagedFields();
+               }
+
+               public unsafe SoExtSelection() : this(new IntPtr(global::Module1.NewNativeObject("SoExtSelection")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+               /// <summary>
+               /// Sets whether the lasso is drawn in the overlay planes.
+               /// </summary>
+               public unsafe void UseOverlay(bool flag) {
+                   Module1.SoExtSelection_useOverlay((global::SoExtSelection*)UnmanagedHandle.ToPointer(), flag);
+                   GC.KeepAlive(this);
+               }
+
+               /// <summary>
+               /// Sets the color of the lasso: the lassoColor field.
+               /// </summary>
+               public void SetLassoColor(SbColor color) {
+                   lassoColor.Value = color;
                }
 
                /// <summary>

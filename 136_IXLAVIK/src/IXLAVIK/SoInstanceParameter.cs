@@ -78,6 +78,12 @@ namespace IXLAVIK
 							if (!success) Dispose(true);
 						}
 				}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+						m_divisor = new Inventor.Fields.SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "divisor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						base.InitializeManagedFields();
+				}
 				/// <summary>
 				/// Shorthand that uses a divisor of 1.
 				/// </summary>
@@ -108,7 +114,7 @@ namespace IXLAVIK
 						} else {
 							// GetInstance returns the managed wrapper for the native pointer,
 							// typed as SoInstanceParameter.
-							SoNetBase returnObject = SoNetBase.GetInstance<SoInstanceParameter>(_result, typeof(SoInstanceParameter));
+							SoNetBase returnObject = SoNetBase.GetInstance(new IntPtr(_result), typeof(SoInstanceParameter));
 							return (SoInstanceParameter)returnObject;
 						}
 				}

@@ -1,3 +1,9 @@
+namespace IXLAVIK
+{   
+namespace Inventor
+{
+namespace Nodes
+{   
 using System;  
 using IXLAVIK;
 using IXLAVIK.Inventor;
@@ -6,12 +12,6 @@ using IXLAVIK.Inventor.GL;
 using IXLAVIK.Inventor.SbLinear;
 using Inventor = IXLAVIK.Inventor;
 
-namespace IXLAVIK
-{   
-namespace Inventor
-{
-namespace Nodes
-{   
 public partial class SoShaderParameter : SoNode
 {
         private SoSFInt32 m_identifier;
@@ -94,6 +94,13 @@ public partial class SoShaderParameter : SoNode
                 if (!isCreationComplete)
                     this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_identifier = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "identifier")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_name = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "name")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 }
 
@@ -333,6 +340,14 @@ public partial class SoShaderParameter1f : SoUniformShaderParameter
                     this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_value = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoShaderParameter1f() : this(new IntPtr(global::Module1.NewNativeObject("SoShaderParameter1f")), SoNetBase.ConstructorCommand.CreateInstance) { }
                 
         protected internal SoShaderParameter1f(SoNetBase.ConstructorCommand c) :  base(c)
         {
@@ -376,6 +391,14 @@ public partial class SoShaderParameter1i : SoUniformShaderParameter
                     this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_value = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoShaderParameter1i() : this(new IntPtr(global::Module1.NewNativeObject("SoShaderParameter1i")), SoNetBase.ConstructorCommand.CreateInstance) { }
                 
         protected internal SoShaderParameter1i(SoNetBase.ConstructorCommand c) :  base(c)
         {
@@ -505,6 +528,14 @@ public partial class SoShaderParameter3f : SoUniformShaderParameter
                     this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_value = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoShaderParameter3f() : this(new IntPtr(global::Module1.NewNativeObject("SoShaderParameter3f")), SoNetBase.ConstructorCommand.CreateInstance) { }
                 
         protected internal SoShaderParameter3f(SoNetBase.ConstructorCommand c) :  base(c)
         {

@@ -180,6 +180,23 @@ namespace IXLAVIK
 							if (!success) Dispose(true);
 						}
 				}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+						m_shaderObject = new Inventor.Fields.SoMFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shaderObject")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_geometryInputType = new Inventor.Fields.SoSFEnum<SoShaderProgram.GeometryInputTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "geometryInputType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_geometryOutputType = new Inventor.Fields.SoSFEnum<SoShaderProgram.GeometryOutputTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "geometryOutputType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_vertexProgramTwoSide = new Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexProgramTwoSide")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_shadowShader = new Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shadowShader")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_maxGeometryOutputVertices = new Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxGeometryOutputVertices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_generateTransparency = new Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "generateTransparency")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_patchLength = new Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "patchLength")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_bufferObjects = new Inventor.Fields.SoMFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bufferObjects")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_images = new Inventor.Fields.SoMFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "images")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						base.InitializeManagedFields();
+				}
+
+				public unsafe SoShaderProgram() : this(new IntPtr(global::Module1.NewNativeObject("SoShaderProgram")), SoNetBase.ConstructorCommand.CreateInstance) { }
 				/// <summary>
 				/// Constructor for derived wrappers, with the same static-initialization guard.
 				/// </summary>
@@ -256,6 +273,35 @@ namespace IXLAVIK
 				}
 				public SoVertexShader SetVertexShader(int pos, string filenameOrSource) {
 						return SetVertexShader(pos, filenameOrSource, SoShaderObject.SourceTypes.FILENAME);
+				}
+
+				/// <summary>
+				/// Puts a new shader of type T at index pos of shaderObject, with filenameOrSource as its source of the
+				/// given type, and returns it.
+				/// </summary>
+				private T SetShader<T>(int pos, string filenameOrSource, SoShaderObject.SourceTypes sourceType, T shader) where T : SoShaderObject {
+					shader.sourceProgram.Value = filenameOrSource;
+					shader.sourceType.Value = sourceType;
+					shaderObject.Set1Value(pos, shader);
+					return shader;
+				}
+				public SoComputeShader SetComputeShader(int pos, string filenameOrSource, SoShaderObject.SourceTypes sourceType) {
+					return SetShader(pos, filenameOrSource, sourceType, new SoComputeShader());
+				}
+				public SoTessellationControlShader SetTessellationControlShader(int pos, string filenameOrSource, SoShaderObject.SourceTypes sourceType) {
+					return SetShader(pos, filenameOrSource, sourceType, new SoTessellationControlShader());
+				}
+				public SoTessellationEvaluationShader SetTessellationEvaluationShader(int pos, string filenameOrSource, SoShaderObject.SourceTypes sourceType) {
+					return SetShader(pos, filenameOrSource, sourceType, new SoTessellationEvaluationShader());
+				}
+				public SoGeometryShader SetGeometryShader(int pos, string filenameOrSource, SoShaderObject.SourceTypes sourceType) {
+					return SetShader(pos, filenameOrSource, sourceType, new SoGeometryShader());
+				}
+				public SoFragmentShader SetFragmentShader(int pos, string filenameOrSource, SoShaderObject.SourceTypes sourceType) {
+					return SetShader(pos, filenameOrSource, sourceType, new SoFragmentShader());
+				}
+				public SoVertexShader SetVertexShader(int pos, string filenameOrSource, SoShaderObject.SourceTypes sourceType) {
+					return SetShader(pos, filenameOrSource, sourceType, new SoVertexShader());
 				}
 				/// <summary>
 				/// Same pattern as GetFragmentShader: null when there is nothing at pos, and this

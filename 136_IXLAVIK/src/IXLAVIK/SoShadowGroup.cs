@@ -177,6 +177,22 @@ static void NativeDerivedClassInit()
                    }
                }
 
+               protected new unsafe void InitializeManagedFields()
+               {
+                   m_minVariance = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minVariance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_smoothFactor = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "smoothFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_visibilityFlag = new SoSFEnum<SoShadowGroup.VisibilityFlags>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "visibilityFlag")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_method = new SoSFEnum<SoShadowGroup.ShadowingMethods>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "method")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_lightBleedingReduction = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightBleedingReduction")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_precision = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precision")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_intensity = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_isActive = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isActive")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_visibilityRadius = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "visibilityRadius")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_shadowCachingEnabled = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shadowCachingEnabled")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   m_quality = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "quality")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   base.InitializeManagedFields();
+               }
+
                /// <summary>
                /// Constructor to be used inheritly by client derived classes if any.
                /// </summary>

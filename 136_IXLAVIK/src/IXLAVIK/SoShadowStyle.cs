@@ -96,6 +96,12 @@ namespace IXLAVIK
 							if (!success) Dispose(true);
 						}
 				}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+						m_style = new Inventor.Fields.SoSFBitMask<SoShadowStyle.ShadowStyles>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "style")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						base.InitializeManagedFields();
+				}
 				/// <summary>
 				/// Constructor for derived wrappers, with the same guard and cleanup.
 				/// </summary>

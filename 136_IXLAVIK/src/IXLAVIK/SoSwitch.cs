@@ -37,6 +37,11 @@ namespace IXLAVIK
                public SoSFInt32 whichChild { get { if(HasDispose){ throw new ObjectDisposedException("Object already disposed.");};return m_whichChild;} }
 
 
+               /// <summary>
+               /// The special values of <see cref="WhichChild"/>, also reachable on the class itself.
+               /// </summary>
+               public const int SO_SWITCH_NONE = WhichChild.SO_SWITCH_NONE;
+               public const int SO_SWITCH_ALL = WhichChild.SO_SWITCH_ALL;
 #endregion
 
 #region Private Fields
@@ -72,6 +77,13 @@ static void NativeDerivedClassInit()
                protected void DoChild(IXLAVIK.Inventor.Actions.SoAction action) {
                    // Passing -1 as matchIndex selects the path-based default described above.
                    DoChild(action, /* matchIndex = */ -1);
+               }
+
+               protected unsafe void DoChild(IXLAVIK.Inventor.Actions.SoAction action, int matchIndex)
+               {
+                   global::Module1.SoSwitch_doChild((global::SoSwitch*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), matchIndex);
+                   GC.KeepAlive(action);
+                   GC.KeepAlive(this);
                }
 
                /// <summary>
@@ -124,6 +136,19 @@ static void NativeDerivedClassInit()
                        }
                    }
                }
+
+               protected new unsafe void InitializeManagedFields()
+               {
+                   m_whichChild = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "whichChild")), SoNetBase.ConstructorCommand.CreateFromInstance);
+                   base.InitializeManagedFields();
+               }
+
+               public unsafe SoSwitch() : this(new IntPtr(global::Module1.NewNativeObject("SoSwitch")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+               /// <summary>
+               /// Use this constructor when you know approximately how many children the switch will have.
+               /// </summary>
+               public SoSwitch(int nChildren) : this() { }
 
                /// <summary>
                /// Sets the flag, initialises SoNetBase, then registers the native class. The

@@ -199,6 +199,13 @@ static void NativeDerivedClassInit()
                    RegisterFeedback(varyingName, bufferObject, -1);
                }
 
+               public unsafe void RegisterFeedback(string varyingName, IXLAVIK.Inventor.Devices.SoBufferObject bufferObject, int stride)
+               {
+                   global::Module1.SoVertexAttribFeedback_registerFeedback((global::SoVertexAttribFeedback*)UnmanagedHandle.ToPointer(), varyingName, (global::SoBufferObject*)SoNetBase.GetUnmanagedHandle(bufferObject).ToPointer(), stride);
+                   GC.KeepAlive(bufferObject);
+                   GC.KeepAlive(this);
+               }
+
                ///<summary>
                /// Feedbacks all shaders in the current state.
                ///</summary>

@@ -106,6 +106,17 @@ namespace IXLAVIK
 							if (!success) Dispose(true);
 						}
 				}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+						m_value = new Inventor.Fields.SoSFBufferObject(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_components = new Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "components")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_type = new Inventor.Fields.SoSFEnum<SbDataType.DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "type")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_offset = new Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_stride = new Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "stride")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						m_shouldBeNormalized = new Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shouldBeNormalized")), SoNetBase.ConstructorCommand.CreateFromInstance);
+						base.InitializeManagedFields();
+				}
 				[System.ComponentModel.EditorBrowsable(EditorBrowsableState.Advanced)]
 				protected internal SoVertexShaderParameterBufferObject(SoNetBase.ConstructorCommand c) : base (c)
 				{

@@ -6,7 +6,7 @@ namespace IXLAVIK.Inventor.Win
 	/// Managed wrapper for the native clipboard that copies nodes or paths together with an event
 	/// time.
 	/// </summary>
-	public class SoWinClipboard : global::IXLAVIK.SoNetBase
+	public class SoWinClipboard : global::IXLAVIK.Inventor.SoNetBase
 	{
 		private static DeleteDelegate deleteDelegate;
 		public delegate void ClipboardPasteCB(global::IXLAVIK.Inventor.Sensors.SoPathList pathList);
@@ -37,14 +37,14 @@ namespace IXLAVIK.Inventor.Win
 			PanReferenceManager.AllocWeakReference(this);
 		}
 
-		protected internal SoWinClipboard(global::IXLAVIK.SoNetBase.ConstructorCommand c)
+		protected internal SoWinClipboard(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
 		:
 			base(c)
 		{
 			PanReferenceManager.AllocWeakReference(this);
 		}
 
-		public unsafe void Copy( global::IXLAVIK.Inventor.Nodes.SoNode node,  global::IXLAVIK.Inventor.Misc.SbTime eventTime)
+		public unsafe void Copy( global::IXLAVIK.Inventor.Nodes.SoNode node,  global::IXLAVIK.Inventor.SbTime eventTime)
 		{
 			 long eventTime_secs;
 			 long eventTime_msecs;
@@ -61,7 +61,7 @@ namespace IXLAVIK.Inventor.Win
 			System.GC.KeepAlive(this);
 		}
 
-		public unsafe void Copy( global::IXLAVIK.Inventor.Misc.SoPath path,  global::IXLAVIK.Inventor.Misc.SbTime eventTime)
+		public unsafe void Copy( global::IXLAVIK.Inventor.Misc.SoPath path,  global::IXLAVIK.Inventor.SbTime eventTime)
 		{
 			 long eventTime_secs;
 			 long eventTime_msecs;

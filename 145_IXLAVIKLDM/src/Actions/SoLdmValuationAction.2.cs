@@ -19,7 +19,6 @@ namespace IXLAVIK.LDM.Actions
 	using IXLAVIK.LDM.Actions;
 	using IXLAVIK.LDM.Elements;
 	using IXLAVIK.LDM.Nodes;
-	using FieldValuesMap = IXLAVIK.Inventor.SoFieldHelper.FieldValuesMap;
 
 
   /// <summary>

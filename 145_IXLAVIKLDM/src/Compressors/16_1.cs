@@ -73,6 +73,15 @@ protected internal SoDataCompositorElement(SoNetBase.@ConstructorCommand @c):
     /// <summary>
     /// Internal bridge to the protected SetElt, which stores the compositor in this element.
     /// </summary>
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(SoDataCompositor @m_dataCompositor)
+    {
+      global::Module1.SoDataCompositorElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(@m_dataCompositor).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void @CallSetElt(SoDataCompositor @m_dataCompositor)
     {
         SetElt(@m_dataCompositor);
@@ -300,6 +309,15 @@ protected internal SoGeometryPriorityElement(SoNetBase.@ConstructorCommand @c):
     /// <summary>
     /// Internal bridge to the protected SetElt, which stores the geometry priority node.
     /// </summary>
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(SoGeometryPriority @m_geometryPriorityNode)
+    {
+      global::Module1.SoGeometryPriorityElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(@m_geometryPriorityNode).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void @CallSetElt(SoGeometryPriority @m_geometryPriorityNode)
     {
         SetElt(@m_geometryPriorityNode);
@@ -400,6 +418,15 @@ protected internal SoROIElement(SoNetBase.@ConstructorCommand @c):
     /// <summary>
     /// Internal bridge to the protected SetElt, which stores the ROI node.
     /// </summary>
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(SoROI @ROINode)
+    {
+      global::Module1.SoROIElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(@ROINode).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void @CallSetElt(SoROI @ROINode)
     {
         SetElt(@ROINode);

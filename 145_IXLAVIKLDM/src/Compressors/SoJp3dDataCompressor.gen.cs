@@ -1,9 +1,9 @@
+namespace IXLAVIK.LDM.Compressors
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.LDM.Compressors
-{
     /// <summary>
     /// 	<para>JPEG 2000 binary image compressor.</para>
     /// 	<para>Encodes data streams using the JPEG 2000 algorithms.</para>
@@ -42,7 +42,7 @@ namespace IXLAVIK.LDM.Compressors.UnsafeNative
     /// <summary>
     /// Native structure representation.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 224)]
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 224)]
     [System.Runtime.CompilerServices.NativeCppClass]
     [System.Runtime.CompilerServices.UnsafeValueType]
     internal struct SoJp3dDataCompressor

@@ -64,6 +64,8 @@ namespace IXLAVIK.LDM.Converters
 			InitializeManagedFields();
 		}
 
+		public unsafe SoConverterParameters() : this(new IntPtr(global::Module1.NewNativeObject("SoConverterParameters")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		#endregion
 
 		#region Methods
@@ -293,6 +295,24 @@ namespace IXLAVIK.LDM.Converters
 			bool gcHandleValue = result;
 			GC.KeepAlive(this);
 			return gcHandleValue;
+		}
+
+		/// <summary>
+		/// The parameters given on a converter's command line: argv holds argc words, the program first.
+		/// </summary>
+		public static unsafe SoConverterParameters Create(int argc, string[] argv)
+		{
+			void* parameters = global::Module1.SoConverterParameters_create(argc, argv);
+			return (SoConverterParameters)SoNetBase.GetManagedObject(parameters, typeof(SoConverterParameters));
+		}
+
+		/// <summary>
+		/// Sets the name of the file to convert.
+		/// </summary>
+		public unsafe void SetInputFileName(string filename)
+		{
+			global::Module1.SoConverterParameters_setInputFileName(UnmanagedHandle.ToPointer(), filename);
+			GC.KeepAlive(this);
 		}
 
 		public unsafe void SetTileDim(int tileDim)

@@ -1,3 +1,4 @@
+namespace IXLAVIK.LDM.Converters {
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Devices;
@@ -14,7 +15,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.LDM;
 using IXLAVIK.LDM.Nodes;
 
-namespace IXLAVIK.LDM.Converters {
     public partial class SoLDMWriter : SoNetBase {
         /// <summary>
         /// Held in a static field so the delegate cannot be collected while native code may still

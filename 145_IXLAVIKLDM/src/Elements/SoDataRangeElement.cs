@@ -43,6 +43,15 @@ namespace IXLAVIK.LDM.Elements
       }
     }
 
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(IXLAVIK.LDM.Nodes.SoDataRange name_10488)
+    {
+      global::Module1.SoDataRangeElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_10488).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void CallSetElt(IXLAVIK.LDM.Nodes.SoDataRange name_10488)
     {
       this.SetElt(name_10488);

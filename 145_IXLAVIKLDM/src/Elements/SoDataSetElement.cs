@@ -56,6 +56,15 @@ namespace IXLAVIK.LDM.Elements
       }
     }
 
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.LDM.Nodes.SoDataSet ds)
+    {
+      global::Module1.SoDataSetElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state).ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(ds).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void CallSetElt(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.LDM.Nodes.SoDataSet ds)
     {
       this.SetElt(state, ds);
@@ -64,6 +73,15 @@ namespace IXLAVIK.LDM.Elements
     /// <summary>
     /// Same as the two-argument overload but also passes a matrix on to SetElt.
     /// </summary>
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.LDM.Nodes.SoDataSet ds, IXLAVIK.Inventor.SbMatrix matrix)
+    {
+      global::Module1.SoDataSetElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state).ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(ds).ToPointer(), &matrix);
+      System.GC.KeepAlive(this);
+    }
+
     internal void CallSetElt(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.LDM.Nodes.SoDataSet ds, IXLAVIK.Inventor.SbMatrix matrix)
     {
       this.SetElt(state, ds, matrix);

@@ -18,7 +18,6 @@ namespace IXLAVIK.LDM.Elements
   using IXLAVIK.LDM.Actions;
   using IXLAVIK.LDM.Elements;
   using IXLAVIK.LDM.Nodes;
-  using FieldValuesMap = IXLAVIK.Inventor.SoFieldHelper.FieldValuesMap;
 using IXLAVIK.Inventor.UI;
 
   /// <summary>
@@ -60,6 +59,15 @@ using IXLAVIK.Inventor.UI;
     /// <summary>
     /// Internal hook that lets other classes in the assembly reach SetElt.
     /// </summary>
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(IXLAVIK.LDM.Nodes.SoTimeHints timeHintsNode)
+    {
+      global::Module1.SoTimeHintsElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(timeHintsNode).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void CallSetElt(IXLAVIK.LDM.Nodes.SoTimeHints timeHintsNode)
     {
       SetElt(timeHintsNode);

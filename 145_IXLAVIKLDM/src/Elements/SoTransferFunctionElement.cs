@@ -1,3 +1,4 @@
+namespace IXLAVIK.LDM.Elements {
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
@@ -7,7 +8,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Elements {
   /// <summary>
   /// Traversal-state element that records the transfer function in effect; all members are static
   /// or native-backed.
@@ -40,6 +40,15 @@ namespace IXLAVIK.LDM.Elements {
     protected internal SoTransferFunctionElement(Inventor.SoNetBase.ConstructorCommand c) : base(c) {
       if (!classInitialized)
         throw new Exception("Unexpected behavior of static constructors.");
+    }
+
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(SoTransferFunction m_transferFunctionNode)
+    {
+      global::Module1.SoTransferFunctionElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(m_transferFunctionNode).ToPointer());
+      System.GC.KeepAlive(this);
     }
 
     internal void CallSetElt(SoTransferFunction m_transferFunctionNode) {

@@ -1,7 +1,7 @@
-using IXLAVIK.Inventor.Fields;
-#pragma warning disable 109
 namespace IXLAVIK.LDM.Fields
 {
+using IXLAVIK.Inventor.Fields;
+#pragma warning disable 109
   /// <summary>
   /// Single-value field holding a data transform.
   /// </summary>

@@ -1,3 +1,4 @@
+namespace IXLAVIK.LDM.Fields {
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.LDM.Nodes;
@@ -6,7 +7,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Fields {
   /// <summary>
   /// Single-value field whose value is a resource-parameter container owned by the native field;
   /// every access goes through the native library.
@@ -29,7 +29,7 @@ namespace IXLAVIK.LDM.Fields {
             pP__ = new IntPtr(ptr__);
             // Reuses or creates the managed wrapper for this native pointer, so repeated reads can
             // yield the same managed object.
-            retValue_ = (SoLDMResourceParameters)Inventor.PanObjectManager.GetManagedObjectFor(pP__, typeof(SoLDMResourceParameters));
+            retValue_ = (SoLDMResourceParameters)Inventor.PanObjectManager.GetManagedObjectFor(pP__, typeof(SoLDMResourceParameters), true);
             // Keeps this wrapper reachable until the native call and lookup finish, so its handle
             // is not finalized mid-call.
             GC.KeepAlive(this);
@@ -108,7 +108,7 @@ namespace IXLAVIK.LDM.Fields {
               return null;
             }
             pP__ = new IntPtr(ptr__);
-            retValue_ = (SoLDMResourceParameters)Inventor.PanObjectManager.GetManagedObjectFor(pP__, typeof(SoLDMResourceParameters));
+            retValue_ = (SoLDMResourceParameters)Inventor.PanObjectManager.GetManagedObjectFor(pP__, typeof(SoLDMResourceParameters), true);
             GC.KeepAlive(this);
             return retValue_;
       }

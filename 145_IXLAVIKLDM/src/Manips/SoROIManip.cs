@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Manips
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Manips;
 using static IXLAVIK.Inventor.SoNetBase;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor.Draggers;
 using System;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Manips
-{
     /// <summary>
     /// Manipulator for LDM data regions of interest.
     /// </summary>
@@ -43,6 +43,15 @@ namespace IXLAVIK.LDM.Manips
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_constrained = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "constrained")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_boxOn = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boxOn")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoROIManip() : this(new IntPtr(global::Module1.NewNativeObject("SoROIManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Creation from C-API
@@ -86,6 +95,15 @@ namespace IXLAVIK.LDM.Manips
             return result;
         }
 
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected virtual unsafe bool ReadChildren(SoInput @in)
+        {
+            bool result = global::Module1.SoROIManip_readChildren(UnmanagedHandle.ToPointer(), GetUnmanagedHandle(@in).ToPointer()) != 0;
+            GC.KeepAlive(@in);
+            GC.KeepAlive(this);
+            return result;
+        }
+
         /// <summary>
         /// Gives the current dragger, or <B>null</B> if none is connected.
         /// </summary>
@@ -103,7 +121,7 @@ namespace IXLAVIK.LDM.Manips
             else
             {
                 // Reuses or creates the managed wrapper for the native dragger pointer.
-                SoDragger soDragger = InventorRuntime.GetWrappedObject<SoDragger>(ptr, typeof(IXLAVIK.Inventor.Draggers.SoDragger));
+                SoDragger soDragger = (SoDragger)GetManagedObject(ptr, typeof(IXLAVIK.Inventor.Draggers.SoDragger));
                 GC.KeepAlive(this);
                 result = soDragger;
             }

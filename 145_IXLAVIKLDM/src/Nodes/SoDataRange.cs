@@ -1,7 +1,7 @@
-using IXLAVIK.Inventor.Fields;
-#pragma warning disable 109
 namespace IXLAVIK.LDM.Nodes
 {
+using IXLAVIK.Inventor.Fields;
+#pragma warning disable 109
   public partial class SoDataRange : IXLAVIK.Inventor.Nodes.SoNode
   {
     /// <summary>
@@ -134,6 +134,17 @@ namespace IXLAVIK.LDM.Nodes
         }
       }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_mapOnFullColorRange = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mapOnFullColorRange")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_max = new SoSFDouble(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "max")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_dataRangeId = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataRangeId")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_min = new SoSFDouble(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "min")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoDataRange() : this(new System.IntPtr(global::Module1.NewNativeObject("SoDataRange")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
     /// <summary>
     /// The flag must be set before NativeDerivedClassInit runs, since that method refuses to

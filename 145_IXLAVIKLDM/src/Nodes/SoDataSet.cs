@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Devices;
 using IXLAVIK.Inventor.Fields;
@@ -10,8 +12,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Nodes
-{
 	/// <summary>
 	/// Data set node whose data is read through a volume reader.
 	/// </summary>
@@ -456,6 +456,21 @@ namespace IXLAVIK.LDM.Nodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_ldmResourceParameters = new IXLAVIK.LDM.Fields.SoSFLDMResourceParameters(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "ldmResourceParameters")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_valueInterpretation = new IXLAVIK.Inventor.Fields.SoSFEnum<ValueInterpretations>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valueInterpretation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_undefinedValue = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "undefinedValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_useCompressedTexture = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "useCompressedTexture")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_fileName = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fileName")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_dataSetId = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataSetId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_texturePrecision = new IXLAVIK.Inventor.Fields.SoSFUShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texturePrecision")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_dataTransform = new IXLAVIK.LDM.Fields.SoSFLDMDataTransform(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataTransform")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_allocateResourceOnRender = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "allocateResourceOnRender")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_extent = new IXLAVIK.Inventor.Fields.SoSFBox3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "extent")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		#endregion	// End of protected instance Constructors.
 
 
@@ -498,7 +513,7 @@ namespace IXLAVIK.LDM.Nodes
 			this.ReleaseMemory();
 		}
 
-		internal void CallBuildTile(IXLAVIK.LDM.Nodes.SoLDMTileID tileID, IXLAVIK.Inventor.Devices.SoBufferObject buffer)
+		internal void CallBuildTile(IXLAVIK.LDM.SoLDMTileID tileID, IXLAVIK.Inventor.Devices.SoBufferObject buffer)
 		{
 			this.BuildTile(tileID, buffer);
 		}
@@ -644,7 +659,7 @@ namespace IXLAVIK.LDM.Nodes
 		/// <summary>
 		/// Returns the topology octree of the data set.
 		/// </summary>
-		public unsafe IXLAVIK.LDM.Nodes.SoLDMTopoOctree GetLDMTopoOctree()
+		public unsafe IXLAVIK.LDM.SoLDMTopoOctree GetLDMTopoOctree()
 		{
 			IntPtr _native_this = UnmanagedHandle;
 			unsafe
@@ -664,7 +679,7 @@ namespace IXLAVIK.LDM.Nodes
 					value = SoNetBase.GetInstance<SoLDMTopoOctree>(__native_local_1);
 					GC.KeepAlive(this);
 				}
-				IXLAVIK.LDM.Nodes.SoLDMTopoOctree return_value = value;
+				IXLAVIK.LDM.SoLDMTopoOctree return_value = value;
 				return return_value;
 			}
 		}
@@ -884,12 +899,12 @@ namespace IXLAVIK.LDM.Nodes
 					if (_native_exvalue_4 == IntPtr.Zero)
 					{
 						GC.KeepAlive(this);
-						IXLAVIK.LDM.Nodes.SoLDMDataAccess return_value = null;
+						IXLAVIK.LDM.SoLDMDataAccess return_value = null;
 						return return_value;
 					}
-					IXLAVIK.LDM.Nodes.SoLDMDataAccess exvalue_4 = NativeMethods.GetManagedLdmDataAccess(_native_exvalue_4, typeof(SoLDMDataAccess));
+					IXLAVIK.LDM.SoLDMDataAccess exvalue_4 = NativeMethods.GetManagedLdmDataAccess(_native_exvalue_4, typeof(SoLDMDataAccess));
 					GC.KeepAlive(this);
-					IXLAVIK.LDM.Nodes.SoLDMDataAccess return_value_4 = exvalue_4;
+					IXLAVIK.LDM.SoLDMDataAccess return_value_4 = exvalue_4;
 					return return_value_4;
 				}
 			}

@@ -1,7 +1,7 @@
-using IXLAVIK.Inventor.Fields;
-#pragma warning disable 109
 namespace IXLAVIK.LDM.Nodes
 {
+using IXLAVIK.Inventor.Fields;
+#pragma warning disable 109
   /// <summary>
   /// Field container bound to a native data transform; a failed construction disposes the base in
   /// the finally block.

@@ -1,9 +1,9 @@
+namespace IXLAVIK.LDM.Nodes {
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.LDM.Nodes {
   /// <summary>
   /// Container of large-data tuning fields; each field accessor throws once the container has been
   /// disposed.
@@ -289,6 +289,31 @@ namespace IXLAVIK.LDM.Nodes {
           Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_maxMainMemory = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxMainMemory")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_maxTexMemory = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxTexMemory")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_loadPolicy = new SoSFEnum<LoadPolicies>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "loadPolicy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_tileCachePolicy = new SoSFEnum<TileCachePolicies>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tileCachePolicy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_tex3LoadRate = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tex3LoadRate")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_max2DTexMemory = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "max2DTexMemory")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_tex2LoadRate = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tex2LoadRate")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_minResolutionThreshold = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minResolutionThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_maxResolutionThreshold = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxResolutionThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_tileDimension = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tileDimension")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_subTileDimension = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "subTileDimension")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_loadNotificationRate = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "loadNotificationRate")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_tileHalfLife = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tileHalfLife")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_fixedResolution = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fixedResolution")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_resolution = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "resolution")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_numPrefetchThread = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numPrefetchThread")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_tileBorders = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tileBorders")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_minTilesToLoad = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minTilesToLoad")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_viewpointRefinementPolicy = new SoSFEnum<ViewpointRefinementPolicies>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "viewpointRefinementPolicy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_screenResolutionCullingPolicy = new SoSFEnum<ScreenResolutionCullingPolicies>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "screenResolutionCullingPolicy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
 
     /// <summary>

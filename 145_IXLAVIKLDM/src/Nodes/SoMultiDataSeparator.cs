@@ -1,11 +1,11 @@
+namespace IXLAVIK.LDM.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using static IXLAVIK.Inventor.SoNetBase;
 using IXLAVIK.Inventor.Fields;
 using System;
 
-namespace IXLAVIK.LDM.Nodes
-{
     /// <summary>
     /// The <B>SoMultiDataSeparator</B> node is a subclass of <B>IXLAVIK.Inventor.SoSeparator</B> dedicated to the rendering of multiple data sets.
     /// </summary>
@@ -67,6 +67,8 @@ namespace IXLAVIK.LDM.Nodes
                 }
             }
         }
+
+        public unsafe SoMultiDataSeparator() : this(new IntPtr(global::Module1.NewNativeObject("SoMultiDataSeparator")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Creation from C-API

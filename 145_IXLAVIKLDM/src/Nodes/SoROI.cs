@@ -1,11 +1,11 @@
+namespace IXLAVIK.LDM.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using static IXLAVIK.Inventor.SoNetBase;
 using IXLAVIK.Inventor.Fields;
 using System;
 
-namespace IXLAVIK.LDM.Nodes
-{
     /// <summary>
     /// Node defining a region of interest.
     /// </summary>
@@ -146,6 +146,18 @@ namespace IXLAVIK.LDM.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_subVolume = new IXLAVIK.Inventor.Fields.SoSFBox3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "subVolume")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_relative = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "relative")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_dataSetId = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataSetId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_box = new IXLAVIK.Inventor.Fields.SoSFBox3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "box")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_flags = new IXLAVIK.Inventor.Fields.SoSFBitMask<FlagsType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "flags")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoROI() : this(new IntPtr(global::Module1.NewNativeObject("SoROI")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         static SoROI()
         {

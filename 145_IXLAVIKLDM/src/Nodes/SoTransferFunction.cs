@@ -1,3 +1,4 @@
+namespace IXLAVIK.LDM.Nodes {
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
@@ -5,7 +6,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Nodes {
   /// <summary>
   /// Node holding colour-map settings; every field accessor throws after disposal.
   /// </summary>
@@ -219,6 +219,36 @@ namespace IXLAVIK.LDM.Nodes {
           Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_transferFunctionId = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transferFunctionId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_shift = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shift")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_offset = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_minValue = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_maxValue = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_fauxShadingLength = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fauxShadingLength")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_fauxShadingStrength = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fauxShadingStrength")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_fauxShadingDarkenThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fauxShadingDarkenThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_predefColorMap = new SoSFEnum<PredefColorMaps>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "predefColorMap")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_colorMapType = new SoSFEnum<ColorMapTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorMapType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_actualColorMap = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "actualColorMap")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_colorMap = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorMap")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoTransferFunction() : this(new IntPtr(global::Module1.NewNativeObject("SoTransferFunction")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+    /// <summary>
+    /// Loads the colour map from a colour map file into colorMap (predefColorMap NONE); false when
+    /// the file can't be read.
+    /// </summary>
+    public unsafe bool LoadColormap(string filename)
+    {
+      bool result = global::Module1.SoTransferFunction_loadColormap(UnmanagedHandle.ToPointer(), filename) != 0;
+      GC.KeepAlive(this);
+      return result;
     }
 
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Readers
+{
 using IXLAVIK.Inventor;
 using static IXLAVIK.Inventor.SoNetBase;
 using IXLAVIK.Inventor.Fields;
@@ -5,8 +7,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Readers
-{
     /// <summary>
     /// Base class for LDM data readers.
     /// </summary>
@@ -86,6 +86,29 @@ namespace IXLAVIK.LDM.Readers
         {
             // Defaults to the aligned offset.
             int result = GetSpecificOffset(true);
+            return result;
+        }
+
+        /// <summary>
+        /// The specific offset, aligned or not.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        protected unsafe int GetSpecificOffset([MarshalAs(UnmanagedType.U1)] bool aligned)
+        {
+            int result = global::Module1.SoLDMReader_getSpecificOffset(UnmanagedHandle.ToPointer(), aligned ? 1 : 0);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Whether the header specific to the file format was read.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected virtual unsafe bool IsSpecificHeaderRead()
+        {
+            bool result = global::Module1.SoLDMReader_isSpecificHeaderRead(UnmanagedHandle.ToPointer()) != 0;
+            GC.KeepAlive(this);
             return result;
         }
 

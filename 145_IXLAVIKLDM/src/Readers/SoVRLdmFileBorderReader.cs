@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Readers
+{
 using System;
 using System.Security;
 using IXLAVIK.Inventor;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.LDM.Nodes;
 using IXLAVIK.LDM.Readers;
 
-namespace IXLAVIK.LDM.Readers
-{
     public partial class SoVRLdmFileBorderReader : SoVRLdmFileReader
     {
         /// <summary>
@@ -38,7 +38,7 @@ namespace IXLAVIK.LDM.Readers
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
-            IXLAVIK_LDM_Readers_SoVRLdmFileBorderReader_initClass();
+            global::Module1.IXLAVIK_LDM_Readers_SoVRLdmFileBorderReader_initClass();
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace IXLAVIK.LDM.Readers
         public void SetBuildTileMethod(BuildTileMethods method)
         {
             var unmanagedHandle = base.UnmanagedHandle;
-            IXLAVIK_LDM_Readers_SoVRLdmFileBorderReader_setBuildTileMethod_BuildTileMethod(unmanagedHandle, method);
+            global::Module1.IXLAVIK_LDM_Readers_SoVRLdmFileBorderReader_setBuildTileMethod_BuildTileMethod(unmanagedHandle, method);
             // Keeps this wrapper reachable until the native call returns, so it cannot be
             // finalized while its handle is in use.
             GC.KeepAlive(this);
@@ -128,7 +128,7 @@ namespace IXLAVIK.LDM.Readers
             var unmanagedHandle = base.UnmanagedHandle;
             // Unchecked cast: a native value outside the enum's range comes back as an unnamed
             // BuildTileMethods value rather than an error.
-            var t = (BuildTileMethods) IXLAVIK_LDM_Readers_SoVRLdmFileBorderReader_getBuildTileMethod(unmanagedHandle);
+            var t = (BuildTileMethods) global::Module1.IXLAVIK_LDM_Readers_SoVRLdmFileBorderReader_getBuildTileMethod(unmanagedHandle);
             GC.KeepAlive(this);
             var result = t;
             return result;

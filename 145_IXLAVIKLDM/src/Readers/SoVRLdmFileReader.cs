@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Readers
+{
 using IXLAVIK.Inventor;
 using static IXLAVIK.Inventor.SoNetBase;
 using IXLAVIK.Inventor.Fields;
@@ -5,8 +7,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Readers
-{
     /// <summary>
     /// The <B>SoVRLdmFileReader</B> node
     /// reads raw data from a file in an LDM format.

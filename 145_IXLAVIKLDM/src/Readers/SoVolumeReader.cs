@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Readers
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Generic;
@@ -9,8 +11,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.LDM.Readers
-{
 	/// <summary>
 	/// Abstract superclass for volume readers.
 	/// </summary>
@@ -174,7 +174,15 @@ namespace IXLAVIK.LDM.Readers
 		/// <summary>
 		/// Returns size and type of voxel and dimensions of the data set.
 		/// </summary>
-		public unsafe abstract SoVolumeReader.ReadErrors GetDataChar(out IXLAVIK.Inventor.SbBox3f size, out IXLAVIK.LDM.Nodes.SoDataSet.DataTypes type, out IXLAVIK.Inventor.SbVec3i32 dim);
+		public unsafe virtual SoVolumeReader.ReadErrors GetDataChar(out IXLAVIK.Inventor.SbBox3f size, out IXLAVIK.LDM.Nodes.SoDataSet.DataTypes type, out IXLAVIK.Inventor.SbVec3i32 dim)
+		{
+			// A reader of the toolkit answers from its native side; a reader written in .NET overrides this.
+			IXLAVIK.Inventor.SbBox3f s; int t; IXLAVIK.Inventor.SbVec3i32 d;
+			int err = global::Module1.SoVolumeReader_getDataChar(UnmanagedHandle.ToPointer(), &s, &t, &d);
+			GC.KeepAlive(this);
+			size = s; type = (IXLAVIK.LDM.Nodes.SoDataSet.DataTypes)t; dim = d;
+			return (SoVolumeReader.ReadErrors)err;
+		}
 
 		/// <summary>
 		/// Sets the reader image type as RGBA.
@@ -355,6 +363,11 @@ namespace IXLAVIK.LDM.Readers
 		/// Constructor.
 		/// </summary>
 		/// <param name="c"><see cref="IXLAVIK.Inventor.SoNetBase.ConstructorCommand"/></param>
+		/// <summary>
+		/// A reader written in .NET: its native side is a custom reader that calls it back.
+		/// </summary>
+		protected unsafe SoVolumeReader() : this(new IntPtr(global::Module1.NewNativeObject("SoVolumeReader")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		protected internal SoVolumeReader(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool mustDispose = true;

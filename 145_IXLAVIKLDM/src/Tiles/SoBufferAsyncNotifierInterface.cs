@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Tiles
+{
 using System;
 using System.Security;
 using IXLAVIK.Inventor;
@@ -5,10 +7,7 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Registry;
 using IXLAVIK.LDM.Nodes;
 using IXLAVIK.LDM.Tiles;
-using SignatureAttribute = IXLAVIK.Inventor.Registry.SignatureAttribute;
 
-namespace IXLAVIK.LDM.Tiles
-{
     /// <summary>
     /// Base for asynchronous buffer notifiers. Unlike the other wrappers here, it has no
     /// static-initialization flag or native class registration.

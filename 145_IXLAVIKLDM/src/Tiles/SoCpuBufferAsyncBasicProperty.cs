@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Tiles
+{
 using System;
 using System.Runtime.ConstrainedExecution;
 using System.Security;
@@ -6,10 +8,7 @@ using IXLAVIK.Inventor.Devices;
 using IXLAVIK.Inventor.Registry;
 using IXLAVIK.LDM.Tiles;
 using IXLAVIK.Shared;
-using SignatureAttribute = IXLAVIK.Inventor.Registry.SignatureAttribute;
 
-namespace IXLAVIK.LDM.Tiles
-{
     public partial class SoCpuBufferAsyncBasicProperty : SoCpuBufferBasicProperty
     {
         /// <summary>
@@ -27,7 +26,7 @@ namespace IXLAVIK.LDM.Tiles
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
-            IXLAVIK_LDM_Tiles_SoCpuBufferAsyncBasicProperty_initClass();
+            global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferAsyncBasicProperty_initClass();
         }
 
         /// <summary>

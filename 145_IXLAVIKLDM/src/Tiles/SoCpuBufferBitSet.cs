@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Tiles
+{
 using System;
 using System.Security;
 using IXLAVIK.Inventor;
@@ -6,10 +8,7 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.Registry;
 using IXLAVIK.LDM.Tiles;
 using IXLAVIK.Shared;
-using SignatureAttribute = IXLAVIK.Inventor.Registry.SignatureAttribute;
 
-namespace IXLAVIK.LDM.Tiles
-{
     public partial class SoCpuBufferBitSet : SoCpuBufferObject
     {
         /// <summary>
@@ -26,7 +25,7 @@ namespace IXLAVIK.LDM.Tiles
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
-            IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_initClass();
+            global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_initClass();
         }
 
         /// <summary>
@@ -92,7 +91,7 @@ namespace IXLAVIK.LDM.Tiles
             // Fills the size argument with the NPOS value read from the native side on each call,
             // the same default every short overload below uses. KeepAlive holds the wrapper until
             // the mapping call returns.
-            var t = Map(accessMode, offset, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            var t = Map(accessMode, offset, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
             GC.KeepAlive(this);
             var result = t;
             return result;
@@ -104,7 +103,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoGLBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode, ulong startPosition)
         {
             // Same as the full overload, with NPOS as the size.
-            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// cpuBufferBitSet.Map(access) -&gt; SbNativeArray
@@ -116,7 +115,7 @@ namespace IXLAVIK.LDM.Tiles
         public SbNativeArray<byte> Map(SoBufferObject.AccessModes accessMode)
         {
             // Offset 0 and size NPOS: equivalent to Map(accessMode, 0).
-            var t = Map(accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            var t = Map(accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
             GC.KeepAlive(this);
             var result = t;
             return result;
@@ -129,7 +128,7 @@ namespace IXLAVIK.LDM.Tiles
         {
             // Start position 0 and size NPOS. Equivalent to the three-argument overload with
             // startPosition 0.
-            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Map(*args) -&gt; None
@@ -138,7 +137,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoGLBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode)
         {
             // Start position 0, size NPOS, for a GL target buffer.
-            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Map(*args) -&gt; None
@@ -147,7 +146,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoCpuBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode, ulong startPosition)
         {
             // Size NPOS for a CPU target. The caller supplies only the start position.
-            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Map(*args) -&gt; None
@@ -157,7 +156,7 @@ namespace IXLAVIK.LDM.Tiles
         {
             // Generic-target form with size NPOS. Overload resolution picks the CPU or GL variant
             // when the static type of the target is more specific.
-            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Map(*args) -&gt; None
@@ -166,7 +165,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoCpuBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode)
         {
             // Start position 0 and size NPOS for a CPU target.
-            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Memset(*args) -&gt; None
@@ -177,7 +176,7 @@ namespace IXLAVIK.LDM.Tiles
         {
             // Offset 0 and size NPOS. The value of valueSize bytes is written over the region
             // starting at the beginning.
-            Memset(value, valueSize, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Memset(value, valueSize, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Memset(*args) -&gt; None
@@ -187,7 +186,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Memset(IntPtr value, ulong valueSize, ulong offset)
         {
             // Same as above, starting at offset. Size stays NPOS.
-            Memset(value, valueSize, offset, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Memset(value, valueSize, offset, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Memset(*args) -&gt; None
@@ -198,7 +197,7 @@ namespace IXLAVIK.LDM.Tiles
         {
             // valueSize 1, offset 0, size NPOS. For example, a value pointing to one byte repeats
             // that byte across the whole region.
-            Memset(value, Convert.ToUInt64(1), 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Memset(value, Convert.ToUInt64(1), 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Memcpy(*args) -&gt; None
@@ -208,7 +207,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Memcpy(SoBufferObject sourceBufferObject)
         {
             // Destination offset 0, source offset 0, size NPOS.
-            Memcpy(sourceBufferObject, 0uL, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Memcpy(sourceBufferObject, 0uL, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Memcpy(*args) -&gt; None
@@ -218,7 +217,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Memcpy(SoBufferObject sourceBufferObject, ulong destOffset)
         {
             // Source offset 0 and size NPOS. Only the destination position is chosen.
-            Memcpy(sourceBufferObject, destOffset, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Memcpy(sourceBufferObject, destOffset, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferBitSet.Memcpy(*args) -&gt; None
@@ -228,7 +227,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Memcpy(SoBufferObject sourceBufferObject, ulong destOffset, ulong sourceOffset)
         {
             // Size NPOS. Both offsets come from the caller.
-            Memcpy(sourceBufferObject, destOffset, sourceOffset, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
+            Memcpy(sourceBufferObject, destOffset, sourceOffset, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS()));
         }
 
         static SoCpuBufferBitSet()

@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Tiles
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.ConstrainedExecution;
@@ -9,10 +11,7 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.Registry;
 using IXLAVIK.LDM.Tiles;
 using IXLAVIK.Shared;
-using SignatureAttribute = IXLAVIK.Inventor.Registry.SignatureAttribute;
 
-namespace IXLAVIK.LDM.Tiles
-{
     public partial class SoCpuBufferCompressed : SoCpuBufferObject
     {
         /// <summary>
@@ -35,7 +34,7 @@ namespace IXLAVIK.LDM.Tiles
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
-            IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_initClass();
+            global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_initClass();
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -119,7 +118,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode, ulong startPosition)
         {
             // Size NPOS. It is taken from the native side on each call.
-            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferCompressed.Map(*args) -&gt; None
@@ -128,7 +127,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoCpuBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode)
         {
             // Start position 0 and size NPOS for a CPU target.
-            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferCompressed.Map(*args) -&gt; None
@@ -137,7 +136,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode)
         {
             // Start position 0 and size NPOS for a generic target.
-            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
         }
         /// <summary>
         /// SoCpuBufferCompressed.Map(*args) -&gt; None
@@ -146,7 +145,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoCpuBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode, ulong startPosition)
         {
             // Size NPOS for a CPU target at the given start position.
-            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
         }
         /// <summary>
         /// cpuBuffer.Map(access) -&gt; SbNativeArray
@@ -156,7 +155,7 @@ namespace IXLAVIK.LDM.Tiles
         public SbNativeArray<byte> Map(SoBufferObject.AccessModes accessMode)
         {
             // Offset 0 and size NPOS. KeepAlive prevents finalization while the native map runs.
-            var t = Map(accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            var t = Map(accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
             GC.KeepAlive(this);
             var result = t;
             return result;
@@ -168,7 +167,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoGLBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode, ulong startPosition)
         {
             // Size NPOS for a GL target at the given start position.
-            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            Map(targetBufferObject, accessMode, startPosition, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
         }
         /// <summary>
         /// cpuBuffer.Map(access, offset) -&gt; SbNativeArray
@@ -179,7 +178,7 @@ namespace IXLAVIK.LDM.Tiles
         {
             // Size NPOS from the given offset. KeepAlive keeps the wrapper alive through the
             // native call.
-            var t = Map(accessMode, offset, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            var t = Map(accessMode, offset, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
             GC.KeepAlive(this);
             var result = t;
             return result;
@@ -191,7 +190,7 @@ namespace IXLAVIK.LDM.Tiles
         public void Map(SoGLBufferObject targetBufferObject, SoBufferObject.AccessModes accessMode)
         {
             // Start position 0 and size NPOS for a GL target.
-            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
+            Map(targetBufferObject, accessMode, 0uL, Convert.ToUInt64(global::Module1.IXLAVIK_LDM_Tiles_SoCpuBufferCompressed_SoCpuBufferCompressed__NPOS()));
         }
 
         static SoCpuBufferCompressed()

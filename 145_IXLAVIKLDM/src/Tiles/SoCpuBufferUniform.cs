@@ -57,6 +57,16 @@ protected internal SoCpuBufferUniform(IntPtr @obj, SoNetBase.@ConstructorCommand
 }
 
 /// <summary>
+/// A buffer all of whose elements hold value, of the given data type (nothing but the value is stored).
+/// </summary>
+public SoCpuBufferUniform(double @value, SbDataType @dataType):
+    this(new IntPtr(global::Module1.NewNativeObject("SoCpuBufferUniform")), SoNetBase.@ConstructorCommand.@CreateInstance)
+{
+    global::Module1.SoCpuBufferUniform_setValue(UnmanagedHandle.ToPointer(), @value, (int)@dataType.Type);
+    GC.KeepAlive(this);
+}
+
+/// <summary>
 /// Derived-class constructor; only the static initialization is checked.
 /// </summary>
 protected internal SoCpuBufferUniform(SoNetBase.@ConstructorCommand @c):

@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Writers
+{
 using System;
 using System.Security;
 using IXLAVIK.Inventor;
@@ -7,8 +9,6 @@ using IXLAVIK.LDM.Nodes;
 using IXLAVIK.LDM.Tiles;
 using IXLAVIK.LDM.Writers;
 
-namespace IXLAVIK.LDM.Writers
-{
     public partial class SoVRLdmFileWriter : SoVolumeWriter
     {
         /// <summary>
@@ -348,7 +348,7 @@ namespace IXLAVIK.LDM.Writers
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
-            IXLAVIK_LDM_Writers_SoVRLdmFileWriter_initClass();
+            global::Module1.IXLAVIK_LDM_Writers_SoVRLdmFileWriter_initClass();
         }
 
         /// <summary>

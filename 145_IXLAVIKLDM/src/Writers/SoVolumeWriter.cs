@@ -1,3 +1,5 @@
+namespace IXLAVIK.LDM.Writers
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
@@ -8,8 +10,6 @@ using IXLAVIK.LDM.Nodes;
 using IXLAVIK.LDM.Tiles;
 using IXLAVIK.LDM.Writers;
 
-namespace IXLAVIK.LDM.Writers
-{
     public abstract partial class SoVolumeWriter : SoFieldContainer
     {
         /// <summary>
@@ -75,7 +75,13 @@ namespace IXLAVIK.LDM.Writers
         /// C++: public virtual SbBool isDataConverted() const
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public abstract bool IsDataConverted();
+        public virtual unsafe bool IsDataConverted()
+        {
+            // A writer of the toolkit answers from its native side; a writer written in .NET overrides this.
+            bool result = global::Module1.SoVolumeWriter_isDataConverted(UnmanagedHandle.ToPointer()) != 0;
+            GC.KeepAlive(this);
+            return result;
+        }
         /// <summary>
         /// C++: public SoSFEnum&lt;WordFormat&gt; wordFormat
         /// </summary>
@@ -99,7 +105,7 @@ namespace IXLAVIK.LDM.Writers
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
-            IXLAVIK_LDM_Writers_SoVolumeWriter_initClass();
+            global::Module1.IXLAVIK_LDM_Writers_SoVolumeWriter_initClass();
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
-using System;
-
 namespace IXLAVIK.MeshViz.Data
 {
+using System;
+
 	/// <summary>
 	/// The <c>PbCartesianGrid3D</c> class allows the creation of a cartesian node grid.
 	/// <para>It allows the client to define its geometry with three vectors describing the three principal cartesian</para>
@@ -68,9 +68,30 @@ namespace IXLAVIK.MeshViz.Data
         }
 
 
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbCartesianGrid3D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_x, int num_y, int num_z, float[] xnod, float[] ynod, float[] znod, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbCartesianGrid3D", is_data_duplicate);
+			SetGeometryData(new int[] { num_x, num_y, num_z }, xnod, ynod, znod, 0, null);
+		}
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// Sets a grid of num_x by num_y by num_z nodes, with one x, y and z coordinate per node.
+		/// </summary>
+		public void SetGeometry(int num_x, int num_y, int num_z, float[] xnod, float[] ynod, float[] znod)
+		{
+			SetGeometryData(new int[] { num_x, num_y, num_z }, xnod, ynod, znod, 0, null);
+		}
 
         /// <summary>
 		/// Copies the specified object into this object.

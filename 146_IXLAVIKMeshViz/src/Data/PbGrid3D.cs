@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The  <c>PbGrid3D</c> class is the base class for all 3D node grids, either regular or
 	///ALE (Eulerian and Langrangian).

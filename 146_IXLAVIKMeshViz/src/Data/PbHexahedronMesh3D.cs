@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The  <c>PbHexahedronMesh3D</c> class stores the coordinates of the nodes in 3D of a PpHexahedron mesh and the corresponding indices.
 	/// </summary>
@@ -62,6 +62,19 @@ namespace IXLAVIK.MeshViz.Data
             SetUnmanagedHandle(unmanagedHandle);
             InitializeManagedFields();
         }
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbHexahedronMesh3D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_hexahedrons, int[] hexahedron_index, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbHexahedronMesh3D", is_data_duplicate);
+			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_hexahedrons, hexahedron_index);
+		}
 		#endregion
 
 		#region Methods

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The <c>PbIndexedMesh2D</c> class is the base class for cartesian and arbitrary  meshes. It stores
 	/// <para>the coordinates of the nodes of the mesh and the type of cells the mesh  contains.</para>
@@ -103,6 +103,24 @@ namespace IXLAVIK.MeshViz.Data
             InitializeManagedFields();
         }
 
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbIndexedMesh2D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, int num_cells, int[] cell_index, int[] cell_type, bool is_data_duplicate)
+		{
+			CommonConstructor(num_nodes, x_nod, y_nod, null, num_cells, cell_index, cell_type, is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_cells, int[] cell_index, int[] cell_type, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbIndexedMesh2D", is_data_duplicate);
+			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_cells, cell_index);
+		}
 		#endregion
 
 		#region Methods

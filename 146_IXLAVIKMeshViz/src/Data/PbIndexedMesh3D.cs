@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The <c>PbIndexedMesh3D</c> class is the base class for cartesian and arbitrary  meshes. It stores the coordinates of
 	/// <para>the nodes of the mesh and the type of cells the mesh  contains.</para>
@@ -65,6 +65,19 @@ namespace IXLAVIK.MeshViz.Data
             :base(c)
         {
         }
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbIndexedMesh3D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_cells, int[] cell_index, int[] cell_type, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbIndexedMesh3D", is_data_duplicate);
+			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_cells, cell_index);
+		}
         #endregion
 
         #region Methods

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The <c>PbMesh3D</c> class is the base class for 3D meshes, regular and irregular.
 	/// </summary>

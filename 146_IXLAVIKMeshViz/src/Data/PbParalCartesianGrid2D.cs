@@ -1,7 +1,7 @@
-using System;
-
 namespace IXLAVIK.MeshViz.Data
 {
+using System;
+
     /// <summary>
 	/// The  <c>PbParalCartesianGrid2D</c> class represents a parallelogram grid in 2D.
 	/// <para>This implementation is optimized to take advantage of the CPU's pipelined floating-point</para>
@@ -84,9 +84,36 @@ namespace IXLAVIK.MeshViz.Data
             :base(c)
         {
         }
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbParalCartesianGrid2D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_x, int num_y, float[] x, float[] y, bool is_data_duplicate)
+		{
+			CommonConstructor(num_x, num_y, x, y, null, is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_x, int num_y, float[] x, float[] y, float[] z, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbParalCartesianGrid2D", is_data_duplicate);
+			SetGeometry(num_x, num_y, x, y, z);
+		}
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// Sets a grid of num_x by num_y nodes whose coordinates are x[i] along x and y[j] along y; z (or null)
+		/// holds one height per node.
+		/// </summary>
+		public void SetGeometry(int num_x, int num_y, float[] x, float[] y, float[] z)
+		{
+			SetGeometryData(new int[] { num_x, num_y }, x, y, z, 0, null);
+		}
 
         /// <summary>
 		/// Copies the specified object into this object.

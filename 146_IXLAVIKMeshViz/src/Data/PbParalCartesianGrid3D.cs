@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The  <c>PbParalCartesianGrid3D</c> class represents a parallelepiped grid in 3D.
 	/// <para>This implementation is optimized to take advantage of the CPU's pipelined floating-point</para>
@@ -74,6 +74,19 @@ namespace IXLAVIK.MeshViz.Data
             SetUnmanagedHandle(unmanagedHandle);
             InitializeManagedFields();
         }
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbParalCartesianGrid3D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_x, int num_y, int num_z, float[] xnod, float[] ynod, float[] znod, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbParalCartesianGrid3D", is_data_duplicate);
+			SetGeometryData(new int[] { num_x, num_y, num_z }, xnod, ynod, znod, 0, null);
+		}
 		#endregion
 
 		#region Methods

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Data
-{
     /// <summary>
 	/// The <c>PbPolarGrid2D</c> class allows the creation of a cartesian node grid.
 	/// <para>It allows the client to define its geometry with two kinds of values :</para>
@@ -87,9 +87,44 @@ namespace IXLAVIK.MeshViz.Data
             InitializeManagedFields();
         }
 
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbPolarGrid2D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_r, int num_t, float[] r, float[] t, bool is_data_duplicate)
+		{
+			CommonConstructor(num_r, num_t, r, t, null, is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_r, int num_t, float[] r, float[] t, float[] z, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbPolarGrid2D", is_data_duplicate);
+			SetGeometry(num_r, num_t, r, t, z);
+		}
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// Sets a polar grid of num_r radii by num_t angles (in radians); z (or null) holds one height per node.
+		/// The mesh keeps the nodes' cartesian coordinates, r[i].cos(t[j]) and r[i].sin(t[j]).
+		/// </summary>
+		public void SetGeometry(int num_r, int num_t, float[] r, float[] t, float[] z)
+		{
+			float[] x = new float[num_r * num_t];
+			float[] y = new float[num_r * num_t];
+			for (int j = 0; j < num_t; j++)
+				for (int i = 0; i < num_r; i++)
+				{
+					x[j * num_r + i] = (float)(r[i] * Math.Cos(t[j]));
+					y[j * num_r + i] = (float)(r[i] * Math.Sin(t[j]));
+				}
+			SetGeometryData(new int[] { num_r, num_t }, x, y, z, 0, null);
+		}
 
         /// <summary>
 		/// Copies the specified object into this object.

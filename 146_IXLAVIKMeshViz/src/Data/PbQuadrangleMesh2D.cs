@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The <c>PbQuadrangleMesh2D</c> class stores the coordinates of the nodes in 2D of a quadrangle mesh and the corresponding indices.
 	/// </summary>
@@ -79,6 +79,24 @@ namespace IXLAVIK.MeshViz.Data
             InitializeManagedFields();
         }
 
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbQuadrangleMesh2D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, int num_quadrangles, int[] quadrangle_index, bool is_data_duplicate)
+		{
+			CommonConstructor(num_nodes, x_nod, y_nod, null, num_quadrangles, quadrangle_index, is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_quadrangles, int[] quadrangle_index, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbQuadrangleMesh2D", is_data_duplicate);
+			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_quadrangles, quadrangle_index);
+		}
 		#endregion
 
 		#region Methods

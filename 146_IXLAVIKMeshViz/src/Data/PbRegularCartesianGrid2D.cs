@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The <c>PbRegularCartesianGrid2D</c> class allows the creation of a regular node grid.
 	/// <para>It allows the client to define its geometry with predetermined types &#151; see the class enum</para>
@@ -93,9 +93,35 @@ namespace IXLAVIK.MeshViz.Data
             SetUnmanagedHandle(unmanagedHandle);
             InitializeManagedFields();
         }
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbRegularCartesianGrid2D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_x, int num_y, float x_min, float y_min, float x_max, float y_max, bool is_data_duplicate)
+		{
+			CommonConstructor(num_x, num_y, x_min, y_min, x_max, y_max, null, is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_x, int num_y, float x_min, float y_min, float x_max, float y_max, float[] z, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbRegularCartesianGrid2D", is_data_duplicate);
+			SetGeometry(num_x, num_y, x_min, y_min, x_max, y_max, z);
+		}
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// Same as the six-argument form, with z (or null) holding one height per node.
+		/// </summary>
+		public void SetGeometry(int num_x, int num_y, float x_min, float y_min, float x_max, float y_max, float[] z)
+		{
+			SetGeometryData(new int[] { num_x, num_y }, new float[] { x_min, x_max }, new float[] { y_min, y_max }, z, 0, null);
+		}
 
 
         /// <summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The  <c>PbRegularCartesianGrid3D</c> class allows the creation of a regular node grid.
 	/// <para>With regular grids, the nodes are distributed at regular intervals between the minimum values and maximum</para>
@@ -76,6 +76,19 @@ namespace IXLAVIK.MeshViz.Data
             SetUnmanagedHandle(unmanagedHandle);
             InitializeManagedFields();
         }
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbRegularCartesianGrid3D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_x, int num_y, int num_z, float x_min, float y_min, float z_min, float x_max, float y_max, float z_max, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbRegularCartesianGrid3D", is_data_duplicate);
+			SetGeometryData(new int[] { num_x, num_y, num_z }, new float[] { x_min, x_max }, new float[] { y_min, y_max }, new float[] { z_min, z_max }, 0, null);
+		}
 		#endregion
 
 		#region Methods

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The  <c>PbTetrahedronMesh3D</c> class stores the coordinates of the nodes in 3D of a tetrahedron mesh and the corresponding indices.
 	/// </summary>
@@ -61,6 +61,19 @@ namespace IXLAVIK.MeshViz.Data
             SetUnmanagedHandle(unmanagedHandle);
             InitializeManagedFields();
         }
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbTetrahedronMesh3D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_tetrahedrons, int[] tetrahedron_index, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbTetrahedronMesh3D", is_data_duplicate);
+			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_tetrahedrons, tetrahedron_index);
+		}
 		#endregion
 
 		#region Methods

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>
 	/// The <c>PbTriangleMesh2D</c> class stores the coordinates of the nodes in 2D of a triangle mesh and the corresponding indices.
 	/// </summary>
@@ -60,6 +60,16 @@ namespace IXLAVIK.MeshViz.Data
         /// Dummy parameter is used not to stop the wrapping
         /// </summary>
         /// <param name="c">dummy parameter</param>
+		/// <summary>
+		/// As the five-argument form; with is_data_duplicate false the mesh uses the caller's arrays as they are,
+		/// so a later change to them shows once the mesh is touched.
+		/// </summary>
+		public PbTriangleMesh2D(int num_nodes, float[] x_nod, float[] y_nod, int num_triangles, int[] triangle_index, bool is_data_duplicate)
+			: base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.Ignore)
+		{
+			CommonConstructor(num_nodes, x_nod, y_nod, num_triangles, triangle_index, is_data_duplicate);
+			InitializeManagedFields();
+		}
         protected internal PbTriangleMesh2D(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
             :base(c)
         {
@@ -80,9 +90,36 @@ namespace IXLAVIK.MeshViz.Data
             InitializeManagedFields();
         }
 
+		/// <summary>
+		/// Makes the native mesh, empty; with is_data_duplicate false it will use the caller's arrays as they are.
+		/// </summary>
+		private void CommonConstructor(bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbTriangleMesh2D", is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, int num_triangles, int[] triangle_index, bool is_data_duplicate)
+		{
+			CommonConstructor(num_nodes, x_nod, y_nod, null, num_triangles, triangle_index, is_data_duplicate);
+		}
+
+		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_triangles, int[] triangle_index, bool is_data_duplicate)
+		{
+			CreateNativeMesh("PbTriangleMesh2D", is_data_duplicate);
+			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_triangles, triangle_index);
+		}
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// Sets num_nodes nodes (z_nod, or null, holds their heights) and num_triangles triangles, three node
+		/// indices each in triangle_index.
+		/// </summary>
+		public void SetGeometry(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_triangles, int[] triangle_index)
+		{
+			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_triangles, triangle_index);
+		}
 
         /// <summary>
 		/// Copies the specified object into this object.

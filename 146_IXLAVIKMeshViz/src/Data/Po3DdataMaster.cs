@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Sensors;
@@ -13,8 +15,6 @@ using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Containers;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	/// <summary>	
 	/// The master class of the 3D data nodes and engines of MeshViz. 	
 	/// </summary>
@@ -40,7 +40,7 @@ namespace IXLAVIK.MeshViz.Data
 				IntPtr unmanagedHandle;
 				unsafe
 				{
-					global::Po3DdataMaster* native = (global::Po3DdataMaster*)obj.ToPointer();
+					global::Po3DdataMaster* native = (global::Po3DdataMaster*)((System.IntPtr)obj).ToPointer();
 					unmanagedHandle = new System.IntPtr(native);
 				}
 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Sensors;
@@ -13,8 +15,6 @@ using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Containers;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	public partial class PoBaseStreamLine : PoMesh
 	{
 		/// <summary>
@@ -140,7 +140,7 @@ namespace IXLAVIK.MeshViz.Data
 				IntPtr unmanagedHandle;
 				unsafe
 				{
-					global::PoBaseStreamLine* native = (global::PoBaseStreamLine*)obj.ToPointer();
+					global::PoBaseStreamLine* native = (global::PoBaseStreamLine*)((System.IntPtr)obj).ToPointer();
 					unmanagedHandle = new System.IntPtr(native);
 				}
 
@@ -161,6 +161,19 @@ namespace IXLAVIK.MeshViz.Data
 				if(constructorWellCompleted == false)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_integrationStepLengthFactor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "integrationStepLengthFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_minSpeed = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minSpeed")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_integrationDirection = new IXLAVIK.Inventor.Fields.SoSFEnum<PoBaseStreamLine.IntegrationDirections>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "integrationDirection")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_integrationMaxStepNumber = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "integrationMaxStepNumber")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_colors = new IXLAVIK.Inventor.Fields.SoMFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colors")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_startPoints = new IXLAVIK.Inventor.Fields.SoMFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startPoints")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_maxLength = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxLength")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_maxLifetime = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxLifetime")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>	

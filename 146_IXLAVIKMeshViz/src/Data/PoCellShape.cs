@@ -43,6 +43,12 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_cellIndex = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "cellIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// Returns null when the native side gives no catalog. The class constructor is forced
@@ -85,6 +91,8 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        public unsafe PoCellEdges() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCellEdges")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         public static unsafe SoNodekitCatalog GetClassNodekitCatalog() {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
@@ -120,6 +128,8 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        public unsafe PoCellFacets() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCellFacets")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         public static unsafe SoNodekitCatalog GetClassNodekitCatalog() {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
@@ -169,6 +179,14 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_offset = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offset")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoCellIndices() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCellIndices")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         public static unsafe SoNodekitCatalog GetClassNodekitCatalog() {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor.Fields;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.Containers;
 using IXLAVIK.Inventor.VRMLnodes;
 using IXLAVIK.MeshViz.Graph;
 
-namespace IXLAVIK.MeshViz.Data
-{
 
 	public unsafe partial class PoMesh : Po3DdataMaster
 	{
@@ -178,7 +178,7 @@ namespace IXLAVIK.MeshViz.Data
 				IntPtr unmanagedHandle;
 				unsafe
 				{
-					global::PoMesh* native = (global::PoMesh*)obj.ToPointer();
+					global::PoMesh* native = (global::PoMesh*)((System.IntPtr)obj).ToPointer();
 					unmanagedHandle = new System.IntPtr(native);
 				}
 
@@ -195,6 +195,18 @@ namespace IXLAVIK.MeshViz.Data
 				if(constructorWellCompleted == false)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_valuesIndex = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuesIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_valuesIndexForCellFilter = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuesIndexForCellFilter")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_vecsIndex = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vecsIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_coloringType = new IXLAVIK.Inventor.Fields.SoSFEnum<PoMesh.ColoringTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coloringType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_moduleDataMapping = new IXLAVIK.Inventor.Fields.SoSFNode(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "moduleDataMapping")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_smoothTextureContouring = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "smoothTextureContouring")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_creaseAngle = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "creaseAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()

@@ -68,6 +68,12 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_zValuesIndex = new SoSFShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "zValuesIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// Returns null when no mesh is set. KeepAlive stops this wrapper, and with it the native

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
@@ -16,8 +18,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
 using static IXLAVIK.Inventor.Nodes.SoNode; // to avoid the two SoNode.CONTEXT_CATEGORY (Inventor and IXLAVIK.Inventor) types name. 
 
-namespace IXLAVIK.MeshViz.Data
-{
 /// <summary>  
 /// <para> 2D mesh display as two color oriented arrows attached to nodes. </para> 
 /// This class displays a 2D mesh, in defining two arrows for each node: a start arrow and an end arrow. The arrows are rendered as simple geometry primitives such as cones, cylinders, chevrons or boxes. 
@@ -198,6 +198,33 @@ namespace IXLAVIK.MeshViz.Data
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_density = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "density")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_eliminationStatus = new SoSFEnum<EliminationStatusType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "eliminationStatus")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_minLength = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minLength")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_maxLength = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxLength")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bodyShape = new SoSFEnum<BodyShapes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyShape")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bodyLengthType = new SoSFEnum<BodyLengthTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyLengthType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bodyLengthFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyLengthFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bodyRadiusType = new SoSFEnum<BodyRadiusTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyRadiusType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bodyRadiusFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyRadiusFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bodyColoringType = new SoSFEnum<ArrowColoringTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyColoringType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startArrowShape = new SoSFEnum<ArrowShapes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowShape")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startArrowHeightType = new SoSFEnum<ArrowHeightTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowHeightType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startArrowHeightFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowHeightFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startArrowRadiusFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowRadiusFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startArrowColoringType = new SoSFEnum<ArrowColoringTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowColoringType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endArrowShape = new SoSFEnum<ArrowShapes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowShape")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endArrowHeightType = new SoSFEnum<ArrowHeightTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowHeightType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endArrowHeightFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowHeightFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endArrowRadiusFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowRadiusFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endArrowColoringType = new SoSFEnum<ArrowColoringTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowColoringType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoMesh2DVec() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMesh2DVec")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 
         /// The C++ constructor was converted in this C# constructor from the stack or the managed heap.

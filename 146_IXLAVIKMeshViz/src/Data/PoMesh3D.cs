@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
@@ -17,8 +19,6 @@ using IXLAVIK.Inventor.Engines;
 using static IXLAVIK.Inventor.Nodes.SoNode; // to avoid the two SoNode.CONTEXT_CATEGORY (Inventor and IXLAVIK.Inventor) types name. 
 using IXLAVIK.MeshViz.Graph;
 
-namespace IXLAVIK.MeshViz.Data
-{
 /// <summary>  
 /// <para>  Generic Class for 3D mesh. </para> 
 /// A 3D mesh representation is based on several PoMesh3D instances. The mesh engine (PbMesh3D) generates the coordinates and cells that are displayed. 

@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Data
-{
    /// <note type="Description">
    /// Represents a node to see edges of mesh as vectors.
    /// </note>
@@ -48,6 +48,31 @@ namespace IXLAVIK.MeshViz.Data
                Dispose(true);
             }
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_density = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "density")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_eliminationStatus = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.EliminationStatusType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "eliminationStatus")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_minLength = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minLength")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_maxLength = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxLength")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_bodyShape = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.BodyShapes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyShape")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_bodyLengthType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.BodyLengthTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyLengthType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_bodyLengthFactor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyLengthFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_bodyRadiusType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.BodyRadiusTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyRadiusType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_bodyRadiusFactor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyRadiusFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_bodyColoringType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.ArrowColoringTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bodyColoringType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_startArrowShape = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.ArrowShapes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowShape")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_startArrowHeightType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.ArrowHeightTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowHeightType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_startArrowHeightFactor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowHeightFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_startArrowRadiusFactor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowRadiusFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_startArrowColoringType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.ArrowColoringTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startArrowColoringType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_endArrowShape = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.ArrowShapes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowShape")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_endArrowHeightType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.ArrowHeightTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowHeightType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_endArrowHeightFactor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowHeightFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_endArrowRadiusFactor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowRadiusFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_endArrowColoringType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVec.ArrowColoringTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endArrowColoringType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
 
       // Members

@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Data
-{
    public partial class PoMesh3DVecCrossSection : PoMesh3DVec
    {
       /// <summary>
@@ -37,6 +37,13 @@ namespace IXLAVIK.MeshViz.Data
                Dispose(true);
             }
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_plane = new IXLAVIK.Inventor.Fields.SoSFPlane(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "plane")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_projectionType = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMesh3DVecCrossSection.ProjectionTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "projectionType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
 
       // Members

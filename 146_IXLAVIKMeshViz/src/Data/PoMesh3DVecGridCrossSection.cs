@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Data
-{
    /// <note type="Description">
    /// Represents a node to see a section plane slicing a mesh as vectors.
    /// </note>
@@ -41,6 +41,12 @@ namespace IXLAVIK.MeshViz.Data
                Dispose(true);
             }
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_gridSpacing = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gridSpacing")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
 
       // Members

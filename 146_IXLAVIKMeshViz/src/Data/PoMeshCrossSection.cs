@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Data
-{
    public partial class PoMeshCrossSection : PoMesh3D
    {
       /// <summary>
@@ -30,6 +30,12 @@ namespace IXLAVIK.MeshViz.Data
                Dispose(true);
             }
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_plane = new IXLAVIK.Inventor.Fields.SoSFPlane(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "plane")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
       /// <summary>
       /// Chains up without allocating, so a subclass can supply the native object.

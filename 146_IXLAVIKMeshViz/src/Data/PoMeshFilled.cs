@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SoDBP;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
 using static IXLAVIK.Inventor.Nodes.SoNode; // to avoid the two SoNode.CONTEXT_CATEGORY (Inventor and IXLAVIK.Inventor) types name. 
 
-namespace IXLAVIK.MeshViz.Data
-{
 /// <summary>  
 /// <para> 2D mesh display as surfaces. </para> 
 /// This class displays a 2D mesh based on the value of the component within the surfaces. 
@@ -69,6 +69,14 @@ namespace IXLAVIK.MeshViz.Data
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_useOverallNormal = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "useOverallNormal")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoMeshFilled() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMeshFilled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 
         /// Static method to get node kit class catalog defined for this class.

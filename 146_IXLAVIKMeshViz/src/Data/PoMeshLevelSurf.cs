@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Data
-{
    public partial class PoMeshLevelSurf : PoMesh3D
    {
       /// <summary>
@@ -38,6 +38,16 @@ namespace IXLAVIK.MeshViz.Data
             }
          }
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_valuesIndexForLevel = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuesIndexForLevel")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_levelValue = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "levelValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_surfOrientation = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Data.PoMeshLevelSurf.SurfOrientations>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "surfOrientation")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
+
+      public unsafe PoMeshLevelSurf() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMeshLevelSurf")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
       // Members
       private IXLAVIK.Inventor.Fields.SoSFInt32 m_valuesIndexForLevel;

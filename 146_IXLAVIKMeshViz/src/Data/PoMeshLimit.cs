@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SoDBP;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
 using static IXLAVIK.Inventor.Nodes.SoNode; // to avoid the two SoNode.CONTEXT_CATEGORY (Inventor and IXLAVIK.Inventor) types name. 
 
-namespace IXLAVIK.MeshViz.Data
-{
 /// <summary>  
 /// <para> 2D mesh display as topographic mesh. </para> 
 /// This class exhibits a 2D mesh as a set of geometrical shapes: quads, lines, or points, in addition to self-generated texture. 
@@ -53,6 +53,8 @@ namespace IXLAVIK.MeshViz.Data
                     Dispose(true);
             }
         }
+
+        public unsafe PoMeshLimit() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMeshLimit")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 
         /// The C++ constructor was converted in this C# constructor from the stack or the managed heap.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SoDBP;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
 using static IXLAVIK.Inventor.Nodes.SoNode; // to avoid the two SoNode.CONTEXT_CATEGORY (Inventor and IXLAVIK.Inventor) types name. 
 
-namespace IXLAVIK.MeshViz.Data
-{
 /// <summary>  
 /// <para> 2D mesh display as isovalue lines. </para> 
 /// This class displays a 2D mesh as iso-lines marking the loci along which an observed quantity holds the same value. 
@@ -59,6 +59,8 @@ namespace IXLAVIK.MeshViz.Data
                     Dispose(true);
             }
         }
+
+        public unsafe PoMeshLines() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMeshLines")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 
         /// Static method to get node kit class catalog defined for this class.

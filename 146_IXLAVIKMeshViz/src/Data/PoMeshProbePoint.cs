@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
@@ -7,8 +9,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.MeshViz.Data
-{
    public partial class PoMeshProbePoint : IXLAVIK.MeshViz.Data.PoMesh
    {
       /// <summary>
@@ -54,6 +54,15 @@ namespace IXLAVIK.MeshViz.Data
             }
          }
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_tolerance = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tolerance")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_position = new IXLAVIK.Inventor.Fields.SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "position")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
+
+      public unsafe PoMeshProbePoint() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMeshProbePoint")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
       public SoSFVec3f position
       {

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SoDBP;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
 using static IXLAVIK.Inventor.Nodes.SoNode; // to avoid the two SoNode.CONTEXT_CATEGORY (Inventor and IXLAVIK.Inventor) types name. 
 
-namespace IXLAVIK.MeshViz.Data
-{
 /// <summary>  
 /// <para> 2D mesh display as 2D quad side plot. </para> 
 /// This class displays a 2D mesh, and puts a quad to each node, representing the component value through threshold.  
@@ -70,6 +70,15 @@ namespace IXLAVIK.MeshViz.Data
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_thresholdType = new SoSFEnum<ThresholdTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_thresholdValue = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoMeshSides() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMeshSides")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 
         /// The C++ constructor was converted in this C# constructor from the stack or the managed heap.

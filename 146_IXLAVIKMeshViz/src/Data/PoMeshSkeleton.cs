@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Data
-{
    public partial class PoMeshSkeleton : PoMesh3D
    {
       /// <summary>
@@ -30,6 +30,14 @@ namespace IXLAVIK.MeshViz.Data
                Dispose(true);
             }
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_numXContour = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numXContour")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_numYContour = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numYContour")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_numZContour = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numZContour")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
       /// <summary>
       /// Chains up without allocating, for subclasses.

@@ -116,6 +116,18 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_isBlinking = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isBlinking")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_viewFrame = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "viewFrame")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_blinkSpeed = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "blinkSpeed")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isStartRandomized = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isStartRandomized")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_pulseFrequency = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pulseFrequency")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_shiftStart = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shiftStart")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_timeStep = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "timeStep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// Passes the construction command straight to the base. This overload attaches no native
@@ -201,6 +213,16 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_particleColor = new SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "particleColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_lineColor = new SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_lineWidth = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineWidth")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoStreamLineMotion() : this(new System.IntPtr(global::Module1.NewNativeObject("PoStreamLineMotion")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Same as the base class version, but it reads this class's own native catalog. It hides
@@ -252,6 +274,14 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_pointSize = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pointSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoStreamPointMotion() : this(new System.IntPtr(global::Module1.NewNativeObject("PoStreamPointMotion")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         public static unsafe SoNodekitCatalog GetClassNodekitCatalog() {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
@@ -298,6 +328,14 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_sphereRadius = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sphereRadius")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoStreamSphereMotion() : this(new System.IntPtr(global::Module1.NewNativeObject("PoStreamSphereMotion")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         public static unsafe SoNodekitCatalog GetClassNodekitCatalog() {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
@@ -380,6 +418,17 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_backColor = new SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "backColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_particleColor = new SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "particleColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_width = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "width")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_lengthFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lengthFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoStreamTadpoleMotion() : this(new System.IntPtr(global::Module1.NewNativeObject("PoStreamTadpoleMotion")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         public static unsafe SoNodekitCatalog GetClassNodekitCatalog() {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
@@ -450,6 +499,16 @@ namespace IXLAVIK.MeshViz.Data {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_rakeLength = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rakeLength")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_numLinesPerRake = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numLinesPerRake")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rakeOrientation = new SoMFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rakeOrientation")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoStreamSurface() : this(new System.IntPtr(global::Module1.NewNativeObject("PoStreamSurface")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         
         protected internal PoStreamSurface(SoNetBase.ConstructorCommand c) : 
                 base(c) {

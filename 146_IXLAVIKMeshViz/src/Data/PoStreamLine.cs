@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Data
+{
 using System;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Sensors;
@@ -13,8 +15,6 @@ using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Containers;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.MeshViz.Data
-{
 	public partial class PoStreamLine : PoBaseStreamLine
 	{
 		private IXLAVIK.Inventor.Fields.SoSFFloat m_lineWidth;		
@@ -46,7 +46,7 @@ namespace IXLAVIK.MeshViz.Data
 				IntPtr unmanagedHandle;
 				unsafe
 				{
-					global::PoStreamLine* native = (global::PoStreamLine*)obj.ToPointer();
+					global::PoStreamLine* native = (global::PoStreamLine*)((System.IntPtr)obj).ToPointer();
 					unmanagedHandle = new System.IntPtr(native);
 				}
 
@@ -66,6 +66,14 @@ namespace IXLAVIK.MeshViz.Data
 					Dispose(true);
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_lineWidth = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineWidth")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe PoStreamLine() : this(new System.IntPtr(global::Module1.NewNativeObject("PoStreamLine")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 		/// <summary>	
 		/// Constructor. This constructor is never called directly by the user. 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Elements
+{ 
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -10,8 +12,6 @@ using IXLAVIK.MeshViz.Nodes;
 
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Elements
-{ 
    /// <summary>
    /// Carries bevel edge settings on the traversal state for the native engine.
    /// </summary>

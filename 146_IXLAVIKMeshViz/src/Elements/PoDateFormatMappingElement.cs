@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Elements
+{ 
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -9,8 +11,6 @@ using IXLAVIK.MeshViz.Graph;
 
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Elements
-{ 
    /// <summary>
    /// Carries the current date format mapping on the traversal state.
    /// </summary>

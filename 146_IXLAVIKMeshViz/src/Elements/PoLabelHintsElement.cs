@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Elements;
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Elements;
 
 /// <summary>
 /// Managed view of a replaced state element that carries label hints; it only passes values to the
@@ -26,7 +26,7 @@ public class PoLabelHintsElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoLabelHintsElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint handle = new nint((void*) (global::PoLabelHintsElement*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoLabelHintsElement*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -82,7 +82,7 @@ public class PoLabelHintsElement : IXLAVIK.Inventor.Elements.SoReplacedElement
       addStringPtr = hglobalAnsi;
     }
     else
-      addStringPtr = nint.Zero;
+      addStringPtr = System.IntPtr.Zero;
     // The native call takes integers for the two flags, so each bool is mapped to 1 or 0.
     int ignoredFlag;
     if (isAddStringIgnored)
@@ -102,7 +102,7 @@ public class PoLabelHintsElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     {
       lineVisibleFlag = 0;
     }
-    Module1.rrd((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PoLabelHints.LabelPath) labelPath, (PoLabelHints.Justification) justif, (sbyte*) ((nint) addStringPtr).ToPointer(), ignoredFlag, lineVisibleFlag);
+    Module1.rrd((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (global::PoLabelHints.LabelPath) labelPath, (global::PoLabelHints.Justification) justif, (sbyte*) ((System.IntPtr) addStringPtr).ToPointer(), ignoredFlag, lineVisibleFlag);
     // These keep the managed wrappers alive until the native call returns, so their handles stay
     // valid during it.
     System.GC.KeepAlive((object) state);

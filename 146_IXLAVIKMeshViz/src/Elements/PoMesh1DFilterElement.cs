@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Elements;
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Elements;
 
 /// <summary>
 /// Managed view of the state element that holds the current 1D mesh filter node.
@@ -25,7 +25,7 @@ public class PoMesh1DFilterElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMesh1DFilterElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint handle = new nint((void*) (global::PoMesh1DFilterElement*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoMesh1DFilterElement*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -57,7 +57,7 @@ public class PoMesh1DFilterElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoMesh1DFilterElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PoMesh1DFilter* filter = Module1.rsz((SoState*) ((nint) statePtr).ToPointer());
+    PoMesh1DFilter* filter = Module1.rsz((SoState*) ((System.IntPtr) statePtr).ToPointer());
     // The state must stay alive until rsz has returned, because statePtr comes from it.
     System.GC.KeepAlive((object) state);
     if (filter == null)
@@ -102,7 +102,7 @@ public class PoMesh1DFilterElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
     nint filterPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) filter);
-    Module1.rsy((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PoMesh1DFilter*) ((nint) filterPtr).ToPointer());
+    Module1.rsy((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PoMesh1DFilter*) ((System.IntPtr) filterPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Elements;
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Elements;
 
 /// <summary>
 /// Managed view of the state element that holds the 1D mesh geometry interpretation as an enum.
@@ -25,7 +25,7 @@ public class PoMesh1DHintsElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMesh1DHintsElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint handle = new nint((void*) (global::PoMesh1DHintsElement*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoMesh1DHintsElement*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -57,7 +57,7 @@ public class PoMesh1DHintsElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoMesh1DHintsElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PoMesh1DHints.GeomInterpretation interpretation = Module1.rtm((SoState*) ((nint) statePtr).ToPointer());
+    global::PoMesh1DHints.GeomInterpretation interpretation = Module1.rtm((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     return (IXLAVIK.MeshViz.Nodes.PoMesh1DHints.GeomInterpretations) interpretation;
   }
@@ -91,7 +91,7 @@ public class PoMesh1DHintsElement : IXLAVIK.Inventor.Elements.SoReplacedElement
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    Module1.rtl((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PoMesh1DHints.GeomInterpretation) geomInterpretation);
+    Module1.rtl((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (global::PoMesh1DHints.GeomInterpretation) geomInterpretation);
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }

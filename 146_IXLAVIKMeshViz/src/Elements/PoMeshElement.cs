@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Elements;
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Elements;
 
 /// <summary>
 /// Managed view of the state element that holds the current mesh. It accepts 1D, 2D and 3D meshes
@@ -26,7 +26,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint handle = new nint((void*) (global::PoMeshElement*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoMeshElement*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -64,7 +64,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     // The mesh wrapper is not covered by KeepAlive below, so the caller must keep it reachable
     // until rur returns.
     nint meshPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) mesh);
-    Module1.rur((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PbMesh3D*) ((nint) meshPtr).ToPointer());
+    Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh3D*) ((System.IntPtr) meshPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }
@@ -79,7 +79,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
     nint meshPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) mesh);
-    Module1.rur((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PbMesh2D*) ((nint) meshPtr).ToPointer());
+    Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh2D*) ((System.IntPtr) meshPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }
@@ -94,7 +94,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
     nint meshPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) mesh);
-    Module1.rur((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PbMesh1D*) ((nint) meshPtr).ToPointer());
+    Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh1D*) ((System.IntPtr) meshPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }
@@ -117,7 +117,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PbMesh2D* mesh = Module1.ruu((SoState*) ((nint) statePtr).ToPointer());
+    PbMesh2D* mesh = Module1.ruu((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     if (mesh == null)
       return null;
@@ -130,7 +130,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PbMesh3D* mesh = Module1.ruv((SoState*) ((nint) statePtr).ToPointer());
+    PbMesh3D* mesh = Module1.ruv((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     if (mesh == null)
       return null;
@@ -147,7 +147,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PbMesh* mesh = Module1.rus((SoState*) ((nint) statePtr).ToPointer());
+    PbMesh* mesh = Module1.rus((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     // The null check comes after KeepAlive, so the state stays alive across the native read on
     // both paths.
@@ -162,7 +162,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PbMesh1D* mesh = Module1.rut((SoState*) ((nint) statePtr).ToPointer());
+    PbMesh1D* mesh = Module1.rut((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     if (mesh == null)
       return null;

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Elements;
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Elements;
 
 /// <summary>
 /// Managed view of the state element that holds the miscellaneous text attributes.
@@ -32,7 +32,7 @@ public class PoMiscTextAttrElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMiscTextAttrElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint handle = new nint((void*) (global::PoMiscTextAttrElement*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoMiscTextAttrElement*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -56,7 +56,7 @@ public class PoMiscTextAttrElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoMiscTextAttrElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PbMiscTextAttr* textAttr = Module1.rwl((SoState*) ((nint) statePtr).ToPointer());
+    PbMiscTextAttr* textAttr = Module1.rwl((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     if (textAttr == null)
       return null;
@@ -77,7 +77,7 @@ public class PoMiscTextAttrElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
     nint textAttrPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) miscTextAttr);
-    Module1.rwk((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PbMiscTextAttr*) ((nint) textAttrPtr).ToPointer());
+    Module1.rwk((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMiscTextAttr*) ((System.IntPtr) textAttrPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Elements;
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Elements;
 
 /// <summary>
 /// Managed view of the state element that holds the numeric display format.
@@ -32,7 +32,7 @@ public class PoNumericDisplayFormatElement : IXLAVIK.Inventor.Elements.SoReplace
   {
     if (!PoNumericDisplayFormatElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint handle = new nint((void*) (global::PoNumericDisplayFormatElement*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoNumericDisplayFormatElement*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -56,7 +56,7 @@ public class PoNumericDisplayFormatElement : IXLAVIK.Inventor.Elements.SoReplace
     if (!PoNumericDisplayFormatElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PbNumericDisplayFormat* format = Module1.ryh((SoState*) ((nint) statePtr).ToPointer());
+    PbNumericDisplayFormat* format = Module1.ryh((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     if (format == null)
       return null;
@@ -78,7 +78,7 @@ public class PoNumericDisplayFormatElement : IXLAVIK.Inventor.Elements.SoReplace
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
     nint formatPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) numericDisplayFormat);
-    Module1.ryg((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PbNumericDisplayFormat*) ((nint) formatPtr).ToPointer());
+    Module1.ryg((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbNumericDisplayFormat*) ((System.IntPtr) formatPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }

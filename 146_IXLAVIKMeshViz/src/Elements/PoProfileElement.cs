@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Elements;
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Elements;
 
 /// <summary>
 /// Managed view of the state element that holds the current profile node.
@@ -32,7 +32,7 @@ public class PoProfileElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoProfileElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint handle = new nint((void*) (global::PoProfileElement*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoProfileElement*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -83,7 +83,7 @@ public class PoProfileElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
     nint profilePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) filter);
-    Module1.sbo((SoState*) ((nint) statePtr).ToPointer(), (SoNode*) ((nint) nodePtr).ToPointer(), (PoProfile*) ((nint) profilePtr).ToPointer());
+    Module1.sbo((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PoProfile*) ((System.IntPtr) profilePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
   }
@@ -97,7 +97,7 @@ public class PoProfileElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     if (!PoProfileElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    PoProfile* profile = Module1.sbp((SoState*) ((nint) statePtr).ToPointer());
+    PoProfile* profile = Module1.sbp((SoState*) ((System.IntPtr) statePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     if (profile == null)
       return null;

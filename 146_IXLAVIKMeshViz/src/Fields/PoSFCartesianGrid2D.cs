@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     #pragma warning disable CS1591
 	
 	/// <summary>
@@ -56,6 +56,14 @@ namespace IXLAVIK.MeshViz.Fields
 		{
 		}
 		#pragma warning restore CS0067
+		/// <summary>
+		/// The mesh the field holds.
+		/// </summary>
+		internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+		{
+			return Value;
+		}
+
 		#pragma warning disable CS0067
 		/// <summary>
 		/// Wraps an existing native field; the base is told to ignore construction so no second
@@ -85,6 +93,15 @@ namespace IXLAVIK.MeshViz.Fields
 			SetGeometry(num_x, num_y, xn, yn, null);
 		}
 		
+		/// <summary>
+		/// Sets the geometry of the grid the field holds: one x and y coordinate per node, and z (or null)
+		/// one height per node.
+		/// </summary>
+		public void SetGeometry(int num_x, int num_y, float[] xn, float[] yn, float[] z)
+		{
+			Value.SetGeometry(num_x, num_y, xn, yn, z);
+		}
+
 		[Obsolete("Obsolete since OpenInventor 9.0.0.0. Use Value property instead.")]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public IXLAVIK.MeshViz.Data.PbCartesianGrid2D GetValue()

@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     #pragma warning disable CS1591
 	
 	/// <summary>
@@ -56,6 +56,14 @@ namespace IXLAVIK.MeshViz.Fields
 		{
 		}
 		#pragma warning restore CS0067
+		/// <summary>
+		/// The mesh the field holds.
+		/// </summary>
+		internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+		{
+			return Value;
+		}
+
 		#pragma warning disable CS0067
 		/// <summary>
 		/// Wraps an existing native field; the base is told to ignore construction so no second

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFIrregularMesh1D
     {
         /// <summary>
@@ -17,7 +17,7 @@ namespace IXLAVIK.MeshViz.Fields
                 Boolean _returnValue;
                 // The native result comes back as an unsigned integer and any nonzero value means
                 // equal.
-                _returnValue = ( UInt32Extension.exportToCsharp( PoSFIrregularMesh1D_csoiveq( (PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer(), (PoSFIrregularMesh1D*)((PoSFIrregularMesh1D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
+                _returnValue = ( UInt32Extension.exportToCsharp( global::Module1.PoSFIrregularMesh1D_csoiveq( (global::PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer(), (global::PoSFIrregularMesh1D*)((PoSFIrregularMesh1D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
                 // Keeps this wrapper alive until the native call returns, so the handle it passed
                 // is not finalized mid-call.
                 GC.KeepAlive( this );
@@ -37,7 +37,7 @@ namespace IXLAVIK.MeshViz.Fields
             // Null is rejected here because the native copy would otherwise get a null source
             // pointer.
             if ( f == null ) throw new ArgumentNullException();
-            PoSFIrregularMesh1D_cocxxz( (PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer(), (PoSFIrregularMesh1D*)((PoSFIrregularMesh1D)f).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFIrregularMesh1D_cocxxz( (global::PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer(), (global::PoSFIrregularMesh1D*)((PoSFIrregularMesh1D)f).UnmanagedHandle.ToPointer() );
             GC.KeepAlive( this );
         }
     
@@ -64,11 +64,19 @@ namespace IXLAVIK.MeshViz.Fields
         protected internal PoSFIrregularMesh1D( SoNetBase.ConstructorCommand c ) : base( c ) { }
         
         /// <summary>
+        /// The mesh the field holds.
+        /// </summary>
+        internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+        {
+          return Value;
+        }
+
+        /// <summary>
         /// Wraps an existing native field pointer; eOverride stops the base from creating its own
         /// native object, and the passed command is not used.
         /// </summary>
         protected internal unsafe PoSFIrregularMesh1D( IntPtr obj, SoNetBase.ConstructorCommand c ) : base( ConstructorCommand.eOverride ) {
-            SetUnmanagedHandle( new IntPtr( (PoSFIrregularMesh1D*)obj.ToPointer() ) );
+            SetUnmanagedHandle( new IntPtr( (global::PoSFIrregularMesh1D*)obj.ToPointer() ) );
             // Runs only after the handle is set, since the managed fields are built from the
             // native object.
             InitializeManagedFields();

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -18,11 +20,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.StateMasks;
 using IXLAVIK.Inventor.Walkers;
 using IXLAVIK.Inventor.Writers;
-using IXLAVIK.Runtime;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFIrregularMesh1D
     {
         /// <summary>
@@ -38,7 +37,7 @@ namespace IXLAVIK.MeshViz.Fields
         public unsafe PbIrregularMesh1D GetValue() {
             // The native pointer is mapped to a managed wrapper typed as the mesh class, which the
             // cast then relies on.
-            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( PoSFIrregularMesh1D_getValue( (PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer() ), typeof( PbIrregularMesh1D ) );
+            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( global::Module1.PoSFIrregularMesh1D_getValue( (global::PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer() ), typeof( PbIrregularMesh1D ) );
             // Keeps this field alive until the native read has finished with its handle.
             GC.KeepAlive( this );
             return (PbIrregularMesh1D)_returnValue;
@@ -62,7 +61,7 @@ namespace IXLAVIK.MeshViz.Fields
             if (newValue == null ) throw new ArgumentNullException();
             // Only the native pointer is passed, so the field refers to the caller's mesh object
             // as the usage note says.
-            PoSFIrregularMesh1D_setValue( (PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer(), (PbIrregularMesh1D*)((PbIrregularMesh1D)newValue).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFIrregularMesh1D_setValue( (global::PoSFIrregularMesh1D*)UnmanagedHandle.ToPointer(), (global::PbIrregularMesh1D*)((PbIrregularMesh1D)newValue).UnmanagedHandle.ToPointer() );
             // Keeps this field alive until the native call using its handle returns.
             GC.KeepAlive( this );
         }

@@ -1,8 +1,8 @@
+namespace IXLAVIK.MeshViz.Fields;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Fields;
 
-public partial class PoSFMesh : IXLAVIK.Inventor.Fields.SoSField
+public abstract partial class PoSFMesh : IXLAVIK.Inventor.Fields.SoSField
 {
   protected internal PoSFMesh(SoNetBase.ConstructorCommand c)
     : base(c)
@@ -18,7 +18,7 @@ public partial class PoSFMesh : IXLAVIK.Inventor.Fields.SoSField
     SoNetBase.ConstructorCommand c)
     : base(SoNetBase.ConstructorCommand.DERIVED_CLASS)
   {
-    nint handle = new nint((void*) (global::PoSFMesh*) ((nint) obj).ToPointer());
+    nint handle = new System.IntPtr((void*) (global::PoSFMesh*) ((System.IntPtr) obj).ToPointer());
     this.SetUnmanagedHandle(handle);
     this.InitializeManagedFields();
   }
@@ -44,5 +44,30 @@ public partial class PoSFMesh : IXLAVIK.Inventor.Fields.SoSField
   public void AddStringsSet(int index, string[] val)
   {
     this.AddStringsSet(index, val, "");
+  }
+
+  /// <summary>
+  /// The mesh the field holds (its own one until a program sets another).
+  /// </summary>
+  internal abstract IXLAVIK.MeshViz.Data.PbMesh GetMeshValue();
+
+  public void AddValuesSet(int index, float[] val, IXLAVIK.MeshViz.Nodes.PoMeshProperty.DataBindings binding, string set_name)
+  {
+    this.GetMeshValue().AddValuesSet(index, val, binding, set_name);
+  }
+
+  public void AddValuesSet(int index, float[] val, string set_name)
+  {
+    this.GetMeshValue().AddValuesSet(index, val, set_name);
+  }
+
+  public void AddVecsSet(int index, IXLAVIK.Inventor.SbVec3f[] val, string set_name)
+  {
+    this.GetMeshValue().AddVecsSet(index, val, set_name);
+  }
+
+  public void AddStringsSet(int index, string[] val, string set_name)
+  {
+    this.GetMeshValue().AddStringsSet(index, val, set_name);
   }
 }

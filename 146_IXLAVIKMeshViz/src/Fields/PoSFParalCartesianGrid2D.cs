@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFParalCartesianGrid2D
     {
         /// <summary>
@@ -14,7 +14,7 @@ namespace IXLAVIK.MeshViz.Fields
             if ( ( obj != null ) && ( obj.GetType().Equals( this.GetType() ) ) ) {
                 Boolean _returnValue;
                 // A nonzero native result means the two fields hold equal values.
-                _returnValue = ( UInt32Extension.exportToCsharp( PoSFParalCartesianGrid2D_csoiveq( (PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer(), (PoSFParalCartesianGrid2D*)((PoSFParalCartesianGrid2D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
+                _returnValue = ( UInt32Extension.exportToCsharp( global::Module1.PoSFParalCartesianGrid2D_csoiveq( (global::PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer(), (global::PoSFParalCartesianGrid2D*)((PoSFParalCartesianGrid2D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
                 // Keeps this wrapper alive until the native comparison that used its handle is
                 // done.
                 GC.KeepAlive( this );
@@ -33,7 +33,7 @@ namespace IXLAVIK.MeshViz.Fields
         public unsafe void CopyFrom( PoSFParalCartesianGrid2D f ) {
             // Null is rejected before its handle would be read for the native copy.
             if ( f == null ) throw new ArgumentNullException();
-            PoSFParalCartesianGrid2D_cocxxz( (PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer(), (PoSFParalCartesianGrid2D*)((PoSFParalCartesianGrid2D)f).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFParalCartesianGrid2D_cocxxz( (global::PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer(), (global::PoSFParalCartesianGrid2D*)((PoSFParalCartesianGrid2D)f).UnmanagedHandle.ToPointer() );
             GC.KeepAlive( this );
         }
     
@@ -59,11 +59,19 @@ namespace IXLAVIK.MeshViz.Fields
         protected internal PoSFParalCartesianGrid2D( SoNetBase.ConstructorCommand c ) : base( c ) { }
         
         /// <summary>
+        /// The mesh the field holds.
+        /// </summary>
+        internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+        {
+          return Value;
+        }
+
+        /// <summary>
         /// Wraps an existing native pointer; the base is told not to create a native object of its
         /// own.
         /// </summary>
         protected internal unsafe PoSFParalCartesianGrid2D( IntPtr obj, SoNetBase.ConstructorCommand c ) : base( ConstructorCommand.eOverride ) {
-            SetUnmanagedHandle( new IntPtr( (PoSFParalCartesianGrid2D*)obj.ToPointer() ) );
+            SetUnmanagedHandle( new IntPtr( (global::PoSFParalCartesianGrid2D*)obj.ToPointer() ) );
             // Must follow setting the handle, as the managed fields come from the native object.
             InitializeManagedFields();
         }

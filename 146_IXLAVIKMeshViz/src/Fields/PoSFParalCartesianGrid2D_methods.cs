@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -18,11 +20,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.StateMasks;
 using IXLAVIK.Inventor.Walkers;
 using IXLAVIK.Inventor.Writers;
-using IXLAVIK.Runtime;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFParalCartesianGrid2D
     {
         /// <summary>
@@ -38,7 +37,7 @@ namespace IXLAVIK.MeshViz.Fields
         public unsafe PbParalCartesianGrid2D GetValue() {
             // The native pointer is turned into a managed wrapper of the grid type before the
             // cast.
-            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( PoSFParalCartesianGrid2D_getValue( (PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer() ), typeof( PbParalCartesianGrid2D ) );
+            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( global::Module1.PoSFParalCartesianGrid2D_getValue( (global::PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer() ), typeof( PbParalCartesianGrid2D ) );
             // Keeps this field alive through the native read of its handle.
             GC.KeepAlive( this );
             return (PbParalCartesianGrid2D)_returnValue;
@@ -61,11 +60,17 @@ namespace IXLAVIK.MeshViz.Fields
             if (newValue == null ) throw new ArgumentNullException();
             // Passes the grid's native pointer, so the field refers to the caller's object rather
             // than a managed copy.
-            PoSFParalCartesianGrid2D_setValue( (PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer(), (PbParalCartesianGrid2D*)((PbParalCartesianGrid2D)newValue).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFParalCartesianGrid2D_setValue( (global::PoSFParalCartesianGrid2D*)UnmanagedHandle.ToPointer(), (global::PbParalCartesianGrid2D*)((PbParalCartesianGrid2D)newValue).UnmanagedHandle.ToPointer() );
             // Keeps this field alive until the native setter returns.
             GC.KeepAlive( this );
         }
         
+        /// <summary>
+        /// Sets the geometry of the grid the field holds: x[i] along x, y[j] along y, and z (or null) one
+        /// height per node.
+        /// </summary>
+        public void SetGeometry( Int32 num_x, Int32 num_y, Single[] xn, Single[] yn, Single[] z ) => Value.SetGeometry( num_x, num_y, xn, yn, z );
+
         /// <summary>
         /// Convenience overload that passes null for the last argument of the fuller SetGeometry.
         /// </summary>

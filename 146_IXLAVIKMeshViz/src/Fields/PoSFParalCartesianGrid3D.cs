@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFParalCartesianGrid3D
     {
         /// <summary>
@@ -15,7 +15,7 @@ namespace IXLAVIK.MeshViz.Fields
             if ( ( obj != null ) && ( obj.GetType().Equals( this.GetType() ) ) ) {
                 Boolean _returnValue;
                 // The native call returns an unsigned integer where nonzero means equal.
-                _returnValue = ( UInt32Extension.exportToCsharp( PoSFParalCartesianGrid3D_csoiveq( (PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (PoSFParalCartesianGrid3D*)((PoSFParalCartesianGrid3D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
+                _returnValue = ( UInt32Extension.exportToCsharp( global::Module1.PoSFParalCartesianGrid3D_csoiveq( (global::PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (global::PoSFParalCartesianGrid3D*)((PoSFParalCartesianGrid3D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
                 // Keeps this wrapper alive while the native comparison reads its handle.
                 GC.KeepAlive( this );
                 return _returnValue;
@@ -33,7 +33,7 @@ namespace IXLAVIK.MeshViz.Fields
         public unsafe void CopyFrom( PoSFParalCartesianGrid3D f ) {
             // Null is rejected before its handle would be used as the copy source.
             if ( f == null ) throw new ArgumentNullException();
-            PoSFParalCartesianGrid3D_cocxxz( (PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (PoSFParalCartesianGrid3D*)((PoSFParalCartesianGrid3D)f).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFParalCartesianGrid3D_cocxxz( (global::PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (global::PoSFParalCartesianGrid3D*)((PoSFParalCartesianGrid3D)f).UnmanagedHandle.ToPointer() );
             GC.KeepAlive( this );
         }
     
@@ -59,10 +59,18 @@ namespace IXLAVIK.MeshViz.Fields
         protected internal PoSFParalCartesianGrid3D( SoNetBase.ConstructorCommand c ) : base( c ) { }
         
         /// <summary>
+        /// The mesh the field holds.
+        /// </summary>
+        internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+        {
+          return Value;
+        }
+
+        /// <summary>
         /// Adopts an existing native pointer; eOverride keeps the base from allocating its own.
         /// </summary>
         protected internal unsafe PoSFParalCartesianGrid3D( IntPtr obj, SoNetBase.ConstructorCommand c ) : base( ConstructorCommand.eOverride ) {
-            SetUnmanagedHandle( new IntPtr( (PoSFParalCartesianGrid3D*)obj.ToPointer() ) );
+            SetUnmanagedHandle( new IntPtr( (global::PoSFParalCartesianGrid3D*)obj.ToPointer() ) );
             // Needs the handle already set, because managed fields mirror the native object.
             InitializeManagedFields();
         }

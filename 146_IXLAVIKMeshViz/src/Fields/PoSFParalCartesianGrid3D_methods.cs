@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -18,11 +20,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.StateMasks;
 using IXLAVIK.Inventor.Walkers;
 using IXLAVIK.Inventor.Writers;
-using IXLAVIK.Runtime;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFParalCartesianGrid3D
     {
         /// <summary>
@@ -37,7 +36,7 @@ namespace IXLAVIK.MeshViz.Fields
         [System.Obsolete("Obsolete since OpenInventor 9.0.0.0. Use Value property instead.")]
         public unsafe PbParalCartesianGrid3D GetValue() {
             // Wraps the native pointer in a managed object of the 3D grid type for the cast.
-            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( PoSFParalCartesianGrid3D_getValue( (PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer() ), typeof( PbParalCartesianGrid3D ) );
+            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( global::Module1.PoSFParalCartesianGrid3D_getValue( (global::PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer() ), typeof( PbParalCartesianGrid3D ) );
             // Keeps this field alive until the native read completes.
             GC.KeepAlive( this );
             return (PbParalCartesianGrid3D)_returnValue;
@@ -59,7 +58,7 @@ namespace IXLAVIK.MeshViz.Fields
             // Null is refused, as its handle would be dereferenced.
             if (newValue == null ) throw new ArgumentNullException();
             // Only the native pointer crosses over, so the field refers to the caller's grid.
-            PoSFParalCartesianGrid3D_setValue( (PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (PbParalCartesianGrid3D*)((PbParalCartesianGrid3D)newValue).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFParalCartesianGrid3D_setValue( (global::PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (global::PbParalCartesianGrid3D*)((PbParalCartesianGrid3D)newValue).UnmanagedHandle.ToPointer() );
             // Keeps this field alive through the native set.
             GC.KeepAlive( this );
         }

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFParalCartesianGrid3D : PoSFMesh, ISoSField< PbParalCartesianGrid3D >
     {
         /// <summary>
@@ -13,14 +13,14 @@ namespace IXLAVIK.MeshViz.Fields
         public virtual unsafe PbParalCartesianGrid3D Value {
             get {
                 // Maps the native pointer to the managed grid wrapper.
-                SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( PoSFParalCartesianGrid3D_virtual_value_get( (PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer() ), typeof( PbParalCartesianGrid3D ) );
+                SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( global::Module1.PoSFParalCartesianGrid3D_virtual_value_get( (global::PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer() ), typeof( PbParalCartesianGrid3D ) );
                 GC.KeepAlive( this );
                 return (PbParalCartesianGrid3D)_returnValue;
             }
             set {
                 // A null grid is refused; the field cannot be cleared here.
                 if (value == null ) throw new ArgumentNullException();
-                PoSFParalCartesianGrid3D_virtual_value_set( (PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (PbParalCartesianGrid3D*)((PbParalCartesianGrid3D)value).UnmanagedHandle.ToPointer() );
+                global::Module1.PoSFParalCartesianGrid3D_virtual_value_set( (global::PoSFParalCartesianGrid3D*)UnmanagedHandle.ToPointer(), (global::PbParalCartesianGrid3D*)((PbParalCartesianGrid3D)value).UnmanagedHandle.ToPointer() );
                 // Keeps this field alive until the native setter returns.
                 GC.KeepAlive( this );
             }

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFPolarGrid2D
     {
         /// <summary>
@@ -15,7 +15,7 @@ namespace IXLAVIK.MeshViz.Fields
             if ( ( obj != null ) && ( obj.GetType().Equals( this.GetType() ) ) ) {
                 Boolean _returnValue;
                 // Nonzero from the native comparison means equal.
-                _returnValue = ( UInt32Extension.exportToCsharp( PoSFPolarGrid2D_csoiveq( (PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (PoSFPolarGrid2D*)((PoSFPolarGrid2D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
+                _returnValue = ( UInt32Extension.exportToCsharp( global::Module1.PoSFPolarGrid2D_csoiveq( (global::PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (global::PoSFPolarGrid2D*)((PoSFPolarGrid2D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
                 // Keeps this wrapper alive while its handle is used natively.
                 GC.KeepAlive( this );
                 return _returnValue;
@@ -33,7 +33,7 @@ namespace IXLAVIK.MeshViz.Fields
         public unsafe void CopyFrom( PoSFPolarGrid2D f ) {
             // Null is rejected before its handle is read for the copy.
             if ( f == null ) throw new ArgumentNullException();
-            PoSFPolarGrid2D_cocxxz( (PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (PoSFPolarGrid2D*)((PoSFPolarGrid2D)f).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFPolarGrid2D_cocxxz( (global::PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (global::PoSFPolarGrid2D*)((PoSFPolarGrid2D)f).UnmanagedHandle.ToPointer() );
             GC.KeepAlive( this );
         }
     
@@ -58,10 +58,18 @@ namespace IXLAVIK.MeshViz.Fields
         protected internal PoSFPolarGrid2D( SoNetBase.ConstructorCommand c ) : base( c ) { }
         
         /// <summary>
+        /// The mesh the field holds.
+        /// </summary>
+        internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+        {
+          return Value;
+        }
+
+        /// <summary>
         /// Adopts an existing native pointer; the base must not create another native object.
         /// </summary>
         protected internal unsafe PoSFPolarGrid2D( IntPtr obj, SoNetBase.ConstructorCommand c ) : base( ConstructorCommand.eOverride ) {
-            SetUnmanagedHandle( new IntPtr( (PoSFPolarGrid2D*)obj.ToPointer() ) );
+            SetUnmanagedHandle( new IntPtr( (global::PoSFPolarGrid2D*)obj.ToPointer() ) );
             // Done after the handle is set, since managed fields read the native object.
             InitializeManagedFields();
         }

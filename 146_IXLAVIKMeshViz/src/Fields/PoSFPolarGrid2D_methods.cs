@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -18,11 +20,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.StateMasks;
 using IXLAVIK.Inventor.Walkers;
 using IXLAVIK.Inventor.Writers;
-using IXLAVIK.Runtime;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFPolarGrid2D
     {
         /// <summary>
@@ -37,7 +36,7 @@ namespace IXLAVIK.MeshViz.Fields
         [System.Obsolete("Obsolete since OpenInventor 9.0.0.0. Use Value property instead.")]
         public unsafe PbPolarGrid2D GetValue() {
             // Turns the native pointer into a managed polar grid wrapper for the cast.
-            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( PoSFPolarGrid2D_getValue( (PoSFPolarGrid2D*)UnmanagedHandle.ToPointer() ), typeof( PbPolarGrid2D ) );
+            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( global::Module1.PoSFPolarGrid2D_getValue( (global::PoSFPolarGrid2D*)UnmanagedHandle.ToPointer() ), typeof( PbPolarGrid2D ) );
             // Keeps this field alive until the native read returns.
             GC.KeepAlive( this );
             return (PbPolarGrid2D)_returnValue;
@@ -59,11 +58,17 @@ namespace IXLAVIK.MeshViz.Fields
             // Null is refused because its handle would be dereferenced.
             if (newValue == null ) throw new ArgumentNullException();
             // The field gets the caller's native object pointer, not a managed copy.
-            PoSFPolarGrid2D_setValue( (PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (PbPolarGrid2D*)((PbPolarGrid2D)newValue).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFPolarGrid2D_setValue( (global::PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (global::PbPolarGrid2D*)((PbPolarGrid2D)newValue).UnmanagedHandle.ToPointer() );
             // Keeps this field alive through the native set.
             GC.KeepAlive( this );
         }
         
+        /// <summary>
+        /// Sets the geometry of the polar grid the field holds: num_r radii, num_t angles (in radians), and z
+        /// (or null) one height per node.
+        /// </summary>
+        public void SetGeometry( Int32 num_r, Int32 num_t, Single[] r, Single[] t, Single[] z ) => Value.SetGeometry( num_r, num_t, r, t, z );
+
         /// <summary>
         /// Shorthand that supplies null as the last argument of the fuller SetGeometry.
         /// </summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFPolarGrid2D : PoSFMesh, ISoSField< PbPolarGrid2D >
     {
         /// <summary>
@@ -13,14 +13,14 @@ namespace IXLAVIK.MeshViz.Fields
         public virtual unsafe PbPolarGrid2D Value {
             get {
                 // Maps the native pointer to the managed polar grid wrapper.
-                SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( PoSFPolarGrid2D_virtual_value_get( (PoSFPolarGrid2D*)UnmanagedHandle.ToPointer() ), typeof( PbPolarGrid2D ) );
+                SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( global::Module1.PoSFPolarGrid2D_virtual_value_get( (global::PoSFPolarGrid2D*)UnmanagedHandle.ToPointer() ), typeof( PbPolarGrid2D ) );
                 GC.KeepAlive( this );
                 return (PbPolarGrid2D)_returnValue;
             }
             set {
                 // Null is refused, so this setter never clears the field.
                 if (value == null ) throw new ArgumentNullException();
-                PoSFPolarGrid2D_virtual_value_set( (PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (PbPolarGrid2D*)((PbPolarGrid2D)value).UnmanagedHandle.ToPointer() );
+                global::Module1.PoSFPolarGrid2D_virtual_value_set( (global::PoSFPolarGrid2D*)UnmanagedHandle.ToPointer(), (global::PbPolarGrid2D*)((PbPolarGrid2D)value).UnmanagedHandle.ToPointer() );
                 // Keeps this field alive until the native setter has finished.
                 GC.KeepAlive( this );
             }

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFQuadrangleMesh2D
     {
         /// <summary>
@@ -14,7 +14,7 @@ namespace IXLAVIK.MeshViz.Fields
             if ( ( obj != null ) && ( obj.GetType().Equals( this.GetType() ) ) ) {
                 Boolean _returnValue;
                 // A nonzero native result means the field values are equal.
-                _returnValue = ( UInt32Extension.exportToCsharp( PoSFQuadrangleMesh2D_csoiveq( (PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer(), (PoSFQuadrangleMesh2D*)((PoSFQuadrangleMesh2D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
+                _returnValue = ( UInt32Extension.exportToCsharp( global::Module1.PoSFQuadrangleMesh2D_csoiveq( (global::PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer(), (global::PoSFQuadrangleMesh2D*)((PoSFQuadrangleMesh2D)obj).UnmanagedHandle.ToPointer() ) ) ) != 0;
                 // Keeps this wrapper alive until the native comparison returns.
                 GC.KeepAlive( this );
                 return _returnValue;
@@ -32,7 +32,7 @@ namespace IXLAVIK.MeshViz.Fields
         public unsafe void CopyFrom( PoSFQuadrangleMesh2D f ) {
             // Null is rejected before its handle would be passed as the copy source.
             if ( f == null ) throw new ArgumentNullException();
-            PoSFQuadrangleMesh2D_cocxxz( (PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer(), (PoSFQuadrangleMesh2D*)((PoSFQuadrangleMesh2D)f).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFQuadrangleMesh2D_cocxxz( (global::PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer(), (global::PoSFQuadrangleMesh2D*)((PoSFQuadrangleMesh2D)f).UnmanagedHandle.ToPointer() );
             GC.KeepAlive( this );
         }
     
@@ -58,10 +58,18 @@ namespace IXLAVIK.MeshViz.Fields
         protected internal PoSFQuadrangleMesh2D( SoNetBase.ConstructorCommand c ) : base( c ) { }
         
         /// <summary>
+        /// The mesh the field holds.
+        /// </summary>
+        internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+        {
+          return Value;
+        }
+
+        /// <summary>
         /// Wraps an existing native pointer; eOverride keeps the base from allocating a second one.
         /// </summary>
         protected internal unsafe PoSFQuadrangleMesh2D( IntPtr obj, SoNetBase.ConstructorCommand c ) : base( ConstructorCommand.eOverride ) {
-            SetUnmanagedHandle( new IntPtr( (PoSFQuadrangleMesh2D*)obj.ToPointer() ) );
+            SetUnmanagedHandle( new IntPtr( (global::PoSFQuadrangleMesh2D*)obj.ToPointer() ) );
             // Follows handle assignment because the managed fields are built from the native
             // object.
             InitializeManagedFields();

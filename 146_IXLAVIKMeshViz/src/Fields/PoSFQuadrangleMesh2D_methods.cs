@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Fields
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
@@ -18,11 +20,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.StateMasks;
 using IXLAVIK.Inventor.Walkers;
 using IXLAVIK.Inventor.Writers;
-using IXLAVIK.Runtime;
 using IXLAVIK.MeshViz.Data;
 
-namespace IXLAVIK.MeshViz.Fields
-{
     public partial class PoSFQuadrangleMesh2D
     {
         /// <summary>
@@ -37,7 +36,7 @@ namespace IXLAVIK.MeshViz.Fields
         [System.Obsolete("Obsolete since OpenInventor 9.0.0.0. Use Value property instead.")]
         public unsafe PbQuadrangleMesh2D GetValue() {
             // The native pointer is mapped to a managed quadrangle mesh wrapper before the cast.
-            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( PoSFQuadrangleMesh2D_getValue( (PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer() ), typeof( PbQuadrangleMesh2D ) );
+            SoNetBase _returnValue = SoNetBase.TypeToSoNetBase( global::Module1.PoSFQuadrangleMesh2D_getValue( (global::PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer() ), typeof( PbQuadrangleMesh2D ) );
             // Keeps this field alive while the native read uses its handle.
             GC.KeepAlive( this );
             return (PbQuadrangleMesh2D)_returnValue;
@@ -59,7 +58,7 @@ namespace IXLAVIK.MeshViz.Fields
             // Null is refused since its handle is dereferenced for the call.
             if (newValue == null ) throw new ArgumentNullException();
             // The field receives the caller's native mesh pointer, so it refers to that object.
-            PoSFQuadrangleMesh2D_setValue( (PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer(), (PbQuadrangleMesh2D*)((PbQuadrangleMesh2D)newValue).UnmanagedHandle.ToPointer() );
+            global::Module1.PoSFQuadrangleMesh2D_setValue( (global::PoSFQuadrangleMesh2D*)UnmanagedHandle.ToPointer(), (global::PbQuadrangleMesh2D*)((PbQuadrangleMesh2D)newValue).UnmanagedHandle.ToPointer() );
             // Keeps this field alive until the native setter returns.
             GC.KeepAlive( this );
         }

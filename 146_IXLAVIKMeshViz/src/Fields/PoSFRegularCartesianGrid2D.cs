@@ -1,6 +1,6 @@
+namespace IXLAVIK.MeshViz.Fields {
 using System;
 
-namespace IXLAVIK.MeshViz.Fields {
 
 public partial class PoSFRegularCartesianGrid2D : IXLAVIK.MeshViz.Fields.PoSFMesh, IXLAVIK.Inventor.Fields.ISoSField<IXLAVIK.MeshViz.Data.PbRegularCartesianGrid2D> {
  /// <summary>
@@ -33,6 +33,14 @@ GC.KeepAlive(this);
   { }
 
   /// <summary>
+  /// The mesh the field holds.
+  /// </summary>
+  internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+  {
+    return Value;
+  }
+
+  /// <summary>
   /// Adopts an existing native field. The base is told not to create one, the given pointer becomes
   /// the handle, and managed fields are set up only after the handle exists.
   /// </summary>
@@ -45,6 +53,14 @@ GC.KeepAlive(this);
   }
 
  
+/// <summary>
+/// Sets the geometry of the grid the field holds: num_x by num_y nodes spread regularly over the box, and z
+/// (or null) one height per node.
+/// </summary>
+public void SetGeometry(int num_x, int num_y, float x_min, float y_min, float x_max, float y_max, float[] z) {
+ this.Value.SetGeometry(num_x, num_y, x_min, y_min, x_max, y_max, z);
+}
+
 /// <summary>
 /// Passing a null float array selects the overload's default for the remaining argument; the grid
 /// spans x_min..x_max and y_min..y_max with num_x by num_y nodes.

@@ -1,6 +1,6 @@
+namespace IXLAVIK.MeshViz.Fields {
 using System;
 
-namespace IXLAVIK.MeshViz.Fields {
 
 /// <summary>
 /// Field holding a 3D regular Cartesian grid; value access, copying and comparison run in native
@@ -28,6 +28,14 @@ GC.KeepAlive(this);
  protected internal PoSFRegularCartesianGrid3D(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
     : base(c)
   { }
+
+  /// <summary>
+  /// The mesh the field holds.
+  /// </summary>
+  internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+  {
+    return Value;
+  }
 
   /// <summary>
   /// Wraps an existing native field; the base must not create a second one, and the handle is set

@@ -1,6 +1,6 @@
+namespace IXLAVIK.MeshViz.Fields {
 using System;
 
-namespace IXLAVIK.MeshViz.Fields {
 
 /// <summary>
 /// Field holding a regular 1D mesh; every operation goes through the native field addressed by the
@@ -28,6 +28,14 @@ GC.KeepAlive(this);
  protected internal PoSFRegularMesh1D(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
     : base(c)
   { }
+
+  /// <summary>
+  /// The mesh the field holds.
+  /// </summary>
+  internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+  {
+    return Value;
+  }
 
   /// <summary>
   /// Adopts a native field created elsewhere; the base is told not to allocate, and managed fields

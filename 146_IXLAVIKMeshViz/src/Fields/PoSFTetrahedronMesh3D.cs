@@ -1,6 +1,6 @@
+namespace IXLAVIK.MeshViz.Fields {
 using System;
 
-namespace IXLAVIK.MeshViz.Fields {
 
 /// <summary>
 /// Field holding a tetrahedron mesh; value access, copying and comparison are done natively.
@@ -27,6 +27,14 @@ GC.KeepAlive(this);
  protected internal PoSFTetrahedronMesh3D(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
     : base(c)
   { }
+
+  /// <summary>
+  /// The mesh the field holds.
+  /// </summary>
+  internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+  {
+    return Value;
+  }
 
   /// <summary>
   /// Adopts an existing native field without creating another; the handle is stored before managed

@@ -1,6 +1,6 @@
+namespace IXLAVIK.MeshViz.Fields {
 using System;
 
-namespace IXLAVIK.MeshViz.Fields {
 
 /// <summary>
 /// Field holding a 2D triangle mesh; all value handling is delegated to native code.
@@ -27,6 +27,14 @@ GC.KeepAlive(this);
  protected internal PoSFTriangleMesh2D(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
     : base(c)
   { }
+
+  /// <summary>
+  /// The mesh the field holds.
+  /// </summary>
+  internal override IXLAVIK.MeshViz.Data.PbMesh GetMeshValue()
+  {
+    return Value;
+  }
 
   /// <summary>
   /// Wraps an existing native field; the base must not create one, and managed fields follow the

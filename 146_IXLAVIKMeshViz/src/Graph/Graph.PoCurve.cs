@@ -2,13 +2,13 @@
  * Класс является оболочкой для нативной библиотеки MeshViz. Класс позволяет работать с типами для Inventor.NET
  */
 
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     /// <summary>
     /// описание в документации Unified на нативном языке
     /// </summary>
@@ -295,6 +295,40 @@ namespace IXLAVIK.MeshViz.Graph
 
 			}
 		}
+
+		/// <summary>
+		/// Makes the native node and gives its fields the values the constructor received.
+		/// </summary>
+		private unsafe void CommonConstructor(SbVec2f[] _point, CurveReps _curveRep)
+		{
+			SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoCurve")), true);
+			InitializeManagedFields();
+			if (_point != null) point.SetValues(0, _point);
+			curveRep.Value = _curveRep;
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_raiseFilterType = new IXLAVIK.Inventor.Fields.SoSFEnum<FilterTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "raiseFilterType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_raiseIndexPeriod = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "raiseIndexPeriod")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerXList = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerXList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerString = new IXLAVIK.Inventor.Fields.SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_raiseXList = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "raiseXList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_raiseThreshold = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "raiseThreshold")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_raiseIndexList = new IXLAVIK.Inventor.Fields.SoMFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "raiseIndexList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_raiseXPeriod = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "raiseXPeriod")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_isCurveFilled = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isCurveFilled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_fillingThreshold = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fillingThreshold")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_point = new IXLAVIK.Inventor.Fields.SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_curveRep = new IXLAVIK.Inventor.Fields.SoSFEnum<CurveReps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "curveRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerIndexList = new IXLAVIK.Inventor.Fields.SoMFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerIndexList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerXPeriod = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerXPeriod")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerFilterType = new IXLAVIK.Inventor.Fields.SoSFEnum<FilterTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerFilterType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerIndexPeriod = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerIndexPeriod")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe PoCurve() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCurve")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 		
         /// <summary>
         /// Конструктор вызывается из C# классов. В случае необходимости наследования от IXLAVIK классов добавьте для своих классов конструкторы с этим символом

@@ -2,13 +2,13 @@
  * Класс является оболочкой для нативной библиотеки MeshViz. Класс позволяет работать с типами для Inventor.NET
  */
 
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     /// <summary>
     /// описание в документации Unified на нативном языке
     /// </summary>
@@ -142,6 +142,28 @@ namespace IXLAVIK.MeshViz.Graph
 
 			}
 		}
+
+		/// <summary>
+		/// Makes the native node and gives its fields the values the constructor received.
+		/// </summary>
+		private unsafe void CommonConstructor(SbVec3f[] _point, CurveReps _curveRep)
+		{
+			SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoCurve3")), true);
+			InitializeManagedFields();
+			if (_point != null) point.SetValues(0, _point);
+			curveRep.Value = _curveRep;
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_isMarkerVisible = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isMarkerVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerString = new IXLAVIK.Inventor.Fields.SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_point = new IXLAVIK.Inventor.Fields.SoMFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_curveRep = new IXLAVIK.Inventor.Fields.SoSFEnum<CurveReps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "curveRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe PoCurve3() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCurve3")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// This catalog is read from a different native accessor than the 2D curve's, so each class

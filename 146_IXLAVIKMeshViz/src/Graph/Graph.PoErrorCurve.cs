@@ -1,13 +1,13 @@
 /* Класс является оболочкой для нативной библиотеки MeshViz. Класс позволяет работать с типами для Inventor.NET
  */
 
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     /// <summary>
     /// описание в документации Unified на нативном языке
     /// </summary>
@@ -173,6 +173,30 @@ namespace IXLAVIK.MeshViz.Graph
 				if (!isDisposable) Dispose(true);
 
 			}
+		}
+
+		/// <summary>
+		/// Makes the native node and gives its fields the values the constructor received.
+		/// </summary>
+		private unsafe void CommonConstructor(SbVec2f[] _point, float[] _lowY, float[] _highY, VariationTypes _variationType, ErrorCurveReps _errorCurveRep)
+		{
+			SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoErrorCurve")), true);
+			InitializeManagedFields();
+			if (_point != null) point.SetValues(0, _point);
+			if (_lowY != null) lowY.SetValues(0, _lowY);
+			if (_highY != null) highY.SetValues(0, _highY);
+			variationType.Value = _variationType;
+			errorCurveRep.Value = _errorCurveRep;
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_variationType = new IXLAVIK.Inventor.Fields.SoSFEnum<VariationTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "variationType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_errorCurveRep = new IXLAVIK.Inventor.Fields.SoSFEnum<ErrorCurveReps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "errorCurveRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_highY = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "highY")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_point = new IXLAVIK.Inventor.Fields.SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_lowY = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowY")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
         public static SoNodekitCatalog GetClassNodekitCatalog()

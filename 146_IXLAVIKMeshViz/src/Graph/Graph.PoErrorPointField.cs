@@ -2,13 +2,13 @@
  * Класс является оболочкой для нативной библиотеки MeshViz. Класс позволяет работать с типами для Inventor.NET
  */
 
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     /// <summary>
     /// описание в документации Unified на нативном языке
     /// </summary>
@@ -173,6 +173,30 @@ namespace IXLAVIK.MeshViz.Graph
 				if (!isDisposable) Dispose(true);
 
 			}
+		}
+
+		/// <summary>
+		/// Makes the native node and gives its fields the values the constructor received.
+		/// </summary>
+		private unsafe void CommonConstructor(SbVec2f[] _point, float[] _errorX, float[] _errorY, ShapeTypes _shapeType, SkeletonTypes _skeletonType)
+		{
+			SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoErrorPointField")), true);
+			InitializeManagedFields();
+			if (_point != null) point.SetValues(0, _point);
+			if (_errorX != null) errorX.SetValues(0, _errorX);
+			if (_errorY != null) errorY.SetValues(0, _errorY);
+			shapeType.Value = _shapeType;
+			skeletonType.Value = _skeletonType;
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_shapeType = new IXLAVIK.Inventor.Fields.SoSFEnum<ShapeTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shapeType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_skeletonType = new IXLAVIK.Inventor.Fields.SoSFEnum<SkeletonTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "skeletonType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_errorY = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "errorY")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_point = new IXLAVIK.Inventor.Fields.SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_errorX = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "errorX")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
         public static SoNodekitCatalog GetClassNodekitCatalog()

@@ -4,13 +4,13 @@
  * Класс является оболочкой для нативной библиотеки MeshViz. Класс позволяет работать с типами для Inventor.NET
  */
 
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     /// <summary>
     /// описание в документации Unified на нативном языке
     /// </summary>
@@ -143,6 +143,16 @@ namespace IXLAVIK.MeshViz.Graph
 				if (!isDisposable) Dispose(true);
 
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_valuesClose = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuesClose")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_horCloseBarPosition = new IXLAVIK.Inventor.Fields.SoSFEnum<HorCloseBarPositions>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "horCloseBarPosition")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_valuesLow = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuesLow")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_valuesX = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuesX")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_valuesHigh = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuesHigh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
         public static SoNodekitCatalog GetClassNodekitCatalog()

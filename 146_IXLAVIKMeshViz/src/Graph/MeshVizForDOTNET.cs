@@ -134,6 +134,32 @@ namespace IXLAVIK.MeshViz.Graph
         /// <summary>
         /// Sets only the maximum threshold value.
         /// </summary>
+        /// <summary>
+        /// Sets the minimum threshold with the colour and transparency given to values below it.
+        /// </summary>
+        public unsafe void SetMinThreshold(float threshold_min, IXLAVIK.Inventor.SbColor cmin, float transparency)
+        {
+            System.IntPtr this__handle = base.UnmanagedHandle;
+            global::Module1.PbDataMapping_setMinThreshold((global::PbDataMapping*)this__handle.ToPointer(), threshold_min, cmin[0], cmin[1], cmin[2], transparency);
+            System.GC.KeepAlive(this);
+        }
+        public void SetMinThreshold(float threshold_min, float[] cmin, float transparency)
+        {
+            this.SetMinThreshold(threshold_min, new IXLAVIK.Inventor.SbColor(cmin[0], cmin[1], cmin[2]), transparency);
+        }
+        /// <summary>
+        /// Sets the maximum threshold with the colour and transparency given to values above it.
+        /// </summary>
+        public unsafe void SetMaxThreshold(float threshold_max, IXLAVIK.Inventor.SbColor cmax, float transparency)
+        {
+            System.IntPtr this__handle = base.UnmanagedHandle;
+            global::Module1.PbDataMapping_setMaxThreshold((global::PbDataMapping*)this__handle.ToPointer(), threshold_max, cmax[0], cmax[1], cmax[2], transparency);
+            System.GC.KeepAlive(this);
+        }
+        public void SetMaxThreshold(float threshold_max, float[] cmax, float transparency)
+        {
+            this.SetMaxThreshold(threshold_max, new IXLAVIK.Inventor.SbColor(cmax[0], cmax[1], cmax[2]), transparency);
+        }
         public unsafe void SetMaxThreshold(float threshold_max)
         {
             System.IntPtr this__handle = base.UnmanagedHandle;
@@ -325,6 +351,8 @@ namespace IXLAVIK.MeshViz.Graph
             base.SetUnmanagedHandle(new_h);
             base.InitializeManagedFields();
         }
+
+        public unsafe PbNonLinearDataMapping2() : this(new System.IntPtr(global::Module1.NewNativeObject("PbNonLinearDataMapping2")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         protected internal PbNonLinearDataMapping2(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
         }
@@ -341,6 +369,23 @@ namespace IXLAVIK.MeshViz.Graph
             functionReturnValue = (PbNonLinearDataMapping2.Types)Module1.rcq((global::PbNonLinearDataMapping2*)this__handle.ToPointer());
             System.GC.KeepAlive(this);
             return functionReturnValue;
+        }
+        /// <summary>
+        /// Sets the levels: values[i] is the start of level i and colors[i] its colour, constant over the
+        /// level or linear up to the next one, as type tells.
+        /// </summary>
+        public unsafe void SetValues(PbNonLinearDataMapping2.Types type, float[] values, IXLAVIK.Inventor.SbColor[] colors)
+        {
+            float[] rgb = new float[colors.Length * 3];
+            for (int i = 0; i < colors.Length; i++)
+            {
+                rgb[3 * i] = colors[i][0];
+                rgb[3 * i + 1] = colors[i][1];
+                rgb[3 * i + 2] = colors[i][2];
+            }
+            System.IntPtr this__handle = base.UnmanagedHandle;
+            global::Module1.PbNonLinearDataMapping2_setValues((global::PbNonLinearDataMapping2*)this__handle.ToPointer(), (int)type, values, rgb);
+            System.GC.KeepAlive(this);
         }
         public unsafe void CopyFrom(PbNonLinearDataMapping2 nonLinearDataMap2)
         {
@@ -373,6 +418,18 @@ namespace IXLAVIK.MeshViz.Graph
         }
         protected internal PbDateFormatMapping(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
+        }
+        /// <summary>
+        /// Makes the native mapping of the dates date1 and date2 to the coordinates coord1 and coord2, read
+        /// with format (an empty format leaves the default one).
+        /// </summary>
+        private unsafe void CommonConstructor(string date1, string date2, float coord1, float coord2, string format)
+        {
+            base.SetUnmanagedHandle(new System.IntPtr(global::Module1.PbDateFormatMapping_new(date1, date2, coord1, coord2)), true);
+            if (!string.IsNullOrEmpty(format))
+            {
+                this.SetFormat(format);
+            }
         }
         /// <summary>
         /// Sets the date format and returns the native int result unchanged.
@@ -454,18 +511,61 @@ namespace IXLAVIK.MeshViz.Graph
             CommonConstructor(xmin, ymin, zmin, xmax, ymax, zmax, PbDomain.BoundingBoxTypes.AS_IS);
             base.InitializeManagedFields();
         }
-        public PbDomain(out IXLAVIK.Inventor.SbBox2f box) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
+        public PbDomain(ref IXLAVIK.Inventor.SbBox2f box) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
         {
-            CommonConstructor(out box, PbDomain.BoundingBoxTypes.AS_IS);
+            CommonConstructor(ref box, PbDomain.BoundingBoxTypes.AS_IS);
             base.InitializeManagedFields();
         }
-        public PbDomain(out IXLAVIK.Inventor.SbBox3f box) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
+        public PbDomain(ref IXLAVIK.Inventor.SbBox3f box) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
         {
-            CommonConstructor(out box, PbDomain.BoundingBoxTypes.AS_IS);
+            CommonConstructor(ref box, PbDomain.BoundingBoxTypes.AS_IS);
+            base.InitializeManagedFields();
+        }
+        /// <summary>
+        /// 3D domain with the given bounding-box type.
+        /// </summary>
+        public PbDomain(float xmin, float ymin, float zmin, float xmax, float ymax, float zmax, PbDomain.BoundingBoxTypes type) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
+        {
+            CommonConstructor(xmin, ymin, zmin, xmax, ymax, zmax, type);
             base.InitializeManagedFields();
         }
         protected internal PbDomain(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
+        }
+        private unsafe void CommonConstructor(float xmin, float ymin, float xmax, float ymax, PbDomain.BoundingBoxTypes type)
+        {
+            base.SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PbDomain")), true);
+            this.SetDomain(xmin, ymin, xmax, ymax, type);
+        }
+        private unsafe void CommonConstructor(float xmin, float ymin, float zmin, float xmax, float ymax, float zmax, PbDomain.BoundingBoxTypes type)
+        {
+            base.SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PbDomain")), true);
+            this.SetDomain(xmin, ymin, zmin, xmax, ymax, zmax, type);
+        }
+        private unsafe void CommonConstructor(ref IXLAVIK.Inventor.SbBox2f box, PbDomain.BoundingBoxTypes type)
+        {
+            base.SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PbDomain")), true);
+            this.SetDomain(ref box, type);
+        }
+        private unsafe void CommonConstructor(ref IXLAVIK.Inventor.SbBox3f box, PbDomain.BoundingBoxTypes type)
+        {
+            base.SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PbDomain")), true);
+            this.SetDomain(ref box, type);
+        }
+        /// <summary>
+        /// The box holds its two corners, min then max, as four floats (xmin, ymin, xmax, ymax).
+        /// </summary>
+        public unsafe void SetDomain(ref IXLAVIK.Inventor.SbBox2f box, PbDomain.BoundingBoxTypes type)
+        {
+            fixed (IXLAVIK.Inventor.SbBox2f* corners = &box)
+            {
+                float* c = (float*)corners;
+                this.SetDomain(c[0], c[1], c[2], c[3], type);
+            }
+        }
+        public void SetDomain(ref IXLAVIK.Inventor.SbBox3f box, PbDomain.BoundingBoxTypes type)
+        {
+            this.SetDomain(box.Min.X, box.Min.Y, box.Min.Z, box.Max.X, box.Max.Y, box.Max.Z, type);
         }
         protected internal unsafe PbDomain(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
         {
@@ -506,13 +606,13 @@ namespace IXLAVIK.MeshViz.Graph
         /// <summary>
         /// The out overloads forward with AS_IS as the default type.
         /// </summary>
-        public void SetDomain(out IXLAVIK.Inventor.SbBox2f box)
+        public void SetDomain(ref IXLAVIK.Inventor.SbBox2f box)
         {
-            this.SetDomain(out box, PbDomain.BoundingBoxTypes.AS_IS);
+            this.SetDomain(ref box, PbDomain.BoundingBoxTypes.AS_IS);
         }
-        public void SetDomain(out IXLAVIK.Inventor.SbBox3f box)
+        public void SetDomain(ref IXLAVIK.Inventor.SbBox3f box)
         {
-            this.SetDomain(out box, PbDomain.BoundingBoxTypes.AS_IS);
+            this.SetDomain(ref box, PbDomain.BoundingBoxTypes.AS_IS);
         }
         /// <summary>
         /// Forwards to the typed overload with AS_IS.
@@ -639,6 +739,15 @@ namespace IXLAVIK.MeshViz.Graph
     /// </summary>
     public class PbIsovaluesList : PbBase
     {
+        /// <summary>
+        /// A list of numValues isovalues spread regularly from min to max.
+        /// </summary>
+        public unsafe PbIsovaluesList(float min, float max, int numValues) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
+        {
+            base.SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PbIsovaluesList")), true);
+            this.SetRegularIsoList(min, max, numValues);
+            base.InitializeManagedFields();
+        }
         protected internal PbIsovaluesList(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
         }
@@ -862,6 +971,20 @@ namespace IXLAVIK.MeshViz.Data
         {
             this.AddVecsSet(set_index, val, "");
         }
+        /// <summary>
+        /// Adds (or replaces) the 2D vectors set of that index, one vector per node.
+        /// </summary>
+        public unsafe void AddVecsSet(int set_index, IXLAVIK.Inventor.SbVec2f[] val, string set_name)
+        {
+            float[] components = new float[val == null ? 0 : val.Length * 2];
+            for (int i = 0; i < components.Length / 2; i++)
+            {
+                components[2 * i] = val[i].X;
+                components[2 * i + 1] = val[i].Y;
+            }
+            global::Module1.PbMesh_addVecsSet(base.UnmanagedHandle.ToPointer(), set_index, components, 2, set_name);
+            System.GC.KeepAlive(this);
+        }
     }
     public class PbGrid2D : PbMesh2D
     {
@@ -941,8 +1064,41 @@ namespace IXLAVIK.MeshViz.Data
             base.SetUnmanagedHandle(new_h);
             base.InitializeManagedFields();
         }
+        /// <summary>
+        /// Empty grid; with is_data_duplicate false it will use the caller's arrays as they are.
+        /// </summary>
+        public PbCartesianGrid2D(bool is_data_duplicate) : base((IXLAVIK.Inventor.SoNetBase.ConstructorCommand)1)
+        {
+            CommonConstructor(is_data_duplicate);
+            base.InitializeManagedFields();
+        }
         protected internal PbCartesianGrid2D(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
+        }
+        private void CommonConstructor(bool is_data_duplicate)
+        {
+            CreateNativeMesh("PbCartesianGrid2D", is_data_duplicate);
+        }
+        private void CommonConstructor(int num_x, int num_y, float[] x, float[] y, bool is_data_duplicate)
+        {
+            CommonConstructor(num_x, num_y, x, y, null, is_data_duplicate);
+        }
+        private void CommonConstructor(int num_x, int num_y, float[] x, float[] y, float[] z, bool is_data_duplicate)
+        {
+            CreateNativeMesh("PbCartesianGrid2D", is_data_duplicate);
+            this.SetGeometry(num_x, num_y, x, y, z);
+        }
+        public void SetGeometry(int num_x, int num_y, float[] x, float[] y)
+        {
+            this.SetGeometry(num_x, num_y, x, y, null);
+        }
+        /// <summary>
+        /// Sets a grid of num_x by num_y nodes with one x and y coordinate per node; z (or null) holds one
+        /// height per node.
+        /// </summary>
+        public void SetGeometry(int num_x, int num_y, float[] x, float[] y, float[] z)
+        {
+            SetGeometryData(new int[] { num_x, num_y }, x, y, z, 0, null);
         }
         /// <summary>
         /// A null argument throws before the native copy runs.

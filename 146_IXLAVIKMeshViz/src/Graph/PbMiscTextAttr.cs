@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Graph
-{
 	/// <summary>
 	/// The <c>PbMiscTextAttr</c> class allows the control of the text attributes of the
 	/// text  in a  Graph or XY $eom. These attributes are the Line Length and the Profiles.
@@ -50,6 +50,8 @@ namespace IXLAVIK.MeshViz.Graph
             SetUnmanagedHandle(unmanagedHandle);
             InitializeManagedFields();
         }
+
+        public unsafe PbMiscTextAttr() : this(new System.IntPtr(global::Module1.NewNativeObject("PbMiscTextAttr")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// This method is used internally to copy the unmanaged pointer into the managed. Do not call this method.
@@ -160,6 +162,16 @@ namespace IXLAVIK.MeshViz.Graph
 			
 			GC.KeepAlive(this);
 			
+		}
+
+		/// <summary>
+		/// Sets the name of the font the texts are drawn with.
+		/// </summary>
+		public void SetFontName(string fontName)
+		{
+			IntPtr _handle = UnmanagedHandle;
+			global::Module1.PbMiscTextAttr_setFontName((global::PbMiscTextAttr*)_handle.ToPointer(), fontName);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>

@@ -60,12 +60,21 @@ namespace IXLAVIK.MeshViz.Graph
 		}
 
 		/// <summary>
+		/// Makes the native format object and gives it the format.
+		/// </summary>
+		private unsafe void CommonConstructor(PbNumericDisplayFormat.FormatTypes type, int tenPower, int numDecimal)
+		{
+			SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PbNumericDisplayFormat")), true);
+			SetFormat(type, tenPower, numDecimal);
+		}
+
+		/// <summary>
 		/// All SetFormat overloads end here; omitted tenPower and numDecimal default to 0.
 		/// </summary>
 		public unsafe void SetFormat(PbNumericDisplayFormat.FormatTypes type, int tenPower, int numDecimal)
 		{
 			System.IntPtr unmanagedHandle = UnmanagedHandle;
-			Module1.rcw((_PbNumericDisplayFormat*)(void*)unmanagedHandle, (_FormatType)type, tenPower, numDecimal);
+			Module1.rcw((_PbNumericDisplayFormat*)(void*)unmanagedHandle, (global::PbNumericDisplayFormat.FormatType)type, tenPower, numDecimal);
 			// Keeps this wrapper reachable until the native call returns, so its handle cannot be
 			// finalized mid-call.
 			System.GC.KeepAlive(this);

@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public unsafe partial class PoAngularAxis : PoAxis
     {
         #region Fields
@@ -132,6 +132,32 @@ namespace IXLAVIK.MeshViz.Graph
                 if(!success)
                     Dispose(true);
             }
+        }
+
+        /// <summary>
+        /// An angular axis of the given radius from startAngle to endAngle (radians), its graduations at
+        /// angleStep (0: chosen by the axis) and drawn at offset.
+        /// </summary>
+        public unsafe PoAngularAxis(float _offset, float _startAngle, float _endAngle, float _radius, float _angleStep)
+        : 
+        this(new System.IntPtr(global::Module1.NewNativeObject("PoAngularAxis")), SoNetBase.ConstructorCommand.CreateInstance) 
+        {
+            offset.Value = _offset;
+            startAngle.Value = _startAngle;
+            endAngle.Value = _endAngle;
+            radius.Value = _radius;
+            angleStep.Value = _angleStep;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_radius = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radius")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_angleStep = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "angleStep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_gradFit = new SoSFEnum<GradFits>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradFit")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_offset = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offset")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startAngle = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endAngle = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

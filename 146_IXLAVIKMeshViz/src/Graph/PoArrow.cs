@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -19,8 +21,6 @@ using IXLAVIK.Visualization;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.CAE.Visualization;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public partial class PoArrow : PoGraphMaster
     {
         /// <summary>
@@ -256,8 +256,8 @@ namespace IXLAVIK.MeshViz.Graph
             {
                 unsafe
                 {
-                    ExtTypes.PoArrow* ptr;
-                    ptr = (ExtTypes.PoArrow*)obj.ToPointer();
+                    global::PoArrow* ptr;
+                    ptr = (global::PoArrow*)obj.ToPointer();
                     // Passing true hands ownership of the native handle to this wrapper.
                     SetUnmanagedHandle(new IntPtr(ptr), true);
                     CandidateForStrongReference = true;
@@ -278,6 +278,32 @@ namespace IXLAVIK.MeshViz.Graph
         }
 
         /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(SbVec2f[] _point, PatternTypes _startType, PatternTypes _endType, float _patternWidth, float _patternHeight)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoArrow")), true);
+            InitializeManagedFields();
+            if (_point != null) point.SetValues(0, _point);
+            startPatternType.Value = _startType;
+            endPatternType.Value = _endType;
+            patternWidth.Value = _patternWidth;
+            patternHeight.Value = _patternHeight;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_patternWidth = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "patternWidth")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_patternHeight = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "patternHeight")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endPatternType = new SoSFEnum<PatternTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endPatternType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_point = new SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startPatternType = new SoSFEnum<PatternTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startPatternType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoArrow() : this(new System.IntPtr(global::Module1.NewNativeObject("PoArrow")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
+        /// <summary>
         /// Defers all setup to the base, for derived classes that create their own native node.
         /// </summary>
         protected internal PoArrow(SoNetBase.ConstructorCommand c) : base(c)
@@ -294,7 +320,7 @@ namespace IXLAVIK.MeshViz.Graph
             // Forces the SoNetBase static constructor to run first so the native library is
             // initialised before the call.
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
-            ExtTypes.SoNodekitCatalog* returnPtr = ExtLib.PoArrow_getClassNodekitCatalog();
+            global::SoNodekitCatalog* returnPtr = ExtLib.PoArrow_getClassNodekitCatalog();
 
             if (returnPtr == null)
             {

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -19,8 +21,6 @@ using IXLAVIK.Visualization;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.CAE.Visualization;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public partial class PoArrow3 : PoGraphMaster
     {
         /// <summary>
@@ -252,8 +252,8 @@ namespace IXLAVIK.MeshViz.Graph
             {
                 unsafe
                 {
-                    ExtTypes.PoArrow3* ptr;
-                    ptr = (ExtTypes.PoArrow3*)obj.ToPointer();
+                    global::PoArrow3* ptr;
+                    ptr = (global::PoArrow3*)obj.ToPointer();
                     SetUnmanagedHandle(new IntPtr(ptr), true);
                     CandidateForStrongReference = true;
                 }
@@ -272,12 +272,36 @@ namespace IXLAVIK.MeshViz.Graph
             }
         }
 
+        /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(SbVec3f[] _point, PatternTypes _startType, PatternTypes _endType, float _patternWidth, float _patternHeight)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoArrow3")), true);
+            InitializeManagedFields();
+            if (_point != null) point.SetValues(0, _point);
+            startPatternType.Value = _startType;
+            endPatternType.Value = _endType;
+            patternWidth.Value = _patternWidth;
+            patternHeight.Value = _patternHeight;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_patternWidth = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "patternWidth")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_patternHeight = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "patternHeight")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endPatternType = new SoSFEnum<PatternTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endPatternType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_point = new SoMFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startPatternType = new SoSFEnum<PatternTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startPatternType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         public new static unsafe SoNodekitCatalog GetClassNodekitCatalog()
         {
             // Makes sure native initialisation in the SoNetBase static constructor has run before
             // the native call.
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
-            ExtTypes.SoNodekitCatalog* returnPtr = ExtLib.PoArrow3_getClassNodekitCatalog();
+            global::SoNodekitCatalog* returnPtr = ExtLib.PoArrow3_getClassNodekitCatalog();
 
             if (returnPtr == null)
             {

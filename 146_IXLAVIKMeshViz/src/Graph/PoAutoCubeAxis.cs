@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -19,8 +21,6 @@ using IXLAVIK.Visualization;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.CAE.Visualization;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public partial class PoAutoCubeAxis : PoBaseAxis
     {
         /// <summary>
@@ -401,6 +401,28 @@ namespace IXLAVIK.MeshViz.Graph
         }
 
         /// <summary>
+        /// Titles X, Y and Z.
+        /// </summary>
+        public PoAutoCubeAxis(SbVec3f _start, SbVec3f _end, AxisTypes xAxisType, AxisTypes yAxisType, AxisTypes zAxisType, string xTtle, string yTtle, string zTtle) : base(SoNetBase.ConstructorCommand.SO_NETBASE_CONSTRUCTOR)
+        {
+            bool constructorSucceed = false;
+
+            try
+            {
+                CommonConstructor(_start, _end, xAxisType, yAxisType, zAxisType, xTtle, yTtle, zTtle);
+                InitializeManagedFields();
+                constructorSucceed = true;
+            }
+            finally
+            {
+                if (!constructorSucceed)
+                {
+                    Dispose(true);
+                }
+            }
+        }
+
+        /// <summary>
         /// Passes no titles; all three are null.
         /// </summary>
         public PoAutoCubeAxis(SbVec3f _start, SbVec3f _end, AxisTypes xAxisType, AxisTypes yAxisType, AxisTypes zAxisType) : base(SoNetBase.ConstructorCommand.SO_NETBASE_CONSTRUCTOR)
@@ -441,8 +463,8 @@ namespace IXLAVIK.MeshViz.Graph
             {
                 unsafe
                 {
-                    ExtTypes.PoAutoCubeAxis* ptr;
-                    ptr = (ExtTypes.PoAutoCubeAxis*)obj.ToPointer();
+                    global::PoAutoCubeAxis* ptr;
+                    ptr = (global::PoAutoCubeAxis*)obj.ToPointer();
                     SetUnmanagedHandle(new IntPtr(ptr), true);
                     CandidateForStrongReference = true;
                 }
@@ -461,6 +483,41 @@ namespace IXLAVIK.MeshViz.Graph
         }
 
         /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(SbVec3f _start, SbVec3f _end, AxisTypes x, AxisTypes y, AxisTypes z, string xTtle, string yTtle, string zTtle)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoAutoCubeAxis")), true);
+            InitializeManagedFields();
+            start.Value = _start;
+            end.Value = _end;
+            if (xTtle != null) xTitle.Value = xTtle;
+            if (yTtle != null) yTitle.Value = yTtle;
+            if (zTtle != null) zTitle.Value = zTtle;
+            global::Module1.PoAxisGroup_setAxisTypes(UnmanagedHandle.ToPointer(), (int)x, (int)y, (int)z);
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_start = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "start")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_end = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "end")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_gradStart = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradStart")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_gradEnd = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradEnd")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_xTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "xTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_yTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "yTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_zTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "zTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isGridLinesXVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isGridLinesXVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isGridLinesYVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isGridLinesYVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isGridLinesZVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isGridLinesZVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isBackgroundFacesVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isBackgroundFacesVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isIntersectingGradsVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isIntersectingGradsVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_modellingMatrix = new SoSFMatrix(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "modellingMatrix")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_viewingMatrix = new SoSFMatrix(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "viewingMatrix")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_projectionMatrix = new SoSFMatrix(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "projectionMatrix")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        /// <summary>
         /// Returns null if the native side gives no catalog.
         /// </summary>
         public new static unsafe SoNodekitCatalog GetClassNodekitCatalog()
@@ -468,7 +525,7 @@ namespace IXLAVIK.MeshViz.Graph
             // Ensures SoNetBase static initialisation has run before calling into the native
             // library.
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
-            ExtTypes.SoNodekitCatalog* returnPtr = ExtLib.PoAutoCubeAxis_getClassNodekitCatalog();
+            global::SoNodekitCatalog* returnPtr = ExtLib.PoAutoCubeAxis_getClassNodekitCatalog();
 
             if (returnPtr == null)
             {

@@ -142,6 +142,13 @@ public partial class PoAutoValueLegend : PoValueLegend
         }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_end = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "end")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_start = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "start")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
@@ -158,7 +165,7 @@ public partial class PoAutoValueLegend : PoValueLegend
         // Ensure static constructor is called.
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
             typeof(SoNetBase).TypeHandle);
-        var ptr = GetClassNodekitCatalog_0();
+        var ptr = global::Module1.GetClassNodekitCatalog_0();
         if (ptr == null)
         {
             return null;

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoBar : PoChart {
    /// <summary>
    /// Declared with new because static methods are not virtual. Calling through PoChart returns
@@ -61,6 +61,13 @@ public partial class PoBar : PoChart {
             Dispose(true);
          }
       }
+   }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_threshold = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "threshold")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_orientation = new SoSFEnum<Orientations>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orientation")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
    }
    /// <summary>
    /// Forwards the command only. No field wrappers are bound.

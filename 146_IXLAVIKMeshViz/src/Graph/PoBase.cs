@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor.Fields;
@@ -14,8 +16,6 @@ using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Containers;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.MeshViz.Graph
-{
 
 	/// <summary>	
 	/// The base class for all manager classes. Control for topology, traversal actions, comparison of data arrays, etc. is defined in these classes. 	
@@ -54,7 +54,7 @@ namespace IXLAVIK.MeshViz.Graph
 				IntPtr unmanagedHandle;
 				unsafe
 				{
-					global::PoBase* native = (global::PoBase*)obj.ToPointer();
+					global::PoBase* native = (global::PoBase*)((System.IntPtr)obj).ToPointer();
 					unmanagedHandle = new System.IntPtr(native);
 				}
 
@@ -221,6 +221,16 @@ namespace IXLAVIK.MeshViz.Graph
 		/// </summary>
 		private GCHandle m_setDomain_dom_StrongReference;
 
+
+		/// <summary>
+		/// Rebuilds the node kit's parts from its current fields, to show a change at once.
+		/// </summary>
+		public unsafe void Rebuild()
+		{
+			System.IntPtr native_this = UnmanagedHandle;
+			global::Module1.PoBase_rebuild((global::PoBase*)native_this.ToPointer());
+			System.GC.KeepAlive(this);
+		}
 
 		/// <summary>	
 		/// Forces the rebuild (traversal) of the kit at the next action traversal ("update" method) and re-applies the defined framework. 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -17,8 +19,6 @@ using IXLAVIK.Visualization;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.CAE.Visualization;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     /// <summary>
     /// Base for axis nodes; it has no public constructor, so instances come from wrapping native
     /// nodes or from subclasses.
@@ -36,8 +36,8 @@ namespace IXLAVIK.MeshViz.Graph
             {
                 unsafe
                 {
-                    ExtTypes.PoBaseAxis* ptr;
-                    ptr = (ExtTypes.PoBaseAxis*)obj.ToPointer();
+                    global::PoBaseAxis* ptr;
+                    ptr = (global::PoBaseAxis*)obj.ToPointer();
                     SetUnmanagedHandle(new IntPtr(ptr), true);
                     CandidateForStrongReference = true;
                 }
@@ -69,7 +69,7 @@ namespace IXLAVIK.MeshViz.Graph
         {
             // Triggers SoNetBase static initialisation before the native call.
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
-            ExtTypes.SoNodekitCatalog* returnPtr = ExtLib.PoBaseAxis_getClassNodekitCatalog();
+            global::SoNodekitCatalog* returnPtr = ExtLib.PoBaseAxis_getClassNodekitCatalog();
 
             if (returnPtr == null)
             {

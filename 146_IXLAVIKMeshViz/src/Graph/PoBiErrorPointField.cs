@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoBiErrorPointField : PoGraphMaster {
    /// <summary>
    /// Null when the native side returns a zero catalog pointer.
@@ -160,6 +160,36 @@ public partial class PoBiErrorPointField : PoGraphMaster {
             Dispose(true);
          }
       }
+   }
+
+   /// <summary>
+   /// Makes the native node and gives its fields the values the constructor received.
+   /// </summary>
+   private unsafe void CommonConstructor(SbVec2f[] _point, float[] _lowX, float[] _lowY, float[] _highX, float[] _highY, VariationTypes _variationType, bool _isShapeVisible, bool _isSkeletonVisible)
+   {
+      SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoBiErrorPointField")), true);
+      InitializeManagedFields();
+      if (_point != null) point.SetValues(0, _point);
+      if (_lowX != null) lowX.SetValues(0, _lowX);
+      if (_lowY != null) lowY.SetValues(0, _lowY);
+      if (_highX != null) highX.SetValues(0, _highX);
+      if (_highY != null) highY.SetValues(0, _highY);
+      variationType.Value = _variationType;
+      isShapeVisible.Value = _isShapeVisible;
+      isSkeletonVisible.Value = _isSkeletonVisible;
+   }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_variationType = new SoSFEnum<VariationTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "variationType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_highY = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "highY")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_isSkeletonVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isSkeletonVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_isShapeVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isShapeVisible")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_lowX = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowX")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_point = new SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_highX = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "highX")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_lowY = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowY")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
    }
    /// <summary>
    /// Forwards to the base class only. No field wrappers are bound.

@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public unsafe partial class PoCartesianAxis : PoAxis
     {
         #region Fields
@@ -110,6 +110,16 @@ namespace IXLAVIK.MeshViz.Graph
                 if(!success)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_gradEnd = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradEnd")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_type = new SoSFEnum<Types>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "type")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_gradStart = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradStart")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_start = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "start")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_end = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "end")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         // Constructor access to inheirted class to avoid ghost object creation

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoChart : PoGraphMaster {
    /// <summary>
    /// Null when the native catalog pointer is zero.
@@ -79,6 +79,15 @@ public partial class PoChart : PoGraphMaster {
             Dispose(true);
          }
       }
+   }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_colorValuesIndex = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorValuesIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_material = new SoSFNode(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "material")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_colorBinding = new SoSFEnum<ColorBindings>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorBinding")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_yValuesIndex = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "yValuesIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
    }
    /// <summary>
    /// Passes the command to the base class without binding the field wrappers.

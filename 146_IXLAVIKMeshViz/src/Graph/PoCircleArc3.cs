@@ -53,6 +53,12 @@ namespace IXLAVIK.MeshViz.Graph
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_arcType = new IXLAVIK.Inventor.Fields.SoSFEnum<ArcTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "arcType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         new public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()
         {
             // Makes sure SoNetBase is initialised before the native call.

@@ -63,6 +63,14 @@ namespace IXLAVIK.MeshViz.Graph
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_endPoint = new IXLAVIK.Inventor.Fields.SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endPoint")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startPoint = new IXLAVIK.Inventor.Fields.SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startPoint")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_center = new IXLAVIK.Inventor.Fields.SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "center")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         protected internal PoCircleArcCtrTwoPts(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c) { }
 
         new public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()

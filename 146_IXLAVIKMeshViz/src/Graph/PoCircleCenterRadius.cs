@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using System.Runtime.CompilerServices;
-namespace IXLAVIK.MeshViz.Graph
-{
 	/// <summary>
 	/// Class <b>PoCircleCenterRadius</b> creates a circle defined by its center and its
 	/// radius.
@@ -70,6 +70,13 @@ namespace IXLAVIK.MeshViz.Graph
 				if (!success) Dispose(true); 
 			}
 
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_radius = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radius")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_center = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "center")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		#pragma warning restore
 

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using System.Runtime.CompilerServices;
-namespace IXLAVIK.MeshViz.Graph
-{
 	/// <summary>
 	/// Class <b>PoCircleThreePoints</b> creates a circle defined by three points (a triangle).
 	///  The circle's center is on the intersection of the perpendicular bisectors point
@@ -85,6 +85,14 @@ namespace IXLAVIK.MeshViz.Graph
 				if (!success) Dispose(true); 
 			}
 
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_r = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "r")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_q = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "q")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_p = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "p")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		#pragma warning restore
 

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoConicBar : PoBar {
    /// <summary>
    /// Hides PoBar's static method. The catalog returned depends on the static type used in the
@@ -49,4 +49,12 @@ public partial class PoConicBar : PoBar {
          }
       }
    }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_bottomRadius = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bottomRadius")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+   }
+
+   public unsafe PoConicBar() : this(new System.IntPtr(global::Module1.NewNativeObject("PoConicBar")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 }

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-namespace IXLAVIK.MeshViz.Graph
-{
 	using ThicknessBindings = PoCurveLine.ThicknessBindings;
 
 	/// <summary>
@@ -93,6 +93,14 @@ namespace IXLAVIK.MeshViz.Graph
 				if (!success) Dispose(true); 
 			}
 
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_thicknessFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thicknessFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_thicknessBinding = new SoSFEnum<ThicknessBindings>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thicknessBinding")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_thicknessIndex = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thicknessIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		#pragma warning restore
 

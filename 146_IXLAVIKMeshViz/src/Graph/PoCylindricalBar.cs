@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoCylindricalBar : PoBar {
    /// <summary>
    /// Hides PoBar's static method. The catalog returned depends on the static type used in the
@@ -49,4 +49,12 @@ public partial class PoCylindricalBar : PoBar {
          }
       }
    }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_radius = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radius")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+   }
+
+   public unsafe PoCylindricalBar() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCylindricalBar")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 }

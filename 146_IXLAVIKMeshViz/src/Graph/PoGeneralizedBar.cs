@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoGeneralizedBar : PoBar {
    /// <summary>
    /// Hides PoBar's static method. The catalog returned depends on the static type used in the
@@ -57,4 +57,13 @@ public partial class PoGeneralizedBar : PoBar {
          }
       }
    }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_scaleFactor = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_bars = new SoMFNode(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bars")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+   }
+
+   public unsafe PoGeneralizedBar() : this(new System.IntPtr(global::Module1.NewNativeObject("PoGeneralizedBar")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 }

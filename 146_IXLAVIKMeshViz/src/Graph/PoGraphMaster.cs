@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Graph
-{
    /// <note type="Description">
    /// Container for mesh graphics.
    /// </note>

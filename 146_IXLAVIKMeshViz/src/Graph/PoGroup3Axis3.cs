@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoGroup3Axis3 : PoBaseAxis {
    /// <summary>
    /// Returns the catalog shared by every node of this class, or null when the native side reports
@@ -187,6 +187,35 @@ public partial class PoGroup3Axis3 : PoBaseAxis {
             Dispose(true);
          }
       }
+   }
+
+   /// <summary>
+   /// Makes the native node and gives its fields the values the constructor received.
+   /// </summary>
+   private unsafe void CommonConstructor(SbVec3f _start, SbVec3f _end, AxisTypes x, AxisTypes y, AxisTypes z, AxisNames vertAxis, string xTtle, string yTtle, string zTtle)
+   {
+      SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoGroup3Axis3")), true);
+      InitializeManagedFields();
+      start.Value = _start;
+      end.Value = _end;
+      verticalAxisName.Value = vertAxis;
+      if (xTtle != null) xTitle.Value = xTtle;
+      if (yTtle != null) yTitle.Value = yTtle;
+      if (zTtle != null) zTitle.Value = zTtle;
+      global::Module1.PoAxisGroup_setAxisTypes(UnmanagedHandle.ToPointer(), (int)x, (int)y, (int)z);
+   }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_xTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "xTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_verticalAxisName = new SoSFEnum<AxisNames>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "verticalAxisName")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_zTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "zTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_yTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "yTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_end = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "end")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_start = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "start")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_gradEnd = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradEnd")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_gradStart = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradStart")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
    }
    /// <summary>
    /// Only forwards the command to the base class. No field wrappers are bound here, so the

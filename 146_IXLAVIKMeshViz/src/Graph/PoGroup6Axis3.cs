@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph;
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
-namespace IXLAVIK.MeshViz.Graph;
 public partial class PoGroup6Axis3 : PoBaseAxis {
    /// <summary>
    /// Returns null when the native catalog pointer is zero.
@@ -120,6 +120,21 @@ public partial class PoGroup6Axis3 : PoBaseAxis {
       }
    }
    /// <summary>
+   /// The X, Y and Z titles are set.
+   /// </summary>
+   public PoGroup6Axis3(SbVec3f _start, SbVec3f _end, AxisTypes _xAxisType, AxisTypes _yAxisType, AxisTypes _zAxisType, string xTtle, string yTtle, string zTtle) : base(SoNetBase.ConstructorCommand.dummy) {
+      var disposeFlag = false;
+      try {
+         CommonConstructor(_start, _end, _xAxisType, _yAxisType, _zAxisType, xTtle, yTtle, zTtle);
+         InitializeManagedFields();
+         disposeFlag = true;
+      } finally {
+         if (disposeFlag is not true) {
+            Dispose(true);
+         }
+      }
+   }
+   /// <summary>
    /// All three titles are passed as null.
    /// </summary>
    public PoGroup6Axis3(SbVec3f _start, SbVec3f _end, AxisTypes _xAxisType, AxisTypes _yAxisType, AxisTypes _zAxisType) : base(SoNetBase.ConstructorCommand.dummy) {
@@ -152,6 +167,35 @@ public partial class PoGroup6Axis3 : PoBaseAxis {
          }
       }
    }
+
+   /// <summary>
+   /// Makes the native node and gives its fields the values the constructor received.
+   /// </summary>
+   private unsafe void CommonConstructor(SbVec3f _start, SbVec3f _end, AxisTypes x, AxisTypes y, AxisTypes z, string xTtle, string yTtle, string zTtle)
+   {
+      SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoGroup6Axis3")), true);
+      InitializeManagedFields();
+      start.Value = _start;
+      end.Value = _end;
+      if (xTtle != null) xTitle.Value = xTtle;
+      if (yTtle != null) yTitle.Value = yTtle;
+      if (zTtle != null) zTitle.Value = zTtle;
+      global::Module1.PoAxisGroup_setAxisTypes(UnmanagedHandle.ToPointer(), (int)x, (int)y, (int)z);
+   }
+
+   protected new unsafe void InitializeManagedFields()
+   {
+      m_xTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "xTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_yTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "yTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_zTitle = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "zTitle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_gradEnd = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradEnd")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_start = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "start")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_end = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "end")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_gradStart = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradStart")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+   }
+
+   public unsafe PoGroup6Axis3() : this(new System.IntPtr(global::Module1.NewNativeObject("PoGroup6Axis3")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
    /// <summary>
    /// Passes the command through to the base class. No field wrappers are bound.
    /// </summary>

@@ -361,6 +361,30 @@ public partial class PoItemLegend : PoLegend
     }
 
     /// <summary>
+    /// Constructor with one box colour per item.
+    /// </summary>
+    public PoItemLegend(
+        SbVec2f _start,
+        SbVec2f _end,
+        string[] _item,
+        SbColor[] _color)
+        : base(ConstructorCommand.Internal)
+    {
+        var catchException = false;
+        try
+        {
+            CommonConstructor(_start, _end, _item, _color);
+            InitializeManagedFields();
+            catchException = true;
+        }
+        finally
+        {
+            if (!catchException)
+                Dispose(true);
+        }
+    }
+
+    /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
     protected internal PoItemLegend(
@@ -397,6 +421,37 @@ public partial class PoItemLegend : PoLegend
     }
 
     /// <summary>
+    /// Makes the native node and gives its fields the values the constructor received.
+    /// </summary>
+    private unsafe void CommonConstructor(SbVec2f _start, SbVec2f _end, string[] _item, SbColor[] _color)
+    {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoItemLegend")), true);
+        InitializeManagedFields();
+        start.Value = _start;
+        end.Value = _end;
+        if (_item != null) item.SetValues(0, _item);
+        if (_color != null) boxColor.SetValues(0, _color);
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_start = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "start")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_end = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "end")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_item = new SoMFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "item")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_boxVisibility = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boxVisibility")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_boxColor = new SoMFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boxColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_lineVisibility = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineVisibility")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_lineColor = new SoMFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_lineSize = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_linePattern = new SoMFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "linePattern")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_markerVisibility = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerVisibility")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_markerColor = new SoMFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_markerSize = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_markerString = new SoMFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
     public static unsafe SoNodekitCatalog GetClassNodekitCatalog()
@@ -405,7 +460,7 @@ public partial class PoItemLegend : PoLegend
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
             typeof(SoNetBase).TypeHandle);
         // This returns the catalog of this class's native type. A null pointer yields null.
-        var ptr = GetClassNodekitCatalog_0();
+        var ptr = global::Module1.GetClassNodekitCatalog_0();
         if (ptr == null)
         {
             return null;

@@ -249,6 +249,35 @@ namespace IXLAVIK.MeshViz.Graph
             }
         }
 
+        /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(SbVec2f[] _point, string[] _string, float[] _value, float _fontSize, PoLabelField.ConcatTypes _concatType, PoLabelField.Justifications _justification, PoLabelField.VerticalJustifications _verticalJustification)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoLabelField")), true);
+            InitializeManagedFields();
+            if (_point != null) point.SetValues(0, _point);
+            if (_string != null) stringField.SetValues(0, _string);
+            if (_value != null) value.SetValues(0, _value);
+            fontSize.Value = _fontSize;
+            concatType.Value = _concatType;
+            justification.Value = _justification;
+            verticalJustification.Value = _verticalJustification;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_verticalJustification = new SoSFEnum<VerticalJustifications>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "verticalJustification")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_justification = new SoSFEnum<Justifications>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "justification")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_coordinateType = new SoSFEnum<CoordinateTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coordinateType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_fontSize = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fontSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_string = new SoMFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "stringField")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_point = new SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_concatType = new SoSFEnum<ConcatTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "concatType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_value = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         protected internal PoLabelField(ConstructorCommand c)
             : base(c)
         {

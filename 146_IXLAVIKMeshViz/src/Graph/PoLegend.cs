@@ -689,6 +689,30 @@ public partial class PoLegend : PoGraphMaster
         }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_titleVisibility = new SoSFEnum<Visibilities>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "titleVisibility")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_titlePosition = new SoSFEnum<Positions>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "titlePosition")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_titlePath = new SoSFEnum<TextPaths>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "titlePath")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_titleFontSize = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "titleFontSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_titleFontName = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "titleFontName")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_titleString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "titleString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_valueVisibility = new SoSFEnum<Visibilities>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valueVisibility")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_valuePosition = new SoSFEnum<Positions>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valuePosition")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_valueFontName = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valueFontName")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_valueAddStringVisibility = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valueAddStringVisibility")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_valueAddString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valueAddString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_marginType = new SoSFEnum<MarginTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "marginType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_marginLeft = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "marginLeft")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_marginRight = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "marginRight")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_marginBottom = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "marginBottom")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_marginTop = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "marginTop")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_incrementType = new SoSFEnum<IncrementTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "incrementType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_numColumns = new SoSFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numColumns")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_boxRatio = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boxRatio")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
@@ -707,7 +731,7 @@ public partial class PoLegend : PoGraphMaster
         // The native call receives only a raw pointer, so nothing else keeps this wrapper
         // reachable during the call. The GC.KeepAlive calls on both return paths prevent the
         // native node from being finalized mid-call.
-        var result = GetMiscTextAttr_1(ptr.ToPointer());
+        var result = global::Module1.GetMiscTextAttr_1(ptr.ToPointer());
 
         // A null native result means no attribute object is set, and it is returned as null rather
         // than wrapped.
@@ -720,7 +744,7 @@ public partial class PoLegend : PoGraphMaster
         var type = typeof(PbMiscTextAttr);
         // GetInstanceForPtr maps the native pointer to a managed wrapper of the requested type.
         // Repeated calls can therefore give the same managed object for the same native attribute.
-        var value = GetInstanceForPtr(
+        var value = SoNetBase.GetTypeSafeInstance(
             result, type);
 
         GC.KeepAlive(this);
@@ -749,7 +773,7 @@ public partial class PoLegend : PoGraphMaster
         var thisPtr = UnmanagedHandle;
         // The native side is updated first, and the new object is pinned only afterwards. If the
         // native call throws, the old handle is already released and nothing new is held.
-        SetMiscTextAttr_2(thisPtr.ToPointer(), textAttrPtr.ToPointer());
+        global::Module1.SetMiscTextAttr_2(thisPtr.ToPointer(), textAttrPtr.ToPointer());
 
         // The cast to object forces a reference comparison, so an overloaded == on the wrapper
         // type cannot change the null test.
@@ -774,7 +798,7 @@ public partial class PoLegend : PoGraphMaster
             typeof(SoNetBase).TypeHandle);
         // The class catalog is owned by the native library. A null result is passed on as null,
         // and there is no catalog to dispose.
-        var ptr = GetClassNodekitCatalog_0();
+        var ptr = global::Module1.GetClassNodekitCatalog_0();
         if (ptr == null)
         {
             return null;

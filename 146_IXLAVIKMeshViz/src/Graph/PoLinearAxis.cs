@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public unsafe partial class PoLinearAxis : PoCartesianAxis
     {
         #region Fields
@@ -184,6 +184,42 @@ namespace IXLAVIK.MeshViz.Graph
                     Dispose(true);
             }
         }
+
+        /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(SbVec3f _start, float _end, PoCartesianAxis.Types _type, float _step)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoLinearAxis")), true);
+            InitializeManagedFields();
+            start.Value = _start;
+            end.Value = _end;
+            type.Value = _type;
+            step.Value = _step;
+        }
+
+        private unsafe void CommonConstructor(SbVec3f _start, float _end, PoCartesianAxis.Types _type, float _gradStart, float _gradEnd, float _step)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoLinearAxis")), true);
+            InitializeManagedFields();
+            start.Value = _start;
+            end.Value = _end;
+            type.Value = _type;
+            gradStart.Value = _gradStart;
+            gradEnd.Value = _gradEnd;
+            step.Value = _step;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_multFactorDistAxis = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "multFactorDistAxis")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_multFactorPosition = new SoSFEnum<MultFactorPositions>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "multFactorPosition")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_step = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "step")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_gradFit = new SoSFEnum<GradFits>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradFit")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoLinearAxis() : this(new System.IntPtr(global::Module1.NewNativeObject("PoLinearAxis")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         public static new SoNodekitCatalog GetClassNodekitCatalog()
         {

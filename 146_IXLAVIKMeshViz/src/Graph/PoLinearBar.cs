@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using System.Runtime.CompilerServices;
-namespace IXLAVIK.MeshViz.Graph
-{
 	/// <summary>
 	/// Class <b>PoLinearBar</b> defines a bar chart built along the Y axis.
 	/// </summary>
@@ -44,6 +44,8 @@ namespace IXLAVIK.MeshViz.Graph
 			}
 
 		}
+
+		public unsafe PoLinearBar() : this(new System.IntPtr(global::Module1.NewNativeObject("PoLinearBar")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 		#pragma warning restore
 
 		protected internal PoLinearBar(ConstructorCommand c)

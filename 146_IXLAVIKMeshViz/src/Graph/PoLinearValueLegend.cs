@@ -248,6 +248,29 @@ public partial class PoLinearValueLegend : PoAutoValueLegend
     }
 
     /// <summary>
+    /// Constructor with the distribution of the values the legend shows.
+    /// </summary>
+    public PoLinearValueLegend(
+        SbVec2f _start,
+        SbVec2f _end,
+        ValueDistributions _valueDistribution)
+        : base(ConstructorCommand.Internal)
+    {
+        var catchException = false;
+        try
+        {
+            CommonConstructor(_start, _end, _valueDistribution);
+            InitializeManagedFields();
+            catchException = true;
+        }
+        finally
+        {
+            if (!catchException)
+                Dispose(true);
+        }
+    }
+
+    /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
     protected internal PoLinearValueLegend(
@@ -282,6 +305,26 @@ public partial class PoLinearValueLegend : PoAutoValueLegend
     }
 
     /// <summary>
+    /// Makes the native node and gives its fields the values the constructor received.
+    /// </summary>
+    private unsafe void CommonConstructor(SbVec2f _start, SbVec2f _end, ValueDistributions _valueDistribution)
+    {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoLinearValueLegend")), true);
+        InitializeManagedFields();
+        start.Value = _start;
+        end.Value = _end;
+        valueDistribution.Value = _valueDistribution;
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_valueDistribution = new SoSFEnum<ValueDistributions>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valueDistribution")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_maxValueSize = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxValueSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_lowerUpperBoxes = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowerUpperBoxes")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
     public static unsafe SoNodekitCatalog GetClassNodekitCatalog()
@@ -289,7 +332,7 @@ public partial class PoLinearValueLegend : PoAutoValueLegend
         // Ensure static constructor is called.
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
             typeof(SoNetBase).TypeHandle);
-        var ptr = GetClassNodekitCatalog_0();
+        var ptr = global::Module1.GetClassNodekitCatalog_0();
         if (ptr == null)
         {
             return null;

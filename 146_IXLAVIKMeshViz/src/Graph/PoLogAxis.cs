@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -17,8 +19,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz;
 using IXLAVIK.MeshViz.Graph;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public partial class PoLogAxis : PoCartesianAxis
     {
         /// <summary>
@@ -268,6 +268,47 @@ namespace IXLAVIK.MeshViz.Graph
                 if (__constructionSucceded == false)
                     this.Dispose(true);
             }
+        }
+
+        /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(SbVec3f _start, float _end, PoCartesianAxis.Types _type, float _gradStart, float _gradEnd, DecadeListDefs _decadeListDef, ushort[] _decadeList)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoLogAxis")), true);
+            InitializeManagedFields();
+            start.Value = _start;
+            end.Value = _end;
+            type.Value = _type;
+            gradStart.Value = _gradStart;
+            gradEnd.Value = _gradEnd;
+            decadeListDef.Value = _decadeListDef;
+            if (_decadeList != null) decadeList.SetValues(0, _decadeList);
+        }
+
+        private unsafe void CommonConstructor(SbVec3f _start, float _end, PoCartesianAxis.Types _type, DecadeListDefs _decadeListDef, ushort[] _decadeList)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoLogAxis")), true);
+            InitializeManagedFields();
+            start.Value = _start;
+            end.Value = _end;
+            type.Value = _type;
+            decadeListDef.Value = _decadeListDef;
+            if (_decadeList != null) decadeList.SetValues(0, _decadeList);
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_multFactorPosition = new SoSFEnum<MultFactorPositions>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "multFactorPosition")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeFontSize = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeFontSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_maxGradNum = new SoSFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxGradNum")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_multFactorDistAxis = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "multFactorDistAxis")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeFontName = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeFontName")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeListDef = new SoSFEnum<DecadeListDefs>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeListDef")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeList = new SoMFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeRep = new SoSFEnum<DecadeReps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_tenPowerRep = new SoSFEnum<TenPowGradReps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tenPowerRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// Forces the SoNetBase static constructor to run before the native catalog call, so the

@@ -157,6 +157,14 @@ public partial class PoNonLinearValueLegend1 : PoAutoValueLegend
         }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_valueSeparatorString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "valueSeparatorString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_greaterLevelString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "greaterLevelString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_lessLevelString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lessLevelString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
@@ -173,7 +181,7 @@ public partial class PoNonLinearValueLegend1 : PoAutoValueLegend
         // Ensure static constructor is called.
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
             typeof(SoNetBase).TypeHandle);
-        var ptr = GetClassNodekitCatalog_0();
+        var ptr = global::Module1.GetClassNodekitCatalog_0();
         if (ptr == null)
         {
             return null;

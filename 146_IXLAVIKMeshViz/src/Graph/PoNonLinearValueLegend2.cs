@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Graph{
 	public partial class PoNonLinearValueLegend2 : PoAutoValueLegend {
 		protected internal PoNonLinearValueLegend2(ConstructorCommand c) : base(c) { }
 		/// <summary>

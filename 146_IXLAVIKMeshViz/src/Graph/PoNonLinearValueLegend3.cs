@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Graph{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Graph{
 	public partial class PoNonLinearValueLegend3 : PoAutoValueLegend {
 		SoSFBool m_lowerUpperBoxes;
 		SoSFFloat m_maxValueSize;
@@ -32,6 +32,21 @@ namespace IXLAVIK.MeshViz.Graph{
 					this.Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_lowerUpperBoxes = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowerUpperBoxes")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_maxValueSize = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxValueSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		/// <summary>
+		/// A legend drawn between the start and end corners (in the viewport coordinates).
+		/// </summary>
+		public unsafe PoNonLinearValueLegend3(SbVec2f _start, SbVec2f _end) : this(new System.IntPtr(global::Module1.NewNativeObject("PoNonLinearValueLegend3")), ConstructorCommand.CreateInstance) {
+			start.Value = _start;
+			end.Value = _end;
 		}
 
 		protected internal PoNonLinearValueLegend3(ConstructorCommand c) : base(c) { }

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Graph{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodekits;
 
-namespace IXLAVIK.MeshViz.Graph{
 	public partial class PoPieChart2D : PoPieChart {
 		SoSFVec2f m_center;
 		public SoSFVec2f center { get => this.HasDispose ? throw new ObjectDisposedException("Object already disposed.") : m_center; }
@@ -26,6 +26,12 @@ namespace IXLAVIK.MeshViz.Graph{
 					this.Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_center = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "center")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		protected internal PoPieChart2D(ConstructorCommand c) : base(c) { }

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Elements;
@@ -10,8 +12,6 @@ using IXLAVIK.MeshViz.Nodes;
 
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Graph
-{
    public partial class PoPieChart3D : PoPieChart
    {
       #region Private fields
@@ -80,6 +80,13 @@ namespace IXLAVIK.MeshViz.Graph
             if(superDone == false)
                Dispose(true);
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_zCenter2 = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "zCenter2")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_center = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "center")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
       
       protected internal PoPieChart3D(ConstructorCommand c) : base(c)

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -19,8 +21,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz;
 using IXLAVIK.MeshViz.Graph;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public partial class PoPolarLinAxis : PoPolarAxis
     {
         /// <summary>
@@ -116,6 +116,27 @@ namespace IXLAVIK.MeshViz.Graph
                 if (__constructionSucceded == false)
                     this.Dispose(true);
             }
+        }
+
+        /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(float _offset, float _startRadius, float _endRadius, float _theta, float _step)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoPolarLinAxis")), true);
+            InitializeManagedFields();
+            offset.Value = _offset;
+            startRadius.Value = _startRadius;
+            endRadius.Value = _endRadius;
+            theta.Value = _theta;
+            step.Value = _step;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_gradFit = new SoSFEnum<GradFits>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradFit")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_step = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "step")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()
         {

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -17,8 +19,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz;
 using IXLAVIK.MeshViz.Graph;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public partial class PoPolarLogAxis : PoPolarAxis
     {
         /// <summary>
@@ -194,6 +194,32 @@ namespace IXLAVIK.MeshViz.Graph
                 if (__constructionSucceded == false)
                     this.Dispose(true);
             }
+        }
+
+        /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(float _offset, float _startRadius, float _endRadius, float _theta, DecadeListDefs _decadeListDef, ushort[] _decadeList, int _numDecades)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoPolarLogAxis")), true);
+            InitializeManagedFields();
+            offset.Value = _offset;
+            startRadius.Value = _startRadius;
+            endRadius.Value = _endRadius;
+            theta.Value = _theta;
+            decadeListDef.Value = _decadeListDef;
+            if (_decadeList != null) decadeList.SetValues(0, _decadeList);
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_decadeRep = new SoSFEnum<DecadeReps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeFontName = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeFontName")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeFontSize = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeFontSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeList = new SoMFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_decadeListDef = new SoSFEnum<DecadeListDefs>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "decadeListDef")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_tenPowerRep = new SoSFEnum<TenPowGradReps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tenPowerRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         protected internal PoPolarLogAxis(ConstructorCommand c)
             : base(c) { }

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using System.Runtime.CompilerServices;
-namespace IXLAVIK.MeshViz.Graph
-{
 	/// <summary>
 	/// Class <b>PoProfileBar</b> defines a bar chart built along the X axis.
 	/// </summary>
@@ -48,6 +48,8 @@ namespace IXLAVIK.MeshViz.Graph
 			}
 
 		}
+
+		public unsafe PoProfileBar() : this(new System.IntPtr(global::Module1.NewNativeObject("PoProfileBar")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 		#pragma warning restore
 
 		public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Elements;
@@ -10,8 +12,6 @@ using IXLAVIK.MeshViz.Nodes;
 
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Graph
-{
    public partial class PoRectangle : PoGraphMaster
    {
       #region Private fields
@@ -74,6 +74,24 @@ namespace IXLAVIK.MeshViz.Graph
             if(superDone == false)
                Dispose(true);
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_q = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "q")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_p = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "p")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
+
+      public unsafe PoRectangle() : this(new System.IntPtr(global::Module1.NewNativeObject("PoRectangle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+      
+      /// <summary>
+      /// A rectangle of corners p and q.
+      /// </summary>
+      public unsafe PoRectangle(SbVec2f _p, SbVec2f _q) : this(new System.IntPtr(global::Module1.NewNativeObject("PoRectangle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance)
+      {
+         p.Value = _p;
+         q.Value = _q;
       }
       
       protected internal PoRectangle(ConstructorCommand c) : base(c)

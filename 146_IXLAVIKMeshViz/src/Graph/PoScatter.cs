@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using System.Runtime.CompilerServices;
-namespace IXLAVIK.MeshViz.Graph
-{
 	/// <summary>
 	/// Class <b>PoScatter</b> is a class which inherits from <b>PoChart</b>, with two additional
 	///  fields : 
@@ -78,6 +78,13 @@ namespace IXLAVIK.MeshViz.Graph
 				if (!success) Dispose(true); 
 			}
 
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_zValuesIndex = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "zValuesIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_markerIndex = new SoMFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		#pragma warning restore
 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -19,8 +21,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz;
 using IXLAVIK.MeshViz.Graph;
 
-namespace IXLAVIK.MeshViz.Graph
-{
     public partial class PoTimeAxis : PoAxis
     {
         /// <summary>
@@ -191,6 +191,32 @@ namespace IXLAVIK.MeshViz.Graph
                 if (__constructionSucceded == false)
                     this.Dispose(true);
             }
+        }
+
+        /// <summary>
+        /// Makes the native node and gives its fields the values the constructor received.
+        /// </summary>
+        private unsafe void CommonConstructor(string _startDate, string _endDate, float _coord, Types _type)
+        {
+            SetUnmanagedHandle(new System.IntPtr(global::Module1.NewNativeObject("PoTimeAxis")), true);
+            InitializeManagedFields();
+            if (_startDate != null) startDate.Value = _startDate;
+            if (_endDate != null) endDate.Value = _endDate;
+            coord.Value = _coord;
+            type.Value = _type;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_gradRep = new SoMFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradRep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_gradFit = new SoSFEnum<GradFits>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradFit")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_timesPeriod = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "timesPeriod")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_language = new SoSFEnum<Languages>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "language")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_endDate = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endDate")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_startDate = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "startDate")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_type = new SoSFEnum<Types>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "type")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_coord = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coord")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         public unsafe void SetDateFormatMapping(PbDateFormatMapping formatMapping)

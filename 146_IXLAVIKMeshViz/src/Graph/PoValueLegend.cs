@@ -263,6 +263,16 @@ public partial class PoValueLegend : PoLegend
         }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_lowerUndefString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowerUndefString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_lastValue = new SoSFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lastValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_upperUndefString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "upperUndefString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_firstValue = new SoSFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "firstValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_periodValue = new SoSFUShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "periodValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// <p><b>Only for internal use</b></p>
     /// </summary>
@@ -271,7 +281,7 @@ public partial class PoValueLegend : PoLegend
         // Ensure static constructor is called.
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
             typeof(SoNetBase).TypeHandle);
-        var ptr = GetClassNodekitCatalog_0();
+        var ptr = global::Module1.GetClassNodekitCatalog_0();
         if (ptr == null)
         {
             return null;
@@ -299,7 +309,7 @@ public partial class PoValueLegend : PoLegend
         // taken for it.
         var isovaluesListPtr = GetUnmanagedHandle(isovaluesList);
         var thisPtr = UnmanagedHandle;
-        SetIsovaluesList_4(thisPtr.ToPointer(), isovaluesListPtr.ToPointer());
+        global::Module1.SetIsovaluesList_4(thisPtr.ToPointer(), isovaluesListPtr.ToPointer());
 
         // This null test uses ==, while the other setters cast to object first. An overloaded ==
         // on PbIsovaluesList would therefore decide this branch.
@@ -321,7 +331,7 @@ public partial class PoValueLegend : PoLegend
     {
         var ptr = UnmanagedHandle;
         // GC.KeepAlive on both paths keeps this node alive until the native call has returned.
-        var result = GetFormat_5(ptr.ToPointer());
+        var result = global::Module1.GetFormat_5(ptr.ToPointer());
 
         if (result == null)
         {
@@ -330,7 +340,7 @@ public partial class PoValueLegend : PoLegend
         }
 
         var type = typeof(PbNumericDisplayFormat);
-        var value = GetInstanceForPtr(
+        var value = SoNetBase.GetTypeSafeInstance(
             result, type);
 
         GC.KeepAlive(this);
@@ -354,7 +364,7 @@ public partial class PoValueLegend : PoLegend
 
         var formatPtr = GetUnmanagedHandle(format);
         var thisPtr = UnmanagedHandle;
-        SetFormat_6(thisPtr.ToPointer(), formatPtr.ToPointer());
+        global::Module1.SetFormat_6(thisPtr.ToPointer(), formatPtr.ToPointer());
 
         // The cast to object keeps the null test a reference comparison regardless of operators on
         // the format type.
@@ -373,7 +383,7 @@ public partial class PoValueLegend : PoLegend
     public unsafe PbDataMapping GetDataMapping()
     {
         var ptr = UnmanagedHandle;
-        var result = GetDataMapping_7(ptr.ToPointer());
+        var result = global::Module1.GetDataMapping_7(ptr.ToPointer());
 
         if (result == null)
         {
@@ -382,7 +392,7 @@ public partial class PoValueLegend : PoLegend
         }
 
         var type = typeof(PbDataMapping);
-        var value = GetInstanceForPtr(
+        var value = SoNetBase.GetTypeSafeInstance(
             result, type);
 
         GC.KeepAlive(this);
@@ -406,7 +416,7 @@ public partial class PoValueLegend : PoLegend
 
         var dataMappingPtr = GetUnmanagedHandle(dataMapping);
         var thisPtr = UnmanagedHandle;
-        SetDataMapping_8(thisPtr.ToPointer(), dataMappingPtr.ToPointer());
+        global::Module1.SetDataMapping_8(thisPtr.ToPointer(), dataMappingPtr.ToPointer());
 
         if ((object)dataMapping != null)
         {
@@ -424,14 +434,14 @@ public partial class PoValueLegend : PoLegend
         var ptr = UnmanagedHandle;
         // A null pointer means no list is set and is returned as null. Otherwise the managed
         // wrapper mapped to that native list is returned.
-        var result = GetIsovaluesList_9(ptr.ToPointer());
+        var result = global::Module1.GetIsovaluesList_9(ptr.ToPointer());
         if (result==null)
         {
             GC.KeepAlive(this);
             return null;
         }
         var type = typeof(PbIsovaluesList);
-        var value = GetInstanceForPtr(
+        var value = SoNetBase.GetTypeSafeInstance(
             result, type);
 
         GC.KeepAlive(this);

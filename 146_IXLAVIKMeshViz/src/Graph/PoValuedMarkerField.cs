@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -12,8 +14,6 @@ using IXLAVIK.MeshViz.Nodes;
 
 using System.Diagnostics.CodeAnalysis;
 
-namespace IXLAVIK.MeshViz.Graph
-{
    public partial class PoValuedMarkerField : PoGraphMaster
    {
       #region Private fields
@@ -133,6 +133,15 @@ namespace IXLAVIK.MeshViz.Graph
             if(superDone == false)
                Dispose(true);
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_markerString = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerString")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_size = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "size")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_point = new SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_value = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
       
       #endregion

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.MeshViz.Fields;
 using IXLAVIK;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     public partial class PoCartesianGrid2D : PoMeshProperty
     {
         private static bool classInitialized;
@@ -90,6 +90,36 @@ namespace IXLAVIK.MeshViz.Nodes
                 }
             }
         }
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+        {
+            return mesh;
+        }
+
+        /// <summary>
+        /// The mesh the node holds in its mesh field.
+        /// </summary>
+        public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+        {
+            return mesh.Value;
+        }
+
+        /// <summary>
+        /// Sets the geometry of the mesh: one x and y coordinate per node, and z (or null) one height per node.
+        /// </summary>
+        public void SetGeometry(int num_x, int num_y, float[] xn, float[] yn, float[] z)
+        {
+            mesh.SetGeometry(num_x, num_y, xn, yn, z);
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_mesh = new PoSFCartesianGrid2D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoCartesianGrid2D() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCartesianGrid2D")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         #endregion
 
         /// <summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.MeshViz.Fields;
 using IXLAVIK;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     public partial class PoCartesianGrid3D : PoMeshProperty
     {
         private static bool classInitialized;
@@ -90,6 +90,36 @@ namespace IXLAVIK.MeshViz.Nodes
                 }
             }
         }
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+        {
+            return mesh;
+        }
+
+        /// <summary>
+        /// The mesh the node holds in its mesh field.
+        /// </summary>
+        public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+        {
+            return mesh.Value;
+        }
+
+        /// <summary>
+        /// Sets the geometry of the mesh: num_x by num_y by num_z nodes with one x, y and z coordinate per node.
+        /// </summary>
+        public void SetGeometry(int num_x, int num_y, int num_z, float[] xnod, float[] ynod, float[] znod)
+        {
+            mesh.Value.SetGeometry(num_x, num_y, num_z, xnod, ynod, znod);
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_mesh = new PoSFCartesianGrid3D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoCartesianGrid3D() : this(new System.IntPtr(global::Module1.NewNativeObject("PoCartesianGrid3D")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         #endregion
 
         /// <summary>

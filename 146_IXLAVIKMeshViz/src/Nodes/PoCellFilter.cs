@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	/// <summary>
 	/// Abstract filter; subclasses decide per cell whether it is kept.
 	/// </summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Exceptions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.MeshViz.Nodes;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	public abstract partial class PoDataMapping : PoNode
 	{
 		/// <summary>
@@ -171,6 +171,32 @@ namespace IXLAVIK.MeshViz.Nodes
 		public abstract System.Nullable<IXLAVIK.Inventor.SbColor> GetColor(float value);
 
 		/// <summary>
+		/// The colour and transparency that the native mapping gives to value; null when it gives none.
+		/// </summary>
+		protected unsafe System.Nullable<IXLAVIK.Inventor.SbColor> GetNativeColor(float value, out float transparency)
+		{
+			float* rgb = stackalloc float[3];
+			float t;
+			bool found = global::Module1.PoDataMapping_getColor(UnmanagedHandle.ToPointer(), value, rgb, &t);
+			System.GC.KeepAlive(this);
+			transparency = t;
+			if (!found)
+			{
+				return null;
+			}
+			return new IXLAVIK.Inventor.SbColor(rgb[0], rgb[1], rgb[2]);
+		}
+
+		/// <summary>
+		/// Rebuilds the native mapping after its settings changed.
+		/// </summary>
+		protected unsafe void UpdateDataMapping()
+		{
+			global::Module1.PoDataMapping_updateDataMapping(UnmanagedHandle.ToPointer());
+			System.GC.KeepAlive(this);
+		}
+
+		/// <summary>
 		/// Registers the abstract native mapping class before any subclass registers.
 		/// </summary>
 		private static void NativeDerivedClassInit()
@@ -211,6 +237,21 @@ namespace IXLAVIK.MeshViz.Nodes
 					Dispose(disposing: true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_maxThresholdTransparency = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxThresholdTransparency")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_maxThresholdColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxThresholdColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_transparencyEnabled = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transparencyEnabled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_transparencyValueDeletedParts = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transparencyValueDeletedParts")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_maxThreshold = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxThreshold")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_minThreshold = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minThreshold")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_minThresholdEnabled = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minThresholdEnabled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_minThresholdColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minThresholdColor")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_maxThresholdEnabled = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxThresholdEnabled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_minThresholdTransparency = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minThresholdTransparency")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     public partial class PoDomain : PoNode
     {
         public enum TransformTypes
@@ -138,6 +138,16 @@ namespace IXLAVIK.MeshViz.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_transformType = new SoSFEnum<TransformTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transformType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_min = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "min")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_max = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "max")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoDomain() : this(new System.IntPtr(global::Module1.NewNativeObject("PoDomain")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         #endregion
 
         /// <summary>
@@ -154,6 +164,55 @@ namespace IXLAVIK.MeshViz.Nodes
         public void SetValues(IXLAVIK.Inventor.SbVec2f min, IXLAVIK.Inventor.SbVec2f max)
         {
             SetValues(min, max, BoundingBoxTypes.AS_IS);
+        }
+
+        /// <summary>
+        /// Sets the domain to the box from min to max: as it is (AS_IS), or made the smallest cube that
+        /// holds it (MIN_BOUNDING_CUBE) or the largest cube it holds (MAX_BOUNDED_CUBE), either cube
+        /// centred on the box.
+        /// </summary>
+        public void SetValues(IXLAVIK.Inventor.SbVec3f min, IXLAVIK.Inventor.SbVec3f max, BoundingBoxTypes type)
+        {
+            float[] lo = { min.X, min.Y, min.Z };
+            float[] hi = { max.X, max.Y, max.Z };
+            FitToCube(lo, hi, 3, type);
+            this.min.Value = new IXLAVIK.Inventor.SbVec3f(lo[0], lo[1], lo[2]);
+            this.max.Value = new IXLAVIK.Inventor.SbVec3f(hi[0], hi[1], hi[2]);
+        }
+
+        /// <summary>
+        /// 2D form: the domain lies in the plane z = 0, and the cubes are squares.
+        /// </summary>
+        public void SetValues(IXLAVIK.Inventor.SbVec2f min, IXLAVIK.Inventor.SbVec2f max, BoundingBoxTypes type)
+        {
+            float[] lo = { min.X, min.Y, 0 };
+            float[] hi = { max.X, max.Y, 0 };
+            FitToCube(lo, hi, 2, type);
+            this.min.Value = new IXLAVIK.Inventor.SbVec3f(lo[0], lo[1], lo[2]);
+            this.max.Value = new IXLAVIK.Inventor.SbVec3f(hi[0], hi[1], hi[2]);
+        }
+
+        /// <summary>
+        /// Turns the first dims coordinates of the box lo..hi into the cube that type asks for.
+        /// </summary>
+        private static void FitToCube(float[] lo, float[] hi, int dims, BoundingBoxTypes type)
+        {
+            if (type == BoundingBoxTypes.AS_IS)
+            {
+                return;
+            }
+            float side = hi[0] - lo[0];
+            for (int i = 1; i < dims; i++)
+            {
+                float size = hi[i] - lo[i];
+                side = type == BoundingBoxTypes.MIN_BOUNDING_CUBE ? Math.Max(side, size) : Math.Min(side, size);
+            }
+            for (int i = 0; i < dims; i++)
+            {
+                float centre = (lo[i] + hi[i]) / 2;
+                lo[i] = centre - side / 2;
+                hi[i] = centre + side / 2;
+            }
         }
 
         /// <summary>
@@ -190,7 +249,7 @@ namespace IXLAVIK.MeshViz.Nodes
                 }
                 IXLAVIK.Inventor.SoNetBase retTmp;
                 // Looks up or creates the managed wrapper for the returned native transform.
-                retTmp = IXLAVIK.Runtime.SoNetBasePrivate.GetManagedInstance(tmpRetVal, typeof(IXLAVIK.Inventor.Nodes.SoTransform));
+                retTmp = IXLAVIK.Inventor.SoNetBase.GetManagedWrapper(tmpRetVal, typeof(IXLAVIK.Inventor.Nodes.SoTransform));
                 GC.KeepAlive(this);
                 return (IXLAVIK.Inventor.Nodes.SoTransform)retTmp;
             }
@@ -213,7 +272,7 @@ namespace IXLAVIK.MeshViz.Nodes
                     return null;
                 }
                 IXLAVIK.Inventor.SoNetBase retTmp;
-                retTmp = IXLAVIK.Runtime.SoNetBasePrivate.GetManagedInstance(tmpRetVal, typeof(IXLAVIK.Inventor.Nodes.SoMatrixTransform));
+                retTmp = IXLAVIK.Inventor.SoNetBase.GetManagedWrapper(tmpRetVal, typeof(IXLAVIK.Inventor.Nodes.SoMatrixTransform));
                 GC.KeepAlive(this);
                 return (IXLAVIK.Inventor.Nodes.SoMatrixTransform)retTmp;
             }

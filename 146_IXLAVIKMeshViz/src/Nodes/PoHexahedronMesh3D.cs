@@ -1,10 +1,10 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.MeshViz.Fields;
 using IXLAVIK;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     public partial class PoHexahedronMesh3D : PoMeshProperty
     {
         private static bool classInitialized;
@@ -89,6 +89,26 @@ namespace IXLAVIK.MeshViz.Nodes
                     Dispose(true);
                 }
             }
+        }
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+        {
+            return mesh;
+        }
+
+        /// <summary>
+        /// The mesh the node holds in its mesh field.
+        /// </summary>
+        public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+        {
+            return mesh.Value;
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_mesh = new PoSFHexahedronMesh3D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         #endregion
 

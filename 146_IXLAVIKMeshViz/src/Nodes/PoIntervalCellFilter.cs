@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	public partial class PoIntervalCellFilter : PoCellFilter
 	{
 		private IXLAVIK.Inventor.Fields.SoSFBool m_in;
@@ -95,6 +95,25 @@ namespace IXLAVIK.MeshViz.Nodes
 					Dispose(disposing: true);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Accepts the cells whose value lies in [min, max] when in is true, and the others when it is
+		/// false.
+		/// </summary>
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override bool AcceptCell(int cell_index, float cell_value)
+		{
+			bool inside = min.Value <= cell_value && cell_value <= max.Value;
+			return @in.Value ? inside : !inside;
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_in = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "in")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_min = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "min")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_max = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "max")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     public partial class PoIsovaluesList : PoNode
     {
         private static bool classInitialized;
@@ -81,6 +81,14 @@ namespace IXLAVIK.MeshViz.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_isovaluesList = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isovaluesList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe PoIsovaluesList() : this(new System.IntPtr(global::Module1.NewNativeObject("PoIsovaluesList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         #endregion
 
         /// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	public partial class PoLinearDataMapping : PoDataMapping
 	{
 		/// <summary>
@@ -145,6 +145,30 @@ namespace IXLAVIK.MeshViz.Nodes
 				}
 			}
 		}
+
+		public override System.Nullable<IXLAVIK.Inventor.SbColor> GetColor(float value, out float transparency)
+		{
+			return GetNativeColor(value, out transparency);
+		}
+
+		public override System.Nullable<IXLAVIK.Inventor.SbColor> GetColor(float value)
+		{
+			float transparency;
+			return GetNativeColor(value, out transparency);
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_color2 = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "color2")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_transparency2 = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transparency2")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_value2 = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value2")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_value1 = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value1")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_color1 = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "color1")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_transparency1 = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transparency1")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe PoLinearDataMapping() : this(new System.IntPtr(global::Module1.NewNativeObject("PoLinearDataMapping")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 		/// <summary>
 		/// Protected construction path; it checks static initialization only.

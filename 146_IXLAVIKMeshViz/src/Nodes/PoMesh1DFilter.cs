@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     /// <summary>
     /// Base wrapper for the one-dimensional mesh filters; it declares no fields of its own.
     /// </summary>

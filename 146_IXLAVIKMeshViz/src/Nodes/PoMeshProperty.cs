@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.MeshViz.Data;
 using IXLAVIK;
@@ -5,8 +7,6 @@ using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 using System.ComponentModel;
 using IXLAVIK.MeshViz.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     public abstract partial class PoMeshProperty : PoNode
     {
         /// <summary>
@@ -106,6 +106,29 @@ namespace IXLAVIK.MeshViz.Nodes
             classInitialized = true;
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
             NativeDerivedClassInit();
+        }
+
+        /// <summary>
+        /// Adds (or replaces) the values set of that index in the node's mesh, bound per node or per cell.
+        /// </summary>
+        public void AddValuesSet(int index, System.Single[] val, DataBindings binding, System.String set_name)
+        {
+            GetSFieldMesh().AddValuesSet(index, val, binding, set_name);
+        }
+
+        public void AddValuesSet(int index, System.Single[] val, System.String set_name)
+        {
+            GetSFieldMesh().AddValuesSet(index, val, set_name);
+        }
+
+        public void AddVecsSet(int index, IXLAVIK.Inventor.SbVec3f[] val, System.String set_name)
+        {
+            GetSFieldMesh().AddVecsSet(index, val, set_name);
+        }
+
+        public void AddStringsSet(int index, System.String[] val, System.String set_name)
+        {
+            GetSFieldMesh().AddStringsSet(index, val, set_name);
         }
 
         /// <summary>

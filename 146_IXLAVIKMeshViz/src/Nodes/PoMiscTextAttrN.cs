@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
@@ -8,8 +10,6 @@ using IXLAVIK.MeshViz.Fields;
 using IXLAVIK.MeshViz.Nodes;
 using static System.Console;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
   /**
   * Node used to draw a 3D text geometry (the size of the text does not depend on the scene bounding box). Actually, the parameters defining the font are provided by:
   * - <c>PoFontAttr</c> node,  
@@ -129,6 +129,19 @@ namespace IXLAVIK.MeshViz.Nodes
           Dispose(true);
       }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_predefinedProfileEnabled = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "predefinedProfileEnabled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_outliningEnabled = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "outliningEnabled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_fontName = new SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fontName")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_lineLength = new SoSFShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineLength")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_endLineChar = new SoSFShort(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "endLineChar")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_profileEnabled = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "profileEnabled")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe PoMiscTextAttr() : this(new System.IntPtr(global::Module1.NewNativeObject("PoMiscTextAttr")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
     protected internal PoMiscTextAttr(SoNetBase.ConstructorCommand c)
       : base(c)

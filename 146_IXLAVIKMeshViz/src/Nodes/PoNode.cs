@@ -1,20 +1,20 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	/// <summary>
-	/// Abstract base of the mesh nodes; subclasses must implement DoAction.
+	/// Abstract base of the mesh nodes.
 	/// </summary>
 	public abstract class PoNode : IXLAVIK.Inventor.Nodes.SoNode
 	{
 		private static bool classInitialized;
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		public abstract override void DoAction(IXLAVIK.Inventor.Actions.SoAction action);
+		public override void DoAction(IXLAVIK.Inventor.Actions.SoAction action) { base.DoAction(action); }
 
 		/// <summary>
 		/// Registers the native class; it throws if reached before classInitialized is set, meaning

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -6,8 +8,6 @@ using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Exceptions;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	/// <summary>
 	/// Mapping driven by managed delegates instead of scene fields.
 	/// </summary>
@@ -86,6 +86,21 @@ namespace IXLAVIK.MeshViz.Nodes
 				}
 			}
 			base.DisposeInternal(disposingManaged);
+		}
+
+		/// <summary>
+		/// The colour and transparency that the mapping's delegates give to value (null colour, or 0
+		/// transparency, where no delegate is set).
+		/// </summary>
+		public override IXLAVIK.Inventor.SbColor? GetColor(float value, out float transparency)
+		{
+			transparency = TransparencyMapping != null ? TransparencyMapping(value) : 0;
+			return ColorMapping != null ? ColorMapping(value) : null;
+		}
+
+		public override IXLAVIK.Inventor.SbColor? GetColor(float value)
+		{
+			return ColorMapping != null ? ColorMapping(value) : null;
 		}
 
 		/// <summary>

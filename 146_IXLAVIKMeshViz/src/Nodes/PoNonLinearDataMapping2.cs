@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	public partial class PoNonLinearDataMapping2 : PoDataMapping
 	{
 		/// <summary>
@@ -121,6 +121,28 @@ namespace IXLAVIK.MeshViz.Nodes
 				}
 			}
 		}
+
+		public override System.Nullable<IXLAVIK.Inventor.SbColor> GetColor(float value, out float transparency)
+		{
+			return GetNativeColor(value, out transparency);
+		}
+
+		public override System.Nullable<IXLAVIK.Inventor.SbColor> GetColor(float value)
+		{
+			float transparency;
+			return GetNativeColor(value, out transparency);
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_transparency = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transparency")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_color = new IXLAVIK.Inventor.Fields.SoMFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "color")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_type = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.MeshViz.Nodes.PoNonLinearDataMapping2.Types>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "type")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_value = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe PoNonLinearDataMapping2() : this(new System.IntPtr(global::Module1.NewNativeObject("PoNonLinearDataMapping2")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
 		/// <summary>
 		/// Subclass construction path; it checks static initialization only.

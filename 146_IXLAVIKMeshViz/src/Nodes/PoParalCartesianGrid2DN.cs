@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
@@ -8,8 +10,6 @@ using IXLAVIK.MeshViz.Fields;
 using IXLAVIK.MeshViz.Nodes;
 using static System.Console;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
   /**
   * ParalCartesianGrid2D
   * Class derived from <c>PoDataSet</c> class. Node used to define a 2D cartesion grid of paralepedic cells. Fields defining the mesh geometry are stored in the field <c>mesh</c> of type <c>SFParalCartesianGrid2D</c>.  
@@ -100,6 +100,36 @@ namespace IXLAVIK.MeshViz.Nodes
           Dispose(true);
       }
     }
+
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+    protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+    {
+      return mesh;
+    }
+
+    /// <summary>
+    /// The mesh the node holds in its mesh field.
+    /// </summary>
+    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+    {
+      return mesh.Value;
+    }
+
+    /// <summary>
+    /// Sets the geometry of the mesh: xn[i] along x, yn[j] along y, and z (or null) one height per node.
+    /// </summary>
+    public void SetGeometry(int num_x, int num_y, float[] xn, float[] yn, float[] z)
+    {
+      mesh.SetGeometry(num_x, num_y, xn, yn, z);
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_mesh = new PoSFParalCartesianGrid2D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe PoParalCartesianGrid2D() : this(new System.IntPtr(global::Module1.NewNativeObject("PoParalCartesianGrid2D")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
     #endregion
   }

@@ -1,9 +1,9 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.MeshViz.Nodes
-{
     public partial class PoPeriodFilter : PoMesh1DFilter
     {
         /// <summary>
@@ -85,6 +85,13 @@ namespace IXLAVIK.MeshViz.Nodes
                     Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_axis = new SoSFEnum<AxisType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "axis")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_period = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "period")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

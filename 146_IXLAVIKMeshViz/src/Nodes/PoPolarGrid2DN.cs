@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
@@ -8,8 +10,6 @@ using IXLAVIK.MeshViz.Fields;
 using IXLAVIK.MeshViz.Nodes;
 using static System.Console;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
   /**
   * PolarGrid2D
   * Class derived from <c>PoDataSet</c> class. Node used to define a 2D polar grid. Fields defining the mesh geometry are stored in the field <c>mesh</c> of type <c>SFPolarGrid2D</c>.  
@@ -97,6 +97,34 @@ namespace IXLAVIK.MeshViz.Nodes
         if (!i)
           Dispose(true);
       }
+    }
+
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+    protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+    {
+      return mesh;
+    }
+
+    /// <summary>
+    /// The mesh the node holds in its mesh field.
+    /// </summary>
+    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+    {
+      return mesh.Value;
+    }
+
+    /// <summary>
+    /// Sets the geometry of the mesh: num_r radii, num_t angles (in radians), and z (or null) one height per node.
+    /// </summary>
+    public void SetGeometry(int num_r, int num_t, float[] r, float[] t, float[] z)
+    {
+      mesh.SetGeometry(num_r, num_t, r, t, z);
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_mesh = new PoSFPolarGrid2D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
 
     #endregion

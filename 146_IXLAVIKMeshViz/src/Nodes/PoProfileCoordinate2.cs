@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Sensors;
@@ -13,8 +15,6 @@ using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Containers;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	public partial class PoProfileCoordinate2 : PoProfile
 	{
 		/// <summary>
@@ -73,7 +73,7 @@ namespace IXLAVIK.MeshViz.Nodes
 				IntPtr unmanagedHandle;
 				unsafe
 				{
-					global::PoProfileCoordinate2* native = (global::PoProfileCoordinate2*)obj.ToPointer();
+					global::PoProfileCoordinate2* native = (global::PoProfileCoordinate2*)((System.IntPtr)obj).ToPointer();
 					unmanagedHandle = new System.IntPtr(native);
 				}
 
@@ -89,6 +89,12 @@ namespace IXLAVIK.MeshViz.Nodes
 				if(constructorWellCompleted == false)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_point = new IXLAVIK.Inventor.Fields.SoMFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>	

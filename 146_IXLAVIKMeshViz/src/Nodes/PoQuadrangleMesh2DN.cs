@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
@@ -8,8 +10,6 @@ using IXLAVIK.MeshViz.Fields;
 using IXLAVIK.MeshViz.Nodes;
 using static System.Console;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
   /**
   * QuadrangleMesh2D
   * Class derived from <c>PoDataSet</c>, used to specify a 2D mesh, composed of quadrilaterals, which are precisely defined by coordinates. Fields defining the mesh geometry are located in the field <c>mesh</c> of type <c>SFQuadrangleMesh2D</c>.  
@@ -93,6 +93,26 @@ namespace IXLAVIK.MeshViz.Nodes
         if (!i)
           Dispose(true);
       }
+    }
+
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+    protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+    {
+      return mesh;
+    }
+
+    /// <summary>
+    /// The mesh the node holds in its mesh field.
+    /// </summary>
+    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+    {
+      return mesh.Value;
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_mesh = new PoSFQuadrangleMesh2D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
 
     #endregion

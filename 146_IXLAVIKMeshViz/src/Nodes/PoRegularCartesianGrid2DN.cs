@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
@@ -8,8 +10,6 @@ using IXLAVIK.MeshViz.Fields;
 using IXLAVIK.MeshViz.Nodes;
 using static System.Console;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
   /**
   * RegularCartesianGrid2D
   * Class derived from <c>PoDataSet</c> class. Node used to define a 2D regular cartesian grid of rectangular cells. Fields defining the mesh geometry are stored in the field <c>mesh</c> of type <c>SFRegularCartesianGrid2D</c>.  
@@ -98,6 +98,36 @@ namespace IXLAVIK.MeshViz.Nodes
           Dispose(true);
       }
     }
+
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+    protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+    {
+      return mesh;
+    }
+
+    /// <summary>
+    /// The mesh the node holds in its mesh field.
+    /// </summary>
+    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+    {
+      return mesh.Value;
+    }
+
+    /// <summary>
+    /// Sets the geometry of the mesh: num_x by num_y nodes spread regularly over the box, and z (or null) one height per node.
+    /// </summary>
+    public void SetGeometry(int num_x, int num_y, float x_min, float y_min, float x_max, float y_max, float[] z)
+    {
+      mesh.SetGeometry(num_x, num_y, x_min, y_min, x_max, y_max, z);
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_mesh = new PoSFRegularCartesianGrid2D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe PoRegularCartesianGrid2D() : this(new System.IntPtr(global::Module1.NewNativeObject("PoRegularCartesianGrid2D")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
     #endregion
   }

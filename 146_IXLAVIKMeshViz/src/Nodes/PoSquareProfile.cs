@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Sensors;
@@ -13,8 +15,6 @@ using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Containers;
 using IXLAVIK.Inventor.VRMLnodes;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
 	public partial class PoSquareProfile : PoProfile
 	{
 		/// <summary>
@@ -88,7 +88,7 @@ namespace IXLAVIK.MeshViz.Nodes
 				IntPtr unmanagedHandle;
 				unsafe
 				{
-					global::PoSquareProfile* native = (global::PoSquareProfile*)obj.ToPointer();
+					global::PoSquareProfile* native = (global::PoSquareProfile*)((System.IntPtr)obj).ToPointer();
 					unmanagedHandle = new System.IntPtr(native);
 				}
 
@@ -104,6 +104,13 @@ namespace IXLAVIK.MeshViz.Nodes
 				if(constructorWellCompleted == false)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_height = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "height")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_width = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "width")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>	

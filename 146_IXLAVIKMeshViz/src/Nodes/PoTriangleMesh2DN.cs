@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Nodes
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
@@ -8,8 +10,6 @@ using IXLAVIK.MeshViz.Fields;
 using IXLAVIK.MeshViz.Nodes;
 using static System.Console;
 
-namespace IXLAVIK.MeshViz.Nodes
-{
   /**
   * TriangleMesh2D
   * Class derived from <c>PoDataSet</c>, used to specify a 2D mesh, composed of triangles, which are precisely defined by coordinates. Fields defining the mesh geometry are located in the field <c>mesh</c> of type <c>SFTriangleMesh2D</c>.  
@@ -94,6 +94,36 @@ namespace IXLAVIK.MeshViz.Nodes
           Dispose(true);
       }
     }
+
+    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+    protected override IXLAVIK.MeshViz.Fields.PoSFMesh GetSFieldMesh()
+    {
+      return mesh;
+    }
+
+    /// <summary>
+    /// The mesh the node holds in its mesh field.
+    /// </summary>
+    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
+    {
+      return mesh.Value;
+    }
+
+    /// <summary>
+    /// Sets the geometry of the mesh: num_nodes nodes (z_nod, or null, their heights) and num_triangles triangles of three node indices.
+    /// </summary>
+    public void SetGeometry(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_triangles, int[] triangle_index)
+    {
+      mesh.Value.SetGeometry(num_nodes, x_nod, y_nod, z_nod, num_triangles, triangle_index);
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_mesh = new PoSFTriangleMesh2D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe PoTriangleMesh2D() : this(new System.IntPtr(global::Module1.NewNativeObject("PoTriangleMesh2D")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
     #endregion
   }

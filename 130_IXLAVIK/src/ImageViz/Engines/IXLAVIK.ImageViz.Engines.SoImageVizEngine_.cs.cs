@@ -119,6 +119,66 @@ namespace IXLAVIK.ImageViz.Engines {
             NativeDerivedClassInit();
         }
         
+        /// <summary>
+        /// Raised when an evaluation started by StartEvaluate begins.
+        /// </summary>
+        public event System.EventHandler<SoImageVizEngine.EventArg> OnBegin {
+            add { this.onBegin += value; }
+            remove { this.onBegin -= value; }
+        }
+
+        /// <summary>
+        /// Raised when an evaluation started by StartEvaluate ends (done or aborted).
+        /// </summary>
+        public event System.EventHandler<SoImageVizEngine.EventArg> OnEnd {
+            add { this.onEnd += value; }
+            remove { this.onEnd -= value; }
+        }
+
+        /// <summary>
+        /// Raised while an evaluation started by StartEvaluate goes on, with how far it is.
+        /// </summary>
+        public event System.EventHandler<SoImageVizEngine.EventArg> OnProgress {
+            add { this.onProgress += value; }
+            remove { this.onProgress -= value; }
+        }
+
+        /// <summary>
+        /// Starts computing the outputs in the background; the events tell how it goes.
+        /// </summary>
+        public unsafe void StartEvaluate() {
+            Module1.SoImageVizEngine_startEvaluate(this.UnmanagedHandle.ToPointer());
+            System.GC.KeepAlive(this);
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public unsafe bool IsEvaluating() {
+            bool result = Module1.SoImageVizEngine_isEvaluating(this.UnmanagedHandle.ToPointer()) != 0;
+            System.GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Stops an evaluation started by StartEvaluate; OnEnd is still raised.
+        /// </summary>
+        public unsafe void AbortEvaluate() {
+            Module1.SoImageVizEngine_abortEvaluate(this.UnmanagedHandle.ToPointer());
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Called by the native engine when an evaluation begins and when it ends.
+        /// </summary>
+        internal void CallOnBegin(float progress) {
+            var handler = this.onBegin;
+            if (handler != null) handler(this, new EventArg(this.UnmanagedHandle, progress));
+        }
+
+        internal void CallOnEnd(float progress) {
+            var handler = this.onEnd;
+            if (handler != null) handler(this, new EventArg(this.UnmanagedHandle, progress));
+        }
+
         public enum ComputeModes {
             
             MODE_2D = 0,
@@ -135,6 +195,11 @@ namespace IXLAVIK.ImageViz.Engines {
         public struct EventArg {
             private System.IntPtr m_engine;
             private float m_progress;
+
+            internal EventArg(System.IntPtr engine, float progress) {
+                m_engine = engine;
+                m_progress = progress;
+            }
         }
 
         public enum Neighborhood3ds {

@@ -1,15 +1,13 @@
+namespace IXLAVIK.ImageViz.Fields
+{ 
 using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
-using IXLAVIK.Inventor.Exceptions;
 using IXLAVIK.Inventor.Fields;
-using IXLAVIK.Inventor.Inventor;
 
-namespace IXLAVIK.ImageViz.Fields
-{ 
     public partial class SoMFKernel2i32 : SoMField
     {
         /// <summary>

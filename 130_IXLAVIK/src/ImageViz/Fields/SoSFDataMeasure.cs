@@ -32,7 +32,7 @@ namespace IXLAVIK.ImageViz.Fields
                     return null;
                 // Resolves the native pointer to the managed instance of the registered type; the
                 // as cast yields null if the instance has another type.
-                result = SoProcessing.GetInstance(_unmanaged_result, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure;
+                result = SoNetBase.GetManagedObject(_unmanaged_result, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure;
                 return result;
             }
             set
@@ -124,7 +124,7 @@ namespace IXLAVIK.ImageViz.Fields
             v = NativeMethods.ivWin_SoSFDataMeasure__getValue__0033(((global::SoSFDataMeasure*)this.UnmanagedHandle.ToPointer()));
             if (v == null)
                 return null;
-            result = SoProcessing.GetInstance(v, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure;
+            result = SoNetBase.GetManagedObject(v, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasure;
             return result;
         }
 

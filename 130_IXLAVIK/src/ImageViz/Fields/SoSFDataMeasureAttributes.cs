@@ -31,7 +31,7 @@ namespace IXLAVIK.ImageViz.Fields
                 if (_unmanaged_result == null)
                     return null;
                 // The as cast gives null if the registered instance is of another type.
-                result = SoProcessing.GetInstance(_unmanaged_result, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes;
+                result = SoNetBase.GetManagedObject(_unmanaged_result, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes;
                 return result;
             }
             set
@@ -119,7 +119,7 @@ namespace IXLAVIK.ImageViz.Fields
             v = NativeMethods.ivWin_SoSFDataMeasureAttributes__getValue__0033(((global::SoSFDataMeasureAttributes*)this.UnmanagedHandle.ToPointer()));
             if (v == null)
                 return null;
-            result = SoProcessing.GetInstance(v, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes;
+            result = SoNetBase.GetManagedObject(v, typeof(IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes)) as IXLAVIK.ImageViz.Nodes.Measures.SoDataMeasureAttributes;
             return result;
         }
         #endregion

@@ -63,7 +63,7 @@ namespace IXLAVIK.ImageViz.Fields
                     }
                     SoImageDataAdapter retValobj = null;
                     IntPtr unmngptr = new IntPtr(_retvalclass);
-                    retValobj = (SoImageDataAdapter)PanObjectManager.GetManagedObjectFor(unmngptr, typeof(SoImageDataAdapter));
+                    retValobj = (SoImageDataAdapter)PanObjectManager.GetManagedObject(unmngptr, typeof(SoImageDataAdapter));
                     return retValobj;
                 }
             }
@@ -90,7 +90,7 @@ namespace IXLAVIK.ImageViz.Fields
             {
                 {
                     global::SoSFImageDataAdapter* impl = (global::SoSFImageDataAdapter*)this.UnmanagedHandle;
-                    val = PanObjectManager.GetManagedObjectFor(new IntPtr(ImageViz.ManagedInterface.Fields.SoSFImageDataAdapter.SoSFImageDataAdapter_getValue(impl)), typeof(SoFieldContainer), false);
+                    val = PanObjectManager.GetManagedObjectFor(new IntPtr(ImageViz.ManagedInterface.Fields.SoSFImageDataAdapter.SoSFImageDataAdapter_getValue(impl)), typeof(SoFieldContainer), false) as SoFieldContainer;
                     IDisposable nullableObjet = null;
                     Value = (SoImageDataAdapter)nullableObjet;
                     if ((null != val) && val.IsDisposable)
@@ -127,6 +127,16 @@ namespace IXLAVIK.ImageViz.Fields
 
             // This code marker should only be used for auto generated code where the derived class does not need
             // the deferred initialization.
+        }
+
+        /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFImageDataAdapter(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SoImageDataAdapter defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
         }
 
         #endregion C++ Constructor
@@ -188,7 +198,7 @@ namespace IXLAVIK.ImageViz.Fields
                     }
                     SoImageDataAdapter retValobj = null;
                     IntPtr unmngptr = new IntPtr(_retvalclass);
-                    retValobj = (SoImageDataAdapter)PanObjectManager.GetManagedObjectFor(unmngptr, typeof(SoImageDataAdapter));
+                    retValobj = (SoImageDataAdapter)PanObjectManager.GetManagedObject(unmngptr, typeof(SoImageDataAdapter));
                     return retValobj;
                 }
             }

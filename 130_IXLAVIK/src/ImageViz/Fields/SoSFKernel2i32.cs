@@ -76,6 +76,44 @@ namespace IXLAVIK.ImageViz.Fields
                 base(c)
         {
         }
+
+        /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFKernel2i32(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SbKernel2i32 defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
+        }
+        #endregion
+
+        #region Value
+        /// <summary>
+        /// The kernel the field holds (null when none was set).
+        /// </summary>
+        public unsafe SbKernel2i32 Value
+        {
+            get
+            {
+                global::SbKernel2i32* kernel = global::Module1.SoSFKernel2i32_getValue((global::SoSFKernel2i32*)this.UnmanagedHandle.ToPointer());
+                SbKernel2i32 result = kernel == null ? null : (SbKernel2i32)SoNetBase.GetManagedObject(new IntPtr(kernel), typeof(SbKernel2i32));
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                global::Module1.SoSFKernel2i32_setValue((global::SoSFKernel2i32*)this.UnmanagedHandle.ToPointer(), (global::SbKernel2i32*)SoNetBase.GetUnmanagedHandle(value).ToPointer());
+                GC.KeepAlive(value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        [Obsolete("Obsolete since OpenInventor 9.0.0.0. Use Value property instead.")]
+        public void SetValue(SbKernel2i32 newValue)
+        {
+            Value = newValue;
+        }
         #endregion
     }
 }

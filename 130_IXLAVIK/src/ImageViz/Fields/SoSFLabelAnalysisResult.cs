@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.ImageViz.Fields
-{
 	/// <summary>
 	/// Single-value field holding a label analysis result; reads go to native storage, writes go
 	/// through the base field.
@@ -28,7 +28,7 @@ namespace IXLAVIK.ImageViz.Fields
 							global::SoLabelAnalysisResult* result = ShadowSoSFLabelAnalysisResult.GetValue((global::SoSFLabelAnalysisResult *) this.UnmanagedHandle);
 							if(result == null)
 							   return null;
-							p = (IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult) IXLAVIK.Inventor.PanMarshaler.NativePtrToInventorTypeObjectFor(new IntPtr(result), typeof(IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult));
+							p = (IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult) IXLAVIK.Inventor.SoNetBase.GetManagedObject(new IntPtr(result), typeof(IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult));
 							return p;
 						}
 
@@ -79,6 +79,14 @@ namespace IXLAVIK.ImageViz.Fields
 		protected internal SoSFLabelAnalysisResult(SoNetBase.ConstructorCommand c) : base(c)
 		{
 		}
+		/// <summary>
+		/// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+		/// </summary>
+		public SoSFLabelAnalysisResult(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult defaultValue) : base(SoNetBase.ConstructorCommand.Internal)
+		{
+			CommonConstructor(fieldContainer, fieldName, fieldType);
+			Value = defaultValue;
+		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[Obsolete("Obsolete since OpenInventor 10520. Use Value property instead.")]
 		unsafe public IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult GetValue()
@@ -92,7 +100,7 @@ namespace IXLAVIK.ImageViz.Fields
 					global::SoLabelAnalysisResult* result = ShadowSoSFLabelAnalysisResult.GetValue((global::SoSFLabelAnalysisResult *) this.UnmanagedHandle);
 					if(result == null)
 					   return null;
-					p = (IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult) IXLAVIK.Inventor.PanMarshaler.NativePtrToInventorTypeObjectFor(new IntPtr(result), typeof(IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult));
+					p = (IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult) IXLAVIK.Inventor.SoNetBase.GetManagedObject(new IntPtr(result), typeof(IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult));
 					return p;
 				}
 

@@ -30,7 +30,7 @@ namespace IXLAVIK.ImageViz.Fields
                 if (_unmanaged_result == null)
                     return null;
                 // The as cast gives null if the instance found is not of this node type.
-                result = SoProcessing.GetInstance(_unmanaged_result, typeof(IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D)) as IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D;
+                result = SoNetBase.GetManagedObject(_unmanaged_result, typeof(IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D)) as IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D;
                 return result;
             }
             set
@@ -115,7 +115,7 @@ namespace IXLAVIK.ImageViz.Fields
             v = NativeMethods.ivWin_SoSFMorphoLut3D__getValue__0033(((global::SoSFMorphoLut3D*)this.UnmanagedHandle.ToPointer()));
             if (v == null)
                 return null;
-            result = SoProcessing.GetInstance(v, typeof(IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D)) as IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D;
+            result = SoNetBase.GetManagedObject(v, typeof(IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D)) as IXLAVIK.ImageViz.Nodes.Luts.SoMorphoLut3D;
             return result;
         }
         #endregion

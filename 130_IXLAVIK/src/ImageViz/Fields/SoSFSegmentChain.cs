@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes.Geometries;
 
-namespace IXLAVIK.ImageViz.Fields
-{
 
 	/// <summary>
 	/// <para>SoSFSegmentChain fields contain  a less optimized extension of SoSFNode  containing SoSegmentChain structure. Values must be non NULL pointers. </para>
@@ -62,7 +62,7 @@ namespace IXLAVIK.ImageViz.Fields
 				var objectAddress = new IntPtr(SoSFSegmentChain.SoSFSegmentChain_getValue(UnmanagedHandle));
 				// Passing false looks up an existing wrapper, so a null result means there is no
 				// managed object to dispose.
-				disposableNode = PanObjectManager.GetManagedObjectFor(objectAddress, typeof(SoFieldContainer), false);
+				disposableNode = PanObjectManager.GetManagedObjectFor(objectAddress, typeof(SoFieldContainer), false) as SoFieldContainer;
 
 				// The field is cleared before the node is disposed, so the field does not point at
 				// a disposed node.

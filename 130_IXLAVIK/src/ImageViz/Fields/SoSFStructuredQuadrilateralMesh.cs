@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
 #pragma warning disable 1591, 1573, 0414
-namespace IXLAVIK.ImageViz.Fields
-{
    /// <summary>
    /// Single-value field holding a structured quadrilateral mesh. The mesh object itself lives on
    /// the native side and is wrapped on demand.

@@ -18,7 +18,7 @@ using IXLAVIK.Inventor.Sensors;
             Module1.ctaj();
             CheckValueClass();
             InitRegisteredClassList();
-            PanProductManager.RegisterExitEventHandler(new EventHandler(Module1.boaj));
+            PanProductManager.RegisterExitEventHandler(new EventHandler(global::Module1.boaj));
             InitDeleteTask();
         }
 
@@ -28,6 +28,22 @@ using IXLAVIK.Inventor.Sensors;
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
+        }
+
+        internal static void CheckLicense()
+        {
+        }
+
+        private static void CheckValueClass()
+        {
+            if (!classInitialized)
+                throw new Exception("Unexpected behavior of static constructors.");
+        }
+
+        private static void InitRegisteredClassList()
+        {
+            if (!classInitialized)
+                throw new Exception("Unexpected behavior of static constructors.");
         }
 
         /// <summary>

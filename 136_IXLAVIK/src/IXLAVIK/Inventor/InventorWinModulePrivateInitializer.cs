@@ -35,6 +35,11 @@ namespace IXLAVIK.Inventor
       System.Windows.Forms.Application.ThreadExit += new System.EventHandler(PanObjectManager.ExitEventHandler);
     }
 
+    static void InitRegisteredClassList()
+    {
+      if (!classInitialized) throw new System.Exception("Unexpected behavior of static constructors.");
+    }
+
     static void CheckValueClass()
     {
       // A false value means this check ran before the field initializer, so static constructors

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor
+{
 using System;
 using System.ComponentModel;
 using System.Reflection;
@@ -8,15 +10,21 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using InvFunc = global::InvFunc;
 
-namespace IXLAVIK.Inventor
-{
 	[DefaultMember("Item")]
     public class SoChildList : SoNodeList, IDisposable
     {
         IntPtr nativeHandle;
         bool deleteUnmanagedWhenDisposing;
 
-        private static SoNetBase.DeleteDelegate deleteDelegate;
+        private static SoNetBase.DeleteDelegate deleteDelegate = DeleteNative;
+
+        /// <summary>
+        /// Deletes the native object the wrapper owns.
+        /// </summary>
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoChildList_delete((global::SoChildList*)handle.ToPointer());
+        }
 
         internal unsafe SoChildList(IntPtr obj)
         {

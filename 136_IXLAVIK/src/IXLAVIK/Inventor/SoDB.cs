@@ -133,6 +133,36 @@ namespace IXLAVIK.Inventor
             GC.KeepAlive(timer);
         }
 
+        /// <summary>
+        /// Set to 1 once multi-thread support is initialized (SoWin.ThreadInit).
+        /// </summary>
+        internal static int MultiThreadSupportActive;
+
+        /// <summary>
+        /// Returns the global field of that name ("realTime" is always there), or null.
+        /// </summary>
+        unsafe public static IXLAVIK.Inventor.Fields.SoField GetGlobalField(string name)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+            IntPtr nameInHGlobal = name != null ? Marshal.StringToHGlobalAnsi(name) : IntPtr.Zero;
+            global::SoField* field = UnmanagedCodeModule.SoDB_GetGlobalField((sbyte*)nameInHGlobal.ToPointer());
+            Marshal.FreeHGlobal(nameInHGlobal);
+            return field == null ? null : UnmanagedCodeModule.LookupManagedField(field, typeof(IXLAVIK.Inventor.Fields.SoField));
+        }
+
+        /// <summary>
+        /// Creates (or returns, when one of that name and type exists) a global field of the given
+        /// field type; null when a field of that name has another type.
+        /// </summary>
+        unsafe public static IXLAVIK.Inventor.Fields.SoField CreateGlobalField(string name, Type type)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+            IntPtr nameInHGlobal = name != null ? Marshal.StringToHGlobalAnsi(name) : IntPtr.Zero;
+            global::SoField* field = UnmanagedCodeModule.SoDB_CreateGlobalField((sbyte*)nameInHGlobal.ToPointer(), type);
+            Marshal.FreeHGlobal(nameInHGlobal);
+            return field == null ? null : UnmanagedCodeModule.LookupManagedField(field, typeof(IXLAVIK.Inventor.Fields.SoField));
+        }
+
         public static Int32 GetNumHeaders()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);

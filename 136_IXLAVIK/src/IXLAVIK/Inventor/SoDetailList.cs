@@ -38,7 +38,7 @@ using IXLAVIK.Inventor.Fields;
       
       // The count is read once before the loop, so the native list must not change while it is
       // copied.
-      for(num = Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
+      for(num = global::Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
       {
         Add((SoDetail)(Module1.bogq(Module1.ctbm(nativeList,nNode), typeof(SoDetail))));
       }

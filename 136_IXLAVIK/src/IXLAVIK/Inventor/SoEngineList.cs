@@ -35,7 +35,7 @@ using IXLAVIK.Inventor.Nodes;
       int num;
       
       // The count is read once; entries added natively during the copy are not picked up.
-      for(num = Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
+      for(num = global::Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
       {
         Add((SoEngine)(Module1.bogr(Module1.ctbo(nativeList,nNode), typeof(SoEngine))));
       }

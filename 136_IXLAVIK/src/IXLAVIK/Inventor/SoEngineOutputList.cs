@@ -35,7 +35,7 @@ using IXLAVIK.Inventor.Nodes;
       
       // The count is fixed before the loop starts, so the native list must stay unchanged while it
       // is copied.
-      for(num = Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
+      for(num = global::Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
       {
         Add((SoEngineOutput)(Module1.bogs(Module1.ctbp(nativeList,nNode), typeof(SoEngineOutput))));
       }

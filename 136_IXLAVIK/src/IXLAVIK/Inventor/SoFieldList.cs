@@ -35,7 +35,7 @@ using IXLAVIK.Inventor.Nodes;
       int num;
       
       // The count is read once; the native list must not grow or shrink while it is copied.
-      for(num = Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
+      for(num = global::Module1.ctav((SbPList*)nativeList), nNode = 0; nNode < num; nNode++)
       {
         Add((SoField)(Module1.bogt(Module1.ctbu(nativeList,nNode), typeof(SoField))));
       }

@@ -21,7 +21,7 @@ using IXLAVIK.Inventor.ShadowVolumes;
         protected internal unsafe SoFrameBufferObject(System.IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.CALL_DERIVED_CONSTRUCTOR)
         {
             System.IntPtr hndl;
-            Module1.SoFrameBufferObject* cast_obj = (Module1.SoFrameBufferObject*)obj.ToPointer();
+            global::SoFrameBufferObject* cast_obj = (global::SoFrameBufferObject*)obj.ToPointer();
             hndl = new System.IntPtr((void*)cast_obj);
             base.SetUnmanagedHandle(hndl);
             base.InitializeManagedFields();
@@ -35,7 +35,7 @@ using IXLAVIK.Inventor.ShadowVolumes;
         //
         // C++ :      int getActualSamplesCount()
         //
-        public unsafe int GetActualSamplesCount() { int result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehfx((Module1.SoFrameBufferObject*)tempUnmanagedHandle.ToPointer()); return result; } 
+        public unsafe int GetActualSamplesCount() { int result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehfx((global::SoFrameBufferObject*)tempUnmanagedHandle.ToPointer()); return result; } 
 
         //
         // C++ :      SbBool bind(SoState *state = NULL, SbBool bindMultisampleFBO = TRUE)
@@ -51,17 +51,17 @@ using IXLAVIK.Inventor.ShadowVolumes;
         public unsafe bool Bind(SoState state, [MarshalAs(UnmanagedType.U1)] bool bindMultisampleFBO) { bool result; System.IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
 // The native int result is read as true when nonzero; the state wrapper is kept alive through the
 // call.
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (Module1.ehfz((Module1.SoFrameBufferObject*)tempUnmanagedHandle.ToPointer(), (Module1.SoState*)stateCastHandle.ToPointer(), bindMultisampleFBO) != 0);GC.KeepAlive(state); return result; } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (Module1.ehfz((global::SoFrameBufferObject*)tempUnmanagedHandle.ToPointer(), (global::SoState*)stateCastHandle.ToPointer(), bindMultisampleFBO) != 0);GC.KeepAlive(state); return result; } 
 
         //
         // C++ :      void unbind()
         //
-        public unsafe void Unbind() { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehga((Module1.SoFrameBufferObject*)tempUnmanagedHandle.ToPointer()); } 
+        public unsafe void Unbind() { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehga((global::SoFrameBufferObject*)tempUnmanagedHandle.ToPointer()); } 
 
         //
         // C++ :      uint32_t getTexture()
         //
-        public unsafe uint GetTexture() { uint result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehfy((Module1.SoFrameBufferObject*)tempUnmanagedHandle.ToPointer()); return result; } 
+        public unsafe uint GetTexture() { uint result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehfy((global::SoFrameBufferObject*)tempUnmanagedHandle.ToPointer()); return result; } 
 
         //
         // C++ :      static SbBool isAvailable(SoState *state)
@@ -71,7 +71,7 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (Module1.ehfz
  // The static method forces SoNetBase initialisation itself because no instance constructor has
  // run yet.
  bool result; IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
-result = (Module1.ehft((Module1.SoState*)stateCastHandle.ToPointer()) != 0);GC.KeepAlive(state); return result; } 
+result = (Module1.ehft((global::SoState*)stateCastHandle.ToPointer()) != 0);GC.KeepAlive(state); return result; } 
         /// <summary>
         /// A null state is passed as a zero pointer, mirroring the native NULL default.
         /// </summary>
@@ -82,7 +82,7 @@ result = (Module1.ehft((Module1.SoState*)stateCastHandle.ToPointer()) != 0);GC.K
         // C++ :      void flush(SoState *state = NULL)
         //
         public unsafe void Flush(SoState state) { System.IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehgb((Module1.SoFrameBufferObject*)tempUnmanagedHandle.ToPointer(), (Module1.SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehgb((global::SoFrameBufferObject*)tempUnmanagedHandle.ToPointer(), (global::SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); } 
         /// <summary>
         /// Flushes with a null state, the native default.
         /// </summary>
@@ -94,7 +94,7 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehgb((Module1.
         public static unsafe int GetMaxSamples(SoState state) { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
  // Forces base initialisation before the native query, as with the other static methods.
  int result; IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
-result = Module1.ehfv((Module1.SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); return result; } 
+result = Module1.ehfv((global::SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); return result; } 
         public static int GetMaxSamples() { return GetMaxSamples((SoState)null); } 
 
         //
@@ -104,14 +104,14 @@ result = Module1.ehfv((Module1.SoState*)stateCastHandle.ToPointer());GC.KeepAliv
         public static unsafe bool IsMultisamplingAvailable(SoState state) { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
  // Same initialisation guard; the native nonzero result maps to true.
  bool result; IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
-result = (Module1.ehfu((Module1.SoState*)stateCastHandle.ToPointer()) != 0);GC.KeepAlive(state); return result; } 
+result = (Module1.ehfu((global::SoState*)stateCastHandle.ToPointer()) != 0);GC.KeepAlive(state); return result; } 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool IsMultisamplingAvailable() { return IsMultisamplingAvailable((SoState)null); } 
 
         //
         // C++ :      void setSamplesCount(int samples)
         //
-        public unsafe void SetSamplesCount(int samples) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehfw((Module1.SoFrameBufferObject*)tempUnmanagedHandle.ToPointer(), samples); } 
+        public unsafe void SetSamplesCount(int samples) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehfw((global::SoFrameBufferObject*)tempUnmanagedHandle.ToPointer(), samples); } 
 
         //
         // C++ :      enum Attachment

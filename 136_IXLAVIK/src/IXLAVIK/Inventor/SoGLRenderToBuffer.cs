@@ -20,6 +20,21 @@ namespace IXLAVIK.Inventor
     {
         private static SoNetBase.DeleteDelegate deleteDelegate;
         private static bool classInitialized;
+
+        /// <summary>
+        /// Static constructor: the flag the constructors check, and the native delete.
+        /// </summary>
+        static SoGLRenderToBuffer()
+        {
+            classInitialized = true;
+            deleteDelegate = new SoNetBase.DeleteDelegate(DeleteNative);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+        }
+
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoGLRenderToBuffer_delete((global::SoGLRenderToBuffer*)handle.ToPointer());
+        }
         /// <summary>
         /// Pins the managed graphic config template passed to native code; must be freed on dispose
         /// or it leaks.
@@ -73,7 +88,7 @@ namespace IXLAVIK.Inventor
                 throw new Exception("Unexpected behavior of static constructors.");
             }
             System.IntPtr hndl;
-            Module1.SoGLRenderToBuffer* cast_obj = (Module1.SoGLRenderToBuffer*)obj.ToPointer();
+            global::SoGLRenderToBuffer* cast_obj = (global::SoGLRenderToBuffer*)obj.ToPointer();
             hndl = new System.IntPtr((void*)cast_obj);
             base.SetUnmanagedHandle(hndl);
             base.InitializeManagedFields();
@@ -153,9 +168,21 @@ namespace IXLAVIK.Inventor
         public void SetRenderToTexture([MarshalAs(UnmanagedType.U1)] bool enable) { SetRenderToTexture(enable, IXLAVIK.Inventor.SoGLRenderToBuffer.TextureFormats.TEXTURE_RGB, IXLAVIK.Inventor.SoGLRenderToBuffer.TextureTargets.TEXTURE_2D, false, false); } 
         public void SetRenderToTexture([MarshalAs(UnmanagedType.U1)] bool enable, IXLAVIK.Inventor.SoGLRenderToBuffer.TextureFormats format) { SetRenderToTexture(enable, format, IXLAVIK.Inventor.SoGLRenderToBuffer.TextureTargets.TEXTURE_2D, false, false); } 
 
+        /// <summary>
+        /// Binds the buffer (its depth with bindDepth) to the current texture, or to the face of a
+        /// cube map (-1 for none).
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual unsafe bool BindToTexture([MarshalAs(UnmanagedType.U1)] bool bindDepth, int cubeMapFace) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; return global::Module1.SoGLRenderToBuffer_bindToTexture((global::SoGLRenderToBuffer*)tempUnmanagedHandle.ToPointer(), bindDepth ? 1 : 0, cubeMapFace) != 0; } 
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual unsafe bool ReleaseTexImage([MarshalAs(UnmanagedType.U1)] bool depth) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; return global::Module1.SoGLRenderToBuffer_releaseTexImage((global::SoGLRenderToBuffer*)tempUnmanagedHandle.ToPointer(), depth ? 1 : 0) != 0; } 
+
+        public virtual unsafe void SetRenderToTexture([MarshalAs(UnmanagedType.U1)] bool enable, IXLAVIK.Inventor.SoGLRenderToBuffer.TextureFormats format, IXLAVIK.Inventor.SoGLRenderToBuffer.TextureTargets target, [MarshalAs(UnmanagedType.U1)] bool autoMipmap, [MarshalAs(UnmanagedType.U1)] bool absoluteFormat) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; global::Module1.SoGLRenderToBuffer_setRenderToTexture((global::SoGLRenderToBuffer*)tempUnmanagedHandle.ToPointer(), enable ? 1 : 0, (int)format, (int)target, autoMipmap ? 1 : 0, absoluteFormat ? 1 : 0); } 
+
         //
         // C++ :      void shareCurrentContext()
         //
-        public unsafe void ShareCurrentContext() { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehta((Module1.SoGLRenderToBuffer*)tempUnmanagedHandle.ToPointer()); } 
+        public unsafe void ShareCurrentContext() { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehta((global::SoGLRenderToBuffer*)tempUnmanagedHandle.ToPointer()); } 
     }
 }

@@ -11,7 +11,15 @@ namespace IXLAVIK.Inventor
 {
 	public partial class SoInput : SoNetBase
 	{
-		private static DeleteDelegate deleteDelegate;
+		private static DeleteDelegate deleteDelegate = DeleteNative;
+
+		/// <summary>
+		/// Deletes the native object the wrapper owns.
+		/// </summary>
+		private static unsafe void DeleteNative(System.IntPtr handle)
+		{
+		    global::Module1.SoInput_delete((global::SoInput*)handle.ToPointer());
+		}
 
 		private bool? m_isFullyWrittenInDotNet;
 
@@ -131,13 +139,120 @@ namespace IXLAVIK.Inventor
 			ExtraConstructor();
 		}
 
+		public unsafe SoInput()
+			: this(new IntPtr(global::Module1.NewNativeObject("SoInput")), ConstructorCommand.CreateInstance)
+		{
+		}
+
+		/// <summary>
+		/// An input class outside the framework is written in .NET.
+		/// </summary>
+		private bool _get_IsFullyWrittenInDotNet_Impl()
+		{
+			return IsDerivedFromExternal;
+		}
+
+		/// <summary>
+		/// Opens the named file, looking for it in the directory list unless its name is absolute;
+		/// returns false when it cannot be opened (an error is posted unless okIfNotFound).
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool OpenFile(string fileName, [MarshalAs(UnmanagedType.U1)] bool okIfNotFound, [MarshalAs(UnmanagedType.U1)] bool aSearchAllDirectories)
+		{
+			IntPtr hGlobalAnsi = ((fileName != null) ? Marshal.StringToHGlobalAnsi(fileName) : IntPtr.Zero);
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			bool result = global::Module1.SoInput_openFile((global::SoInput*)unmanagedHandle.ToPointer(), (sbyte*)(void*)hGlobalAnsi, okIfNotFound ? 1 : 0, aSearchAllDirectories ? 1 : 0) != 0;
+			Marshal.FreeHGlobal(hGlobalAnsi);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		/// <summary>
+		/// Closes the file opened by OpenFile.
+		/// </summary>
+		public unsafe void CloseFile()
+		{
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			global::Module1.SoInput_closeFile((global::SoInput*)unmanagedHandle.ToPointer());
+			GC.KeepAlive(this);
+		}
+
+		public unsafe static void AddEnvDirectoriesLast(string envVarName, string dirSep)
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+			IntPtr hGlobalAnsi = ((envVarName != null) ? Marshal.StringToHGlobalAnsi(envVarName) : IntPtr.Zero);
+			IntPtr hGlobalAnsi2 = ((dirSep != null) ? Marshal.StringToHGlobalAnsi(dirSep) : IntPtr.Zero);
+			global::Module1.SoInput_addEnvDirectoriesLast((sbyte*)(void*)hGlobalAnsi, (sbyte*)(void*)hGlobalAnsi2);
+			Marshal.FreeHGlobal(hGlobalAnsi);
+			Marshal.FreeHGlobal(hGlobalAnsi2);
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool CheckHeader([MarshalAs(UnmanagedType.U1)] bool bValidateBinaryHeader)
+		{
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			bool result = global::Module1.SoInput_checkHeader((global::SoInput*)unmanagedHandle.ToPointer(), bValidateBinaryHeader ? 1 : 0) != 0;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool CheckInventorHeader([MarshalAs(UnmanagedType.U1)] bool bValidateBinaryHeader)
+		{
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			bool result = global::Module1.SoInput_checkInventorHeader((global::SoInput*)unmanagedHandle.ToPointer(), bValidateBinaryHeader ? 1 : 0) != 0;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool ReadHex(out uint l)
+		{
+			uint value = 0;
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			bool result = global::Module1.SoInput_readHex((global::SoInput*)unmanagedHandle.ToPointer(), &value) != 0;
+			l = value;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		/// <summary>
+		/// Reads a name; with validIdent, only a valid identifier.
+		/// </summary>
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool Read(out string n, [MarshalAs(UnmanagedType.U1)] bool validIdent)
+		{
+			sbyte* value = null;
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			bool result = global::Module1.SoInput_readName((global::SoInput*)unmanagedHandle.ToPointer(), &value, validIdent ? 1 : 0) != 0;
+			n = (value != null) ? new string(value) : null;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool ReadBitMask(out string n, [MarshalAs(UnmanagedType.U1)] bool validIdent)
+		{
+			sbyte* value = null;
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			bool result = global::Module1.SoInput_readBitMask((global::SoInput*)unmanagedHandle.ToPointer(), &value, validIdent ? 1 : 0) != 0;
+			n = (value != null) ? new string(value) : null;
+			GC.KeepAlive(this);
+			return result;
+		}
+
 		public unsafe static void AddDirectoryFirst(string dirName)
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 			// A null name is passed to native code as a null pointer; the ANSI copy is always
 			// freed after the call, and FreeHGlobal on zero does nothing.
 			IntPtr hGlobalAnsi = ((dirName != null) ? Marshal.StringToHGlobalAnsi(dirName) : IntPtr.Zero);
-			Module1.cxtu((sbyte*)(void*)hGlobalAnsi);
+			global::Module1.cxtu((sbyte*)(void*)hGlobalAnsi);
 			Marshal.FreeHGlobal(hGlobalAnsi);
 		}
 
@@ -160,7 +275,7 @@ namespace IXLAVIK.Inventor
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 			IntPtr hGlobalAnsi = ((dirName != null) ? Marshal.StringToHGlobalAnsi(dirName) : IntPtr.Zero);
-			Module1.cxtv((sbyte*)(void*)hGlobalAnsi);
+			global::Module1.cxtv((sbyte*)(void*)hGlobalAnsi);
 			Marshal.FreeHGlobal(hGlobalAnsi);
 		}
 
@@ -203,7 +318,7 @@ namespace IXLAVIK.Inventor
 			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 			IntPtr hGlobalAnsi = ((envVarName != null) ? Marshal.StringToHGlobalAnsi(envVarName) : IntPtr.Zero);
 			IntPtr hGlobalAnsi2 = ((dirSep != null) ? Marshal.StringToHGlobalAnsi(dirSep) : IntPtr.Zero);
-			Module1.cxtw((sbyte*)(void*)hGlobalAnsi, (sbyte*)(void*)hGlobalAnsi2);
+			global::Module1.cxtw((sbyte*)(void*)hGlobalAnsi, (sbyte*)(void*)hGlobalAnsi2);
 			Marshal.FreeHGlobal(hGlobalAnsi);
 			Marshal.FreeHGlobal(hGlobalAnsi2);
 		}
@@ -272,7 +387,7 @@ namespace IXLAVIK.Inventor
 		public static void ClearDirectories()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
-			Module1.cxtz();
+			global::Module1.cxtz();
 		}
 
 		public unsafe static System.Collections.ArrayList GetDirectories()
@@ -282,7 +397,7 @@ namespace IXLAVIK.Inventor
 			// Each native string in the list is copied into a managed string, and the result keeps
 			// the search order; an empty list gives an empty ArrayList.
 			global::SbStringList* ptr = Module1.ctbz();
-			num2 = Module1.ctav((global::SbPList*)ptr);
+			num2 = global::Module1.ctav((global::SbPList*)ptr);
 			System.Collections.ArrayList arrayList = new System.Collections.ArrayList(num2);
 			num = 0;
 			// The guard skips the do-while when the count is zero, because the body would

@@ -20,7 +20,15 @@ namespace IXLAVIK.Inventor
     /// </summary>
     public class SoInputParameters : SoNetBase
     {
-        private static IXLAVIK.Inventor.SoNetBase.DeleteDelegate deleteDelegate;
+        private static IXLAVIK.Inventor.SoNetBase.DeleteDelegate deleteDelegate = DeleteNative;
+
+        /// <summary>
+        /// Deletes the native object the wrapper owns.
+        /// </summary>
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoInputParameters_delete((global::SoInputParameters*)handle.ToPointer());
+        }
 
 
         [EditorBrowsable(EditorBrowsableState.Never)]

@@ -29,8 +29,8 @@ namespace IXLAVIK.Inventor
         /// </summary>
         private unsafe global::SoPath* m_path;
         private global::SoIntersectingPrimitive.PrimitiveType m_type;
-        private SbVec3fs m_vertex;
-        private SbVec3fs m_xf_vertex;
+        private auo m_vertex;
+        private auo m_xf_vertex;
         /*c++
             SoPath *path;
         */

@@ -34,7 +34,7 @@ namespace IXLAVIK.Inventor
                 throw new Exception("Unexpected behavior of static constructors.");
             }
             System.IntPtr hndl;
-            Module1.SoLightPath* cast_obj = (Module1.SoLightPath*)obj.ToPointer();
+            global::SoLightPath* cast_obj = (global::SoLightPath*)obj.ToPointer();
             hndl = new System.IntPtr((void*)cast_obj);
             base.SetUnmanagedHandle(hndl);
             base.InitializeManagedFields();
@@ -43,16 +43,16 @@ namespace IXLAVIK.Inventor
         /// <summary>
         /// Builds a new native copy of copyFrom; the wrapper owns the result.
         /// </summary>
-        internal unsafe SoLightPath(Module1.SoLightPath* copyFrom) : base(SoNetBase.ConstructorCommand.CALL_DERIVED_CONSTRUCTOR)
+        internal unsafe SoLightPath(global::SoLightPath* copyFrom) : base(SoNetBase.ConstructorCommand.CALL_DERIVED_CONSTRUCTOR)
         {
             if (!classInitialized)
             {
                 throw new Exception("Unexpected behavior of static constructors.");
             }
-            Module1.SoLightPath* tmpResult;
+            global::SoLightPath* tmpResult;
             // Allocates 40 bytes raw, then constructs in place, so the size must match the native
             // object.
-            Module1.SoLightPath* tmpDest = (Module1.SoLightPath*)Module1.@new((ulong)40);
+            global::SoLightPath* tmpDest = (global::SoLightPath*)Module1.@new((ulong)40);
             // Assumed to throw until the copy constructor returns; the finally block frees the raw
             // block only if it did throw.
             bool tmpHasThrown = true;
@@ -60,7 +60,7 @@ namespace IXLAVIK.Inventor
             {
                 if (tmpDest != null)
                 {
-                    tmpResult = (Module1.SoLightPath*)Module1.ejcd(tmpDest, copyFrom);
+                    tmpResult = (global::SoLightPath*)Module1.ejcd(tmpDest, copyFrom);
                     tmpHasThrown = false;
                 }
                 else
@@ -74,7 +74,7 @@ namespace IXLAVIK.Inventor
             {
                 if (tmpHasThrown)
                 {
-                    Module1.delete(tmpDest, (ulong)40);
+                    global::Module1.delete(tmpDest, (ulong)40);
                 }
             }
             System.IntPtr hndl;

@@ -19,7 +19,7 @@ public class SoNodeList : CollectionBase
     internal unsafe void CopyFrom(global::SoNodeList* nativeList)
     {
         int size =
-        Module1.ctav((global::SbPList*)(void *)(nativeList));
+        global::Module1.ctav((global::SbPList*)(void *)(nativeList));
         for (int index = (int)0; index < size; index++)
         {
         // Items go straight into InnerList, which bypasses the OnInsert and OnValidate checks that

@@ -157,6 +157,8 @@ namespace IXLAVIK.Inventor
                 base(c) {
         }
         
+        public unsafe SoOffscreenRenderArea() : this(new IntPtr(global::Module1.NewNativeObject("SoOffscreenRenderArea")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <markdown2pandoc>@private Constructor. This function only called by native code. 
         /// Managed code should use following ctor:
         /// SoOffscreenRenderArea()</markdown2pandoc>

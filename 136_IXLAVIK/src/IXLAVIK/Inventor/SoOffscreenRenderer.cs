@@ -42,6 +42,21 @@ namespace IXLAVIK.Inventor
         private GCHandle m_setGraphicConfigTemplate_gTemplate_StrongReference;
         private static bool classInitialized = false;
         private static DeleteDelegate deleteDelegate;
+
+        /// <summary>
+        /// Static constructor: the flag the constructors check, and the native delete.
+        /// </summary>
+        static SoOffscreenRenderer()
+        {
+            classInitialized = true;
+            deleteDelegate = new SoNetBase.DeleteDelegate(DeleteNative);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+        }
+
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoOffscreenRenderer_delete((global::SoOffscreenRenderer*)handle.ToPointer());
+        }
         private GCHandle m_setTileObserver_tileObserver_StrongReference;
         private GCHandle m_setGLRenderAction_ra_StrongReference;
 
@@ -127,6 +142,23 @@ namespace IXLAVIK.Inventor
         internal SoOffscreenRenderer.AbortCB m_abortCallback;
 
         /// <summary>
+        /// An offscreen renderer for the given viewport region.
+        /// </summary>
+        public unsafe SoOffscreenRenderer(SbViewportRegion viewportRegion)
+            : this(new IntPtr(global::Module1.SoOffscreenRenderer_new((global::SbViewportRegion*)&viewportRegion)), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+        }
+
+        /// <summary>
+        /// An offscreen renderer that renders with the given action (and its viewport region).
+        /// </summary>
+        public unsafe SoOffscreenRenderer(SoGLRenderAction ra)
+            : this(new IntPtr(global::Module1.SoOffscreenRenderer_newWithAction((global::SoGLRenderAction*)(void*)SoNetBase.GetUnmanagedHandle(ra))), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+            GC.KeepAlive(ra);
+        }
+
+        /// <summary>
         /// Wraps an existing native pointer. The order matters: handle first, then managed fields,
         /// then the weak reference, which is paired with RemoveWeakReference in DisposeInternal,
         /// and ExtraConstructor last.
@@ -194,7 +226,7 @@ namespace IXLAVIK.Inventor
             {
                 if (!flag)
                 {
-                    Module1.delete((void*)ptr, (ulong)368);
+                    global::Module1.delete((void*)ptr, (ulong)368);
                 }
             }
             IntPtr unmanagedHandle = new IntPtr((void*)ptr2);
@@ -219,7 +251,7 @@ namespace IXLAVIK.Inventor
         public SbViewportRegion GetViewportRegion()
         {
             IntPtr unmanagedPointer = this.UnmanagedHandle;
-            return SbUtils.Marshall<SbViewportRegion>((IntPtr)(void*)Module1.ekwf((global::SoOffscreenRenderer*)(void*)unmanagedPointer), (int)64);
+            return SbUtils.Marshall<SbViewportRegion>((IntPtr)(void*)global::Module1.ekwf((global::SoOffscreenRenderer*)(void*)unmanagedPointer), (int)64);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -282,13 +314,13 @@ namespace IXLAVIK.Inventor
             IntPtr unmanagedPointer = this.UnmanagedHandle;
             // 16 bytes is four 4-byte floats. The plain SbColor below reads 12 bytes, which is
             // three floats.
-            return SbUtils.Marshall<SbColorRGBA>((IntPtr)(void*)Module1.ekvs((global::SoOffscreenRenderer*)(void*)unmanagedPointer), (int)16);
+            return SbUtils.Marshall<SbColorRGBA>((IntPtr)(void*)global::Module1.ekvs((global::SoOffscreenRenderer*)(void*)unmanagedPointer), (int)16);
         }
 
         public SbColor GetBackgroundColor()
         {
             IntPtr unmanagedPointer = this.UnmanagedHandle;
-            return SbUtils.Marshall<SbColor>((IntPtr)(void*)Module1.ekvt((global::SoOffscreenRenderer*)(void*)unmanagedPointer), (int)12);
+            return SbUtils.Marshall<SbColor>((IntPtr)(void*)global::Module1.ekvt((global::SoOffscreenRenderer*)(void*)unmanagedPointer), (int)12);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -450,8 +482,8 @@ namespace IXLAVIK.Inventor
         {
             SbDeviceContext result;
             global::HDC__** value = Module1.ekwx((global::SoOffscreenRenderer*)(void*)this.UnmanagedHandle);
-            // The native call returns a pointer to the handle, which is read as a 64-bit value.
-            result = new SbDeviceContext(*(long*)value);
+            // The native call returns a pointer to the handle.
+            result = new SbDeviceContext(*value);
             return result;
         }
 

@@ -36,5 +36,11 @@ namespace IXLAVIK.Inventor
         /// on or abort.
         /// </summary>
         public abstract SoOffscreenRenderer.AbortCodes TileUpdated(SoOffscreenRenderer offscreen, SoOffscreenTileProperty tileProperty, int numTiles);   
+
+
+        private static unsafe void DeleteInternal(IntPtr handle)
+        {
+            Module1.SoOffscreenTileObserver_delete((global::SoOffscreenTileObserver*)handle.ToPointer());
+        }
     }
 }

@@ -30,7 +30,15 @@ public class SoOutput : SoNetBase
         WRITE = 1
     }
 
-    private static DeleteDelegate deleteDelegate = null;
+    private static DeleteDelegate deleteDelegate = DeleteNative;
+
+    /// <summary>
+    /// Deletes the native object the wrapper owns.
+    /// </summary>
+    private static unsafe void DeleteNative(System.IntPtr handle)
+    {
+        global::Module1.SoOutput_delete((global::SoOutput*)handle.ToPointer());
+    }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
     protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
@@ -60,6 +68,47 @@ public class SoOutput : SoNetBase
         tempPtr = (System.IntPtr)nativePtr;
         this.SetUnmanagedHandle(tempPtr);
         InitializeManagedFields();
+    }
+
+    public unsafe SoOutput() : this(new System.IntPtr(global::Module1.NewNativeObject("SoOutput")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+    /// <summary>
+    /// Opens the named file to write to; returns false when it cannot be opened.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool OpenFile(string fileName)
+    {
+        System.IntPtr nameInHGlobal = fileName != null ? Marshal.StringToHGlobalAnsi(fileName) : System.IntPtr.Zero;
+        bool result = global::Module1.SoOutput_openFile((global::SoOutput*)this.UnmanagedHandle.ToPointer(), (sbyte*)nameInHGlobal.ToPointer()) != 0;
+        Marshal.FreeHGlobal(nameInHGlobal);
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    /// <summary>
+    /// Closes the file opened by OpenFile.
+    /// </summary>
+    public unsafe void CloseFile()
+    {
+        global::Module1.SoOutput_closeFile((global::SoOutput*)this.UnmanagedHandle.ToPointer());
+        GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Writes in binary (true) or ASCII (false).
+    /// </summary>
+    public unsafe void SetBinary([MarshalAs(UnmanagedType.U1)] bool flag)
+    {
+        global::Module1.SoOutput_setBinary((global::SoOutput*)this.UnmanagedHandle.ToPointer(), flag ? 1 : 0);
+        GC.KeepAlive(this);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool IsBinary()
+    {
+        bool result = global::Module1.SoOutput_isBinary((global::SoOutput*)this.UnmanagedHandle.ToPointer()) != 0;
+        GC.KeepAlive(this);
+        return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)] 

@@ -29,7 +29,7 @@ namespace IXLAVIK.Inventor
         protected internal unsafe SoPBuffer(System.IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.CALL_DERIVED_CONSTRUCTOR)
         {
             System.IntPtr hndl;
-            Module1.SoPBuffer* cast_obj = (Module1.SoPBuffer*)obj.ToPointer();
+            global::SoPBuffer* cast_obj = (global::SoPBuffer*)obj.ToPointer();
             hndl = new System.IntPtr((void*)cast_obj);
             base.SetUnmanagedHandle(hndl);
             base.InitializeManagedFields();
@@ -55,12 +55,12 @@ namespace IXLAVIK.Inventor
         // C++ :       SoGLContext * getContext()
         //
         [EditorBrowsable(EditorBrowsableState.Advanced)]
-        public unsafe IXLAVIK.Inventor.Devices.SoGLContext GetContext() { IXLAVIK.Inventor.Devices.SoGLContext result; Module1.SoGLContext* resultCppF; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; resultCppF = Module1.elbi((Module1.SoPBuffer*)tempUnmanagedHandle.ToPointer()); if (resultCppF == null) { return null; }; result = (IXLAVIK.Inventor.Devices.SoGLContext)IXLAVIK.Inventor.SoNetBase.CreateProperInstance(resultCppF, typeof(IXLAVIK.Inventor.Devices.SoGLContext)); return result; } 
+        public unsafe IXLAVIK.Inventor.Devices.SoGLContext GetContext() { IXLAVIK.Inventor.Devices.SoGLContext result; global::SoGLContext* resultCppF; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; resultCppF = Module1.elbi((global::SoPBuffer*)tempUnmanagedHandle.ToPointer()); if (resultCppF == null) { return null; }; result = (IXLAVIK.Inventor.Devices.SoGLContext)IXLAVIK.Inventor.SoNetBase.CreateProperInstance(resultCppF, typeof(IXLAVIK.Inventor.Devices.SoGLContext)); return result; } 
 
         //
         // C++ :      void shareCurrentContext()
         //
-        public unsafe void ShareCurrentContext() { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.elbh((Module1.SoPBuffer*)tempUnmanagedHandle.ToPointer()); } 
+        public unsafe void ShareCurrentContext() { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.elbh((global::SoPBuffer*)tempUnmanagedHandle.ToPointer()); } 
     }
 
 }

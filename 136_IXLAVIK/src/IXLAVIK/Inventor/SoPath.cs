@@ -429,5 +429,12 @@ namespace IXLAVIK.Inventor
 				}
 			}
 		}
+
+		public unsafe SoPath() : this(new IntPtr(global::Module1.NewNativeObject("SoPath")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+		/// <summary>
+		/// A path that starts at node.
+		/// </summary>
+		public SoPath(SoNode node) : this() { SetHead(node); }
 	}
 }

@@ -181,6 +181,79 @@ public class SoPickedPoint : SoNetBase
         return GetObjectToImage(((SoNode)(null)));
     }
 
+    /// <summary>
+    /// The normal at the picked point in the object space of node (the tail of the path when null).
+    /// </summary>
+    public unsafe SbVec3f GetObjectNormal(SoNode node)
+    {
+        IntPtr nodePtr = SoNetBase.GetUnmanagedHandle(node);
+        global::SbVec3f* nativeReturnValue = Module1.SoPickedPoint_getObjectNormal((global::SoPickedPoint*)(void*)(this.UnmanagedHandle), (global::SoNode*)nodePtr.ToPointer());
+        SbVec3f __returnVal = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)(nativeReturnValue), 12);
+        GC.KeepAlive(node);
+        GC.KeepAlive(this);
+        return __returnVal;
+    }
+
+    public unsafe SbVec3f GetObjectPoint(SoNode node)
+    {
+        IntPtr nodePtr = SoNetBase.GetUnmanagedHandle(node);
+        global::SbVec3f* nativeReturnValue = Module1.SoPickedPoint_getObjectPoint((global::SoPickedPoint*)(void*)(this.UnmanagedHandle), (global::SoNode*)nodePtr.ToPointer());
+        SbVec3f __returnVal = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)(nativeReturnValue), 12);
+        GC.KeepAlive(node);
+        GC.KeepAlive(this);
+        return __returnVal;
+    }
+
+    public unsafe SbVec4f GetObjectTextureCoords(SoNode node)
+    {
+        IntPtr nodePtr = SoNetBase.GetUnmanagedHandle(node);
+        global::SbVec4f* nativeReturnValue = Module1.SoPickedPoint_getObjectTextureCoords((global::SoPickedPoint*)(void*)(this.UnmanagedHandle), (global::SoNode*)nodePtr.ToPointer());
+        SbVec4f __returnVal = SbUtils.Marshall<SbVec4f>((IntPtr)(void*)(nativeReturnValue), 16);
+        GC.KeepAlive(node);
+        GC.KeepAlive(this);
+        return __returnVal;
+    }
+
+    public unsafe SbMatrix GetWorldToObject(SoNode node)
+    {
+        IntPtr nodePtr = SoNetBase.GetUnmanagedHandle(node);
+        global::SbMatrix* nativeReturnValue = Module1.SoPickedPoint_getWorldToObject((global::SoPickedPoint*)(void*)(this.UnmanagedHandle), (global::SoNode*)nodePtr.ToPointer());
+        SbMatrix __returnVal = SbUtils.Marshall<SbMatrix>((IntPtr)(void*)(nativeReturnValue), 64);
+        GC.KeepAlive(node);
+        GC.KeepAlive(this);
+        return __returnVal;
+    }
+
+    public unsafe SbMatrix GetObjectToWorld(SoNode node)
+    {
+        IntPtr nodePtr = SoNetBase.GetUnmanagedHandle(node);
+        global::SbMatrix* nativeReturnValue = Module1.SoPickedPoint_getObjectToWorld((global::SoPickedPoint*)(void*)(this.UnmanagedHandle), (global::SoNode*)nodePtr.ToPointer());
+        SbMatrix __returnVal = SbUtils.Marshall<SbMatrix>((IntPtr)(void*)(nativeReturnValue), 64);
+        GC.KeepAlive(node);
+        GC.KeepAlive(this);
+        return __returnVal;
+    }
+
+    public unsafe SbMatrix GetImageToObject(SoNode node)
+    {
+        IntPtr nodePtr = SoNetBase.GetUnmanagedHandle(node);
+        global::SbMatrix* nativeReturnValue = Module1.SoPickedPoint_getImageToObject((global::SoPickedPoint*)(void*)(this.UnmanagedHandle), (global::SoNode*)nodePtr.ToPointer());
+        SbMatrix __returnVal = SbUtils.Marshall<SbMatrix>((IntPtr)(void*)(nativeReturnValue), 64);
+        GC.KeepAlive(node);
+        GC.KeepAlive(this);
+        return __returnVal;
+    }
+
+    public unsafe SbMatrix GetObjectToImage(SoNode node)
+    {
+        IntPtr nodePtr = SoNetBase.GetUnmanagedHandle(node);
+        global::SbMatrix* nativeReturnValue = Module1.SoPickedPoint_getObjectToImage((global::SoPickedPoint*)(void*)(this.UnmanagedHandle), (global::SoNode*)nodePtr.ToPointer());
+        SbMatrix __returnVal = SbUtils.Marshall<SbMatrix>((IntPtr)(void*)(nativeReturnValue), 64);
+        GC.KeepAlive(node);
+        GC.KeepAlive(this);
+        return __returnVal;
+    }
+
     public unsafe Int32 GetMaterialIndex()
     {
         global::System.Int32 nativeReturnValue;
@@ -286,7 +359,7 @@ public class SoPickedPointList : CollectionBase
     internal unsafe void CopyFrom(global::SoPickedPointList* nativeList)
     {
         int size =
-        Module1.ctav((global::SbPList*)(void *)(nativeList));
+        global::Module1.ctav((global::SbPList*)(void *)(nativeList));
         for (int index = (int)0; index < size; index++)
         {
         // Each native element pointer is wrapped with GetInstance, which may return a wrapper that

@@ -60,7 +60,15 @@ public class SoProgressIndicator : SoNetBase
         
     }
 
-    private static DeleteDelegate deleteDelegate = null;
+    private static DeleteDelegate deleteDelegate = DeleteNative;
+
+    /// <summary>
+    /// Deletes the native object the wrapper owns.
+    /// </summary>
+    private static unsafe void DeleteNative(System.IntPtr handle)
+    {
+        global::Module1.SoProgressIndicator_delete((global::SoProgressIndicator*)handle.ToPointer());
+    }
 
     private IntPtr nativeOnEndSubTaskCallback;
 
@@ -95,7 +103,7 @@ public class SoProgressIndicator : SoNetBase
                 // The callback is torn down first, then its 32-byte block is freed with the same
                 // size it was allocated with.
                 Module1.cihi(beginTaskCallback);   
-                Module1.delete((void*)beginTaskCallback, 32/*sizeof(fxj)*/); 
+                global::Module1.delete((void*)beginTaskCallback, 32/*sizeof(fxj)*/); 
             }
             // Zeroed even when it was already null, so a second dispose cannot free the block
             // twice.
@@ -104,21 +112,21 @@ public class SoProgressIndicator : SoNetBase
             if (endTaskCallback != null)
             { 
                 Module1.cihi(endTaskCallback);   
-                Module1.delete((void*)endTaskCallback, 32/*sizeof(fxj)*/); 
+                global::Module1.delete((void*)endTaskCallback, 32/*sizeof(fxj)*/); 
             }
             nativeOnEndTaskCallback = IntPtr.Zero;
             global::fxk* beginSubTaskCallback = (global::fxk*)nativeOnBeginSubTaskCallback;
             if (beginSubTaskCallback != null)
             { 
                 Module1.cihj(beginSubTaskCallback);   
-                Module1.delete((void*)beginSubTaskCallback, 32/*sizeof(fxk)*/); 
+                global::Module1.delete((void*)beginSubTaskCallback, 32/*sizeof(fxk)*/); 
             }
             nativeOnBeginSubTaskCallback = IntPtr.Zero;
             global::fxk* endSubTaskCallback = (global::fxk*)nativeOnEndSubTaskCallback;
             if (endSubTaskCallback != null)
             { 
                 Module1.cihj(endSubTaskCallback);   
-                Module1.delete((void*)endSubTaskCallback, 32/*sizeof(fxk)*/); 
+                global::Module1.delete((void*)endSubTaskCallback, 32/*sizeof(fxk)*/); 
             }
             nativeOnEndSubTaskCallback = IntPtr.Zero;
             // The step callback has its own type and teardown call, unlike the task and subtask
@@ -127,7 +135,7 @@ public class SoProgressIndicator : SoNetBase
             if (endStepCallback != null)
             { 
                 Module1.cihk(endStepCallback);   
-                Module1.delete((void*)endStepCallback, 32/*sizeof(fxl)*/); 
+                global::Module1.delete((void*)endStepCallback, 32/*sizeof(fxl)*/); 
             }
             nativeOnEndStepCallback = IntPtr.Zero; 
             // The callbacks are freed before the native object is queued for deletion.
@@ -180,7 +188,7 @@ public class SoProgressIndicator : SoNetBase
                 // success the constructed forwarder owns it.
                 if (!constructed)
                 {
-                    Module1.delete((void*)temp_ptr, 32/*sizeof(fxj)*/);
+                    global::Module1.delete((void*)temp_ptr, 32/*sizeof(fxj)*/);
                 }
             }
             nativeOnBeginTaskCallback = (System.IntPtr)(void*)callback;
@@ -207,7 +215,7 @@ public class SoProgressIndicator : SoNetBase
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)temp_ptr, 32/*sizeof(fxj)*/);
+                    global::Module1.delete((void*)temp_ptr, 32/*sizeof(fxj)*/);
                 }
             }
             nativeOnEndTaskCallback = (System.IntPtr)(void*)callback;
@@ -236,7 +244,7 @@ public class SoProgressIndicator : SoNetBase
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)temp_ptr, 32/*sizeof(fxk)*/);
+                    global::Module1.delete((void*)temp_ptr, 32/*sizeof(fxk)*/);
                 }
             }
             nativeOnBeginSubTaskCallback = (System.IntPtr)(void*)callback;
@@ -263,7 +271,7 @@ public class SoProgressIndicator : SoNetBase
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)temp_ptr, 32/*sizeof(fxk)*/);
+                    global::Module1.delete((void*)temp_ptr, 32/*sizeof(fxk)*/);
                 }
             }
             nativeOnEndSubTaskCallback = (System.IntPtr)(void*)callback;
@@ -290,7 +298,7 @@ public class SoProgressIndicator : SoNetBase
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)temp_ptr, 32/*sizeof(fxl)*/);
+                    global::Module1.delete((void*)temp_ptr, 32/*sizeof(fxl)*/);
                 }
             }
             nativeOnEndStepCallback = (System.IntPtr)(void*)callback;

@@ -706,5 +706,115 @@ using IXLAVIK.Inventor.SensorClasses;
             NativeIvSoSceneManager.setInteractive((SoSceneManager*)this.UnmanagedHandle.ToPointer(), (int)(flag ? 1 : 0));
             System.GC.KeepAlive(this);
         }
+
+        public SoSceneManager() : this(new System.IntPtr(global::Module1.NewNativeObject("SoSceneManager")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+        private static void DeleteUnmanaged(System.IntPtr handle)
+        {
+            NativeIvSoSceneManager.SoSceneManager_delete((global::SoSceneManager*)handle.ToPointer());
+        }
+
+        /// <summary>
+        /// The native manager calls back (render callback) only while one is set.
+        /// </summary>
+        private void EnableRenderCallback()
+        {
+            NativeIvSoSceneManager.SoSceneManager_enableRenderCallback((global::SoSceneManager*)this.UnmanagedHandle.ToPointer(), m_renderCallback != null ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
+
+        private void EnableAbortRenderCallback()
+        {
+            NativeIvSoSceneManager.SoSceneManager_enableAbortRenderCallback((global::SoSceneManager*)this.UnmanagedHandle.ToPointer(), m_abortRenderCallback != null ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Sets the scene graph managed here.
+        /// </summary>
+        public void SetSceneGraph(SoNode newScene)
+        {
+            NativeIvSoSceneManager.SoSceneManager_setSceneGraph((global::SoSceneManager*)this.UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(newScene).ToPointer());
+            System.GC.KeepAlive(newScene);
+            System.GC.KeepAlive(this);
+        }
+
+        public SoNode GetSceneGraph()
+        {
+            global::SoNode* native_CBRetVal = NativeIvSoSceneManager.SoSceneManager_getSceneGraph((global::SoSceneManager*)this.UnmanagedHandle.ToPointer());
+            System.GC.KeepAlive(this);
+            if (native_CBRetVal == null) return null;
+            return (SoNode)global::Module1.bnyk(native_CBRetVal, typeof(SoNode));
+        }
+
+        /// <summary>
+        /// Processes the event with the handle event action over the scene graph; returns true when a
+        /// node handled it.
+        /// </summary>
+        public System.Boolean ProcessEvent(IXLAVIK.Inventor.Events.SoEvent anEvent)
+        {
+            System.Boolean CILRetVal_returnValue = NativeIvSoSceneManager.SoSceneManager_processEvent((global::SoSceneManager*)this.UnmanagedHandle.ToPointer(), (global::SoEvent*)SoNetBase.GetUnmanagedHandle(anEvent).ToPointer()) != 0;
+            System.GC.KeepAlive(anEvent);
+            System.GC.KeepAlive(this);
+            return CILRetVal_returnValue;
+        }
+
+        /// <summary>
+        /// Activates the scene manager: it starts scheduling redraws when the scene changes.
+        /// </summary>
+        public void Activate()
+        {
+            NativeIvSoSceneManager.SoSceneManager_activate((global::SoSceneManager*)this.UnmanagedHandle.ToPointer());
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Deactivates the scene manager.
+        /// </summary>
+        public void Deactivate()
+        {
+            NativeIvSoSceneManager.SoSceneManager_deactivate((global::SoSceneManager*)this.UnmanagedHandle.ToPointer());
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Renders the scene graph.
+        /// </summary>
+        public void Render()
+        {
+            NativeIvSoSceneManager.SoSceneManager_render((global::SoSceneManager*)this.UnmanagedHandle.ToPointer());
+            System.GC.KeepAlive(this);
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [System.Obsolete("Obsolete since Open Inventor 10.1.0.0. No longer used and the parameters are ignored. Use render() instead.")]
+        public void Render([MarshalAs(UnmanagedType.U1)]System.Boolean clearWindow, [MarshalAs(UnmanagedType.U1)]System.Boolean clearZbuffer)
+        {
+            Render();
+        }
+
+        /// <summary>
+        /// Sets the size of the window, with the scale of the pixels.
+        /// </summary>
+        public void SetWindowSize(SbVec2s newSize, System.Single newScale)
+        {
+            NativeIvSoSceneManager.SoSceneManager_setWindowSize((global::SoSceneManager*)this.UnmanagedHandle.ToPointer(), (global::SbVec2s*)&newSize, newScale);
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Sets the size of the scene manager, with the scale of the pixels.
+        /// </summary>
+        public void SetSize(SbVec2s newSize, System.Single newScale)
+        {
+            NativeIvSoSceneManager.SoSceneManager_setSize((global::SoSceneManager*)this.UnmanagedHandle.ToPointer(), (global::SbVec2s*)&newSize, newScale);
+            System.GC.KeepAlive(this);
+        }
+
+        public void SetShareContext(SbGLShareContext sc, [MarshalAs(UnmanagedType.U1)]System.Boolean issueDestroyContext)
+        {
+            NativeIvSoSceneManager.SoSceneManager_setShareContext((global::SoSceneManager*)this.UnmanagedHandle.ToPointer(), (global::SbGLShareContext*)&sc, issueDestroyContext ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
     }
 }

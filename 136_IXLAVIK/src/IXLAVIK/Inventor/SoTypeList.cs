@@ -26,6 +26,17 @@ namespace IXLAVIK.Inventor
     #endregion
     #endregion
     #region SoTypeList methods
+    /// <summary>
+    /// Replaces the items with the types of a native type list; a null list leaves this one empty.
+    /// </summary>
+    internal unsafe void CopyFrom(System.IntPtr nativeTypeList) {
+      Clear();
+      int count = nativeTypeList == System.IntPtr.Zero ? 0 : global::Module1.SoTypeList_getLength(nativeTypeList.ToPointer());
+      for (int i = 0; i < count; i++) {
+        Add(global::Module1.SoTypeList_get(nativeTypeList.ToPointer(), i));
+      }
+    }
+
     public int Add(System.Type value) {
       global::System.Int32 __result0;
       __result0=List.Add(value);

@@ -24,7 +24,7 @@ namespace IXLAVIK.Inventor
 			{
 				// Each element is a native pointer wrapped through GetInstance and typed as the
 				// field class.
-				Add(SoTypedObject.GetInstance<IXLAVIK.Inventor.VRMLnodes.SoVRMLEXTERNPROTOField>((IntPtr)SoNative.SbList_Get_operator((global::SbPList*)nativeList, i)));
+				Add(SoNetBase.GetInstance<IXLAVIK.Inventor.VRMLnodes.SoVRMLEXTERNPROTOField>((IntPtr)SoNative.SbList_Get_operator((global::SbPList*)nativeList, i)));
 			}
 		}
 

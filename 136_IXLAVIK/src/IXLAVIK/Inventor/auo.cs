@@ -18,5 +18,25 @@ namespace IXLAVIK.Inventor
   {
     [FieldOffset(0)]
     private IXLAVIK.Inventor.SbVec3f fixedElementField;
+
+
+      /// <summary>
+      /// The vector at index (0 to 2) of the three kept here.
+      /// </summary>
+      public SbVec3f this[int index]
+      {
+        get
+        {
+          fixed (IXLAVIK.Inventor.SbVec3f* vertices = &fixedElementField)
+          {
+            return vertices[index];
+          }
+        }
+      }
+
+      public SbVec3f op_Subscript(int index)
+      {
+        return this[index];
+      }
   }
 }

@@ -213,7 +213,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
 		/// Constructor that only forwards the command to the base class; no native handle is
 		/// attached here.
 		/// </summary>
-		protected internal SoWinViewer(global::IXLAVIK.SoNetBase.ConstructorCommand c)
+		protected internal SoWinViewer(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
 		:
 			base(c)
 		{
@@ -1021,7 +1021,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
 		// Returns:	Void
 		//		
 		//
-		public unsafe void PasteView( global::IXLAVIK.Inventor.Misc.SbTime eventTime)
+		public unsafe void PasteView( global::IXLAVIK.Inventor.SbTime eventTime)
 		{
 			 long eventTime_secs;
 			 long eventTime_msecs;
@@ -1046,7 +1046,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
 		// Returns:	Void
 		//		
 		//
-		public unsafe void CopyView( global::IXLAVIK.Inventor.Misc.SbTime eventTime)
+		public unsafe void CopyView( global::IXLAVIK.Inventor.SbTime eventTime)
 		{
 			 long eventTime_secs;
 			 long eventTime_msecs;

@@ -732,6 +732,18 @@ namespace IXLAVIK.MeshViz.Graph.Editors
             InitializeManagedFields();
         }
         
+        /// <summary>
+		/// constructor with parent and name specified, built inside the parent or in a window of its own
+		/// </summary>
+        public PoXtLinearValueLegendEditor(System.Windows.Forms.Control parent, string name, bool buildInsideParent) : 
+                base(SoNetBase.ConstructorCommand.TOLERATE_VIRTUAL)
+        {
+            if ((classInitialized == false))
+                throw new Exception("Unexpected behavior of static constructors.");
+            CommonConstructor(parent, name, buildInsideParent);
+            InitializeManagedFields();
+        }
+        
         public PoXtLinearValueLegendEditor(System.Windows.Forms.Control parent) : 
                 base(SoNetBase.ConstructorCommand.TOLERATE_VIRTUAL)
         {

@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Graph.Editors
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Win;
 
-namespace IXLAVIK.MeshViz.Graph.Editors
-{
 	/// <summary>
 	/// The PoXtAngularAxisEditor class is in charge of managing different
 	/// types of user interfaces for editing a PoXtAngularAxis.
@@ -54,6 +54,20 @@ namespace IXLAVIK.MeshViz.Graph.Editors
 		/// false.
 		/// </summary>
 		static bool classInitialized = false;
+
+		///<param name="parent">A valid window object to which the Open Inventor
+		///MeshViz Editor belongs. The value of the parent can be NULL if 
+		///the Open Inventor MeshViz Editor is a top-level window</param>
+		///<param name="name">The name of the widget you create.</param>
+		///<param name="buildInsideParent">false builds the editor in a window of its own.</param>
+		public PoXtAngularAxisEditor(System.Windows.Forms.Control parent, String name, bool buildInsideParent)
+			: base(SoNetBase.ConstructorCommand.SUPPRESS_CONSTRUCTOR)
+		{
+			if(!classInitialized)
+				throw new System.Exception("Unexpected behavior of static constructors.") ;
+			CommonConstructor(parent,name,buildInsideParent);
+			InitializeManagedFields();
+		}
 
 		///<param name="parent">A valid window object to which the Open Inventor
 		///MeshViz Editor belongs. The value of the parent can be NULL if 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph.Editors
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -5,8 +7,6 @@ using System.Collections;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Win;
 
-namespace IXLAVIK.MeshViz.Graph.Editors
-{
 	/// <summary>
 	/// The PoXtAxisEditor class is in charge of managing differents type of user 
 	/// interfaces for editing an axis.
@@ -231,6 +231,29 @@ namespace IXLAVIK.MeshViz.Graph.Editors
 			// ...in order to make sure the static constructor is called
 			MeshVizWinModulePrivateInitializer.CheckInit() ;
 		}
+
+		///<summary>
+		///Sets the presentation of the editor.
+		///</summary>
+		public unsafe void SetPresentation(PoXtAxisEditor.Presentations presentation)
+		{
+			global::PoXtAxisEditor* thisUnmanaged =(global::PoXtAxisEditor*) this.UnmanagedHandle;
+			global::Module1.PoXtAxisEditor_setPresentation(thisUnmanaged, (int)presentation);
+		}
+
+		///<summary>
+		///Attaches the editor to an axis: the editor edits that axis from now on.
+		///</summary>
+		public unsafe void Attach(PoAxis axis)
+		{
+			global::PoXtAxisEditor* thisUnmanaged =(global::PoXtAxisEditor*) this.UnmanagedHandle;
+			global::Module1.PoXtAxisEditor_attach(thisUnmanaged, SoNetBase.GetUnmanagedHandle(axis).ToPointer());
+		}
+
+		///<summary>
+		///Raised when the edited axis has been changed through the editor.
+		///</summary>
+		public event AxisEditorCB AxisChanged;
 
 		///<summary>
 		///Lists the existing available axis editors.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.MeshViz.Graph.Editors
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -5,8 +7,6 @@ using System.Collections;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Win;
 
-namespace IXLAVIK.MeshViz.Graph.Editors
-{
 	/// <summary>
 	/// The PoXtLegendEditor class is in charge of managing differents type of user 
 	/// interfaces for editing a legend.
@@ -204,6 +204,29 @@ namespace IXLAVIK.MeshViz.Graph.Editors
 			// ...in order to make sure the static constructor is called
 			MeshVizWinModulePrivateInitializer.CheckInit() ;
 		}
+
+		///<summary>
+		///Sets the presentation of the editor.
+		///</summary>
+		public unsafe void SetPresentation(PoXtLegendEditor.Presentations presentation)
+		{
+			global::PoXtLegendEditor* thisUnmanaged =(global::PoXtLegendEditor*) this.UnmanagedHandle;
+			global::Module1.PoXtLegendEditor_setPresentation(thisUnmanaged, (int)presentation);
+		}
+
+		///<summary>
+		///Attaches the editor to a legend: the editor edits that legend from now on.
+		///</summary>
+		public unsafe void Attach(PoLegend legend)
+		{
+			global::PoXtLegendEditor* thisUnmanaged =(global::PoXtLegendEditor*) this.UnmanagedHandle;
+			global::Module1.PoXtLegendEditor_attach(thisUnmanaged, SoNetBase.GetUnmanagedHandle(legend).ToPointer());
+		}
+
+		///<summary>
+		///Raised when the edited legend has been changed through the editor.
+		///</summary>
+		public event LegendEditorCB LegendChanged;
 
 		///<summary>
 		///Lists the existing available legend editors.

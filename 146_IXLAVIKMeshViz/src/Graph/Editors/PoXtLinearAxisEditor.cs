@@ -1,11 +1,11 @@
+namespace IXLAVIK.MeshViz.Graph.Editors
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Win;
 
-namespace IXLAVIK.MeshViz.Graph.Editors
-{
 	/// <summary>
 	/// The PoXtLinearAxisEditor class is in charge of managing different types of
 	/// user interfaces for editing a linear cartesian axis.

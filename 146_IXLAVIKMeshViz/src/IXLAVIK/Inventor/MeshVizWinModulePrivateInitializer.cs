@@ -1,7 +1,7 @@
-using System;
-
 namespace IXLAVIK.Inventor 
 {
+using System;
+
 	/// <summary>
 	/// Static constructor flags the module as initialized, then forces the base and inventor module
 	/// initializers to run before any editor type is used.

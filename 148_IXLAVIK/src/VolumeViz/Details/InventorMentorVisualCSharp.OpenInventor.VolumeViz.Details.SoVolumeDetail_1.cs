@@ -178,5 +178,49 @@ namespace IXLAVIK.VolumeViz.Details
             // of this class.
             return this.GetProfileValueD(index, out pos, out objPos, false);
         }
+
+        /// <summary>Returns the value of the volume data at the voxel of the profile at index, its voxel
+        /// position and its position in object space (in data coordinates when realValue is false).</summary>
+        public unsafe long GetProfileValue(int index, out IXLAVIK.Inventor.SbVec3i32 pos, out IXLAVIK.Inventor.SbVec3f objPos, [MarshalAs(UnmanagedType.U1)] bool realValue)
+        {
+            IXLAVIK.Inventor.SbVec3i32 p; IXLAVIK.Inventor.SbVec3f o;
+            long result = global::Module1.SoVolumeDetail_getProfileValue((global::SoVolumeDetail*)UnmanagedHandle.ToPointer(), index, &p, &o, realValue ? 1 : 0);
+            GC.KeepAlive(this);
+            pos = p; objPos = o;
+            return result;
+        }
+
+        /// <summary>Same as GetProfileValue, as a double.</summary>
+        public unsafe double GetProfileValueD(int index, out IXLAVIK.Inventor.SbVec3i32 pos, out IXLAVIK.Inventor.SbVec3f objPos, [MarshalAs(UnmanagedType.U1)] bool realValue)
+        {
+            IXLAVIK.Inventor.SbVec3i32 p; IXLAVIK.Inventor.SbVec3f o;
+            double result = global::Module1.SoVolumeDetail_getProfileValueD((global::SoVolumeDetail*)UnmanagedHandle.ToPointer(), index, &p, &o, realValue ? 1 : 0);
+            GC.KeepAlive(this);
+            pos = p; objPos = o;
+            return result;
+        }
+
+        /// <summary>The first value along the pick ray that is not transparent, with its voxel and object
+        /// positions; false when there is none.</summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool GetFirstNonTransparentValue(out long value, out IXLAVIK.Inventor.SbVec3i32 pos, out IXLAVIK.Inventor.SbVec3f objPos, [MarshalAs(UnmanagedType.U1)] bool realValue)
+        {
+            long v; IXLAVIK.Inventor.SbVec3i32 p; IXLAVIK.Inventor.SbVec3f o;
+            bool result = global::Module1.SoVolumeDetail_getFirstNonTransparentValue((global::SoVolumeDetail*)UnmanagedHandle.ToPointer(), &v, &p, &o, realValue ? 1 : 0) != 0;
+            GC.KeepAlive(this);
+            value = v; pos = p; objPos = o;
+            return result;
+        }
+
+        /// <summary>Same as GetFirstNonTransparentValue, as a double.</summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool GetFirstNonTransparentValue(out double value, out IXLAVIK.Inventor.SbVec3i32 pos, out IXLAVIK.Inventor.SbVec3f objPos, [MarshalAs(UnmanagedType.U1)] bool realValue)
+        {
+            double v; IXLAVIK.Inventor.SbVec3i32 p; IXLAVIK.Inventor.SbVec3f o;
+            bool result = global::Module1.SoVolumeDetail_getFirstNonTransparentValueD((global::SoVolumeDetail*)UnmanagedHandle.ToPointer(), &v, &p, &o, realValue ? 1 : 0) != 0;
+            GC.KeepAlive(this);
+            value = v; pos = p; objPos = o;
+            return result;
+        }
     }
 }

@@ -138,6 +138,66 @@ namespace IXLAVIK.VolumeViz.Details
             this.GetRgbaValues(rgbaValues, -1f);
         }
 
+        /// <summary>The colours (RGBA) of the voxels crossed by the pick ray, front to back, with their
+        /// object and data positions and tiles; voxels whose alpha is under alphaUse are left out (-1
+        /// keeps them all). The lists are cleared first.</summary>
+        public unsafe void GetRgbaValues(global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec4ub> rgbaValues, global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec3f> objectPos, global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec3i32> dataPos, global::System.Collections.Generic.IList<IXLAVIK.LDM.SoLDMTileID> tileIds, float alphaUse)
+        {
+            IXLAVIK.Inventor.SbVec4ub* rgba; IXLAVIK.Inventor.SbVec3f* obj; IXLAVIK.Inventor.SbVec3i32* data; IXLAVIK.LDM.SoLDMTileID* tiles;
+            int count = global::Module1.SoVolumeRenderDetail_getRgbaValues((global::SoVolumeRenderDetail*)this.UnmanagedHandle.ToPointer(), &rgba, &obj, &data, &tiles, alphaUse);
+            GC.KeepAlive(this);
+            rgbaValues.Clear(); objectPos.Clear(); dataPos.Clear(); tileIds.Clear();
+            for (int i = 0; i < count; i++)
+            {
+                rgbaValues.Add(rgba[i]); objectPos.Add(obj[i]); dataPos.Add(data[i]); tileIds.Add(tiles[i]);
+            }
+        }
+
+        public void GetRgbaValues(global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec4ub> rgbaValues, global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec3f> objectPos, float alphaUse)
+        {
+            this.GetRgbaValues(rgbaValues, objectPos, new global::System.Collections.Generic.List<IXLAVIK.Inventor.SbVec3i32>(), new global::System.Collections.Generic.List<IXLAVIK.LDM.SoLDMTileID>(), alphaUse);
+        }
+
+        public void GetRgbaValues(global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec4ub> rgbaValues, global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec3i32> dataPos, float alphaUse)
+        {
+            this.GetRgbaValues(rgbaValues, new global::System.Collections.Generic.List<IXLAVIK.Inventor.SbVec3f>(), dataPos, new global::System.Collections.Generic.List<IXLAVIK.LDM.SoLDMTileID>(), alphaUse);
+        }
+
+        public void GetRgbaValues(global::System.Collections.Generic.IList<IXLAVIK.Inventor.SbVec4ub> rgbaValues, float alphaUse)
+        {
+            this.GetRgbaValues(rgbaValues, new global::System.Collections.Generic.List<IXLAVIK.Inventor.SbVec3f>(), alphaUse);
+        }
+
+        [Obsolete("See documentation for more details")]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public void GetRgbaValues(global::System.Collections.Queue rgbaValues, global::System.Collections.Queue objectPos, global::System.Collections.Queue dataPos, global::System.Collections.Queue tileIds, float alphaUse)
+        {
+            var rgba = new global::System.Collections.Generic.List<IXLAVIK.Inventor.SbVec4ub>();
+            var obj = new global::System.Collections.Generic.List<IXLAVIK.Inventor.SbVec3f>();
+            var data = new global::System.Collections.Generic.List<IXLAVIK.Inventor.SbVec3i32>();
+            var tiles = new global::System.Collections.Generic.List<IXLAVIK.LDM.SoLDMTileID>();
+            this.GetRgbaValues(rgba, obj, data, tiles, alphaUse);
+            rgbaValues.Clear(); objectPos.Clear(); dataPos.Clear(); tileIds.Clear();
+            for (int i = 0; i < rgba.Count; i++)
+            {
+                rgbaValues.Enqueue(rgba[i]); objectPos.Enqueue(obj[i]); dataPos.Enqueue(data[i]); tileIds.Enqueue(tiles[i]);
+            }
+        }
+
+        [Obsolete("See documentation for more details")]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public void GetRgbaValues(global::System.Collections.Queue rgbaValues, global::System.Collections.Queue objectPos, float alphaUse)
+        {
+            this.GetRgbaValues(rgbaValues, objectPos, new global::System.Collections.Queue(), new global::System.Collections.Queue(), alphaUse);
+        }
+
+        [Obsolete("See documentation for more details")]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public void GetRgbaValues(global::System.Collections.Queue rgbaValues, float alphaUse)
+        {
+            this.GetRgbaValues(rgbaValues, new global::System.Collections.Queue(), alphaUse);
+        }
+
         /// <summary>This method returns the number of masks. If realValue == false the method return the count of masks actually used.
         /// If realValue == true the method return the count of masks currently loaded in the mask node.
         /// The two results differ if a tile is currently used but its mask id is set to -1 in the mask lattice.</summary>
@@ -196,6 +256,16 @@ namespace IXLAVIK.VolumeViz.Details
         public void GetVoxelStyleAndIsoValue(out IXLAVIK.VolumeViz.Nodes.SoVolumeDataDrawStyle.DrawStyles style, out double iso)
         {
             this.GetVoxelStyleAndIsoValue(out style, out iso, false);
+        }
+
+        /// <summary>The draw style of the picked voxel and, for an isosurface, its iso value (the real data
+        /// value when realValue is true).</summary>
+        public unsafe void GetVoxelStyleAndIsoValue(out IXLAVIK.VolumeViz.Nodes.SoVolumeDataDrawStyle.DrawStyles style, out double iso, [MarshalAs(UnmanagedType.U1)] bool realValue)
+        {
+            int st; double v;
+            global::Module1.SoVolumeRenderDetail_getVoxelStyleAndIsoValue((global::SoVolumeRenderDetail*)this.UnmanagedHandle.ToPointer(), &st, &v, realValue ? 1 : 0);
+            GC.KeepAlive(this);
+            style = (IXLAVIK.VolumeViz.Nodes.SoVolumeDataDrawStyle.DrawStyles)st; iso = v;
         }
 
         /// <summary>This method can be used to get information about the tiles used, once rendering has taken place.

@@ -54,6 +54,15 @@ namespace IXLAVIK.VolumeViz.Elements
         }
 
         /// <exclude/>
+        /// <summary>
+        /// Stores the node in this element; the element keeps it on its native side.
+        /// </summary>
+        protected virtual unsafe void SetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeTransform m_volumeTransformNode)
+        {
+          global::Module1.SoVolumeTransformElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(m_volumeTransformNode).ToPointer());
+          System.GC.KeepAlive(this);
+        }
+
         internal void CallSetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeTransform m_volumeTransformNode)
         {
             // Internal bridge that lets same-assembly code reach the SetElt member.

@@ -42,6 +42,15 @@ namespace IXLAVIK.VolumeViz.Elements
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
         }
 
+        /// <summary>
+        /// Stores the node in this element; the element keeps it on its native side.
+        /// </summary>
+        protected virtual unsafe void SetElt(global::IXLAVIK.Inventor.Nodes.SoNode node)
+        {
+          global::Module1.SoUniformGridClippingElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(node).ToPointer());
+          System.GC.KeepAlive(this);
+        }
+
         internal void CallSetElt(global::IXLAVIK.Inventor.Nodes.SoNode node)
         {
             this.SetElt(node);

@@ -13,7 +13,7 @@ public partial class SoVolumeClippingGroupElement : IXLAVIK.Inventor.Elements.So
     {
         if (!classInitialized)
             throw new System.Exception("Unexpected behavior of static constructors.");
-        olr();
+        Module1.olr();
     }
 
     /// <summary>
@@ -49,6 +49,15 @@ public partial class SoVolumeClippingGroupElement : IXLAVIK.Inventor.Elements.So
     /// <summary>
     /// <b>For Internal Use Only.</b>
     /// </summary>
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeClippingGroup ClippingGroupNode)
+    {
+      global::Module1.SoVolumeClippingGroupElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(ClippingGroupNode).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void CallSetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeClippingGroup ClippingGroupNode)
     {
         SetElt(ClippingGroupNode);
@@ -81,7 +90,7 @@ public partial class SoVolumeClippingGroupElement : IXLAVIK.Inventor.Elements.So
             System.IntPtr stateNativePtr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state); global::SoState* p1 = (global::SoState*)stateNativePtr.ToPointer();
             System.IntPtr nodeNativePtr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(node); global::SoNode* p2 = (global::SoNode*)nodeNativePtr.ToPointer();
             System.IntPtr node1NativePtr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(ClippingGroupNode); global::SoVolumeClippingGroup* p3 = (global::SoVolumeClippingGroup*)node1NativePtr.ToPointer();
-            rsr(p1, p2, p3);
+            Module1.rsr(p1, p2, p3);
         }
         // Keeps the three wrappers reachable until the native call returns, so a finalizer cannot
         // release their native objects while raw pointers to them are in use.
@@ -99,7 +108,7 @@ public partial class SoVolumeClippingGroupElement : IXLAVIK.Inventor.Elements.So
     {
         if (!classInitialized)
             throw new System.Exception("Unexpected behavior of static constructors.");
-        int returnValue = rso();
+        int returnValue = Module1.rso();
         return returnValue;
     }
 

@@ -17,7 +17,7 @@ public partial class SoVolumeGroupElement : IXLAVIK.Inventor.Elements.SoReplaced
             throw new System.Exception("Unexpected behavior of static constructors.");
         // Guarded by the flag above; the static constructor sets the flag before calling this
         // method.
-        pba();
+        Module1.pba();
     }
 
     /// <summary>
@@ -52,6 +52,15 @@ public partial class SoVolumeGroupElement : IXLAVIK.Inventor.Elements.SoReplaced
     /// <summary>
     /// <b>For Internal Use Only.</b>
     /// </summary>
+    /// <summary>
+    /// Stores the node in this element; the element keeps it on its native side.
+    /// </summary>
+    protected virtual unsafe void SetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeGroup VolumeGroupNode)
+    {
+      global::Module1.SoVolumeGroupElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(VolumeGroupNode).ToPointer());
+      System.GC.KeepAlive(this);
+    }
+
     internal void CallSetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeGroup VolumeGroupNode)
     {
         SetElt(VolumeGroupNode);
@@ -76,7 +85,7 @@ public partial class SoVolumeGroupElement : IXLAVIK.Inventor.Elements.SoReplaced
     {
         if (!classInitialized)
             throw new System.Exception("Unexpected behavior of static constructors.");
-        int returnValue = rwr();
+        int returnValue = Module1.rwr();
         return returnValue;
     }
 
@@ -95,7 +104,7 @@ public partial class SoVolumeGroupElement : IXLAVIK.Inventor.Elements.SoReplaced
             System.IntPtr stateNativePtr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state); global::SoState* p1 = (global::SoState*)stateNativePtr.ToPointer();
             System.IntPtr nodeNativePtr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(node); global::SoNode* p2 = (global::SoNode*)nodeNativePtr.ToPointer();
             System.IntPtr volumeGroupNodeNativePtr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(volumeGroupNode); global::SoVolumeGroup* p3 = (global::SoVolumeGroup*)volumeGroupNodeNativePtr.ToPointer();
-            rws(p1, p2, p3);
+            Module1.rws(p1, p2, p3);
         }
         // Keeps all three wrappers alive until the native call returns, so their native objects
         // cannot be finalized while the raw pointers are in use.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.VolumeViz.Elements
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -9,8 +11,6 @@ using IXLAVIK.VolumeViz.Nodes;
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.VolumeViz.Elements
-{
 
    /// <summary>
    /// Managed wrapper for the state element that carries a rendering-quality node during traversal.
@@ -58,6 +58,15 @@ namespace IXLAVIK.VolumeViz.Elements
       /// <summary>
       /// Exposes the protected SetElt to callers within this assembly.
       /// </summary>
+      /// <summary>
+      /// Stores the node in this element; the element keeps it on its native side.
+      /// </summary>
+      protected virtual unsafe void SetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeRenderingQuality vrq)
+      {
+        global::Module1.SoVolumeRenderingQualityElement_setElt(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(vrq).ToPointer());
+        System.GC.KeepAlive(this);
+      }
+
       internal void CallSetElt(IXLAVIK.VolumeViz.Nodes.SoVolumeRenderingQuality vrq)
       {   
          this.SetElt(vrq);

@@ -36,6 +36,8 @@ namespace IXLAVIK.VolumeViz.Nodes
             }
         }
 
+        public unsafe SoHeightFieldGeometry() : this(new IntPtr(global::Module1.NewNativeObject("SoHeightFieldGeometry")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// On failure the finally block disposes the base so no partly constructed native object
         /// lingers.

@@ -1,10 +1,10 @@
+namespace IXLAVIK.VolumeViz.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.VolumeViz.Nodes
-{
     public partial class SoHeightFieldRender : SoSlice
     {
         private IXLAVIK.Inventor.Fields.SoSFColor m_cellOutlineColor;
@@ -66,6 +66,8 @@ namespace IXLAVIK.VolumeViz.Nodes
                 if (!constructorResult) base.Dispose(true);
             }
         }
+
+        public unsafe SoHeightFieldRender() : this(new IntPtr(global::Module1.NewNativeObject("SoHeightFieldRender")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Passing a null state is allowed, since the parameterless overload below does exactly

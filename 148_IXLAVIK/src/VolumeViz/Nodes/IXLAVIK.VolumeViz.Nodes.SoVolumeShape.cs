@@ -1,10 +1,10 @@
+namespace IXLAVIK.VolumeViz.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.VolumeViz.Nodes
-{
     public abstract partial class SoVolumeShape : IXLAVIK.LDM.Nodes.SoLdmShape
     {
         /// <summary>
@@ -19,7 +19,34 @@ namespace IXLAVIK.VolumeViz.Nodes
         private IXLAVIK.Inventor.Fields.SoSFEnum<SoVolumeShape.Compositions> m_composition;
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
-        protected abstract void DoRendering(IXLAVIK.Inventor.Actions.SoGLRenderAction action);
+        protected virtual unsafe void DoRendering(IXLAVIK.Inventor.Actions.SoGLRenderAction action)
+        {
+            // The shapes of the toolkit render on their native side; a shape written in .NET overrides this.
+            global::Module1.SoVolumeShape_doRendering(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Whether the shape is drawn transparent in this state.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected virtual unsafe bool IsTransparent(IXLAVIK.Inventor.Misc.SoState state)
+        {
+            bool result = global::Module1.SoVolumeShape_isTransparent(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state).ToPointer()) != 0;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Puts the rendering of the shape off to the delayed (transparent) pass.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        protected virtual unsafe void DelayRendering(IXLAVIK.Inventor.Actions.SoGLRenderAction action)
+        {
+            global::Module1.SoVolumeShape_delayRendering(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
+            GC.KeepAlive(this);
+        }
 
         private static void NativeDerivedClassInit()
         {
@@ -57,6 +84,13 @@ namespace IXLAVIK.VolumeViz.Nodes
             {
                 if (!constructorResult) base.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_interpolation = new IXLAVIK.Inventor.Fields.SoSFEnum<SoVolumeShape.Interpolations>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolation")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_composition = new IXLAVIK.Inventor.Fields.SoSFEnum<SoVolumeShape.Compositions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "composition")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

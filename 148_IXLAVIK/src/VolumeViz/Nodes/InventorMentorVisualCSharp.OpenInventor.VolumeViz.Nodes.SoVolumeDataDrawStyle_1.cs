@@ -147,6 +147,15 @@ namespace IXLAVIK.VolumeViz.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_isosurfacesMaterial = new SoSFMaterial(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isosurfacesMaterial")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isovalues = new SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isovalues")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_style = new SoSFBitMask<DrawStyles>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "style")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_boundaryMaterial = new SoSFMaterial(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundaryMaterial")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         static SoVolumeDataDrawStyle()
         {
             // Must come before NativeDerivedClassInit, whose guard throws while this flag is

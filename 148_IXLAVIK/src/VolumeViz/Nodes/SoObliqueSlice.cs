@@ -148,6 +148,15 @@ namespace IXLAVIK.VolumeViz.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_dataSetId = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataSetId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_plane = new SoSFPlane(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "plane")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoObliqueSlice() : this(new IntPtr(global::Module1.NewNativeObject("SoObliqueSlice")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Static initialization
         /// </summary>
@@ -713,6 +722,17 @@ namespace IXLAVIK.VolumeViz.Nodes
         }
 
         /// <summary>
+        /// Returns the maximum supported box size in this render state (null: without one).
+        /// </summary>
+        public unsafe SbVec3i32 GetMaxBoxSize(SoState state)
+        {
+            SbVec3i32 _ret;
+            global::Module1.SoOffscreenVolumeRender_getMaxBoxSize(this.UnmanagedHandle.ToPointer(), SoNetBase.GetUnmanagedHandle(state).ToPointer(), &_ret);
+            GC.KeepAlive(this);
+            return _ret;
+        }
+
+        /// <summary>
         /// Renders the volume object with priority.
         /// </summary>
         ///
@@ -1044,6 +1064,22 @@ namespace IXLAVIK.VolumeViz.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_dataSetId = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataSetId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_sliceNumber = new SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sliceNumber")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_axis = new SoSFEnum<AxisType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "axis")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_clippingSide = new SoSFEnum<ClippingSides>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "clippingSide")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_clipping = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "clipping")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_enableBorder = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableBorder")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_borderColor = new SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "borderColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_borderWidth = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "borderWidth")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_enableImage = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoOrthoSlice() : this(new IntPtr(global::Module1.NewNativeObject("SoOrthoSlice")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// This constructor should be normally used by derived classes.
         /// </summary>
@@ -1329,6 +1365,18 @@ namespace IXLAVIK.VolumeViz.Draggers
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_orthoSlicePath = new SoSFPath(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orthoSlicePath")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_volumeDimension = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "volumeDimension")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_volumeExtent = new SoSFBox3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "volumeExtent")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_highlightColor = new SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "highlightColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_enableHighlight = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableHighlight")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoOrthoSliceDragger() : this(new IntPtr(global::Module1.NewNativeObject("SoOrthoSliceDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// This constructor should be normally used by derived classes.
         /// </summary>
@@ -1584,6 +1632,20 @@ namespace IXLAVIK.VolumeViz.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_extent = new SoSFBox3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "extent")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_axis = new SoSFEnum<AxisType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "axis")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_thickness = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thickness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_clipBelow = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "clipBelow")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_clipAbove = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "clipAbove")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_undefinedValue = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "undefinedValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_size = new SoSFBox3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "size")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoUniformGridClipping() : this(new IntPtr(global::Module1.NewNativeObject("SoUniformGridClipping")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Test whether the extension (EXT_framebuffer_object for GL2 and WGL/GLX_EXT_framebuffer_object for GL extension in GL1) is supported.

@@ -62,6 +62,12 @@ namespace IXLAVIK.VolumeViz.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_sceneGraph = new global::IXLAVIK.Inventor.Fields.SoSFNode(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sceneGraph")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         protected internal SoUniformGridProjectionClipping(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
             : base(c)
         {

@@ -1,55 +1,37 @@
+namespace IXLAVIK.VolumeViz.Nodes
+{
 using System;
 using System.Runtime.InteropServices;
 using DT = System.Double;
 using FT = System.Single;
-using HardwareAccelerationMode = IXLAVIK.Inventor.SbGuiViewportHW.HardwareAccelerationMode;
 using int16_t = System.Int16;
 using int32 = System.Int32;
 using int32_t = System.Int32;
 using int8_t = System.SByte;
 using SbBox3f = IXLAVIK.Inventor.SbBox3f;
 using SbBox3i32 = IXLAVIK.Inventor.SbBox3i32;
-using SbByteBase = IXLAVIK.Inventor.SbByteBase;
-using SbClip = IXLAVIK.Inventor.SbClip;
-using SbData = IXLAVIK.Inventor.SbData;
-using SbIntToIntMap = IXLAVIK.Inventor.SbIntToIntMap;
-using SbIntToShortMap = IXLAVIK.Inventor.SbIntToShortMap;
-using SbProp = IXLAVIK.Inventor.SbProp;
 using SbRotation = IXLAVIK.Inventor.SbRotation;
-using SbString = IXLAVIK.Inventor.SbString;
 using SbVec2f = IXLAVIK.Inventor.SbVec2f;
 using SbVec2i32 = IXLAVIK.Inventor.SbVec2i32;
 using SbVec2s = IXLAVIK.Inventor.SbVec2s;
 using SbVec3f = IXLAVIK.Inventor.SbVec3f;
 using SbVec3i32 = IXLAVIK.Inventor.SbVec3i32;
 using SbVec3s = IXLAVIK.Inventor.SbVec3s;
-using SbVec3u32 = IXLAVIK.Inventor.SbVec3u32;
 using SoAction = IXLAVIK.Inventor.Actions.SoAction;
-using SoCanvasRenderCB = IXLAVIK.Inventor.Misc.SoGLDriverDatabase.SoCanvasRenderCB;
-using SoClass = IXLAVIK.Inventor.SoClass;
-using SoColorPackerCB = IXLAVIK.LDM.Misc.SoLDMResourceParameters.SoColorPackerCB;
-using SoDataCB = IXLAVIK.Inventor.Sensors.SoDataSensor.SoDataSensorCB;
 using SoDetail = IXLAVIK.Inventor.Details.SoDetail;
 using SoDisposable = IXLAVIK.Inventor.SoDisposable;
 using SoEngine = IXLAVIK.Inventor.Engines.SoEngine;
 using SoField = IXLAVIK.Inventor.Fields.SoField;
-using SoFieldData = IXLAVIK.Inventor.Misc.SoFieldData;
 using SoNode = IXLAVIK.Inventor.Nodes.SoNode;
-using SoNodeList = IXLAVIK.Inventor.Nodes.SoNodeList;
-using SoType = IXLAVIK.Inventor.SoType;
-using SoUserTrigger = IXLAVIK.Inventor.Nodes.SoUserTrigger;
 using SoWriteAction = IXLAVIK.Inventor.Actions.SoWriteAction;
 using System.Diagnostics.CodeAnalysis;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.RemoteComputing;
-using IXLAVIK.Inventor.Misc.SoShuttle;
 using IXLAVIK.Inventor.Sensors;
 
 
-namespace IXLAVIK.VolumeViz.Nodes
-{
     public partial class SoVolumeBufferedShape : IXLAVIK.Inventor.Nodes.SoBufferedShape
     {
         /// <summary>
@@ -106,6 +88,66 @@ namespace IXLAVIK.VolumeViz.Nodes
             }
             ogy();
         }
+        /// <summary>
+        /// The coordinate index of vertex index.
+        /// </summary>
+        protected virtual unsafe int GetIndexCoord(int index)
+        {
+          int result = global::Module1.SoVolumeGeometry_getIndexCoord(UnmanagedHandle.ToPointer(), index);
+          System.GC.KeepAlive(this);
+          return result;
+        }
+
+        /// <summary>
+        /// Renders the shape's geometry.
+        /// </summary>
+        protected virtual unsafe void ShapeRender(IXLAVIK.Inventor.Actions.SoGLRenderAction action)
+        {
+          global::Module1.SoVolumeGeometry_shapeRender(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
+          System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The number of vertices of the shape in this state.
+        /// </summary>
+        protected virtual unsafe int GetNumVertices(IXLAVIK.Inventor.Misc.SoState state)
+        {
+          int result = global::Module1.SoVolumeGeometry_getNumVertices(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state).ToPointer());
+          System.GC.KeepAlive(this);
+          return result;
+        }
+
+        /// <summary>
+        /// The bounding box and center of the shape.
+        /// </summary>
+        protected virtual unsafe void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbBox3f box, out IXLAVIK.Inventor.SbVec3f center)
+        {
+          IXLAVIK.Inventor.SbBox3f b; IXLAVIK.Inventor.SbVec3f c;
+          global::Module1.SoVolumeGeometry_getBBox(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer(), &b, &c);
+          System.GC.KeepAlive(this);
+          box = b; center = c;
+        }
+
+        /// <summary>
+        /// The bounding box and center of the shape, in double precision.
+        /// </summary>
+        protected virtual unsafe void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbXfBox3d box, out IXLAVIK.Inventor.SbVec3d center)
+        {
+          IXLAVIK.Inventor.SbXfBox3d b; IXLAVIK.Inventor.SbVec3d c;
+          global::Module1.SoVolumeGeometry_getBBoxD(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer(), &b, &c);
+          System.GC.KeepAlive(this);
+          box = b; center = c;
+        }
+
+        /// <summary>
+        /// Generates the shape's primitives for the action.
+        /// </summary>
+        protected virtual unsafe void ShapeGeneratePrimitives(IXLAVIK.Inventor.Actions.SoAction action)
+        {
+          global::Module1.SoVolumeGeometry_shapeGeneratePrimitives(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
+          System.GC.KeepAlive(this);
+        }
+
         /// <summary>
         /// The Call* methods expose protected members to other code in the assembly, so those
         /// callers can reach them without subclassing.
@@ -191,6 +233,14 @@ namespace IXLAVIK.VolumeViz.Nodes
                     Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_interpolation = new IXLAVIK.Inventor.Fields.SoSFEnum<SoVolumeShape.Interpolations>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_clipGeometry = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "clipGeometry")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_offset = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

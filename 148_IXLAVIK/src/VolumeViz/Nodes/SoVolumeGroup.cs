@@ -30,7 +30,7 @@ public partial class SoVolumeGroup : IXLAVIK.Inventor.Nodes.SoSeparator
     {
         if (!classInitialized)
             throw new System.Exception("Unexpected behavior of static constructors.");
-        ozd();
+        Module1.ozd();
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ public partial class SoVolumeMask : SoVolumeData
     {
         if (!classInitialized)
             throw new System.Exception("Unexpected behavior of static constructors.");
-        ppn();
+        Module1.ppn();
     }
 
     /// <summary>
@@ -96,7 +96,7 @@ public partial class SoVolumeMask : SoVolumeData
         unsafe
         {
             System.IntPtr nativePtr = UnmanagedHandle; global::SoVolumeMask* native = (global::SoVolumeMask*)nativePtr.ToPointer();
-            returnValue = rzj(native);
+            returnValue = Module1.rzj(native);
         }
         // Keeps this wrapper alive until the native call returns, so the finalizer cannot release
         // the native mask during the call.
@@ -114,7 +114,7 @@ public partial class SoVolumeMask : SoVolumeData
         unsafe
         {
             System.IntPtr nativePtr = UnmanagedHandle; global::SoVolumeMask* native = (global::SoVolumeMask*)nativePtr.ToPointer();
-            rzi(native, defValue);
+            Module1.rzi(native, defValue);
         }
         // Keeps this wrapper alive through the native call for the same reason as in
         // GetDefaultValue.

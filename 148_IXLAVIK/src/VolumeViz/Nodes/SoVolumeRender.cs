@@ -571,6 +571,30 @@ namespace IXLAVIK.VolumeViz.Nodes
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_lighting = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lighting")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_lightDirection = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightDirection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_stillScreenTileSize = new SoSFVec2i32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "stillScreenTileSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_samplingAlignment = new SoSFEnum<SoVolumeRender.SamplingAlignments>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "samplingAlignment")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_opacityThreshold = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "opacityThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_dataSetIds = new SoMFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataSetIds")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_numSlicesControl = new SoSFEnum<SoVolumeRender.NumSlicesControls>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numSlicesControl")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_numSlices = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numSlices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_lowResMode = new SoSFBitMask<SoVolumeRender.LowResModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowResMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_lowScreenResolutionScale = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lowScreenResolutionScale")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_subdivideTile = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "subdivideTile")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_fixedNumSlicesInRoi = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fixedNumSlicesInRoi")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_projectedTileSubdivision = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "projectedTileSubdivision")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_opacityCorrection = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "opacityCorrection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_renderMode = new SoSFEnum<SoVolumeRender.RenderModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_lightIntensity = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightIntensity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_viewAlignedSlices = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "viewAlignedSlices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoVolumeRender() : this(new System.IntPtr(global::Module1.NewNativeObject("SoVolumeRender")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     protected internal SoVolumeRender(SoNetBase.ConstructorCommand c)
       : base(c)
     {

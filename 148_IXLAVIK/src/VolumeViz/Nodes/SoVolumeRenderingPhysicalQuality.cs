@@ -231,6 +231,18 @@ namespace IXLAVIK.VolumeViz.Nodes
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_enableDepthOfField = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableDepthOfField")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_toneMapping = new SoSFEnum<SoVolumeRenderingPhysicalQuality.ToneMappings>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "toneMapping")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_blurFactor = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "blurFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_shadingStyle = new SoSFEnum<SoVolumeRenderingPhysicalQuality.ShadingStyles>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shadingStyle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_shadowsStyle = new SoSFEnum<SoVolumeRenderingPhysicalQuality.ShadowsStyles>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shadowsStyle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_environmentMap = new SoSFEnum<SoVolumeRenderingPhysicalQuality.EnvironmentMaps>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "environmentMap")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_predefinedMaterial = new SoSFEnum<SoVolumeRenderingPhysicalQuality.PredefinedMaterials>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "predefinedMaterial")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// Construction mode chosen by subclasses. The only check here is the static initialization
     /// guard.

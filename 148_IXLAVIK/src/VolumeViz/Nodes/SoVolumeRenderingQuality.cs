@@ -1,3 +1,5 @@
+namespace IXLAVIK.VolumeViz.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -15,8 +17,6 @@ using IXLAVIK.Inventor.Manips;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Capi;
 
-namespace IXLAVIK.VolumeViz.Nodes
-{
    
    /// <summary>
    /// Managed wrapper for the native rendering-quality node; each field property hands out a field
@@ -105,6 +105,42 @@ namespace IXLAVIK.VolumeViz.Nodes
                Dispose(true);
          }  
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_lighting = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lighting")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_preIntegrated = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "preIntegrated")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_jittering = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "jittering")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_gradientThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradientThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_edgeColoring = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeColoring")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_edgeColor = new SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_edgeThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_boundaryOpacity = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundaryOpacity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_boundaryOpacityIntensity = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundaryOpacityIntensity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_boundaryOpacityThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundaryOpacityThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_edgeDetect2D = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeDetect2D")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_edgeDetect2DInnerThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeDetect2DInnerThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_edgeDetect2DOuterThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeDetect2DOuterThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_edgeDetect2DMethod = new SoSFBitMask<EdgeDetect2DMethods>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeDetect2DMethod")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_gradientQuality = new SoSFEnum<GradientQualities>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradientQuality")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_colorInterpolation = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorInterpolation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_surfaceScalarExponent = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "surfaceScalarExponent")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_unnormalizedGradientExponent = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "unnormalizedGradientExponent")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_segmentedInterpolation = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "segmentedInterpolation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_segmentedInterpolationThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "segmentedInterpolationThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_voxelizedRendering = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "voxelizedRendering")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_voxelOutline = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "voxelOutline")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_voxelOutlineThreshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "voxelOutlineThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_voxelOutlineWidth = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "voxelOutlineWidth")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_voxelOutlineColor = new SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "voxelOutlineColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_ambientOcclusion = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "ambientOcclusion")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_deferredLighting = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "deferredLighting")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_cubicInterpolation = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "cubicInterpolation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_lightingModel = new SoSFEnum<LightingModels>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightingModel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
+
+      public unsafe SoVolumeRenderingQuality() : this(new IntPtr(global::Module1.NewNativeObject("SoVolumeRenderingQuality")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
       /// <summary>
       /// Lets a derived wrapper pass its own construction mode to the base without creating fields

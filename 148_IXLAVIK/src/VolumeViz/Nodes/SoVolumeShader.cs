@@ -63,7 +63,7 @@ public partial class SoVolumeShader : IXLAVIK.Inventor.Nodes.SoShaderProgram
     {
         if (!classInitialized)
             throw new System.Exception("Unexpected behavior of static constructors.");
-        qei();
+        Module1.qei();
     }
 
     /// <summary>
@@ -121,6 +121,15 @@ public partial class SoVolumeShader : IXLAVIK.Inventor.Nodes.SoShaderProgram
         }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_interpolateOnMove = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolateOnMove")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_forVolumeOnly = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "forVolumeOnly")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoVolumeShader() : this(new System.IntPtr(global::Module1.NewNativeObject("SoVolumeShader")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
 
     /// <summary>
     /// Constructor.
@@ -170,7 +179,7 @@ public partial class SoVolumeShader : IXLAVIK.Inventor.Nodes.SoShaderProgram
         {
             System.IntPtr stateNativePtr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state); global::SoState* p1 = (global::SoState*)stateNativePtr.ToPointer();
             // The native result is an integer; any nonzero value counts as supported.
-            returnValue = sce(p1) != 0;
+            returnValue = Module1.sce(p1) != 0;
         }
         // Keeps the state wrapper alive until the native call returns, so its native object is not
         // finalized while the raw pointer is in use.
@@ -225,7 +234,7 @@ public partial class SoVolumeIsosurface : SoVolumeShader
     {
         if (!classInitialized)
             throw new System.Exception("Unexpected behavior of static constructors.");
-        pmh();
+        Module1.pmh();
     }
 
 

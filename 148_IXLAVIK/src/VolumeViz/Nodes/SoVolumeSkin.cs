@@ -1,3 +1,5 @@
+namespace IXLAVIK.VolumeViz.Nodes
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -10,8 +12,6 @@ using IXLAVIK.VolumeViz.Nodes;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Elements;
 
-namespace IXLAVIK.VolumeViz.Nodes
-{
    /// <summary>
    /// Managed wrapper for the node that draws a volume's outer skin, built on the slice node.
    /// </summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.VolumeViz.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -12,8 +14,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.VolumeViz.Nodes
-{
    
    /// <summary>
    /// Managed wrapper for a triangle-strip set textured from volume data.
@@ -50,6 +50,66 @@ namespace IXLAVIK.VolumeViz.Nodes
          Module1.quh();
       }
       
+      /// <summary>
+      /// The coordinate index of vertex index.
+      /// </summary>
+      protected virtual unsafe int GetIndexCoord(int index)
+      {
+        int result = global::Module1.SoVolumeGeometry_getIndexCoord(UnmanagedHandle.ToPointer(), index);
+        System.GC.KeepAlive(this);
+        return result;
+      }
+
+      /// <summary>
+      /// Renders the shape's geometry.
+      /// </summary>
+      protected virtual unsafe void ShapeRender(IXLAVIK.Inventor.Actions.SoGLRenderAction action)
+      {
+        global::Module1.SoVolumeGeometry_shapeRender(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
+        System.GC.KeepAlive(this);
+      }
+
+      /// <summary>
+      /// The number of vertices of the shape in this state.
+      /// </summary>
+      protected virtual unsafe int GetNumVertices(IXLAVIK.Inventor.Misc.SoState state)
+      {
+        int result = global::Module1.SoVolumeGeometry_getNumVertices(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state).ToPointer());
+        System.GC.KeepAlive(this);
+        return result;
+      }
+
+      /// <summary>
+      /// The bounding box and center of the shape.
+      /// </summary>
+      protected virtual unsafe void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbBox3f box, out IXLAVIK.Inventor.SbVec3f center)
+      {
+        IXLAVIK.Inventor.SbBox3f b; IXLAVIK.Inventor.SbVec3f c;
+        global::Module1.SoVolumeGeometry_getBBox(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer(), &b, &c);
+        System.GC.KeepAlive(this);
+        box = b; center = c;
+      }
+
+      /// <summary>
+      /// The bounding box and center of the shape, in double precision.
+      /// </summary>
+      protected virtual unsafe void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbXfBox3d box, out IXLAVIK.Inventor.SbVec3d center)
+      {
+        IXLAVIK.Inventor.SbXfBox3d b; IXLAVIK.Inventor.SbVec3d c;
+        global::Module1.SoVolumeGeometry_getBBoxD(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer(), &b, &c);
+        System.GC.KeepAlive(this);
+        box = b; center = c;
+      }
+
+      /// <summary>
+      /// Generates the shape's primitives for the action.
+      /// </summary>
+      protected virtual unsafe void ShapeGeneratePrimitives(IXLAVIK.Inventor.Actions.SoAction action)
+      {
+        global::Module1.SoVolumeGeometry_shapeGeneratePrimitives(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
+        System.GC.KeepAlive(this);
+      }
+
       /// <summary>
       /// The Call* methods expose protected members to code in this assembly; each forwards its
       /// arguments unchanged.

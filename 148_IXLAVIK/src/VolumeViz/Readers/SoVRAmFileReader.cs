@@ -81,6 +81,8 @@ namespace IXLAVIK.VolumeViz.Readers
             }
         }
 
+        public unsafe SoVRAmFileReader() : this(new System.IntPtr(global::Module1.NewNativeObject("SoVRAmFileReader")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Base type setup must run before native registration, which requires the flag already
         /// set.

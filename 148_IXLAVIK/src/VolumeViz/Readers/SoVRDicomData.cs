@@ -28,6 +28,8 @@ namespace IXLAVIK.VolumeViz.Readers
             InitializeManagedFields();
         }
 
+        public unsafe SoVRDicomData() : this(new global::System.IntPtr(global::Module1.NewNativeObject("SoVRDicomData")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Each getter reads the handle and keeps this object alive until the native call returns,
         /// so the handle cannot be released while in use.
@@ -261,5 +263,53 @@ namespace IXLAVIK.VolumeViz.Readers
             return __retVal;
         }
 
+        /// <summary>
+        /// Reads the header of the DICOM file fileName; false when it can't be read.
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public unsafe bool ReadDicomHeader(string fileName)
+        {
+            var __ptr_0 = UnmanagedHandle;
+            bool __retVal = global::Module1.SoVRDicomData_readDicomHeader((global::SoVRDicomData*)__ptr_0.ToPointer(), fileName) != 0;
+            global::System.GC.KeepAlive(this);
+            return __retVal;
+        }
+
+        /// <summary>
+        /// The value of the element (group, element) of the header read, as text (empty when absent).
+        /// </summary>
+        public unsafe string GetDicomInfo(ushort group, ushort element)
+        {
+            var __ptr_0 = UnmanagedHandle;
+            string __retVal = global::Module1.SoVRDicomData_getDicomInfo((global::SoVRDicomData*)__ptr_0.ToPointer(), group, element);
+            global::System.GC.KeepAlive(this);
+            return __retVal ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The position of the image (its first voxel's center) in patient coordinates.
+        /// </summary>
+        public unsafe global::IXLAVIK.Inventor.SbVec3f GetImagePosition()
+        {
+            var __ptr_0 = UnmanagedHandle;
+            global::IXLAVIK.Inventor.SbVec3f __retVal;
+            global::Module1.SoVRDicomData_getImagePosition((global::SoVRDicomData*)__ptr_0.ToPointer(), &__retVal);
+            global::System.GC.KeepAlive(this);
+            return __retVal;
+        }
+
+        /// <summary>
+        /// The orientation of the image in patient coordinates; false when the header gives none.
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public unsafe bool GetOrientation(out global::IXLAVIK.Inventor.SbMatrix orientation)
+        {
+            var __ptr_0 = UnmanagedHandle;
+            global::IXLAVIK.Inventor.SbMatrix m = global::IXLAVIK.Inventor.SbMatrix.Identity();
+            bool __retVal = global::Module1.SoVRDicomData_getOrientation((global::SoVRDicomData*)__ptr_0.ToPointer(), &m) != 0;
+            global::System.GC.KeepAlive(this);
+            orientation = m;
+            return __retVal;
+        }
     }
 }

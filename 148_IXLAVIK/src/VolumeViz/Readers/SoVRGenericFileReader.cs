@@ -90,6 +90,16 @@ namespace IXLAVIK.VolumeViz.Readers
         }
 
         /// <summary>
+        /// Describes the raw file: its extent, data type and dimensions, and the bytes to skip before
+        /// the data (headerSize).
+        /// </summary>
+        public unsafe void SetDataChar(global::IXLAVIK.Inventor.SbBox3f size, global::IXLAVIK.LDM.Nodes.SoDataSet.DataTypes type, global::IXLAVIK.Inventor.SbVec3i32 dim, int headerSize)
+        {
+            global::Module1.SoVRGenericFileReader_setDataChar((global::SoVRGenericFileReader*)UnmanagedHandle.ToPointer(), &size, (int)type, &dim, headerSize);
+            global::System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
         /// Flag first, then base setup, then native registration, which checks the flag.
         /// </summary>
         static SoVRGenericFileReader()

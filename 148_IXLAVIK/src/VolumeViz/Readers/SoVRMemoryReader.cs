@@ -99,5 +99,16 @@ namespace IXLAVIK.VolumeViz.Readers
         {
             SetProperties(size, type, dim, internalData, 0);
         }
+
+        /// <summary>
+        /// Hands the volume over in memory: its extent, data type, dimensions and data, and the number
+        /// of significant bits (0: all).
+        /// </summary>
+        public unsafe void SetProperties(global::IXLAVIK.Inventor.SbBox3f size, global::IXLAVIK.LDM.Nodes.SoDataSet.DataTypes type, global::IXLAVIK.Inventor.SbVec3s dim, global::IXLAVIK.Inventor.Devices.SoBufferObject internalData, int numSignificantBits)
+        {
+            global::Module1.SoVRMemoryReader_setProperties((global::SoVRMemoryReader*)UnmanagedHandle.ToPointer(), &size, (int)type, &dim, global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(internalData).ToPointer(), numSignificantBits);
+            global::System.GC.KeepAlive(internalData);
+            global::System.GC.KeepAlive(this);
+        }
     }
 }

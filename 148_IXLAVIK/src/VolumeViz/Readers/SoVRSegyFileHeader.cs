@@ -58,5 +58,20 @@ namespace IXLAVIK.VolumeViz.Readers
         /// Starts at byte 306 and pads the header to exactly 400 bytes.
         /// </summary>
         private ReservedHeaderTailBlock hunass2;
+
+        /// <summary>
+        /// Sample interval in microseconds.
+        /// </summary>
+        public ushort Hdt { get { return hdt; } }
+
+        /// <summary>
+        /// Number of samples per trace.
+        /// </summary>
+        public ushort Hns { get { return hns; } }
+
+        /// <summary>
+        /// Data sample format code.
+        /// </summary>
+        public short Format { get { return format; } }
     }
 }

@@ -1,44 +1,29 @@
+namespace IXLAVIK.VolumeViz.Readers
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using DT = System.Double;
 using FT = System.Single;
-using HardwareAccelerationMode = IXLAVIK.Inventor.SbGuiViewportHW.HardwareAccelerationMode;
 using int16_t = System.Int16;
 using int32 = System.Int32;
 using int32_t = System.Int32;
 using int8_t = System.SByte;
 using SbBox3f = IXLAVIK.Inventor.SbBox3f;
 using SbBox3i32 = IXLAVIK.Inventor.SbBox3i32;
-using SbByteBase = IXLAVIK.Inventor.SbByteBase;
-using SbClip = IXLAVIK.Inventor.SbClip;
-using SbData = IXLAVIK.Inventor.SbData;
-using SbIntToIntMap = IXLAVIK.Inventor.SbIntToIntMap;
-using SbIntToShortMap = IXLAVIK.Inventor.SbIntToShortMap;
-using SbProp = IXLAVIK.Inventor.SbProp;
 using SbRotation = IXLAVIK.Inventor.SbRotation;
-using SbString = IXLAVIK.Inventor.SbString;
 using SbVec2f = IXLAVIK.Inventor.SbVec2f;
 using SbVec2i32 = IXLAVIK.Inventor.SbVec2i32;
 using SbVec2s = IXLAVIK.Inventor.SbVec2s;
 using SbVec3f = IXLAVIK.Inventor.SbVec3f;
 using SbVec3i32 = IXLAVIK.Inventor.SbVec3i32;
 using SbVec3s = IXLAVIK.Inventor.SbVec3s;
-using SbVec3u32 = IXLAVIK.Inventor.SbVec3u32;
 using SoAction = IXLAVIK.Inventor.Actions.SoAction;
-using SoCanvasRenderCB = IXLAVIK.Inventor.Misc.SoGLDriverDatabase.SoCanvasRenderCB;
-using SoClass = IXLAVIK.Inventor.SoClass;
-using SoColorPackerCB = IXLAVIK.LDM.Misc.SoLDMResourceParameters.SoColorPackerCB;
-using SoDataCB = IXLAVIK.Inventor.Sensors.SoDataSensor.SoDataSensorCB;
 using SoDetail = IXLAVIK.Inventor.Details.SoDetail;
 using SoDisposable = IXLAVIK.Inventor.SoDisposable;
 using SoEngine = IXLAVIK.Inventor.Engines.SoEngine;
 using SoField = IXLAVIK.Inventor.Fields.SoField;
-using SoFieldData = IXLAVIK.Inventor.Misc.SoFieldData;
 using SoNode = IXLAVIK.Inventor.Nodes.SoNode;
-using SoNodeList = IXLAVIK.Inventor.Nodes.SoNodeList;
-using SoType = IXLAVIK.Inventor.SoType;
-using SoUserTrigger = IXLAVIK.Inventor.Nodes.SoUserTrigger;
 using SoWriteAction = IXLAVIK.Inventor.Actions.SoWriteAction;
 using System.Diagnostics.CodeAnalysis;
 using IXLAVIK.Inventor;
@@ -46,13 +31,10 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using System.ComponentModel;
 using IXLAVIK.Inventor.RemoteComputing;
-using IXLAVIK.Inventor.Misc.SoShuttle;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.LDM.Readers;
 
 
-namespace IXLAVIK.VolumeViz.Readers
-{
     /// <summary>
     /// Managed wrapper over a native VOL volume reader; it holds no data of its own beyond the
     /// pinned sub-slice handle.

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Nodes.Analysis {
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes.Measures;
 
-namespace IXLAVIK.ImageViz.Nodes.Analysis {
 public class SoLabelAnalysisResult : SoAnalysisResult {
     protected internal SoLabelAnalysisResult(ConstructorCommand c) : base(c) { }
 
@@ -63,6 +63,23 @@ public class SoLabelAnalysisResult : SoAnalysisResult {
       // conversion done by the native side is not seen here.
       _tmp = Module1.bcne((global::SoLabelAnalysisResult*)_this.ToPointer(), labelIndex, measureIndex, measureComponent);
       _res = _tmp;
+      return _res;
+    }
+
+    /// <summary>
+    /// The value as text, whatever the measure's format (a string measure gives its string).
+    /// </summary>
+    public unsafe string GetValueAsString(int labelIndex, int measureIndex, int measureComponent) {
+      string _res;
+      IntPtr _this = this.UnmanagedHandle;
+      _res = new string(Module1.SoLabelAnalysisResult_getValueAsString((global::SoLabelAnalysisResult*)_this.ToPointer(), labelIndex, measureIndex, measureComponent));
+      return _res;
+    }
+
+    public unsafe string GetMeasureName(int measureIndex) {
+      string _res;
+      IntPtr _this = this.UnmanagedHandle;
+      _res = new string(Module1.SoLabelAnalysisResult_getMeasureName((global::SoLabelAnalysisResult*)_this.ToPointer(), measureIndex));
       return _res;
     }
 

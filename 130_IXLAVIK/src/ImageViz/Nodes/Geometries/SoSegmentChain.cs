@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Nodes.Geometries
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Geometries
-{
 
 	public unsafe partial class SoSegmentChain : SoFieldContainer
 	{
@@ -78,6 +78,13 @@ namespace IXLAVIK.ImageViz.Nodes.Geometries
 					Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_vertices = new SoMFVec3d(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_sizes = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sizes")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

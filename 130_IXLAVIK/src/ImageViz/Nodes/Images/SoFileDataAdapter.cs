@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Nodes.Images {
 using System;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Images {
   /// <summary>
   /// Image data source backed by a file path, with a memory limit field. It has no static init
   /// guard of its own.
@@ -29,7 +29,7 @@ namespace IXLAVIK.ImageViz.Nodes.Images {
         System.IntPtr ptr2;
         ptr2 = ((System.IntPtr)(void*)ptr);
         this.SetUnmanagedHandle(ptr2, true);
-        base.InitializeManagedFields();
+        InitializeManagedFields();
         succeeded = true;
       }
       finally {
@@ -38,6 +38,15 @@ namespace IXLAVIK.ImageViz.Nodes.Images {
         }
       }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_maxMemory = new SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxMemory")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_fileName = new SoSFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fileName")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoFileDataAdapter() : this(new IntPtr(global::Module1.NewNativeObject("SoFileDataAdapter")), SoNetBase.ConstructorCommand.CreateInstance) { }
     
     /// <summary>
     /// Get the fileName property. 

@@ -129,6 +129,14 @@ namespace IXLAVIK.ImageViz.Nodes.Images
             }
         } // constructor (1)
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_orientation = new SoSFRotation(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orientation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_extent = new SoSFBox3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "extent")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_interpretation = new SoSFEnum<Interpretations>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpretation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         #endregion C++ Constructor
 
         #region Public Methods
@@ -158,6 +166,75 @@ namespace IXLAVIK.ImageViz.Nodes.Images
                 // GetInstance maps the native pointer to its managed wrapper.
                 retValobj = GetInstance<SbImageDataAccessor>(unmngptr);
                 return retValobj;
+            }
+        }
+
+        /// <summary>
+        /// Number of voxels along x, y, z and of time steps (t).
+        /// </summary>
+        public SbVec4i32 GetSize()
+        {
+            unsafe
+            {
+                global::SoImageDataAdapter* impl = (global::SoImageDataAdapter*)this.UnmanagedHandle;
+                SbVec4i32 retVal = *(SbVec4i32*)global::Module1.SoImageDataAdapter_getSize(impl);
+                GC.KeepAlive(this);
+                return retVal;
+            }
+        }
+
+        /// <summary>
+        /// Size of one voxel in world units.
+        /// </summary>
+        public SbVec3f GetVoxelSize()
+        {
+            unsafe
+            {
+                global::SoImageDataAdapter* impl = (global::SoImageDataAdapter*)this.UnmanagedHandle;
+                SbVec3f retVal = *(SbVec3f*)global::Module1.SoImageDataAdapter_getVoxelSize(impl);
+                GC.KeepAlive(this);
+                return retVal;
+            }
+        }
+
+        /// <summary>
+        /// Position of the first voxel in world units.
+        /// </summary>
+        public SbVec3f GetOrigin()
+        {
+            unsafe
+            {
+                global::SoImageDataAdapter* impl = (global::SoImageDataAdapter*)this.UnmanagedHandle;
+                SbVec3f retVal = *(SbVec3f*)global::Module1.SoImageDataAdapter_getOrigin(impl);
+                GC.KeepAlive(this);
+                return retVal;
+            }
+        }
+
+        /// <summary>
+        /// Box covered by the image in world units.
+        /// </summary>
+        public SbBox3f GetExtent()
+        {
+            unsafe
+            {
+                global::SoImageDataAdapter* impl = (global::SoImageDataAdapter*)this.UnmanagedHandle;
+                SbBox3f retVal = *(SbBox3f*)global::Module1.SoImageDataAdapter_getExtent(impl);
+                GC.KeepAlive(this);
+                return retVal;
+            }
+        }
+
+        /// <summary>
+        /// Writes the image to the file; the format follows the file name's extension.
+        /// </summary>
+        public void SaveToFile(string fileName)
+        {
+            unsafe
+            {
+                global::SoImageDataAdapter* impl = (global::SoImageDataAdapter*)this.UnmanagedHandle;
+                global::Module1.SoImageDataAdapter_saveToFile(impl, fileName);
+                GC.KeepAlive(this);
             }
         }
 

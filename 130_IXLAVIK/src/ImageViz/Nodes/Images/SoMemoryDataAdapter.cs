@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Nodes.Images {
 using System;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Devices;
 #pragma warning disable 612
-namespace IXLAVIK.ImageViz.Nodes.Images {
   /// <summary>
   /// Image data source backed by memory. It exposes the underlying buffer object through
   /// GetBufferObject.
@@ -29,7 +29,7 @@ namespace IXLAVIK.ImageViz.Nodes.Images {
       else {
         // Interop supplies the wrapper for the native pointer instead of this method constructing
         // one.
-        retValue = ((IXLAVIK.Inventor.Devices.SoBufferObject)(Interop.GetManagedWrapperForUnmanagedObject(((IntPtr)functionRetVal), typeof(IXLAVIK.Inventor.Devices.SoBufferObject))));
+        retValue = ((IXLAVIK.Inventor.Devices.SoBufferObject)(SoNetBase.GetManagedObject(((IntPtr)functionRetVal), typeof(IXLAVIK.Inventor.Devices.SoBufferObject))));
         typeRetValue = retValue;
       }
       return typeRetValue;
@@ -37,6 +37,20 @@ namespace IXLAVIK.ImageViz.Nodes.Images {
     
     protected internal SoMemoryDataAdapter(ConstructorCommand c) : 
         base(c) {
+    }
+
+    /// <summary>
+    /// An image of the given size (x, y, z, t) and voxel type over the data of bufferObject, laid out as
+    /// layerOrganization says; the image keeps the buffer, it does not copy it.
+    /// </summary>
+    public static unsafe SoMemoryDataAdapter CreateMemoryDataAdapter(SbVec4i32 size, SbImageDataType type, SoMemoryDataAdapter.LayerOrganizations layerOrganization, IXLAVIK.Inventor.Devices.SoBufferObject bufferObject) {
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+      global::SoMemoryDataAdapter* functionRetVal = (global::SoMemoryDataAdapter*)global::Module1.SoMemoryDataAdapter_createMemoryDataAdapter(&size, type.NumComponents, (uint)type.BaseType, (int)layerOrganization, (void*)SoNetBase.GetUnmanagedHandle(bufferObject));
+      GC.KeepAlive(bufferObject);
+      if ((functionRetVal==null)) {
+        return null;
+      }
+      return ((SoMemoryDataAdapter)(SoNetBase.GetManagedObject(((IntPtr)functionRetVal), typeof(SoMemoryDataAdapter))));
     }
     
     /// <summary>

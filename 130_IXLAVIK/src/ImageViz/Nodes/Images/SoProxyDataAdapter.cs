@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Nodes.Images
+{
 using System;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Images
-{
     /// <summary>
     /// Managed wrapper for a native proxy adapter; its fields expose the source image, a region of
     /// interest and a channel list.
@@ -12,9 +12,9 @@ namespace IXLAVIK.ImageViz.Nodes.Images
     public class SoProxyDataAdapter : SoImageDataAdapter
     {
 #pragma warning disable 0169, 0414, 1591, 1572, 1573
-        private readonly SoMFInt32 m_channels;
-        private readonly SoSFBox4i32 m_roi;
-        private readonly SoSFImageDataAdapter m_image;
+        private SoMFInt32 m_channels;
+        private SoSFBox4i32 m_roi;
+        private SoSFImageDataAdapter m_image;
 #pragma warning restore 0169, 0414, 1591, 1572, 1573
 
     
@@ -82,6 +82,16 @@ namespace IXLAVIK.ImageViz.Nodes.Images
 
             
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_channels = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "channels")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_roi = new SoSFBox4i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "roi")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_image = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "image")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoProxyDataAdapter() : this(new IntPtr(global::Module1.NewNativeObject("SoProxyDataAdapter")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         protected internal SoProxyDataAdapter(Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
         }

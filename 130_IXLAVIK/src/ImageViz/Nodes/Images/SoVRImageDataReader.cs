@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Nodes.Images
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
@@ -6,15 +8,13 @@ using IXLAVIK.LDM.Readers;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz;
 
-namespace IXLAVIK.ImageViz.Nodes.Images
-{
     /// <summary>
     /// Volume reader fed from an image data adapter, so image data can be read as a volume.
     /// </summary>
     public class SoVRImageDataReader : SoVolumeReader
     {
 #pragma warning disable 0169, 0414, 1591, 1572, 1573
-        private readonly SoSFImageDataAdapter m_imageData;
+        private SoSFImageDataAdapter m_imageData;
 #pragma warning restore 0169, 0414, 1591, 1572, 1573
 
     
@@ -56,6 +56,22 @@ namespace IXLAVIK.ImageViz.Nodes.Images
             }
 
             
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_imageData = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imageData")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoVRImageDataReader() : this(new IntPtr(global::Module1.NewNativeObject("SoVRImageDataReader")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+        /// <summary>
+        /// A reader of the given image (set as its imageData).
+        /// </summary>
+        public SoVRImageDataReader(SoImageDataAdapter imageData) : this()
+        {
+            m_imageData.Value = imageData;
         }
     }
 }

@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Nodes.Images
+{
 using System;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Images
-{
     /// <summary>
     /// Managed wrapper for a native adapter that exposes a volume reader, held in a field-container
     /// field, as image data.
@@ -12,7 +12,7 @@ namespace IXLAVIK.ImageViz.Nodes.Images
     public class SoVolumeReaderAdapter : SoImageDataAdapter
     {
 #pragma warning disable 0169, 0414, 1591, 1572, 1573
-        private readonly SoSFFieldContainer m_volumeReader;
+        private SoSFFieldContainer m_volumeReader;
 #pragma warning restore 0169, 0414, 1591, 1572, 1573
 
     
@@ -54,6 +54,12 @@ namespace IXLAVIK.ImageViz.Nodes.Images
             }
 
             
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_volumeReader = new SoSFFieldContainer(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "volumeReader")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         protected internal SoVolumeReaderAdapter(Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {

@@ -1,8 +1,8 @@
+namespace IXLAVIK.ImageViz.Nodes.Luts
+{
 using System;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Luts
-{
     public partial class SoMorphoLut2D : SoFieldContainer
     {
         /// <summary>
@@ -38,10 +38,23 @@ namespace IXLAVIK.ImageViz.Nodes.Luts
             
         }
 
+        public unsafe SoMorphoLut2D() : this(new IntPtr(global::Module1.NewNativeObject("SoMorphoLut2D")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         public enum InsertModes
         {
             INSERT_NEW,
             INSERT_OR
+        }
+
+        /// <summary>
+        /// Adds the kernel turned by rotation eighths of a turn: as a new kernel of the table
+        /// (INSERT_NEW), or merged with the last one (INSERT_OR).
+        /// </summary>
+        public unsafe void InsertKernel(SbKernel2i32 kernel, InsertModes insertMode, uint rotation)
+        {
+            IntPtr p = this.UnmanagedHandle;
+            global::Module1.SoMorphoLut2D_insertKernel((global::SoMorphoLut2D*)p.ToPointer(), (void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(kernel), (int)insertMode, rotation);
+            GC.KeepAlive(kernel);
         }
 
         /// <summary>

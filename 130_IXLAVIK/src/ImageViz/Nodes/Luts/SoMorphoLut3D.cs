@@ -1,8 +1,8 @@
+namespace IXLAVIK.ImageViz.Nodes.Luts
+{
 using System;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Luts
-{
     public partial class SoMorphoLut3D : SoFieldContainer
     {
         protected internal SoMorphoLut3D(Inventor.SoNetBase.ConstructorCommand c) : base(c)

@@ -55,6 +55,19 @@ namespace IXLAVIK.ImageViz.Nodes.Measures {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_predefinedMeasure = new IXLAVIK.Inventor.Fields.SoSFEnum<SoDataMeasurePredefined.PredefinedMeasures>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "predefinedMeasure")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        /// <summary>
+        /// The catalogued measure given.
+        /// </summary>
+        public unsafe SoDataMeasurePredefined(SoDataMeasurePredefined.PredefinedMeasures measure) : this(new System.IntPtr(global::Module1.NewNativeObject("SoDataMeasurePredefined")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) {
+            this.m_predefinedMeasure.Value = measure;
+        }
         
         /// <summary>
         /// Returns the native name of a measure. The enum value is cast directly to the native

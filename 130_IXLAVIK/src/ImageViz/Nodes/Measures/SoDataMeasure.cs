@@ -1,8 +1,8 @@
+namespace IXLAVIK.ImageViz.Nodes.Measures {
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Measures {
 public class SoDataMeasure : SoFieldContainer {
     protected internal unsafe SoDataMeasure(IntPtr obj, ConstructorCommand c) : base(ConstructorCommand.DoNotInitialize) {
       bool wrapperInitializing = false;

@@ -1,8 +1,8 @@
+namespace IXLAVIK.ImageViz.Nodes.Measures {
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Nodes.Measures {
 public class SoDataMeasureCustom : SoDataMeasure {
     private SoSFString m_formula;
     private SoSFString m_measureName;
@@ -45,6 +45,15 @@ public class SoDataMeasureCustom : SoDataMeasure {
         }
       }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_formula = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "formula")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_measureName = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureName")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoDataMeasureCustom() : this(new IntPtr(global::Module1.NewNativeObject("SoDataMeasureCustom")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     protected internal SoDataMeasureCustom(ConstructorCommand c) : base(c) { }
   }

@@ -75,6 +75,12 @@ namespace IXLAVIK.ImageViz.Nodes.Registration
             }
         } // constructor (1)
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_transformation = new SoSFMatrix(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transformation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Sets no handle and skips field initialization; a subclass must finish the setup itself.
         /// </summary>

@@ -70,6 +70,16 @@ namespace IXLAVIK.Inventor.Actions
         {
             m_addingPathCallBack = null;
         }
+
+        /// <summary>
+        /// Called by the native search before it adds a path it found: the path is added when there is
+        /// no callback or when the callback returns true.
+        /// </summary>
+        internal bool CallAddingPath(SoPath foundPath)
+        {
+            AddingPathCB callBack = m_addingPathCallBack;
+            return callBack == null || callBack(foundPath, this);
+        }
         
         /// <summary>
         /// Constructor for derived types.
@@ -107,6 +117,8 @@ namespace IXLAVIK.Inventor.Actions
             InitializeManagedFields();
             ExtraConstructor();
         }
+
+        public unsafe SoSearchStepAction() : this(new IntPtr(global::Module1.NewNativeObject("SoSearchStepAction")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Static constructor to make sure that the base class static constructor

@@ -38,5 +38,15 @@ namespace IXLAVIK.Inventor.Actions
         {
             throw new InvalidOperationException("Class is sealed");
         }
+
+
+        /// <summary>
+        /// Enables the element of the given type, at its stack index, for the actions of this list.
+        /// </summary>
+        private unsafe void EnableElement(Type elementType, int stackIndex)
+        {
+            Module1.SoEnabledElementsList_enable((global::SoEnabledElementsList*)UnmanagedHandle.ToPointer(), elementType, stackIndex);
+            GC.KeepAlive(this);
+        }
     }
 }

@@ -47,14 +47,14 @@ static SoBoxHighlightRenderAction()
 }
 public  unsafe float GetLineWidth()
 {
-    float __retVal =  (global::Module1.cvae)(
+    float __retVal =  global::Module1.cvae(
         (global::SoBoxHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe void SetLineWidth(float width)
 {
-    (global::Module1.cvad)(
+    global::Module1.cvad(
         (global::SoBoxHighlightRenderAction*)this.UnmanagedHandle, width);
     global::System.GC.KeepAlive(this);
 }
@@ -62,7 +62,7 @@ public  unsafe SbColor GetColor()
 {
     // Copies 12 bytes from the returned native pointer, three 4-byte colour components, into a
     // managed SbColor.
-    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)(global::Module1.cvaa)(
+    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)global::Module1.cvaa(
         (global::SoBoxHighlightRenderAction*)this.UnmanagedHandle), 12);
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -72,16 +72,29 @@ public  unsafe SbColor GetColor()
 /// </summary>
 public  unsafe void SetLinePattern(ushort pattern)
 {
-    (global::Module1.cvab)(
+    global::Module1.cvab(
         (global::SoBoxHighlightRenderAction*)this.UnmanagedHandle, pattern);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe ushort GetLinePattern()
 {
-    ushort __retVal =  (global::Module1.cvac)(
+    ushort __retVal =  global::Module1.cvac(
         (global::SoBoxHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 
+
+
+    public SoBoxHighlightRenderAction() : this(new IntPtr(global::Module1.NewNativeObject("SoBoxHighlightRenderAction")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+    /// <summary>
+    /// Sets the color the selected objects are highlighted with.
+    /// </summary>
+    public  unsafe void SetColor(SbColor color)
+    {
+        global::Module1.SoBoxHighlightRenderAction_setColor(
+            (global::SoBoxHighlightRenderAction*)this.UnmanagedHandle, (global::SbColor*)&color);
+        global::System.GC.KeepAlive(this);
+    }
 }

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Actions
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
@@ -13,8 +15,6 @@ using global::IXLAVIK.Inventor.Events;
 using global::IXLAVIK.Inventor.Rendering;
 using global::IXLAVIK.Inventor.Elements;
 
-namespace IXLAVIK.Inventor.Actions
-{
 public partial class SoCallbackAction
 {
 /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Actions
+{
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
@@ -13,8 +15,6 @@ using global::IXLAVIK.Inventor.Events;
 using global::IXLAVIK.Inventor.Rendering;
 using global::IXLAVIK.Inventor.Elements;
 
-namespace IXLAVIK.Inventor.Actions
-{
 public unsafe partial class SoCallbackAction : SoAction
 {
 #region protected fields
@@ -276,6 +276,14 @@ base.DisposeInternal(disposingManaged);
 		// Must follow SetUnmanagedHandle, so the object has its handle before the maps exist.
 		InitializeManagedFields();
 	}
+	/// <summary>
+	/// Constructor.
+	/// </summary>
+	public unsafe SoCallbackAction() : this(new IntPtr(global::Module1.NewNativeObject("SoCallbackAction")), SoNetBase.ConstructorCommand.CreateInstance) { }
+	/// <summary>
+	/// Constructor with the viewport region, for nodes that depend on it.
+	/// </summary>
+	public unsafe SoCallbackAction(SbViewportRegion viewportRegion) : this(new IntPtr(global::Module1.SoCallbackAction_new((global::SbViewportRegion*)&viewportRegion)), SoNetBase.ConstructorCommand.CreateInstance) { }
 #endregion
 
 
@@ -914,5 +922,20 @@ public int GetNumNormals()
 	return retValue;
 }
 //</generated>
+
+
+    /// <summary>
+    /// Return current material; setMask tells which values to read (0 for all).
+    /// </summary>
+    public void GetMaterial(out SbColor ambient, out SbColor diffuse, out SbColor specular, out SbColor emission, out float shininess, out float transparency, uint setMask)
+    {
+        SbColor ambientValue = new SbColor(), diffuseValue = new SbColor(), specularValue = new SbColor(), emissionValue = new SbColor();
+        float shininessValue = 0f, transparencyValue = 0f;
+        var tmpVarname0 = UnmanagedHandle;
+        Module1.SoCallbackAction_getMaterial((global::SoCallbackAction *)tmpVarname0.ToPointer(), (global::SbColor*)&ambientValue, (global::SbColor*)&diffuseValue, (global::SbColor*)&specularValue, (global::SbColor*)&emissionValue, &shininessValue, &transparencyValue, setMask);
+        GC.KeepAlive(this);
+        ambient = ambientValue; diffuse = diffuseValue; specular = specularValue; emission = emissionValue;
+        shininess = shininessValue; transparency = transparencyValue;
+    }
 }
 }

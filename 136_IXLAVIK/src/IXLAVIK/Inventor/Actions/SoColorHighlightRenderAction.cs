@@ -48,10 +48,23 @@ public  unsafe SbColor GetColor()
 {
     // Copies 12 bytes from native memory into an SbColor, the same layout as the other colour
     // getters.
-    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)(global::Module1.cvme)(
+    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)global::Module1.cvme(
         (global::SoColorHighlightRenderAction*)this.UnmanagedHandle), 12);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 
+
+
+    public SoColorHighlightRenderAction() : this(new IntPtr(global::Module1.NewNativeObject("SoColorHighlightRenderAction")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+    /// <summary>
+    /// Sets the color the selected objects are highlighted with.
+    /// </summary>
+    public  unsafe void SetColor(SbColor color)
+    {
+        global::Module1.SoColorHighlightRenderAction_setColor(
+            (global::SoColorHighlightRenderAction*)this.UnmanagedHandle, (global::SbColor*)&color);
+        global::System.GC.KeepAlive(this);
+    }
 }

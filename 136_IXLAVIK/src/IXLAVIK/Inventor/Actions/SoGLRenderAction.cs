@@ -160,6 +160,14 @@ namespace IXLAVIK.Inventor.Actions
       InitializeManagedFields();
     }
 
+    /// <summary>
+    /// A render action for the given viewport region.
+    /// </summary>
+    public unsafe SoGLRenderAction(SbViewportRegion viewportRegion) :
+      this(new IntPtr(global::Module1.SoGLRenderAction_new((global::SbViewportRegion*)&viewportRegion)), SoNetBase.ConstructorCommand.CreateInstance)
+    {
+    }
+
     #endregion Constructors
 
     #region Methods
@@ -185,6 +193,26 @@ namespace IXLAVIK.Inventor.Actions
       return HandleTransparency(
           isTransparent,
           false);
+    }
+
+    /// <summary>
+    /// Tells whether the shape being rendered is transparent (isTransparent) and whether the
+    /// transparency type is to be ignored; returns true when the shape is to be rendered later.
+    /// </summary>
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool HandleTransparency(
+      [MarshalAs(UnmanagedType.U1)] bool isTransparent,
+      [MarshalAs(UnmanagedType.U1)] bool isLayeredTransparent)
+    {
+      bool rt;
+      unsafe
+      {
+        rt = SoGLRenderAction.__Internal.HandleTransparency(
+          (global::SoGLRenderAction*)UnmanagedHandle, isTransparent ? 1 : 0, isLayeredTransparent ? 1 : 0) != 0;
+      }
+      System.GC.KeepAlive(this);
+      return rt;
     }
 
     /// <include path='inventor/SoGLRenderAction.xml' 

@@ -46,6 +46,26 @@ namespace IXLAVIK.Inventor.Actions
             }
         }
 
+        /// <summary>
+        /// A bounding box action for the given viewport region.
+        /// </summary>
+        public unsafe SoGetBoundingBoxAction(SbViewportRegion viewportRegion)
+            : this(new IntPtr(global::Module1.SoGetBoundingBoxAction_new((global::SbViewportRegion*)&viewportRegion)), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+        }
+
+        /// <summary>
+        /// The bounding box found by the last apply, in world space.
+        /// </summary>
+        public unsafe SbBox3f GetBoundingBox()
+        {
+            IntPtr myunmanagedhandle = this.UnmanagedHandle;
+            SbBox3f retVal = SbUtils.Marshall<SbBox3f>((IntPtr)global::Module1.SoGetBoundingBoxAction_getBoundingBox((global::SoGetBoundingBoxAction*)myunmanagedhandle.ToPointer()), 24);
+
+            GC.KeepAlive(this);
+            return retVal;
+        }
+
         public unsafe SbXfBox3f GetXfBoundingBox()
         {
             IntPtr myunmanagedhandle = this.UnmanagedHandle;

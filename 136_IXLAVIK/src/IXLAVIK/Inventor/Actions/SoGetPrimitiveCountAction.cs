@@ -1,6 +1,5 @@
 namespace IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor;
-using IXLAVIK.Inventor.Inventor;
 using IXLAVIK.Inventor.GL.Inventor;
 using IXLAVIK.Inventor.Base.Inventor;
 using IXLAVIK.Inventor.Elements;
@@ -72,7 +71,7 @@ static SoGetPrimitiveCountAction()
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void AddNumPoints(int num)
 {
-    (global::Module1.cxis)(
+    global::Module1.cxis(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, num);
     // Keeps this object alive until the native call returns, so finalization cannot release the
     // handle mid-call; every wrapper below ends the same way.
@@ -81,55 +80,55 @@ public  unsafe void AddNumPoints(int num)
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void AddNumText(int num)
 {
-    (global::Module1.cxit)(
+    global::Module1.cxit(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, num);
     global::System.GC.KeepAlive(this);
 }
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void AddNumLines(int num)
 {
-    (global::Module1.cxir)(
+    global::Module1.cxir(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, num);
     global::System.GC.KeepAlive(this);
 }
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void IncNumImage()
 {
-    (global::Module1.cxiz)(
+    global::Module1.cxiz(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
 }
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void AddNumTriangles(int num)
 {
-    (global::Module1.cxiq)(
+    global::Module1.cxiq(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, num);
     global::System.GC.KeepAlive(this);
 }
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void AddNumImage(int num)
 {
-    (global::Module1.cxiu)(
+    global::Module1.cxiu(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, num);
     global::System.GC.KeepAlive(this);
 }
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void IncNumText()
 {
-    (global::Module1.cxiy)(
+    global::Module1.cxiy(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe void SetDecimationValue(SoDecimationTypeElement.Types type, float percentage)
 {
-    (global::Module1.cxjf)(
+    global::Module1.cxjf(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, (global::SoDecimationTypeElement.Type)type, percentage);
     global::System.GC.KeepAlive(this);
 }
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void IncNumTriangles()
 {
-    (global::Module1.cxiv)(
+    global::Module1.cxiv(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
 }
@@ -143,27 +142,27 @@ public void SetDecimationValue(SoDecimationTypeElement.Types type)
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void IncNumLines()
 {
-    (global::Module1.cxiw)(
+    global::Module1.cxiw(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
 }
 [EditorBrowsable(EditorBrowsableState.Advanced)]
 public  unsafe void IncNumPoints()
 {
-    (global::Module1.cxix)(
+    global::Module1.cxix(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe int GetTextCount()
 {
-    int __retVal =  (global::Module1.cxii)(
+    int __retVal =  global::Module1.cxii(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe int GetPointCount()
 {
-    int __retVal =  (global::Module1.cxih)(
+    int __retVal =  global::Module1.cxih(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -172,28 +171,28 @@ public  unsafe int GetPointCount()
 public  unsafe bool ContainsNoPrimitives()
 {
     // The native result is an integer; any non-zero value is read as true.
-    bool __retVal =  (global::Module1.cxjd)(
+    bool __retVal =  global::Module1.cxjd(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle) != 0;
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe int GetImageCount()
 {
-    int __retVal =  (global::Module1.cxij)(
+    int __retVal =  global::Module1.cxij(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe int GetLineCount()
 {
-    int __retVal =  (global::Module1.cxig)(
+    int __retVal =  global::Module1.cxig(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe int GetTriangleCount()
 {
-    int __retVal =  (global::Module1.cxif)(
+    int __retVal =  global::Module1.cxif(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -204,14 +203,14 @@ public  unsafe int GetTriangleCount()
 public  unsafe void SetCanApproximate([MarshalAs(UnmanagedType.U1)] bool onOff)
 {
     int _onOff_b = onOff? 1: 0;
-    (global::Module1.cxio)(
+    global::Module1.cxio(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, _onOff_b);
     global::System.GC.KeepAlive(this);
 }
 [return: MarshalAs(UnmanagedType.U1)]
 public  unsafe bool Is3DTextCountedAsTriangles()
 {
-    bool __retVal =  (global::Module1.cxin)(
+    bool __retVal =  global::Module1.cxin(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle) != 0;
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -219,7 +218,7 @@ public  unsafe bool Is3DTextCountedAsTriangles()
 [return: MarshalAs(UnmanagedType.U1)]
 public  unsafe bool CanApproximateCount()
 {
-    bool __retVal =  (global::Module1.cxip)(
+    bool __retVal =  global::Module1.cxip(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle) != 0;
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -230,21 +229,21 @@ public  unsafe bool CanApproximateCount()
 public  unsafe void SetCount3DTextAsTriangles([MarshalAs(UnmanagedType.U1)] bool treatAsTris)
 {
     int _treatAsTris_b = treatAsTris? 1: 0;
-    (global::Module1.cxim)(
+    global::Module1.cxim(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle, _treatAsTris_b);
     global::System.GC.KeepAlive(this);
 }
 [return: MarshalAs(UnmanagedType.U1)]
 public  unsafe bool ContainsNonTriangleShapes()
 {
-    bool __retVal =  (global::Module1.cxje)(
+    bool __retVal =  global::Module1.cxje(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle) != 0;
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe float GetDecimationPercentage()
 {
-    float __retVal =  (global::Module1.cxil)(
+    float __retVal =  global::Module1.cxil(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -253,7 +252,7 @@ public  unsafe SoDecimationTypeElement.Types GetDecimationType()
 {
     // The native value is cast straight to the managed enum, so both enums must keep the same
     // numeric values.
-    SoDecimationTypeElement.Types __retVal = (SoDecimationTypeElement.Types)(global::Module1.cxik)(
+    SoDecimationTypeElement.Types __retVal = (SoDecimationTypeElement.Types)global::Module1.cxik(
         (global::SoGetPrimitiveCountAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;

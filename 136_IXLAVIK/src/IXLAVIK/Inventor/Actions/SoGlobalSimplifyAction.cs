@@ -210,7 +210,7 @@ namespace IXLAVIK.Inventor.Actions
 				global::System.GC.KeepAlive(this);
 				return null;
 			}
-			__ret = (IXLAVIK.Inventor.Nodes.SoSeparator)SoError.GetManagedObject(___retreal, typeof(IXLAVIK.Inventor.Nodes.SoSeparator));
+			__ret = (IXLAVIK.Inventor.Nodes.SoSeparator)SoNetBase.GetManagedObject(___retreal, typeof(IXLAVIK.Inventor.Nodes.SoSeparator));
 			global::System.GC.KeepAlive(this);
 			return __ret;
 			

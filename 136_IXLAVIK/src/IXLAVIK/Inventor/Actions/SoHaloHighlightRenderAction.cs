@@ -49,7 +49,7 @@ static SoHaloHighlightRenderAction()
 public  unsafe SbColor GetHaloColor()
 {
     // Copies 12 bytes, three floats, from native memory into an SbColor.
-    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)(global::Module1.cxlw)(
+    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)global::Module1.cxlw(
         (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle), 12);
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -59,26 +59,26 @@ public  unsafe SbColor GetHaloColor()
 /// </summary>
 public  unsafe void SetHaloWidth(int width)
 {
-    (global::Module1.cxlx)(
+    global::Module1.cxlx(
         (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle, width);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe void SetHaloSmoothFactor(float smoothFactor)
 {
-    (global::Module1.cxmb)(
+    global::Module1.cxmb(
         (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle, smoothFactor);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe float GetHaloSmoothFactor()
 {
-    float __retVal =  (global::Module1.cxmc)(
+    float __retVal =  global::Module1.cxmc(
         (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe int GetHaloWidth()
 {
-    int __retVal =  (global::Module1.cxly)(
+    int __retVal =  global::Module1.cxly(
         (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -88,7 +88,7 @@ public  unsafe int GetHaloWidth()
 /// </summary>
 public  unsafe void SetHaloAlwaysVisible([MarshalAs(UnmanagedType.U1)] bool alwaysVisible)
 {
-    (global::Module1.cxlz)(
+    global::Module1.cxlz(
         (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle, alwaysVisible);
     global::System.GC.KeepAlive(this);
 }
@@ -96,10 +96,23 @@ public  unsafe void SetHaloAlwaysVisible([MarshalAs(UnmanagedType.U1)] bool alwa
 public  unsafe bool IsHaloAlwaysVisible()
 {
     // The native result is assigned to a bool directly, with no != 0 test.
-    bool __retVal =  (global::Module1.cxma)(
+    bool __retVal =  global::Module1.cxma(
         (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 
+
+
+    public SoHaloHighlightRenderAction() : this(new IntPtr(global::Module1.NewNativeObject("SoHaloHighlightRenderAction")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+    /// <summary>
+    /// Sets the color of the halo drawn around the selected objects.
+    /// </summary>
+    public  unsafe void SetHaloColor(SbColor color)
+    {
+        global::Module1.SoHaloHighlightRenderAction_setHaloColor(
+            (global::SoHaloHighlightRenderAction*)this.UnmanagedHandle, (global::SbColor*)&color);
+        global::System.GC.KeepAlive(this);
+    }
 }

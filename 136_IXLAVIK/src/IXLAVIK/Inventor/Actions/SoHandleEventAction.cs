@@ -93,6 +93,11 @@ namespace IXLAVIK.Inventor.Actions
 		}
 
 		/// <summary>
+		/// An event handling action for the given viewport region.
+		/// </summary>
+		public unsafe SoHandleEventAction(SbViewportRegion viewportRegion) : this(new global::System.IntPtr(global::Module1.SoHandleEventAction_new((global::SbViewportRegion*)&viewportRegion)), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+		/// <summary>
 		/// Returns the picked point for the event action, or null if there is none.
 		/// </summary>
 		/// <returns> Picked point. </returns>
@@ -211,7 +216,7 @@ namespace IXLAVIK.Inventor.Actions
 			global::System.IntPtr ev_native = SoNetBase.GetUnmanagedHandle((SoNetBase) ev);
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			// Only this wrapper is kept alive here; the event object gets no handle or KeepAlive.
-			Module1.cxmo((global::SoHandleEventAction*)thisObj.ToPointer(), (global::SoEvent*)ev_native.ToPointer());
+			global::Module1.cxmo((global::SoHandleEventAction*)thisObj.ToPointer(), (global::SoEvent*)ev_native.ToPointer());
 			GC.KeepAlive(this);
 		}
 
@@ -221,7 +226,7 @@ namespace IXLAVIK.Inventor.Actions
 		public unsafe void SetHandled()
 		{
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
-			Module1.cxmq((global::SoHandleEventAction*)thisObj.ToPointer());
+			global::Module1.cxmq((global::SoHandleEventAction*)thisObj.ToPointer());
 			GC.KeepAlive(this);
 		}
 
@@ -234,7 +239,7 @@ namespace IXLAVIK.Inventor.Actions
 			global::SoEvent* returnValue;
 			System.Type typeToCast;
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
-			returnValue = Module1.cxmp((global::SoHandleEventAction*)thisObj.ToPointer());
+			returnValue = global::Module1.cxmp((global::SoHandleEventAction*)thisObj.ToPointer());
 			if (returnValue == null)
 			{
 				GC.KeepAlive(this);
@@ -260,7 +265,7 @@ namespace IXLAVIK.Inventor.Actions
 			// The native viewport region is copied into a managed value of
 			// SbViewportRegion.SizeOf() bytes. The result is a snapshot and does not track later
 			// changes.
-			returnValue = SbUtils.Marshall<SbViewportRegion>((global::System.IntPtr) Module1.cxmn((global::SoHandleEventAction*)thisObj.ToPointer()), SbViewportRegion.SizeOf());
+			returnValue = SbUtils.Marshall<SbViewportRegion>((global::System.IntPtr) global::Module1.cxmn((global::SoHandleEventAction*)thisObj.ToPointer()), SbViewportRegion.SizeOf());
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -342,7 +347,7 @@ namespace IXLAVIK.Inventor.Actions
 			global::System.IntPtr node_native = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			// As in SetPickRoot, the node is kept alive only for the duration of the call.
-			Module1.cxnc((global::SoHandleEventAction*)thisObj.ToPointer(), (global::SoNode*)node_native.ToPointer());
+			global::Module1.cxnc((global::SoHandleEventAction*)thisObj.ToPointer(), (global::SoNode*)node_native.ToPointer());
 			GC.KeepAlive(node);
 			GC.KeepAlive(this);
 		}
@@ -357,7 +362,7 @@ namespace IXLAVIK.Inventor.Actions
 			bool returnValue;
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			// Any nonzero native value counts as handled.
-			returnValue = (Module1.cxmr((global::SoHandleEventAction*)thisObj.ToPointer()) != 0);
+			returnValue = (global::Module1.cxmr((global::SoHandleEventAction*)thisObj.ToPointer()) != 0);
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -370,7 +375,7 @@ namespace IXLAVIK.Inventor.Actions
 		{
 			global::SoNode* returnValue;
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
-			returnValue = Module1.cxmt((global::SoHandleEventAction*)thisObj.ToPointer());
+			returnValue = global::Module1.cxmt((global::SoHandleEventAction*)thisObj.ToPointer());
 			if (returnValue == null)
 			{
 				GC.KeepAlive(this);
@@ -389,8 +394,20 @@ namespace IXLAVIK.Inventor.Actions
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			// Clears the grab so that GetGrabber returns null afterwards, if the native side
 			// resets it.
-			Module1.cxms((global::SoHandleEventAction*)thisObj.ToPointer());
+			global::Module1.cxms((global::SoHandleEventAction*)thisObj.ToPointer());
 			GC.KeepAlive(this);
+		}
+
+
+		/// <summary>
+		/// The scene manager that applied the action (null when it was applied directly).
+		/// </summary>
+		public unsafe SoSceneManager GetSceneManager()
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			global::SoSceneManager* mgr = global::Module1.SoAction_getSceneManager((global::SoAction*)thisObj.ToPointer());
+			GC.KeepAlive(this);
+			return mgr == null ? null : (SoSceneManager)SoNetBase.GetManagedObject(mgr, typeof(SoSceneManager));
 		}
 	}
 

@@ -63,17 +63,38 @@ static SoHighlightRenderAction()
 public  unsafe void SetVisible([MarshalAs(UnmanagedType.U1)] bool b)
 {
     int _b_b = b? 1: 0;
-    (global::Module1.cxnp)(
+    global::Module1.cxnp(
         (global::SoHighlightRenderAction*)this.UnmanagedHandle, _b_b);
     global::System.GC.KeepAlive(this);
 }
 [return: MarshalAs(UnmanagedType.U1)]
 public  unsafe bool IsVisible()
 {
-    bool __retVal =  (global::Module1.cxnq)(
+    bool __retVal =  global::Module1.cxnq(
         (global::SoHighlightRenderAction*)this.UnmanagedHandle) != 0;
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 
+
+
+    /// <summary>
+    /// The node after which the highlighted objects are rendered.
+    /// </summary>
+    protected unsafe SoNode GetPostTraversalNode()
+    {
+        global::SoNode* node = Module1.SoHighlightRenderAction_getPostTraversalNode((global::SoHighlightRenderAction*)this.UnmanagedHandle.ToPointer());
+        GC.KeepAlive(this);
+        return node == null ? null : (SoNode)Module1.bnyk(node, typeof(SoNode));
+    }
+
+    /// <summary>
+    /// The node before which the highlighted objects are set up.
+    /// </summary>
+    protected unsafe SoNode GetPreTraversalNode()
+    {
+        global::SoNode* node = Module1.SoHighlightRenderAction_getPreTraversalNode((global::SoHighlightRenderAction*)this.UnmanagedHandle.ToPointer());
+        GC.KeepAlive(this);
+        return node == null ? null : (SoNode)Module1.bnyk(node, typeof(SoNode));
+    }
 }

@@ -48,7 +48,7 @@ static SoLineHighlightRenderAction()
 public  unsafe SbColor GetColor()
 {
     // Copies 12 bytes, three 4-byte components, from native memory into an SbColor.
-    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)(global::Module1.cygm)(
+    SbColor __retVal = SbUtils.Marshall<SbColor>((IntPtr)(void*)global::Module1.cygm(
         (global::SoLineHighlightRenderAction*)this.UnmanagedHandle), 12);
     global::System.GC.KeepAlive(this);
     return __retVal;
@@ -58,42 +58,55 @@ public  unsafe SbColor GetColor()
 /// </summary>
 public  unsafe void SetLinePattern(ushort pattern)
 {
-    (global::Module1.cygn)(
+    global::Module1.cygn(
         (global::SoLineHighlightRenderAction*)this.UnmanagedHandle, pattern);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe void SetPointSize(float size)
 {
-    (global::Module1.cygr)(
+    global::Module1.cygr(
         (global::SoLineHighlightRenderAction*)this.UnmanagedHandle, size);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe float GetPointSize()
 {
-    float __retVal =  (global::Module1.cygs)(
+    float __retVal =  global::Module1.cygs(
         (global::SoLineHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe ushort GetLinePattern()
 {
-    ushort __retVal =  (global::Module1.cygo)(
+    ushort __retVal =  global::Module1.cygo(
         (global::SoLineHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 public  unsafe void SetLineWidth(float width)
 {
-    (global::Module1.cygp)(
+    global::Module1.cygp(
         (global::SoLineHighlightRenderAction*)this.UnmanagedHandle, width);
     global::System.GC.KeepAlive(this);
 }
 public  unsafe float GetLineWidth()
 {
-    float __retVal =  (global::Module1.cygq)(
+    float __retVal =  global::Module1.cygq(
         (global::SoLineHighlightRenderAction*)this.UnmanagedHandle);
     global::System.GC.KeepAlive(this);
     return __retVal;
 }
 
+
+
+    public SoLineHighlightRenderAction() : this(new IntPtr(global::Module1.NewNativeObject("SoLineHighlightRenderAction")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+    /// <summary>
+    /// Sets the color the selected objects are highlighted with.
+    /// </summary>
+    public  unsafe void SetColor(SbColor color)
+    {
+        global::Module1.SoLineHighlightRenderAction_setColor(
+            (global::SoLineHighlightRenderAction*)this.UnmanagedHandle, (global::SbColor*)&color);
+        global::System.GC.KeepAlive(this);
+    }
 }

@@ -93,7 +93,7 @@ namespace IXLAVIK.Inventor.Actions
 			SbViewportRegion returnValue;
 			// Returns a copy of the native viewport region, SbViewportRegion.SizeOf() bytes, not a
 			// live view.
-			returnValue = SbUtils.Marshall<SbViewportRegion>((global::System.IntPtr) Module1.dair((global::SoPickAction*)thisObj.ToPointer()), SbViewportRegion.SizeOf());
+			returnValue = SbUtils.Marshall<SbViewportRegion>((global::System.IntPtr) global::Module1.dair((global::SoPickAction*)thisObj.ToPointer()), SbViewportRegion.SizeOf());
 			GC.KeepAlive(this);
 			return returnValue;
 		}

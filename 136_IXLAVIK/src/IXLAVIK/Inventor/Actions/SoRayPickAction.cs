@@ -29,7 +29,7 @@ namespace IXLAVIK.Inventor.Actions
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-		protected void SetRayCommonProperties(IXLAVIK.Base.SbLinear.SbVec3f start, IXLAVIK.Base.SbLinear.SbVec3f direction, float fovy)
+		protected void SetRayCommonProperties(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy)
 		{
 			// With only fovy given, the aspect ratio is 1 and -1 is passed for the near and far
 			// distances.
@@ -37,35 +37,35 @@ namespace IXLAVIK.Inventor.Actions
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-		protected void SetRayCommonProperties(IXLAVIK.Base.SbLinear.SbVec3f start, IXLAVIK.Base.SbLinear.SbVec3f direction, float fovy, float aspectRatio, float nearDistance)
+		protected void SetRayCommonProperties(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy, float aspectRatio, float nearDistance)
 		{
 			// The far distance defaults to -1.
 			SetRayCommonProperties(start, direction, fovy, aspectRatio, nearDistance, -1f);
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-		protected void SetRayCommonProperties(IXLAVIK.Base.SbLinear.SbVec3f start, IXLAVIK.Base.SbLinear.SbVec3f direction, float fovy, float aspectRatio)
+		protected void SetRayCommonProperties(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy, float aspectRatio)
 		{
 			// Near and far both default to -1.
 			SetRayCommonProperties(start, direction, fovy, aspectRatio, -1f, -1f);
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-		protected void InitSetRayData(IXLAVIK.Base.SbLinear.SbVec3f start, IXLAVIK.Base.SbLinear.SbVec3f direction, float fovy)
+		protected void InitSetRayData(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy)
 		{
 			// Same defaults as SetRayCommonProperties: aspect ratio 1, near and far -1.
 			InitSetRayData(start, direction, fovy, 1f, -1f, -1f);
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-		protected void InitSetRayData(IXLAVIK.Base.SbLinear.SbVec3f start, IXLAVIK.Base.SbLinear.SbVec3f direction, float fovy, float aspectRatio, float nearDistance)
+		protected void InitSetRayData(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy, float aspectRatio, float nearDistance)
 		{
 			// The far distance defaults to -1.
 			InitSetRayData(start, direction, fovy, aspectRatio, nearDistance, -1f);
 		}
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-		protected void InitSetRayData(IXLAVIK.Base.SbLinear.SbVec3f start, IXLAVIK.Base.SbLinear.SbVec3f direction, float fovy, float aspectRatio)
+		protected void InitSetRayData(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy, float aspectRatio)
 		{
 			// Near and far both default to -1.
 			InitSetRayData(start, direction, fovy, aspectRatio, -1f, -1f);
@@ -98,6 +98,90 @@ namespace IXLAVIK.Inventor.Actions
 			base.SetUnmanagedHandle(intPtr);
 			base.InitializeManagedFields();
 		}
+
+		/// <summary>
+		/// A ray pick action for the given viewport region.
+		/// </summary>
+		public unsafe SoRayPickAction(SbViewportRegion viewportRegion) : this(new global::System.IntPtr(global::Module1.SoRayPickAction_new((global::SbViewportRegion*)&viewportRegion)), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected unsafe void SetRayCommonProperties(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy, float aspectRatio, float nearDistance, float farDistance)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			global::Module1.SoRayPickAction_setRayCommonProperties((global::SoRayPickAction*)thisObj.ToPointer(), (global::SbVec3f*)&start, (global::SbVec3f*)&direction, fovy, aspectRatio, nearDistance, farDistance);
+			GC.KeepAlive(this);
+		}
+
+		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected unsafe void InitSetRayData(IXLAVIK.Inventor.SbVec3f start, IXLAVIK.Inventor.SbVec3f direction, float fovy, float aspectRatio, float nearDistance, float farDistance)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			global::Module1.SoRayPickAction_initSetRayData((global::SoRayPickAction*)thisObj.ToPointer(), (global::SbVec3f*)&start, (global::SbVec3f*)&direction, fovy, aspectRatio, nearDistance, farDistance);
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Sets the point in the viewport (in pixels) through which the pick ray goes.
+		/// </summary>
+		public unsafe void SetPoint(SbVec2s viewportPoint)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			global::Module1.SoRayPickAction_setPoint((global::SoRayPickAction*)thisObj.ToPointer(), (global::SbVec2s*)&viewportPoint);
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Sets the point in normalized viewport coordinates (0..1) through which the pick ray goes.
+		/// </summary>
+		public unsafe void SetNormalizedPoint(SbVec2f normPoint)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			Module1.SoRayPickAction_setNormalizedPoint((global::SoRayPickAction*)thisObj.ToPointer(), (global::SbVec2f*)&normPoint);
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Sets the pick ray, from start along direction, between the near and far distances (-1 for none).
+		/// </summary>
+		public unsafe void SetRay(SbVec3f start, SbVec3f direction, float nearDistance, float farDistance)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			global::Module1.SoRayPickAction_setRay((global::SoRayPickAction*)thisObj.ToPointer(), (global::SbVec3f*)&start, (global::SbVec3f*)&direction, nearDistance, farDistance);
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Sets the pick ray with a field of view angle, between the near and far distances (-1 for none).
+		/// </summary>
+		public unsafe void SetRay(float fovy, SbVec3f start, SbVec3f direction, float nearDistance, float farDistance)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			global::Module1.SoRayPickAction_setRayFovy((global::SoRayPickAction*)thisObj.ToPointer(), fovy, (global::SbVec3f*)&start, (global::SbVec3f*)&direction, nearDistance, farDistance);
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Returns TRUE if the box intersects the ray; useFullViewVolume tests the whole pick volume.
+		/// </summary>
+		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+		public unsafe bool Intersect(SbXfBox3f box, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool useFullViewVolume)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			bool returnValue = global::Module1.SoRayPickAction_intersectXfBox((global::SoRayPickAction*)thisObj.ToPointer(), (global::SbXfBox3f*)&box, useFullViewVolume ? 1 : 0) != 0;
+			GC.KeepAlive(this);
+			return returnValue;
+		}
+
+		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+		public unsafe bool Intersect(SbBox3f box, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool useFullViewVolume)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			bool returnValue = global::Module1.SoRayPickAction_intersectBox((global::SoRayPickAction*)thisObj.ToPointer(), (global::SbBox3f*)&box, useFullViewVolume ? 1 : 0) != 0;
+			GC.KeepAlive(this);
+			return returnValue;
+		}
 		
 		/// <summary>
 		/// Sets the pick radius for the action.
@@ -122,7 +206,7 @@ namespace IXLAVIK.Inventor.Actions
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			SbVec2f returnValue;
 			// The native 2D float point is copied into a managed SbVec2f.
-			returnValue = SbUtils.Marshall<SbVec2f>((global::System.IntPtr) Module1.davr((global::SoRayPickAction*)thisObj.ToPointer()), SbVec2f.SizeOf());
+			returnValue = SbUtils.Marshall<SbVec2f>((global::System.IntPtr) global::Module1.davr((global::SoRayPickAction*)thisObj.ToPointer()), SbVec2f.SizeOf());
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -137,7 +221,7 @@ namespace IXLAVIK.Inventor.Actions
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			SbVec2s returnValue;
 			// The native 2D short point is copied into a managed SbVec2s.
-			returnValue = SbUtils.Marshall<SbVec2s>((global::System.IntPtr) Module1.davq((global::SoRayPickAction*)thisObj.ToPointer()), SbVec2s.SizeOf());
+			returnValue = SbUtils.Marshall<SbVec2s>((global::System.IntPtr) global::Module1.davq((global::SoRayPickAction*)thisObj.ToPointer()), SbVec2s.SizeOf());
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -457,7 +541,7 @@ namespace IXLAVIK.Inventor.Actions
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			SbViewVolume returnValue;
 			// Returns a copy of the native view volume of SbViewVolume.SizeOf() bytes.
-			returnValue = SbUtils.Marshall<SbViewVolume>((global::System.IntPtr) Module1.dawb((global::SoRayPickAction*)thisObj.ToPointer()), SbViewVolume.SizeOf());
+			returnValue = SbUtils.Marshall<SbViewVolume>((global::System.IntPtr) global::Module1.dawb((global::SoRayPickAction*)thisObj.ToPointer()), SbViewVolume.SizeOf());
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -471,7 +555,7 @@ namespace IXLAVIK.Inventor.Actions
 			global::System.IntPtr thisObj = base.UnmanagedHandle;
 			SbLine returnValue;
 			// Returns a copy of the native line of SbLine.SizeOf() bytes.
-			returnValue = SbUtils.Marshall<SbLine>((global::System.IntPtr) Module1.dawc((global::SoRayPickAction*)thisObj.ToPointer()), SbLine.SizeOf());
+			returnValue = SbUtils.Marshall<SbLine>((global::System.IntPtr) global::Module1.dawc((global::SoRayPickAction*)thisObj.ToPointer()), SbLine.SizeOf());
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -701,6 +785,18 @@ namespace IXLAVIK.Inventor.Actions
 			/// </summary>
 			DEFAULT = 0,
 			POINT_PICKING = 1,
+		}
+
+
+		/// <summary>
+		/// Sets the scene manager the action works for.
+		/// </summary>
+		public unsafe void SetSceneManager(SoSceneManager mgr)
+		{
+			global::System.IntPtr thisObj = base.UnmanagedHandle;
+			global::Module1.SoAction_setSceneManager((global::SoAction*)thisObj.ToPointer(), (global::SoSceneManager*)SoNetBase.GetUnmanagedHandle(mgr).ToPointer());
+			GC.KeepAlive(mgr);
+			GC.KeepAlive(this);
 		}
 	}
 }

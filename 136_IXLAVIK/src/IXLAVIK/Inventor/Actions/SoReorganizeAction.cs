@@ -247,7 +247,7 @@ namespace IXLAVIK.Inventor.Actions
 				global::System.GC.KeepAlive(this);
 				return null;
 			}
-			__ret = (IXLAVIK.Inventor.Nodes.SoSeparator)SoError.GetManagedObject(___retreal, typeof(IXLAVIK.Inventor.Nodes.SoSeparator));
+			__ret = (IXLAVIK.Inventor.Nodes.SoSeparator)SoNetBase.GetManagedObject(___retreal, typeof(IXLAVIK.Inventor.Nodes.SoSeparator));
 			global::System.GC.KeepAlive(this);
 			return __ret;
 			
@@ -324,7 +324,7 @@ namespace IXLAVIK.Inventor.Actions
 				global::System.GC.KeepAlive(this);
 				return null;
 			}
-			__ret = (IXLAVIK.Inventor.Simplifier.SoSimplifier)SoError.GetManagedObject(___retreal, typeof(IXLAVIK.Inventor.Simplifier.SoSimplifier));
+			__ret = (IXLAVIK.Inventor.Simplifier.SoSimplifier)SoNetBase.GetManagedObject(___retreal, typeof(IXLAVIK.Inventor.Simplifier.SoSimplifier));
 			global::System.GC.KeepAlive(this);
 			return __ret;
 			
@@ -349,6 +349,16 @@ namespace IXLAVIK.Inventor.Actions
 		#endregion
 
 	
+
+
+		/// <summary>
+		/// Makes the native action, with the simplifier it uses (the default one when null).
+		/// </summary>
+		private unsafe void CommonConstructor(IXLAVIK.Inventor.Simplifier.SoSimplifier simplifier)
+		{
+			SetUnmanagedHandle(new System.IntPtr(global::Module1.SoReorganizeAction_new((global::SoSimplifier*)SoNetBase.GetUnmanagedHandle(simplifier).ToPointer())));
+			global::System.GC.KeepAlive(simplifier);
+		}
 	}
 
 

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Actions
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Actions
-{
     unsafe public partial class SoSearchAction : SoAction
     {
 
@@ -39,13 +39,33 @@ namespace IXLAVIK.Inventor.Actions
             if (!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
         }
+
+        public unsafe SoSearchAction() : this(new IntPtr(global::Module1.NewNativeObject("SoSearchAction")), ConstructorCommand.CreateInstance) { }
+
+        /// <summary>
+        /// Sets the type to search for; derivedIsOk also accepts the types derived from it.
+        /// </summary>
+        public unsafe void SetType(Type t, [MarshalAs(UnmanagedType.U1)] Boolean derivedIsOk)
+        {
+            global::Module1.SoSearchAction_setType((global::SoSearchAction*)UnmanagedHandle.ToPointer(), t, derivedIsOk ? 1 : 0);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Sets the name to search for.
+        /// </summary>
+        public unsafe void SetName(string name)
+        {
+            global::Module1.SoSearchAction_setName((global::SoSearchAction*)UnmanagedHandle.ToPointer(), name);
+            GC.KeepAlive(this);
+        }
         /// <summary>
         /// Returns (pointer to) path to found node. 
         /// </summary>
         public unsafe SoPath GetPath()
         {
             // Null means no path was found, or nothing has been searched yet.
-            global::SoPath* n = Module1.dbpw((global::SoSearchAction*)UnmanagedHandle.ToPointer());
+            global::SoPath* n = global::Module1.dbpw((global::SoSearchAction*)UnmanagedHandle.ToPointer());
             if (n == null)
             {
                 GC.KeepAlive(this);
@@ -63,7 +83,7 @@ namespace IXLAVIK.Inventor.Actions
             // The native list is copied into a new managed list, so later searches do not change
             // the result.
             SoPathList res = new SoPathList();
-            res.CopyFrom(Module1.dbpx((global::SoSearchAction*)UnmanagedHandle.ToPointer()));
+            res.CopyFrom(global::Module1.dbpx((global::SoSearchAction*)UnmanagedHandle.ToPointer()));
             GC.KeepAlive(this);
             return res;
         }
@@ -90,7 +110,7 @@ namespace IXLAVIK.Inventor.Actions
         public unsafe void AddPath(SoPath path)
         {
             // A null path is passed through GetUnmanagedHandle as is.
-            Module1.dbqi((global::SoSearchAction*)UnmanagedHandle.ToPointer(), (global::SoPath*)SoNetBase.GetUnmanagedHandle(path).ToPointer());
+            global::Module1.dbqi((global::SoSearchAction*)UnmanagedHandle.ToPointer(), (global::SoPath*)SoNetBase.GetUnmanagedHandle(path).ToPointer());
             GC.KeepAlive(path);
             GC.KeepAlive(this);
         }
@@ -98,26 +118,26 @@ namespace IXLAVIK.Inventor.Actions
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         public unsafe Boolean IsFound()
         {
-            bool result = (Module1.dbpy((global::SoSearchAction*)UnmanagedHandle.ToPointer()) != 0);
+            bool result = (global::Module1.dbpy((global::SoSearchAction*)UnmanagedHandle.ToPointer()) != 0);
             GC.KeepAlive(this);
             return result;
         }
         public unsafe Int32 GetFind()
         {
             // The value combines LookFors flags, for example 3 means NODE plus TYPE.
-            Int32 res = Module1.dbpo((global::SoSearchAction*)UnmanagedHandle.ToPointer());
+            Int32 res = global::Module1.dbpo((global::SoSearchAction*)UnmanagedHandle.ToPointer());
             GC.KeepAlive(this);
             return res;
         }
         public unsafe void SetFind(Int32 what)
         {
             // Takes a combination of LookFors flags; for example 5 searches by NODE and NAME.
-            Module1.dbpn((global::SoSearchAction*)UnmanagedHandle.ToPointer(), what);
+            global::Module1.dbpn((global::SoSearchAction*)UnmanagedHandle.ToPointer(), what);
             GC.KeepAlive(this);
         }
         public unsafe void SetNode(IXLAVIK.Inventor.Nodes.SoNode n)
         {
-            Module1.dbqe((global::SoSearchAction*)UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(n).ToPointer());
+            global::Module1.dbqe((global::SoSearchAction*)UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(n).ToPointer());
             GC.KeepAlive(n);
             GC.KeepAlive(this);
         }
@@ -127,7 +147,7 @@ namespace IXLAVIK.Inventor.Actions
         public unsafe IXLAVIK.Inventor.Nodes.SoNode GetNode()
         {
             // Null means no node was found.
-            global::SoNode* n = Module1.dbpp((global::SoSearchAction*)UnmanagedHandle.ToPointer());
+            global::SoNode* n = global::Module1.dbpp((global::SoSearchAction*)UnmanagedHandle.ToPointer());
             if (n == null)
             {
                 GC.KeepAlive(this);
@@ -144,7 +164,7 @@ namespace IXLAVIK.Inventor.Actions
         {
             // The enum is cast straight to the native Interest, so FIRST, LAST and ALL must keep
             // their order.
-            Module1.dbpt((global::SoSearchAction*)UnmanagedHandle.ToPointer(), (global::SoSearchAction.Interest)i);
+            global::Module1.dbpt((global::SoSearchAction*)UnmanagedHandle.ToPointer(), (global::SoSearchAction.Interest)i);
             GC.KeepAlive(this);
         }
         /// <summary>
@@ -152,7 +172,7 @@ namespace IXLAVIK.Inventor.Actions
         /// </summary>
         public unsafe Interests GetInterest()
         {
-            var res = (Interests)Module1.dbps((global::SoSearchAction*)UnmanagedHandle.ToPointer());
+            var res = (Interests)global::Module1.dbps((global::SoSearchAction*)UnmanagedHandle.ToPointer());
             GC.KeepAlive(this);
             return res;
         }
@@ -160,13 +180,13 @@ namespace IXLAVIK.Inventor.Actions
         {
             // The native call takes an integer flag: true is sent as 1, false as 0.
             Int32 tmp_flag = (flag ? 1 : 0);
-            Module1.dbpv((global::SoSearchAction*)UnmanagedHandle.ToPointer(), tmp_flag);
+            global::Module1.dbpv((global::SoSearchAction*)UnmanagedHandle.ToPointer(), tmp_flag);
             GC.KeepAlive(this);
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe Boolean IsSearchingAll()
         {
-            bool res = (Module1.dbpu((global::SoSearchAction*)UnmanagedHandle.ToPointer()) != 0);
+            bool res = (global::Module1.dbpu((global::SoSearchAction*)UnmanagedHandle.ToPointer()) != 0);
             GC.KeepAlive(this);
             return res;
         }

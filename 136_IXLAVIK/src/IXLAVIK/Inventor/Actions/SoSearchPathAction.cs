@@ -128,7 +128,7 @@ namespace IXLAVIK.Inventor.Actions
 			System.IntPtr tmp_unmanaged = base.UnmanagedHandle;
 			// The native string is read as wide characters and copied into a new managed string,
 			// which keeps no link to native memory.
-			String __ret = (new string(SoError.GetWideChars(SoSearchPathAction.NativeGetSearchString((global::SoSearchPathAction*)tmp_unmanaged.ToPointer()))));
+			String __ret = (new string(global::NativeMethods.SbString_ToWideChars(SoSearchPathAction.NativeGetSearchString((global::SoSearchPathAction*)tmp_unmanaged.ToPointer()))));
 			global::System.GC.KeepAlive(this);
 			return __ret;
 			

@@ -266,7 +266,7 @@ namespace IXLAVIK.Inventor.Actions
 
             // Copies 64 bytes from the native pointer into a managed struct, so the managed layout
             // must be exactly that size.
-            __result0 = SbUtils.Marshall<SbViewportRegion>((IntPtr)Module1.dddz(ptrThis), 64);
+            __result0 = SbUtils.Marshall<SbViewportRegion>((IntPtr)global::Module1.dddz(ptrThis), 64);
 
             GC.KeepAlive(this);
             return __result0;
@@ -329,7 +329,7 @@ namespace IXLAVIK.Inventor.Actions
 
 
             // Copies 12 bytes, three 4-byte floats, into the managed color.
-            __result0 = SbUtils.Marshall<SbColor>((IntPtr)Module1.dddr(ptrThis), 12);
+            __result0 = SbUtils.Marshall<SbColor>((IntPtr)global::Module1.dddr(ptrThis), 12);
 
             GC.KeepAlive(this);
             return __result0;

@@ -73,7 +73,7 @@ namespace IXLAVIK.Inventor.Actions
         /// Hides the base Apply overload with the same behaviour: the path list is applied with the
         /// second argument false.
         /// </summary>
-        public void Apply(IXLAVIK.Inventor.Actions.SoPathList path_list)
+        public void Apply(IXLAVIK.Inventor.SoPathList path_list)
         {
            Apply(path_list, false);
         }

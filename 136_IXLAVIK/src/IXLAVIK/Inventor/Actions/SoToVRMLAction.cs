@@ -50,7 +50,7 @@ namespace IXLAVIK.Inventor.Actions
             return __dotnet;
         }
 
-        public void Apply(IXLAVIK.Inventor.Actions.SoPathList path_list)
+        public void Apply(IXLAVIK.Inventor.SoPathList path_list)
         {
            // Convenience form: applies to the path list with the second argument false.
            Apply(path_list, false);

@@ -66,6 +66,23 @@ namespace IXLAVIK.Inventor.Actions
             InitializeManagedFields();
         }
 
+        /// <summary>
+        /// A write action with its own output (standard output until a file is opened on it).
+        /// </summary>
+        public unsafe SoWriteAction()
+            : this(new IntPtr(global::Module1.SoWriteAction_new(null)), ConstructorCommand.CreateInstance)
+        {
+        }
+
+        /// <summary>
+        /// A write action that writes to out.
+        /// </summary>
+        public unsafe SoWriteAction(SoOutput @out)
+            : this(new IntPtr(global::Module1.SoWriteAction_new((global::SoOutput*)SoNetBase.GetUnmanagedHandle(@out).ToPointer())), ConstructorCommand.CreateInstance)
+        {
+            GC.KeepAlive(@out);
+        }
+
 
         /// <summary>
         /// Returns the output file to write to.
@@ -79,7 +96,7 @@ namespace IXLAVIK.Inventor.Actions
 
                 // The output belongs to the native action; the wrapper only looks up a managed
                 // object for it.
-                ptr0 = Module1.ddvw(ptrThis);
+                ptr0 = global::Module1.ddvw(ptrThis);
 
                 // A null native pointer gives null instead of a lookup; otherwise the existing
                 // managed wrapper is found or made through SoNetBase.

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace IXLAVIK.Inventor.Antialiasing
 {
-    public class SoAntialiasingParameters : IXLAVIK.SoNetBase
+    public class SoAntialiasingParameters : IXLAVIK.Inventor.SoNetBase
     {
 		/// <summary>
 		/// Shared delete callback passed to the delete manager for every instance.

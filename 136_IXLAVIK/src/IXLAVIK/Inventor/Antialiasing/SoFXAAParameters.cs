@@ -50,7 +50,7 @@ namespace IXLAVIK.Inventor.Antialiasing
       // Initialize unmanaged return value
       byte returnValue_;
       // Get 'obj' param
-      System.IntPtr thisUnmanaged_ = ( (IXLAVIK.SoNetBase) obj ).UnmanagedHandle;
+      System.IntPtr thisUnmanaged_ = ( (IXLAVIK.Inventor.SoNetBase) obj ).UnmanagedHandle;
       // assign this pointer parameter
       System.IntPtr uHandle_ = base.UnmanagedHandle;
       // Get return value into unmanaged variable

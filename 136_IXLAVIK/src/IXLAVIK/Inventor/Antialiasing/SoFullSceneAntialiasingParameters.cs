@@ -84,5 +84,14 @@ namespace IXLAVIK.Inventor.Antialiasing
       return (int) returnValue_;
     }
 
+
+
+      /// <summary>
+      /// Makes the native parameters: the number of samples, high quality (useHQ) and the filter mask.
+      /// </summary>
+      private unsafe void CommonConstructor(int numSamples, [MarshalAs(UnmanagedType.U1)] bool useHQ, int filterMask)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SoFullSceneAntialiasingParameters_new(numSamples, useHQ ? 1 : 0, filterMask)));
+      }
   }
 }

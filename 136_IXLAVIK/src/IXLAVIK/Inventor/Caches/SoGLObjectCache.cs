@@ -62,5 +62,14 @@ namespace IXLAVIK.Inventor.Caches
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
         }
+
+
+        /// <summary>
+        /// Makes the native cache of GL objects of the given type; sharable lets GL contexts share it.
+        /// </summary>
+        private unsafe void CommonConstructor(IXLAVIK.Inventor.OglObjects.SoGLDisplayList.Types type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sharable, int numToAllocate)
+        {
+            base.SetUnmanagedHandle(new IntPtr(global::Module1.SoGLObjectCache_new((int)type, sharable ? 1 : 0, numToAllocate)), true);
+        }
     }
 }

@@ -65,5 +65,16 @@ using IXLAVIK.Inventor.SbLinear;
             System.GC.KeepAlive(this);
             return _y;
         }
+
+
+        /// <summary>
+        /// Stores the normals in the cache, with their binding, from startIndex on.
+        /// </summary>
+        public unsafe void Set(SbVec3f[] normals, SoNormalBindingElement.Bindings normalBinding, System.Int32 startIndex) {
+            fixed (SbVec3f* values = normals) {
+                global::Module1.SoNormalCache_set((global::SoNormalCache*)base.UnmanagedHandle.ToPointer(), normals != null ? normals.Length : 0, (global::SbVec3f*)values, (int)normalBinding, startIndex);
+            }
+            System.GC.KeepAlive(this);
+        }
     }
 }

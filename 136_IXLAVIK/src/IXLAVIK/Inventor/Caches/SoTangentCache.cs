@@ -91,5 +91,16 @@ namespace IXLAVIK.Inventor.Caches
             global::System.GC.KeepAlive(this);
             return retValue;
         }
+
+
+        /// <summary>
+        /// Stores the tangents in the cache, with their binding, from startIndex on.
+        /// </summary>
+        public unsafe void Set(IXLAVIK.Inventor.SbVec3f[] tangents, SoTangentBindingElement.Bindings tangentBinding, System.Int32 startIndex) {
+            fixed (IXLAVIK.Inventor.SbVec3f* values = tangents) {
+                global::Module1.SoTangentCache_set((global::SoTangentCache*)base.UnmanagedHandle.ToPointer(), tangents != null ? tangents.Length : 0, (global::SbVec3f*)values, (int)tangentBinding, startIndex);
+            }
+            System.GC.KeepAlive(this);
+        }
     }
 }

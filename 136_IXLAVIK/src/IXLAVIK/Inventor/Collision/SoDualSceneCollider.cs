@@ -345,5 +345,62 @@ namespace IXLAVIK.Inventor.Collision
       GC.KeepAlive(this);
     }
     #endregion Collider Activation 
+
+
+      /// <summary>
+      /// A collider class outside the framework is written in .NET.
+      /// </summary>
+      private bool _get_IsFullyWrittenInDotNet_Impl()
+      {
+          return IsDerivedFromExternal;
+      }
+
+      /// <summary>
+      /// Tells whether the static object at object_path takes part in the collision tests: every object
+      /// does, unless a derived class says otherwise.
+      /// </summary>
+      [return: MarshalAs(UnmanagedType.U1)]
+      protected virtual Boolean IsSensitiveStaticObject(SoPath object_path)
+      {
+          return true;
+      }
+
+      /// <summary>
+      /// Tells whether the moving object at object_path takes part in the collision tests: every object
+      /// does, unless a derived class says otherwise.
+      /// </summary>
+      [return: MarshalAs(UnmanagedType.U1)]
+      protected virtual Boolean IsSensitiveMovingObject(SoPath object_path)
+      {
+          return true;
+      }
+
+      /// <summary>
+      /// Called when a leaf of the static scene is built, with its number of triangles.
+      /// </summary>
+      protected virtual void StaticLeafBuilt(int num_triangles)
+      {
+      }
+
+      /// <summary>
+      /// Called when a leaf of the moving scene is built, with its number of triangles.
+      /// </summary>
+      protected virtual void MovingLeafBuilt(int num_triangles)
+      {
+      }
+
+      /// <summary>
+      /// Called when the triangle list of the static scene is built, with its number of triangles.
+      /// </summary>
+      protected virtual void StaticTriangleListBuilt(int num_triangles)
+      {
+      }
+
+      /// <summary>
+      /// Called when the triangle list of the moving scene is built, with its number of triangles.
+      /// </summary>
+      protected virtual void MovingTriangleListBuilt(int num_triangles)
+      {
+      }
   }
 }

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Components
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor.SbLinear;
@@ -10,8 +12,6 @@ using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.SoDBLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Components
-{
     /// <summary>
     /// Managed wrapper over a native GL graphic configuration template; every call forwards to the
     /// native object held in UnmanagedHandle, and the overloads only fill in default bounds before

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Components
+{
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
@@ -12,8 +14,6 @@ using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.SoDBLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Components
-{
     /// <summary>
     /// Base wrapper for a native graphic device; it owns the native object only when
     /// DeleteUnmanagedWhenDisposing is set.

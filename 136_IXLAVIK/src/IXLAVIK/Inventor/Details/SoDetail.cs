@@ -17,7 +17,15 @@ namespace IXLAVIK.Inventor.Details
 		/// <summary>
 		/// Left null here; it is passed to ScheduleDelete as given.
 		/// </summary>
-		private static SoNetBase.DeleteDelegate deleteDelegate = null;
+		private static SoNetBase.DeleteDelegate deleteDelegate = DeleteNative;
+
+		/// <summary>
+		/// Deletes the native object the wrapper owns.
+		/// </summary>
+		private static unsafe void DeleteNative(System.IntPtr handle)
+		{
+		    global::Module1.SoDetail_delete((global::SoDetail*)handle.ToPointer());
+		}
 		private static bool classInitialized = false;
 		/// <summary>
 		/// Cached after the first read; null means not yet computed.
@@ -103,6 +111,20 @@ namespace IXLAVIK.Inventor.Details
 
 		///<summary>Makes a copy of a detail. Must be subclassed.</summary>
 		///<returns>Copy of the derived instance of the detail.</returns>
-		public abstract SoDetail Copy();
+		public virtual unsafe SoDetail Copy()
+		{
+			// The native copy keeps the class of the detail, so it is wrapped as this instance's type.
+			global::SoDetail* copy = global::Module1.SoDetail_copy((global::SoDetail*)UnmanagedHandle.ToPointer());
+			GC.KeepAlive(this);
+			return copy == null ? null : (SoDetail)SoNetBase.GetManagedObject(new IntPtr(copy), GetType());
+		}
+
+		/// <summary>
+		/// A detail class outside the framework is written in .NET.
+		/// </summary>
+		private bool _get_IsFullyWrittenInDotNet_Impl()
+		{
+			return IsDerivedFromExternal;
+		}
 	}
 }

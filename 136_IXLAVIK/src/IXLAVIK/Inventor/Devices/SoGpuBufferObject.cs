@@ -150,6 +150,13 @@ namespace IXLAVIK.Inventor.Devices
             return ((SoGpuBufferObject.BufferAccessNatures)(retValue));
         }
         
+        /// <summary>
+        /// Makes the native buffer with the given access frequency and nature.
+        /// </summary>
+        private unsafe void CommonConstructor(SoGpuBufferObject.BufferAccessFrequencies accessFrequency, SoGpuBufferObject.BufferAccessNatures accessNature) {
+            this.SetUnmanagedHandle(new global::System.IntPtr(global::Module1.SoGpuBufferObject_new(((int)(accessFrequency)), ((int)(accessNature)))), true);
+        }
+        
         public unsafe SoGpuBufferObject.BufferAccessFrequencies GetAccessFrequency() {
             global::System.IntPtr tmpthis;
             tmpthis = this.UnmanagedHandle;

@@ -3,7 +3,6 @@ namespace IXLAVIK.Inventor.DirectViznodes
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.VisualC;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
@@ -137,6 +136,14 @@ using IXLAVIK.Inventor.Nodes;
                     }
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_options = new SoMFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "options")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_file = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "file")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_name = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "name")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>
@@ -332,6 +339,13 @@ using IXLAVIK.Inventor.Nodes;
                     }
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_textureID = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "textureID")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_textureURLs = new SoMFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "textureURLs")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

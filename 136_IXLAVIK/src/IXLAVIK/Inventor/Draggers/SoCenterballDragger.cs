@@ -58,6 +58,15 @@ using IXLAVIK.Inventor.Events;
                     Dispose(true);
             }	
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_center = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "center")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rotation = new SoSFRotation(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoCenterballDragger() : this(new IntPtr(global::Module1.NewNativeObject("SoCenterballDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
         protected internal SoCenterballDragger(ConstructorCommand c) : base(c)
         {}
 

@@ -63,6 +63,15 @@ using IXLAVIK.Inventor.Events;
             }	
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_translation = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rotation = new SoSFRotation(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoDirectionalLightDragger() : this(new IntPtr(global::Module1.NewNativeObject("SoDirectionalLightDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		public static unsafe IXLAVIK.Inventor.Nodekits.SoNodekitCatalog GetClassNodekitCatalog()
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;

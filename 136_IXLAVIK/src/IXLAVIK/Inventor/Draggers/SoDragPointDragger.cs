@@ -52,6 +52,14 @@ namespace IXLAVIK.Inventor.Draggers
                     Dispose(true);
             }	
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_translation = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoDragPointDragger() : this(new IntPtr(global::Module1.NewNativeObject("SoDragPointDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
         protected internal SoDragPointDragger(ConstructorCommand c) : base(c)
         {}
 

@@ -34,6 +34,35 @@ using IXLAVIK.Inventor.Nodekits;
 
         internal DraggerCallback finishDragging;
 
+        /// <summary>
+        /// Raised each time the dragger's value changes.
+        /// </summary>
+        public event DraggerCallback ValueChanged
+        {
+            add { valueChanged += value; SetNativeCallback("valueChanged", valueChanged != null); }
+            remove { valueChanged -= value; SetNativeCallback("valueChanged", valueChanged != null); }
+        }
+
+        /// <summary>
+        /// Raised each time the mouse moves while the dragger is dragged.
+        /// </summary>
+        public event DraggerCallback MouseMove
+        {
+            add { mouseMove += value; SetNativeCallback("motion", mouseMove != null); }
+            remove { mouseMove -= value; SetNativeCallback("motion", mouseMove != null); }
+        }
+
+        /// <summary>
+        /// Tells the native dragger whether to call back (through this dragger's weak reference) for
+        /// the named callback.
+        /// </summary>
+        private unsafe void SetNativeCallback(string callback, bool on)
+        {
+            PanReferenceManager.AllocWeakReference(this);
+            global::Module1.SoDragger_setCallback((global::SoDragger*)UnmanagedHandle.ToPointer(), callback, on ? PanReferenceManager.GetWeakReference(this).ToPointer() : null);
+            GC.KeepAlive(this);
+        }
+
         public SoSFBool isActive
         { 
             get 
@@ -75,12 +104,29 @@ using IXLAVIK.Inventor.Nodekits;
                     Dispose(true);
             }	
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_enableCallbacks = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableCallbacks")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isActive = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isActive")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         protected internal SoDragger(ConstructorCommand c) : base(c)
         {}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public SbMatrix GetWorldToLocalMatrix()
 		{ return GetWorldToLocalMatrix((SoAction)null); }
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		public unsafe SbMatrix GetWorldToLocalMatrix(SoAction action)
+		{
+			SbMatrix matrix;
+			global::Module1.SoDragger_getWorldToLocalMatrix((global::SoDragger*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), &matrix);
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return matrix;
+		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public unsafe void SetHandleEventAction(SoHandleEventAction newAction)
@@ -160,6 +206,16 @@ using IXLAVIK.Inventor.Nodekits;
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public SbMatrix GetLocalToWorldMatrix()
 		{ return GetLocalToWorldMatrix((SoAction)null); }
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		public unsafe SbMatrix GetLocalToWorldMatrix(SoAction action)
+		{
+			SbMatrix matrix;
+			global::Module1.SoDragger_getLocalToWorldMatrix((global::SoDragger*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), &matrix);
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return matrix;
+		}
 
 		public unsafe TrackerDirectModes GetTrackerDirectMode()
 		{

@@ -2,7 +2,6 @@ namespace IXLAVIK.Inventor.Draggers {
     using System.Runtime.InteropServices;
 
     using IXLAVIK;
-    using IXLAVIK.Runtime.InteropServices;
     using IXLAVIK.Inventor.Nodekits;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Fields;
@@ -69,6 +68,14 @@ namespace IXLAVIK.Inventor.Draggers {
             this.CandidateForStrongReference = true;
             this.InitializeManagedFields();
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_rotation = new SoSFRotation(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoRotateCylindricalDragger() : this(new System.IntPtr(global::Module1.NewNativeObject("SoRotateCylindricalDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal unsafe SoRotateCylindricalDragger(SoNetBase.ConstructorCommand c)
             : base(c)

@@ -1,6 +1,5 @@
 namespace IXLAVIK.Inventor.Draggers {
     using IXLAVIK;
-    using IXLAVIK.Runtime.InteropServices;
     using IXLAVIK.Inventor.Nodekits;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Fields;
@@ -32,6 +31,14 @@ namespace IXLAVIK.Inventor.Draggers {
             this.CandidateForStrongReference = true;
             this.InitializeManagedFields();
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_rotation = new SoSFRotation(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoRotateDiscDragger() : this(new System.IntPtr(global::Module1.NewNativeObject("SoRotateDiscDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal unsafe SoRotateDiscDragger(SoNetBase.ConstructorCommand c)
             : base(c)

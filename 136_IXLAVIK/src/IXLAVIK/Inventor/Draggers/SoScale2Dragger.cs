@@ -1,6 +1,5 @@
 namespace IXLAVIK.Inventor.Draggers {
     using IXLAVIK;
-    using IXLAVIK.Runtime.InteropServices;
     using IXLAVIK.Inventor.Nodekits;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Fields;
@@ -39,6 +38,14 @@ namespace IXLAVIK.Inventor.Draggers {
             this.CandidateForStrongReference = true;
             this.InitializeManagedFields();
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_scaleFactor = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoScale2Dragger() : this(new System.IntPtr(global::Module1.NewNativeObject("SoScale2Dragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal unsafe SoScale2Dragger(SoNetBase.ConstructorCommand c)
             : base(c)

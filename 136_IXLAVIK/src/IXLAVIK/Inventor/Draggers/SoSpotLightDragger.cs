@@ -1,6 +1,5 @@
 namespace IXLAVIK.Inventor.Draggers {
     using IXLAVIK;
-    using IXLAVIK.Runtime.InteropServices;
     using IXLAVIK.Inventor.Nodekits;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Fields;
@@ -68,6 +67,16 @@ namespace IXLAVIK.Inventor.Draggers {
             this.CandidateForStrongReference = true;
             this.InitializeManagedFields();
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_angle = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "angle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_translation = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rotation = new SoSFRotation(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoSpotLightDragger() : this(new System.IntPtr(global::Module1.NewNativeObject("SoSpotLightDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal unsafe SoSpotLightDragger(SoNetBase.ConstructorCommand c)
             : base(c)

@@ -1,6 +1,5 @@
 namespace IXLAVIK.Inventor.Draggers {
     using IXLAVIK;
-    using IXLAVIK.Runtime.InteropServices;
     using IXLAVIK.Inventor.Nodekits;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Fields;
@@ -120,6 +119,20 @@ namespace IXLAVIK.Inventor.Draggers {
             this.CandidateForStrongReference = true;
             this.InitializeManagedFields();
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_privateStyle = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "privateStyle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_highlightColor = new SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "highlightColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_enableHighlight = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableHighlight")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_tabPixelSize = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tabPixelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_translation = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_scaleFactor = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_resizeHandles = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "resizeHandles")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTabBoxDragger() : this(new System.IntPtr(global::Module1.NewNativeObject("SoTabBoxDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal unsafe SoTabBoxDragger(SoNetBase.ConstructorCommand c)
             : base(c)

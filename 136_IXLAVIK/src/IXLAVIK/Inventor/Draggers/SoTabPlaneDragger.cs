@@ -2,7 +2,6 @@ namespace IXLAVIK.Inventor.Draggers {
     using System.Runtime.InteropServices;
 
     using IXLAVIK;
-    using IXLAVIK.Runtime.InteropServices;
     using IXLAVIK.Inventor.Nodekits;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Fields;
@@ -121,6 +120,20 @@ namespace IXLAVIK.Inventor.Draggers {
             this.CandidateForStrongReference = true;
             this.InitializeManagedFields();
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_twoSidedLighting = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "twoSidedLighting")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_lineWidth = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineWidth")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_tabPixelSize = new SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tabPixelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_scaleUniform = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleUniform")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_translation = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_scaleFactor = new SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_resizeHandles = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "resizeHandles")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTabPlaneDragger() : this(new System.IntPtr(global::Module1.NewNativeObject("SoTabPlaneDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal unsafe SoTabPlaneDragger(SoNetBase.ConstructorCommand c)
             : base(c)

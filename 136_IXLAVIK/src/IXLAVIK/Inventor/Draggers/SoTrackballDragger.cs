@@ -4,37 +4,8 @@ using System;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 
-using __TH__SbString = RENDARIO.Coin.Inventor.Inventor.SbString;
-using __TH__SbTime = RENDARIO.Coin.Inventor.Inventor.SbTime;
-using __TH__SbVec3f = IXLAVIK.Base.SbVec3f;
-using __TH__SbBox2f = IXLAVIK.Base.SbBox2f;
-using __TH__SbRotation = IXLAVIK.Base.SbRotation;
-using __TH__SbViewportRegion = RENDARIO.Coin.Inventor.Inventor.SbViewportRegion;
-using __TH__SbMatrix = RENDARIO.Coin.Inventor.Inventor.SbMatrix;
-using __TH__SbColor = RENDARIO.Coin.Inventor.Inventor.SbColor;
-using __TH__SbPlane = RENDARIO.Coin.Inventor.Inventor.SbPlane;
-using __TH__SbVec2f = RENDARIO.Coin.Inventor.Inventor.SbVec2f;
-using __TH__SbVec4f = IXLAVIK.Base.SbVec4f;
-using __TH__SbCylinder = RENDARIO.Coin.Inventor.Inventor.SbCylinder;
-using __TH__SbSphere = RENDARIO.Coin.Inventor.Inventor.SbSphere;
-using __TH__SbCone = RENDARIO.Coin.Inventor.Inventor.SbCone;
-using __TH__SbDict = RENDARIO.Coin.Inventor.Inventor.SbDict;
-using __TH__SbTrigger = RENDARIO.Coin.Inventor.Inventor.SbTrigger;
-using __TH__SbDPMatrix = RENDARIO.Coin.Inventor.Inventor.SbDPMatrix;
-using __TH__SbDPPlane = RENDARIO.Coin.Inventor.Inventor.SbDPPlane;
-using __TH__SbVec2d = RENDARIO.Coin.Inventor.Inventor.SbVec2d;
-using __TH__SbVec3d = RENDARIO.Coin.Inventor.Inventor.SbVec3d;
-using __TH__SbVec4d = RENDARIO.Coin.Inventor.Inventor.SbVec4d;
-using __TH__SbXfBox3f = RENDARIO.Coin.Inventor.Elements.SbXfBox3f;
-using __TH__SoNotRecList = RENDARIO.Coin.Inventor.Inventor.SoNotRecList;
-using __TH__SoCallbackAction__CBFuncType = RENDARIO.Coin.Inventor.Actions.SoCallbackAction.CBFunc;
-using __TH__SoGLViewingMatrixElement = RENDARIO.Coin.Inventor.Elements.SoGLViewingMatrixElement;
-using __TH__SoGLProjectionMatrixElement = RENDARIO.Coin.Inventor.Elements.SoGLProjectionMatrixElement;
-using __TH__SoGLModelMatrixElement = RENDARIO.Coin.Inventor.Elements.SoGLModelMatrixElement;
 using __TH__SoTrackballDragger = global::SoTrackballDragger;
-using RENDARIO.Coin.Inventor.Inventor;
 using Module = global::Module1;
-using static IXLAVIK.Inventor.Base.SoEnums;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Types;
 using IXLAVIK.Inventor.Base;
@@ -51,7 +22,6 @@ using IXLAVIK.Inventor.Manips;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nav;
 using IXLAVIK.Inventor.Sensors;
-using IXLAVIK.Inventor.System;
 using IXLAVIK.Inventor.Upgraders;
 using IXLAVIK.Inventor.Upgraders.Maya;
 using IXLAVIK.Inventor.VNodes;
@@ -104,6 +74,15 @@ public class SoTrackballDragger : SoDragger {
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_scaleFactor = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_rotation = new SoSFRotation(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoTrackballDragger() : this(new IntPtr(global::Module1.NewNativeObject("SoTrackballDragger")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     /// <summary>
     /// <see cref="SoNetBase"/>

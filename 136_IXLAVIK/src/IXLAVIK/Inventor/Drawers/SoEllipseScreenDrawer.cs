@@ -80,5 +80,8 @@ namespace IXLAVIK.Inventor.Drawers
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;//Register the base class
 			NativeDerivedClassInit() ;
 		}
+
+
+		public unsafe SoEllipseScreenDrawer() : this(new global::System.IntPtr(global::Module1.NewNativeObject("SoEllipseScreenDrawer")), SoNetBase.ConstructorCommand.CreateInstance) { }
 	}
 }

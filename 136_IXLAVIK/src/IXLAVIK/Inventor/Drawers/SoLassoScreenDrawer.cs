@@ -66,5 +66,8 @@ namespace IXLAVIK.Inventor.Drawers
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;//Register the base class
 			NativeDerivedClassInit() ;
 		}
+
+
+		public unsafe SoLassoScreenDrawer() : this(new global::System.IntPtr(global::Module1.NewNativeObject("SoLassoScreenDrawer")), SoNetBase.ConstructorCommand.CreateInstance) { }
 	}
 }

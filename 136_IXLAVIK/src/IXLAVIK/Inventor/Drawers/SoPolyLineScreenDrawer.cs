@@ -14,6 +14,23 @@ using IXLAVIK.Inventor.Nodes;
 		{
 			private global::System.IntPtr m_action ;
 			private global::System.IntPtr m_drawer ;
+
+
+			/// <summary>
+			/// The drawer that raised the event.
+			/// </summary>
+			public SoPolyLineScreenDrawer Source
+			{
+				get { return m_drawer == global::System.IntPtr.Zero ? null : (SoPolyLineScreenDrawer)SoNetBase.GetManagedObject(m_drawer, typeof(SoPolyLineScreenDrawer)) ; }
+			}
+
+			/// <summary>
+			/// The event handling action during which the event was raised.
+			/// </summary>
+			public SoHandleEventAction Action
+			{
+				get { return m_action == global::System.IntPtr.Zero ? null : (SoHandleEventAction)SoNetBase.GetManagedObject(m_action, typeof(SoHandleEventAction)) ; }
+			}
 		}
 		/// <summary>
 		/// These managed handlers pair with the native callback pointers below. Only those pointers
@@ -138,6 +155,57 @@ using IXLAVIK.Inventor.Nodes;
 			classInitialized = true ;
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;//Register the base class
 			NativeDerivedClassInit() ;
+		}
+
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_simplificationThreshold = new SoSFUInt32(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "simplificationThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			m_doCCW = new SoSFBool(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "doCCW")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			m_color = new SoSFColor(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "color")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			m_point = new SoMFVec2f(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			m_isClosed = new SoSFBool(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isClosed")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			m_linePattern = new SoSFUShort(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "linePattern")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			m_linePatternScaleFactor = new SoSFInt32(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "linePatternScaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			m_lineWidth = new SoSFFloat(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineWidth")), SoNetBase.ConstructorCommand.CreateFromInstance) ;
+			base.InitializeManagedFields() ;
+		}
+
+		/// <summary>
+		/// Raised when the first point of a line is drawn.
+		/// </summary>
+		public event EventHandler<EventArg> OnStart
+		{
+			add { onStart = (EventHandler<EventArg>)Delegate.Combine(onStart, value) ; }
+			remove { onStart = (EventHandler<EventArg>)Delegate.Remove(onStart, value) ; }
+		}
+
+		/// <summary>
+		/// Raised when a point is added to the line.
+		/// </summary>
+		public event EventHandler<EventArg> OnMove
+		{
+			add { onMove = (EventHandler<EventArg>)Delegate.Combine(onMove, value) ; }
+			remove { onMove = (EventHandler<EventArg>)Delegate.Remove(onMove, value) ; }
+		}
+
+		/// <summary>
+		/// Raised when the line is finished.
+		/// </summary>
+		public event EventHandler<EventArg> OnFinish
+		{
+			add { onFinish = (EventHandler<EventArg>)Delegate.Combine(onFinish, value) ; }
+			remove { onFinish = (EventHandler<EventArg>)Delegate.Remove(onFinish, value) ; }
+		}
+
+
+		/// <summary>
+		/// Removes the points drawn so far.
+		/// </summary>
+		public unsafe void Clear()
+		{
+			global::Module1.SoPolyLineScreenDrawer_clear((global::SoPolyLineScreenDrawer*)UnmanagedHandle.ToPointer()) ;
+			global::System.GC.KeepAlive(this) ;
 		}
 	}
 }

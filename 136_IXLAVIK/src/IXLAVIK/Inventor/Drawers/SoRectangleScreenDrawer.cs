@@ -75,5 +75,8 @@ namespace IXLAVIK.Inventor.Drawers
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;//Register the base class
 			NativeDerivedClassInit() ;
 		}
+
+
+		public unsafe SoRectangleScreenDrawer() : this(new global::System.IntPtr(global::Module1.NewNativeObject("SoRectangleScreenDrawer")), SoNetBase.ConstructorCommand.CreateInstance) { }
 	}
 }

@@ -87,5 +87,78 @@ using IXLAVIK.Inventor.SbLinear;
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle) ;//Register the base class
 			NativeDerivedClassInit() ;
 		}
+
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_sceneGraph = new SoSFNode(new global::System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sceneGraph")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		/// <summary>
+		/// Called when a mouse button is pressed during the drawing.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected virtual unsafe void OnMouseDown(SoHandleEventAction action)
+		{
+			global::Module1.SoScreenDrawer_onMouseDown((global::SoScreenDrawer*)UnmanagedHandle.ToPointer(), (global::SoHandleEventAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) ;
+			global::System.GC.KeepAlive(action) ;
+			global::System.GC.KeepAlive(this) ;
+		}
+
+		/// <summary>
+		/// Called when a mouse button is released during the drawing.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected virtual unsafe void OnMouseUp(SoHandleEventAction action)
+		{
+			global::Module1.SoScreenDrawer_onMouseUp((global::SoScreenDrawer*)UnmanagedHandle.ToPointer(), (global::SoHandleEventAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) ;
+			global::System.GC.KeepAlive(action) ;
+			global::System.GC.KeepAlive(this) ;
+		}
+
+		/// <summary>
+		/// Called when a mouse button is double-clicked during the drawing.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected virtual unsafe void OnMouseDblClick(SoHandleEventAction action)
+		{
+			global::Module1.SoScreenDrawer_onMouseDblClick((global::SoScreenDrawer*)UnmanagedHandle.ToPointer(), (global::SoHandleEventAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) ;
+			global::System.GC.KeepAlive(action) ;
+			global::System.GC.KeepAlive(this) ;
+		}
+
+		/// <summary>
+		/// Called when the mouse moves during the drawing.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected virtual unsafe void OnMouseMove(SoHandleEventAction action)
+		{
+			global::Module1.SoScreenDrawer_onMouseMove((global::SoScreenDrawer*)UnmanagedHandle.ToPointer(), (global::SoHandleEventAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) ;
+			global::System.GC.KeepAlive(action) ;
+			global::System.GC.KeepAlive(this) ;
+		}
+
+		/// <summary>
+		/// Called when the mouse moves with a button pressed during the drawing.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected virtual unsafe void OnMouseDragging(SoHandleEventAction action)
+		{
+			global::Module1.SoScreenDrawer_onMouseDragging((global::SoScreenDrawer*)UnmanagedHandle.ToPointer(), (global::SoHandleEventAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) ;
+			global::System.GC.KeepAlive(action) ;
+			global::System.GC.KeepAlive(this) ;
+		}
+
+		/// <summary>
+		/// Called when a key is pressed during the drawing.
+		/// </summary>
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected virtual unsafe void OnKeyDown(SoHandleEventAction action)
+		{
+			global::Module1.SoScreenDrawer_onKeyDown((global::SoScreenDrawer*)UnmanagedHandle.ToPointer(), (global::SoHandleEventAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) ;
+			global::System.GC.KeepAlive(action) ;
+			global::System.GC.KeepAlive(this) ;
+		}
 	}
 }

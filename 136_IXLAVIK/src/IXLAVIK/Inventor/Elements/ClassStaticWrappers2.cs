@@ -61,7 +61,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoTextAlignmentVElement* tmpThis = (global::SoTextAlignmentVElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             // The handle must be stored before InitializeManagedFields, which may read it.
             SetUnmanagedHandle(tmpHandle);
@@ -98,7 +98,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             global::SoTextAlignmentVElement.AlignmentV returnValue;
@@ -135,7 +135,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             
             // The style is cast without validation; any integer in the enum type reaches the
@@ -156,9 +156,9 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
-            nint _object_ = SoNetBase.GetUnmanagedHandle(@object);
+            System.IntPtr _object_ = SoNetBase.GetUnmanagedHandle(@object);
             global::SoNode* _object__ = (global::SoNode*)_object_.ToPointer();
             
             global::SoTextAlignmentVElement.set(_state__, _object__, (global::SoTextAlignmentVElement.AlignmentV)style);
@@ -209,7 +209,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoTextKerningElement* tmpThis = (global::SoTextKerningElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -241,7 +241,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             bool returnValue;
@@ -300,7 +300,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             // The bool becomes an int of 0 or 1 for the native setter; no other value is ever
             // passed.
@@ -349,7 +349,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoTextOrientationElement* tmpThis = (global::SoTextOrientationElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -378,7 +378,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             global::SoTextOrientationElement.Orientation returnValue;
@@ -411,7 +411,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             
             global::SoTextOrientationElement.set(_state__, (global::SoTextOrientationElement.Orientation)style);
@@ -426,9 +426,9 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
-            nint _object_ = SoNetBase.GetUnmanagedHandle(@object);
+            System.IntPtr _object_ = SoNetBase.GetUnmanagedHandle(@object);
             global::SoNode* _object__ = (global::SoNode*)_object_.ToPointer();
             
             global::SoTextOrientationElement.set(_state__, _object__, (global::SoTextOrientationElement.Orientation)style);
@@ -474,7 +474,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoTextOutlineEnabledElement* tmpThis = (global::SoTextOutlineEnabledElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -503,7 +503,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             bool returnValue;
@@ -559,7 +559,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             // Converted to 0 or 1 for the native int parameter.
             int _isOutlineText_ = (isOutlineText ? 1 : 0);
@@ -613,7 +613,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoTextStyleElement* tmpThis = (global::SoTextStyleElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -658,7 +658,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             global::SoTextStyleElement.Style returnValue;
@@ -696,9 +696,9 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
-            nint _object_ = SoNetBase.GetUnmanagedHandle(@object);
+            System.IntPtr _object_ = SoNetBase.GetUnmanagedHandle(@object);
             global::SoNode* _object__ = (global::SoNode*)_object_.ToPointer();
             
             global::SoTextStyleElement.set(_state__, _object__, (global::SoTextStyleElement.Style)style);
@@ -717,7 +717,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             
             global::SoTextStyleElement.set(_state__, (global::SoTextStyleElement.Style)style);
@@ -746,7 +746,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoTextureSendingEnabledElement* tmpThis = (global::SoTextureSendingEnabledElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -775,7 +775,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             bool returnValue;
@@ -831,7 +831,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             // Mapped to 0 or 1 for the native int parameter.
             int _flag_ = (flag ? 1 : 0);
@@ -899,7 +899,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoUnitsElement* tmpThis = (global::SoUnitsElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -928,7 +928,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             global::SoUnitsElement.Units returnValue;
@@ -963,7 +963,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             
             // Unchecked cast; values outside 0 to 13 are passed to native code unchanged.
@@ -979,11 +979,11 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint _state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr _state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* _state__ = (global::SoState*)_state_.ToPointer();
             // The extra underscores keep this local distinct from object_ and from the pointer on
             // the next line.
-            nint _object__ = SoNetBase.GetUnmanagedHandle(object_);
+            System.IntPtr _object__ = SoNetBase.GetUnmanagedHandle(object_);
             global::SoNode* _object___ = (global::SoNode*)_object__.ToPointer();
             
             global::SoUnitsElement.set(_state__, _object___, (global::SoUnitsElement.Units)units);
@@ -1040,7 +1040,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoInt32ListElement* tmpThis = (global::SoInt32ListElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -1092,7 +1092,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             global::SoMultiSwitchElement* tmpThis = (global::SoMultiSwitchElement*)obj.ToPointer();
-            nint tmpHandle;
+            System.IntPtr tmpHandle;
             tmpHandle = new IntPtr(tmpThis);
             SetUnmanagedHandle(tmpHandle);
             InitializeManagedFields();
@@ -1141,12 +1141,12 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint @__state = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr @__state = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* @__state_ = (global::SoState*)@__state.ToPointer();
             
             global::SbIntList* returnValue;
             returnValue = global::SoMultiSwitchElement.get(@__state_);
-            int count = returnValue->getLength();
+            int count = global::Module1.SbIntList_getLength(returnValue);
             // Capacity is preset to the native length so the list does not grow while copying.
             List<int> indices = new List<int>(count);
             
@@ -1154,7 +1154,7 @@ namespace IXLAVIK.Inventor.Elements
             {
                 // The indexer returns a pointer into native storage, so each value is dereferenced
                 // and copied while the state is still kept alive below.
-                int* item = returnValue->operator_(i);
+                int* item = global::Module1.SbIntList_get(returnValue, i);
                 indices.Add(*item);
             }
 
@@ -1177,7 +1177,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 
             
-            nint state_ = SoNetBase.GetUnmanagedHandle(state);
+            System.IntPtr state_ = SoNetBase.GetUnmanagedHandle(state);
             global::SoState* state__ = (global::SoState*)state_.ToPointer();
             
             global::SoMultiSwitch.TraversalMode returnValue;

@@ -85,5 +85,16 @@ namespace IXLAVIK.Inventor.Elements
 
 
 
+
+
+		/// <summary>
+		/// Records the node among those that changed the element.
+		/// </summary>
+		protected internal unsafe void AddNodeId(IXLAVIK.Inventor.Nodes.SoNode node)
+		{
+		    global::Module1.SoAccumulatedElement_addNodeId((global::SoAccumulatedElement*)UnmanagedHandle.ToPointer(), (global::SoNode*)GetUnmanagedHandle(node).ToPointer());
+		    System.GC.KeepAlive(node);
+		    System.GC.KeepAlive(this);
+		}
 	}
 }

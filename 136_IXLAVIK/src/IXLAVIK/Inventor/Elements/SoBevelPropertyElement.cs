@@ -29,7 +29,7 @@ using static NativeMethods;
     /// Managed proxy for the native bevel property element. The instance getters read one element,
     /// and the static setters write into a state on behalf of a node.
     /// </summary>
-    public class SoBevelPropertyElement : SoReplacedElement
+    public partial class SoBevelPropertyElement : SoReplacedElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()
@@ -233,7 +233,7 @@ using static NativeMethods;
                 return null;
             }
             resulttype = typeof(SoBevelPropertyElement);
-            return GetManagedProxy_SoBevelPropertyElement(retval, resulttype);
+            return (SoBevelPropertyElement)SoNetBase.GetManagedObject(retval, resulttype);
         }
 
         /// <summary>

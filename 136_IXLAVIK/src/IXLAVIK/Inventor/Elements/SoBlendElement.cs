@@ -187,5 +187,12 @@ public class SoBlendElement : SoElement
 	}
 	#endregion
 	
+
+
+	protected virtual unsafe void SetElt(BlendElementParameters parameter)
+	{
+	    global::Module1.SoBlendElement_setElt((global::SoBlendElement*)UnmanagedHandle.ToPointer(), (void*)&parameter);
+	    System.GC.KeepAlive(this);
+	}
 }	
 }

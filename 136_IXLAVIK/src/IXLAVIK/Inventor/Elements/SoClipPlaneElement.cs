@@ -1,7 +1,6 @@
 using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SbLinear;
-using IXLAVIK.Inventor.Runtime;
 namespace IXLAVIK.Inventor.Elements
 {
     /// <summary>
@@ -138,6 +137,16 @@ namespace IXLAVIK.Inventor.Elements
                 int __retval = global::Module1.cvju();
                 return __retval;
             }
+        }
+
+
+        /// <summary>
+        /// Adds a clip plane, in the space given by the matrices.
+        /// </summary>
+        protected virtual unsafe void AddToElt(SbPlane plane, SbMatrix modelMatrix, SbMatrix viewMatrix)
+        {
+            global::Module1.SoClipPlaneElement_addToElt((global::SoClipPlaneElement*)UnmanagedHandle.ToPointer(), (global::SbPlane*)&plane, (global::SbMatrix*)&modelMatrix, (global::SbMatrix*)&viewMatrix);
+            System.GC.KeepAlive(this);
         }
     }
 }

@@ -27,7 +27,7 @@ using static NativeMethods;
     /// <summary>
     /// Managed proxy for the native element that holds the current SoColorMap node.
     /// </summary>
-    public class SoColorMapElement : SoReplacedElement
+    public partial class SoColorMapElement : SoReplacedElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()
@@ -77,7 +77,7 @@ using static NativeMethods;
             }
             GC.KeepAlive(state);
             // The proxy is created for typeof(SoColorMap) from the native pointer.
-            return GetManagedObjectFromUnknownPointer(tmp_retval, typeof(SoColorMap));
+            return (SoColorMap)SoNetBase.GetManagedObject(tmp_retval, typeof(SoColorMap));
         }
         /// <summary>
         /// Returns the default color map.
@@ -91,7 +91,7 @@ using static NativeMethods;
             {
                 return null;
             }
-            return GetManagedObjectFromUnknownPointer(tmp_retval, typeof(SoColorMap));
+            return (SoColorMap)SoNetBase.GetManagedObject(tmp_retval, typeof(SoColorMap));
         }
         /// <summary>
         /// For internal use only.

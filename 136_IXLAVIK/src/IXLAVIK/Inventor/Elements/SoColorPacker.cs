@@ -18,6 +18,21 @@ namespace IXLAVIK.Inventor.Elements
         private static SoNetBase.DeleteDelegate deleteDelegate;
         private static bool classInitialized;
 
+        /// <summary>
+        /// Static constructor: the flag the constructors check, and the native delete.
+        /// </summary>
+        static SoColorPacker()
+        {
+            classInitialized = true;
+            deleteDelegate = new SoNetBase.DeleteDelegate(DeleteNative);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+        }
+
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoColorPacker_delete((global::SoColorPacker*)handle.ToPointer());
+        }
+
         [EditorBrowsable(EditorBrowsableState.Never)]
         protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
         {
@@ -54,7 +69,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
             }
             System.IntPtr hndl;
-            Module1.SoColorPacker* cast_obj = (Module1.SoColorPacker*)obj.ToPointer();
+            global::SoColorPacker* cast_obj = (global::SoColorPacker*)obj.ToPointer();
             hndl = new System.IntPtr((void*)cast_obj);
             base.SetUnmanagedHandle(hndl);
             base.InitializeManagedFields();
@@ -74,7 +89,7 @@ namespace IXLAVIK.Inventor.Elements
         //
         public unsafe void Reallocate(int size) { 
         	System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
-        	Module1.efrw((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), size); 
+        	Module1.efrw((global::SoColorPacker*)tempUnmanagedHandle.ToPointer(), size); 
         }
 	    
         //
@@ -83,7 +98,7 @@ namespace IXLAVIK.Inventor.Elements
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool TranspMatch(ulong nodeId) { 
         	bool result;System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
-        	result = (Module1.efrr((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), nodeId) != 0);  
+        	result = (Module1.efrr((global::SoColorPacker*)tempUnmanagedHandle.ToPointer(), nodeId) != 0);  
         	return result; 
         }
 	    
@@ -93,7 +108,7 @@ namespace IXLAVIK.Inventor.Elements
         public unsafe int GetSize() { 
         	int result;
         	System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
-        	result = Module1.efrt((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer()); 
+        	result = Module1.efrt((global::SoColorPacker*)tempUnmanagedHandle.ToPointer()); 
         	return result; 
         }
 	    
@@ -105,7 +120,7 @@ namespace IXLAVIK.Inventor.Elements
         	// The array length comes from GetSize, so Reallocate must be called first or the view
         	// may not cover the native buffer; the view points at native memory owned by the
         	// packer.
-        	return SbNativeArrayFactory<uint>.CreateInstance((uint*)Module1.efrp((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer()), GetSize(), true); 
+        	return SbNativeArrayFactory<uint>.CreateInstance((uint*)Module1.efrp((global::SoColorPacker*)tempUnmanagedHandle.ToPointer()), GetSize(), true); 
         }
 	    
         //
@@ -113,7 +128,7 @@ namespace IXLAVIK.Inventor.Elements
         //
         public unsafe void SetNodeIds(ulong diffNodeId, ulong tNodeId) {
         	System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; 
-        	Module1.efrs((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), diffNodeId, tNodeId); 
+        	Module1.efrs((global::SoColorPacker*)tempUnmanagedHandle.ToPointer(), diffNodeId, tNodeId); 
         }
 	    
         //
@@ -122,7 +137,7 @@ namespace IXLAVIK.Inventor.Elements
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool DiffuseMatch(ulong nodeId) { 
         	bool result;System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
-        	result = (Module1.efrq((Module1.SoColorPacker*)tempUnmanagedHandle.ToPointer(), nodeId) != 0);  
+        	result = (Module1.efrq((global::SoColorPacker*)tempUnmanagedHandle.ToPointer(), nodeId) != 0);  
         	return result;
         }
     }

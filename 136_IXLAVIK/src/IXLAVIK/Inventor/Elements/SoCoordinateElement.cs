@@ -29,7 +29,7 @@ using static NativeMethods;
     /// Managed proxy for the native coordinate element. Its points are read either as 3D or 4D
     /// vectors.
     /// </summary>
-    public class SoCoordinateElement : SoReplacedElement
+    public partial class SoCoordinateElement : SoReplacedElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()
@@ -122,7 +122,7 @@ using static NativeMethods;
                 return null;
             }
             resulttype = typeof(SoCoordinateElement);
-            return GetManagedProxy_SoCoordinateElement(retval, resulttype);
+            return (SoCoordinateElement)SoNetBase.GetManagedObject(retval, resulttype);
         }
         
         /// <summary>

@@ -31,6 +31,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
             NativeClassInit();
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern void NativeClassInit();
         #region Private, internal and protected methods
         
@@ -97,7 +98,7 @@ namespace IXLAVIK.Inventor.Elements
 					float __result;
 				    // Throws nothing here for a null state only if GetUnmanagedHandle allows it;
 				    // the raw pointer goes to native code unchecked.
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					__result = (float) NativeGet(__state.ToPointer());
 					// Keeps the wrapper alive until the native call returns, so a finalizer cannot
@@ -106,6 +107,7 @@ namespace IXLAVIK.Inventor.Elements
 					return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe float NativeGet(void* state);
 		/// <summary>
 		/// Needs no state; returns the native default value.
@@ -121,18 +123,20 @@ namespace IXLAVIK.Inventor.Elements
 				return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern float NativeGetDefault();
 		public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, float angle)
 		{
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					NativeSet(__state.ToPointer(), angle);
 					GC.KeepAlive(state);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, float angle);
 		/// <summary>
 		/// Node overload: the node is passed along with the value, and both wrappers are kept alive
@@ -143,14 +147,15 @@ namespace IXLAVIK.Inventor.Elements
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
-				    System.IntPtr __node = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_10189);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __node = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_10189);
 
 					NativeSet(__state.ToPointer(), __node.ToPointer(), angle);
 					GC.KeepAlive(state);
 					GC.KeepAlive(name_10189);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, void* node, float angle);
 		/// <summary>
 		/// Hidden and marked obsolete; returns the native stack index for this element class.
@@ -165,6 +170,7 @@ namespace IXLAVIK.Inventor.Elements
             return __result;
 
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern int NativeGetClassStackIndex();
 		#endregion
 

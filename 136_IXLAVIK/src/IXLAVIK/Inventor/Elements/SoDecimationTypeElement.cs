@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Nodes;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.Elements;
 
 /// <summary>
 /// State element whose integer value is read and written as a Types enum.

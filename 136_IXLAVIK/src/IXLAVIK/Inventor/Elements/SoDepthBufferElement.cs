@@ -123,5 +123,13 @@ public class SoDepthBufferElement : SoElement
 	}
 	#endregion
 	
+
+
+	protected virtual unsafe void SetElt(IXLAVIK.Inventor.Nodes.SoDepthBuffer depthBuffer, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enable, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool write, DepthWriteFunctions function, SbVec2f range)
+	{
+	    global::Module1.SoDepthBufferElement_setElt((global::SoDepthBufferElement*)UnmanagedHandle.ToPointer(), (global::SoDepthBuffer*)GetUnmanagedHandle(depthBuffer).ToPointer(), enable ? 1 : 0, write ? 1 : 0, (int)function, (global::SbVec2f*)&range);
+	    System.GC.KeepAlive(depthBuffer);
+	    System.GC.KeepAlive(this);
+	}
 }	
 }

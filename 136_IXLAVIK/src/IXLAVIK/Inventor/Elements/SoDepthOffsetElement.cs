@@ -31,6 +31,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
             NativeClassInit();
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern void NativeClassInit();
         #region Private, internal and protected methods
         
@@ -98,6 +99,7 @@ namespace IXLAVIK.Inventor.Elements
             return __result;
 
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern int NativeGetClassStackIndex();
 		public static unsafe float Get(IXLAVIK.Inventor.Misc.SoState state)
 		{
@@ -105,7 +107,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
 					float __result;
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					__result = (float) NativeGet(__state.ToPointer());
 					// Keeps the wrapper alive until the native call returns, so a finalizer cannot
@@ -114,6 +116,7 @@ namespace IXLAVIK.Inventor.Elements
 					return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe float NativeGet(void* state);
 		/// <summary>
 		/// Sets the maximum offset in the given state, apart from the offset value set by Set.
@@ -123,12 +126,13 @@ namespace IXLAVIK.Inventor.Elements
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					NativeSetMaxOffset(__state.ToPointer(), offset);
 					GC.KeepAlive(state);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSetMaxOffset(void* state, float offset);
 		/// <summary>
 		/// Reads back the maximum offset from the given state.
@@ -139,13 +143,14 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
 					float __result;
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					__result = (float) NativeGetMaxOffset(__state.ToPointer());
 					GC.KeepAlive(state);
 					return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe float NativeGetMaxOffset(void* state);
 		/// <summary>
 		/// Three-float overload; the three values go to native code unchanged and in this order.
@@ -155,12 +160,13 @@ namespace IXLAVIK.Inventor.Elements
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					NativeSet(__state.ToPointer(), name_10847, name_10848, name_10849);
 					GC.KeepAlive(state);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, float name_10847, float name_10848, float name_10849);
 		/// <summary>
 		/// Node overload: the node is passed along with the value, and both wrappers are kept alive
@@ -171,26 +177,28 @@ namespace IXLAVIK.Inventor.Elements
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
-				    System.IntPtr __node = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_10844);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __node = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_10844);
 
 					NativeSet(__state.ToPointer(), __node.ToPointer(), offset);
 					GC.KeepAlive(state);
 					GC.KeepAlive(name_10844);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, void* node, float offset);
 		public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, float offset)
 		{
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					NativeSet(__state.ToPointer(), offset);
 					GC.KeepAlive(state);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, float offset);
 		#endregion
 

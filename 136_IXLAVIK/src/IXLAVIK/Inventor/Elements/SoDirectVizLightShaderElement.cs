@@ -60,7 +60,7 @@ namespace IXLAVIK.Inventor.Elements
             GC.KeepAlive(profile);
         }
 
-        public unsafe static IXLAVIK.Inventor.Misc.SoNodeList Get(IXLAVIK.Inventor.Misc.SoState state)
+        public unsafe static IXLAVIK.Inventor.SoNodeList Get(IXLAVIK.Inventor.Misc.SoState state)
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
@@ -68,7 +68,7 @@ namespace IXLAVIK.Inventor.Elements
 
             // The result is a fresh managed list filled by copying the native list, so later
             // changes to the state do not alter it.
-            IXLAVIK.Inventor.Misc.SoNodeList __ret = new SoNodeList();
+            IXLAVIK.Inventor.SoNodeList __ret = new SoNodeList();
             global::SoNodeList* __result0 = Module1.egif(state__);
             // Copies before KeepAlive so the state, which owns the native list, is still live
             // during the copy.

@@ -136,5 +136,13 @@ namespace IXLAVIK.Inventor.Elements
 			{ throw new System.Exception("Unexpected behavior of static constructors.");}
 			return IXLAVIK.Inventor.Elements.SoDirectVizShaderElement.GetClassStackIndexNative();
 		}
+
+
+		protected virtual unsafe void SetShader(IXLAVIK.Inventor.DirectViznodes.SoDirectVizShader shader)
+		{
+		    global::Module1.SoDirectVizShaderElement_setShader((global::SoDirectVizShaderElement*)UnmanagedHandle.ToPointer(), (global::SoDirectVizShader*)GetUnmanagedHandle(shader).ToPointer());
+		    System.GC.KeepAlive(shader);
+		    System.GC.KeepAlive(this);
+		}
 	}
 }

@@ -181,5 +181,12 @@ namespace IXLAVIK.Inventor.Elements
 			FRONT_AND_BACK = 8
 ,
 		}
+
+
+        protected virtual unsafe void SetElt(SoDrawBufferTypes type)
+        {
+            global::Module1.SoDrawBufferElement_setElt((global::SoDrawBufferElement*)UnmanagedHandle.ToPointer(), (int)type);
+            System.GC.KeepAlive(this);
+        }
     }
 }

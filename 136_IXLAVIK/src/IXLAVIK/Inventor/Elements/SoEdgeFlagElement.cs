@@ -28,7 +28,7 @@ using static NativeMethods;
     /// Managed proxy for the native edge flag element, which holds lists of marked and unmarked
     /// indices.
     /// </summary>
-    public class SoEdgeFlagElement : SoReplacedElement
+    public partial class SoEdgeFlagElement : SoReplacedElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()
@@ -120,7 +120,7 @@ using static NativeMethods;
                 return null;
             }
             resulttype = typeof(SoEdgeFlagElement);
-            return GetManagedProxy_SoEdgeFlagElement(retval, resulttype);
+            return (SoEdgeFlagElement)SoNetBase.GetManagedObject(retval, resulttype);
         }
 
         /// <summary>

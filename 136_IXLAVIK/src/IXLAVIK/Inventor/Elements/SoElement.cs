@@ -18,6 +18,22 @@ namespace IXLAVIK.Inventor.Elements
         private static bool classInitialized;
 
         /// <summary>
+        /// Static constructor: the flag the constructors check, and the native delete.
+        /// </summary>
+        static SoElement()
+        {
+            classInitialized = true;
+            deleteDelegate = new SoNetBase.DeleteDelegate(DeleteNative);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+            NativeDerivedClassInit();
+        }
+
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoElement_delete((global::SoElement*)handle.ToPointer());
+        }
+
+        /// <summary>
         /// Null until first read, then caches the answer so the native query runs at most once per
         /// instance.
         /// </summary>
@@ -29,10 +45,31 @@ namespace IXLAVIK.Inventor.Elements
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         [return: MarshalAs(UnmanagedType.U1)]
-        protected abstract bool Matches(SoElement elt);
+        protected virtual unsafe bool Matches(SoElement elt)
+        {
+            // The native element compares itself with the other one.
+            bool res = global::Module1.SoElement_matches((global::SoElement*)UnmanagedHandle.ToPointer(), (global::SoElement*)GetUnmanagedHandle(elt).ToPointer()) != 0;
+            GC.KeepAlive(elt);
+            GC.KeepAlive(this);
+            return res;
+        }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
-        protected abstract SoElement CopyMatchInfo();
+        protected virtual unsafe SoElement CopyMatchInfo()
+        {
+            // The native copy keeps the class of the element, so it is wrapped as this instance's type.
+            global::SoElement* copy = global::Module1.SoElement_copyMatchInfo((global::SoElement*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+            return copy == null ? null : (SoElement)GetManagedObject(new IntPtr(copy), GetType());
+        }
+
+        /// <summary>
+        /// An element class outside the framework is written in .NET.
+        /// </summary>
+        private bool _get_IsFullyWrittenInDotNet_Impl()
+        {
+            return IsDerivedFromExternal;
+        }
 
         internal bool IsFullyWrittenInDotNet
         {
@@ -212,6 +249,44 @@ namespace IXLAVIK.Inventor.Elements
             // finalized mid-call.
             GC.KeepAlive(this);
             return res;
+        }
+
+
+        /// <summary>
+        /// <para>Initializes the element: its first instance in a state takes the default values.</para>
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        protected virtual unsafe void Init(IXLAVIK.Inventor.Misc.SoState state)
+        {
+            global::Module1.SoElement_init((global::SoElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer());
+            GC.KeepAlive(state);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// <para>Adds the element to the caches being built in the state, so that a change of it invalidates them.</para>
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        protected unsafe void CaptureThis(IXLAVIK.Inventor.Misc.SoState state)
+        {
+            global::Module1.SoElement_captureThis((global::SoElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer());
+            GC.KeepAlive(state);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The element at stackIndex in the state, for reading only, wrapped as type.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        protected static unsafe SoElement GetConstElement(IXLAVIK.Inventor.Misc.SoState state, Type type, int stackIndex)
+        {
+            if (!classInitialized)
+            {
+                throw new Exception("Unexpected behavior of static constructors.");
+            }
+            global::SoElement* res = global::Module1.SoElement_getConstElement((global::SoState*)GetUnmanagedHandle(state).ToPointer(), stackIndex);
+            GC.KeepAlive(state);
+            return res == null ? null : (SoElement)GetManagedObject(res, type);
         }
     }
 }

@@ -160,5 +160,12 @@ using static NativeMethods;
             private float fogStart;
             private float fogVisibility;
         }
+
+
+        protected virtual unsafe void SetElt(EnvironmentParameters envParams)
+        {
+            global::Module1.SoEnvironmentElement_setElt((global::SoEnvironmentElement*)UnmanagedHandle.ToPointer(), (void*)&envParams);
+            System.GC.KeepAlive(this);
+        }
     }
 }

@@ -100,5 +100,15 @@ public class SoFloatElement : SoElement
 	}
 	#endregion
 	
+
+
+	/// <summary>
+	/// Sets the value of the element.
+	/// </summary>
+	protected virtual unsafe void SetElt(float value)
+	{
+	    global::Module1.SoFloatElement_setElt((global::SoFloatElement*)UnmanagedHandle.ToPointer(), value);
+	    System.GC.KeepAlive(this);
+	}
 }	
 }

@@ -27,7 +27,7 @@ using static NativeMethods;
     /// <summary>
     /// Managed proxy for the native element that holds the current font name.
     /// </summary>
-    public class SoFontNameElement : SoReplacedElement
+    public partial class SoFontNameElement : SoReplacedElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()
@@ -66,7 +66,7 @@ using static NativeMethods;
             IntPtr state_unmanaged = SoNetBase.GetUnmanagedHandle(state);
             // The native string is copied into a new managed string, so the result does not depend
             // on the native buffer afterwards.
-            string retval = new string(GetNativeIXLAVIKStringPointer_IntPtr(SoFontNameElement_SbString__Get_SoState_13941((global::SoState*)state_unmanaged.ToPointer())));
+            string retval = new string(global::Module1.ctbv(SoFontNameElement_SbString__Get_SoState_13941((global::SoState*)state_unmanaged.ToPointer())));
             GC.KeepAlive(state);
             return retval;
         }
@@ -75,7 +75,7 @@ using static NativeMethods;
         {
             if (!classInitialized) { throw new Exception("Unexpected behavior of static constructors."); }
             // No state is needed: this returns the native default font name as a managed copy.
-            return new string(GetNativeIXLAVIKStringPointer_IntPtr(SoFontNameElement_SbString__GetDefault_13943()));
+            return new string(global::Module1.ctbv(SoFontNameElement_SbString__GetDefault_13943()));
         }
         /// <summary>
         /// For internal use only.

@@ -161,4 +161,11 @@ public class SoFullSceneAntialiasingElement : SoElement
     
   }
   
+
+
+    protected virtual unsafe void SetElt([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool on, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool currOn, int filter)
+    {
+        global::Module1.SoFullSceneAntialiasingElement_setElt((global::SoFullSceneAntialiasingElement*)UnmanagedHandle.ToPointer(), on ? 1 : 0, currOn ? 1 : 0, filter);
+        System.GC.KeepAlive(this);
+    }
 };

@@ -16,7 +16,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             // These static send calls act on the GL lazy element found in the given state.
             Module1.cxam(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
@@ -40,7 +40,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             Module1.cxan(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
         }
@@ -62,7 +62,7 @@ namespace IXLAVIK.Inventor.Elements
         {
             global::System.IntPtr ptr_state;
             global::System.IntPtr __handle = this.UnmanagedHandle;
-            ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             // The bitmask takes combinations of SoLazyElement.masks; for example, DIFFUSE_MASK |
             // TRANSPARENCY_MASK is 4 | 256 = 260.
             Module1.cxax(((global::SoGLLazyElement*)__handle.ToPointer()), ((global::SoState*)ptr_state.ToPointer()), bitmask);
@@ -79,7 +79,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             Module1.cxao(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
         }
@@ -91,12 +91,12 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             global::SoGLLazyElement* __result0 = Module1.cxap(((global::SoState*)ptr_state.ToPointer()));
             // A null native element gives null. Unlike SoLazyElement.GetInstance, state is not
             // kept alive here after the native lookup.
             if (__result0 == null) return null;
-            return SoBaseUtil.FromPointer<global::IXLAVIK.Inventor.Elements.SoGLLazyElement>(__result0, typeof(SoGLLazyElement));
+            return (global::IXLAVIK.Inventor.Elements.SoGLLazyElement)SoNetBase.GetManagedObject(__result0, typeof(SoGLLazyElement));
         }
         #endregion
         #region Globals
@@ -116,7 +116,7 @@ namespace IXLAVIK.Inventor.Elements
         static SoGLLazyElement()
         {
             classInitialized = true;
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
 
@@ -130,7 +130,7 @@ namespace IXLAVIK.Inventor.Elements
         #region Constructors
 
         #pragma warning disable 0169
-        protected internal unsafe SoGLLazyElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
+        protected internal unsafe SoGLLazyElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
             global::System.IntPtr __result0;
@@ -140,7 +140,7 @@ namespace IXLAVIK.Inventor.Elements
             base.InitializeManagedFields();
         }
 
-        protected internal SoGLLazyElement(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c)
+        protected internal SoGLLazyElement(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
             : base(c)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");

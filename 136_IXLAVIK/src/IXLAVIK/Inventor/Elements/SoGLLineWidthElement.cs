@@ -29,7 +29,7 @@ namespace IXLAVIK.Inventor.Elements
 			if (!classInitialized) {
 				throw new Exception("Unexpected behavior of static constructors.");
 			}
-			Module1.cvme();
+			global::Module1.cvme();
 		}
 
 

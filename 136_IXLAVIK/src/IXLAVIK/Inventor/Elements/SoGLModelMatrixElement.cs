@@ -43,7 +43,7 @@ namespace IXLAVIK.Inventor.Elements
         // sets the current GL model matrix
         [System.Obsolete("Method is erroneousnly public. It would be moved into protected section in future release. Please check the use of this method with the new visibilty.")]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public void SetElt(IXLAVIK.Inventor.SbLinear.SbMatrix matrix)
+        public void SetElt(IXLAVIK.Inventor.SbMatrix matrix)
         {
             // One-argument form always passes true as the second argument to the full overload.
             SetElt(matrix, true);

@@ -78,5 +78,15 @@ namespace IXLAVIK.Inventor.Elements
                 throw new System.Exception("Unexpected behavior of static constructors.");
             return global::Module1.ehpy();
         }
+
+
+        /// <summary>
+        /// Sets the matrix; sendToGL also sends it to GL.
+        /// </summary>
+        protected unsafe void SetElt(SbMatrix matrix, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sendToGL)
+        {
+            global::Module1.SoGLProjectionMatrixElement_setElt((global::SoGLProjectionMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&matrix, sendToGL ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
     }
 }

@@ -241,5 +241,25 @@ namespace IXLAVIK.Inventor.Elements
 			bool __retConverted = (bool)(System.Boolean)IXLAVIK.Inventor.Elements.SoGLShadowStyleElement.EnableCheckLightingNative((global::SoGLShadowStyleElement*)((System.IntPtr)thisIntPtr).ToPointer());
 			return __retConverted;
 		}
+
+
+		protected virtual unsafe void SetElt(IXLAVIK.Inventor.Misc.SoState state, ShadowStyles style)
+		{
+		    global::Module1.SoGLShadowStyleElement_setStyle((global::SoGLShadowStyleElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer(), (int)style);
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(this);
+		}
+		protected virtual unsafe void SetElt(IXLAVIK.Inventor.Misc.SoState state, int passNumber)
+		{
+		    global::Module1.SoGLShadowStyleElement_setPassNumber((global::SoGLShadowStyleElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer(), passNumber);
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(this);
+		}
+		protected virtual unsafe void SetElt(IXLAVIK.Inventor.Misc.SoState state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enableCheckLighting)
+		{
+		    global::Module1.SoGLShadowStyleElement_setCheckLighting((global::SoGLShadowStyleElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer(), enableCheckLighting ? 1 : 0);
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(this);
+		}
 	}
 }

@@ -59,7 +59,7 @@ namespace IXLAVIK.Inventor.Elements
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoGLTextureCubeMapEnabledElement* objConverted = (global::SoGLTextureCubeMapEnabledElement*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         // The handle has to be stored before InitializeManagedFields, because field setup may need
@@ -89,7 +89,7 @@ namespace IXLAVIK.Inventor.Elements
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         int __value__;
         // The native side takes an int, so the bool is mapped to exactly 0 or 1 rather than
         // relying on how a bool is laid out in memory.
@@ -137,7 +137,7 @@ namespace IXLAVIK.Inventor.Elements
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoGLTextureEnabledElement* objConverted = (global::SoGLTextureEnabledElement*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -164,7 +164,7 @@ namespace IXLAVIK.Inventor.Elements
       unsafe
       {
         int valueConvertedNative;
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         // The state's native handle is read before the call. The managed state object must stay
         // reachable until the native call returns; see the KeepAlive below.
         global::System.IntPtr stateConvertedNative = SoNetBase.GetUnmanagedHandle((IXLAVIK.Inventor.Misc.SoState)state);
@@ -216,7 +216,7 @@ namespace IXLAVIK.Inventor.Elements
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoGLTextureImage3Element* objConverted = (global::SoGLTextureImage3Element*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -293,7 +293,7 @@ namespace IXLAVIK.Inventor.Elements
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoGLTextureImageElement* objConverted = (global::SoGLTextureImageElement*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -397,7 +397,7 @@ namespace IXLAVIK.Inventor.Elements
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoGLShapeHintsElement* objConverted = (global::SoGLShapeHintsElement*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -454,7 +454,7 @@ namespace IXLAVIK.Inventor.Elements
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoGLViewportRegionElement* objConverted = (global::SoGLViewportRegionElement*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -533,7 +533,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoAnaglyphStereo* objConverted = (global::SoAnaglyphStereo*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -548,7 +548,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         ptrToNativeInstance = UnmanagedHandle;
         // The managed enum is cast straight to the native enum by its numeric value. ColorFilters
         // must keep the same member order and values as the native enum.
@@ -563,7 +563,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         ptrToNativeInstance = UnmanagedHandle;
         // The native value is cast back without validation. A value that matches no member
         // produces an unnamed ColorFilters value rather than an exception.
@@ -591,6 +591,15 @@ namespace IXLAVIK.Inventor.Components.Stereo
       InventorWinModulePrivateInitializer.CheckInit();
     }
 
+
+
+      /// <summary>
+      /// Makes the native stereo view of this class (the viewer, when given, is set on it later).
+      /// </summary>
+      private unsafe void CommonConstructor(SoStereoViewer stereoViewer)
+      {
+        SetUnmanagedHandle(new IntPtr(global::Module1.NewNativeObject("SoAnaglyphStereo")));
+      }
   }
 
   /// <summary>
@@ -630,7 +639,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoHalfScreenStereo* objConverted = (global::SoHalfScreenStereo*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -652,7 +661,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         ptrToNativeInstance = UnmanagedHandle;
         // The mode is passed by numeric value, so HalfScreenModes must stay in step with the
         // native enum.
@@ -667,7 +676,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         ptrToNativeInstance = UnmanagedHandle;
         return (HalfScreenModes)Dummy.SoHalfScreenStereo_GetHalfScreenMode_AAA(((global::SoHalfScreenStereo*)ptrToNativeInstance.ToPointer()));
       }
@@ -684,6 +693,15 @@ namespace IXLAVIK.Inventor.Components.Stereo
       SIDEBYSIDE_FILL,
       SIDEBYSIDE,
     }
+
+
+      /// <summary>
+      /// Makes the native stereo view of this class (the viewer, when given, is set on it later).
+      /// </summary>
+      private unsafe void CommonConstructor(SoStereoViewer stereoViewer)
+      {
+        SetUnmanagedHandle(new IntPtr(global::Module1.NewNativeObject("SoHalfScreenStereo")));
+      }
   }
 
   /// <summary>
@@ -713,7 +731,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoInterlacedStereo* objConverted = (global::SoInterlacedStereo*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -737,7 +755,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         int __fast__;
         if (fast == false)
           __fast__ = 0;
@@ -772,7 +790,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         ptrToNativeInstance = UnmanagedHandle;
         // The mode is passed to native code by its numeric value. HORIZONTAL is sent as 0 and
         // VERTICAL as 1.
@@ -787,7 +805,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         ptrToNativeInstance = UnmanagedHandle;
         return (InterlacedModes)Dummy.SoInterlacedStereo_GetInterlacedMode_AAA(((global::SoInterlacedStereo*)ptrToNativeInstance.ToPointer()));
       }
@@ -800,7 +818,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     public unsafe bool IsFastInterlacing()
     {
       bool __result__;
-      nint ptrToNativeInstance;
+      System.IntPtr ptrToNativeInstance;
       int __ret;
       ptrToNativeInstance = UnmanagedHandle;
       // Any nonzero return is read as true, not only 1.
@@ -819,7 +837,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     {
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         int __screen__;
         if (screen == false)
           __screen__ = 0;
@@ -838,7 +856,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
     public unsafe bool IsScreenInterlacing()
     {
       bool __result__;
-      nint ptrToNativeInstance;
+      System.IntPtr ptrToNativeInstance;
       int __ret;
       ptrToNativeInstance = UnmanagedHandle;
       // Any nonzero native result counts as true, as in IsFastInterlacing.
@@ -860,6 +878,15 @@ namespace IXLAVIK.Inventor.Components.Stereo
       VERTICAL,
     }
 
+
+
+      /// <summary>
+      /// Makes the native stereo view of this class (the viewer, when given, is set on it later).
+      /// </summary>
+      private unsafe void CommonConstructor(SoStereoViewer stereoViewer)
+      {
+        SetUnmanagedHandle(new IntPtr(global::Module1.NewNativeObject("SoInterlacedStereo")));
+      }
   }
 
   /// <summary>
@@ -896,7 +923,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoNoStereoView* objConverted = (global::SoNoStereoView*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -910,6 +937,15 @@ namespace IXLAVIK.Inventor.Components.Stereo
       global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
       InventorWinModulePrivateInitializer.CheckInit();
     }
+
+
+      /// <summary>
+      /// Makes the native stereo view of this class (the viewer, when given, is set on it later).
+      /// </summary>
+      private unsafe void CommonConstructor(SoStereoViewer stereoViewer)
+      {
+        SetUnmanagedHandle(new IntPtr(global::Module1.NewNativeObject("SoNoStereoView")));
+      }
   }
 
   /// <summary>
@@ -946,7 +982,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoPassiveStereo* objConverted = (global::SoPassiveStereo*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -960,6 +996,15 @@ namespace IXLAVIK.Inventor.Components.Stereo
       global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
       InventorWinModulePrivateInitializer.CheckInit();
     }
+
+
+      /// <summary>
+      /// Makes the native stereo view of this class (the viewer, when given, is set on it later).
+      /// </summary>
+      private unsafe void CommonConstructor(SoStereoViewer stereoViewer)
+      {
+        SetUnmanagedHandle(new IntPtr(global::Module1.NewNativeObject("SoPassiveStereo")));
+      }
   }
 
   /// <summary>
@@ -1000,7 +1045,7 @@ namespace IXLAVIK.Inventor.Components.Stereo
         throw new Exception("Unexpected behavior of static constructors.");
       unsafe
       {
-        nint ptrToNativeInstance;
+        System.IntPtr ptrToNativeInstance;
         global::SoRawStereo* objConverted = (global::SoRawStereo*)obj.ToPointer();
         ptrToNativeInstance = new IntPtr(objConverted);
         SetUnmanagedHandle(ptrToNativeInstance);
@@ -1016,5 +1061,14 @@ namespace IXLAVIK.Inventor.Components.Stereo
       // initializer can rely on SoNetBase being ready.
       InventorWinModulePrivateInitializer.CheckInit();
     }
+
+
+      /// <summary>
+      /// Makes the native stereo view of this class (the viewer, when given, is set on it later).
+      /// </summary>
+      private unsafe void CommonConstructor(SoStereoViewer stereoViewer)
+      {
+        SetUnmanagedHandle(new IntPtr(global::Module1.NewNativeObject("SoRawStereo")));
+      }
   }
 }

@@ -24,7 +24,7 @@ namespace IXLAVIK.Inventor.Elements
 
         [System.Obsolete("Method is erroneousnly public. It would be moved into protected section in future release. Please check the use of this method with the new visibilty.")]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public void TranslateEltBy(IXLAVIK.Inventor.SbLinear.SbVec3f translation)
+        public void TranslateEltBy(IXLAVIK.Inventor.SbVec3f translation)
         {
             // Passes 0 as the unit, so only the first texture unit's matrix is translated.
             TranslateEltBy(translation, 0);
@@ -32,7 +32,7 @@ namespace IXLAVIK.Inventor.Elements
 
         [System.Obsolete("Method is erroneousnly public. It would be moved into protected section in future release. Please check the use of this method with the new visibilty.")]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public void MultElt(IXLAVIK.Inventor.SbLinear.SbMatrix matrix)
+        public void MultElt(IXLAVIK.Inventor.SbMatrix matrix)
         {
             // Multiplies unit 0's matrix; other units keep their matrices unchanged.
             MultElt(matrix, 0);
@@ -40,7 +40,7 @@ namespace IXLAVIK.Inventor.Elements
 
         [System.Obsolete("Method is erroneousnly public. It would be moved into protected section in future release. Please check the use of this method with the new visibilty.")]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public void RotateEltBy(IXLAVIK.Inventor.SbLinear.SbRotation translation)
+        public void RotateEltBy(IXLAVIK.Inventor.SbRotation translation)
         {
             // Rotates unit 0 only; the parameter named translation holds the rotation.
             RotateEltBy(translation, 0);
@@ -48,7 +48,7 @@ namespace IXLAVIK.Inventor.Elements
 
         [System.Obsolete("Method is erroneousnly public. It would be moved into protected section in future release. Please check the use of this method with the new visibilty.")]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public void ScaleEltBy(IXLAVIK.Inventor.SbLinear.SbVec3f scaleFactor)
+        public void ScaleEltBy(IXLAVIK.Inventor.SbVec3f scaleFactor)
         {
             // Scales unit 0 only.
             ScaleEltBy(scaleFactor, 0);

@@ -304,5 +304,12 @@ namespace IXLAVIK.Inventor.Elements
 			{ throw new System.Exception("Unexpected behavior of static constructors.");}
 			return IXLAVIK.Inventor.Elements.SoGLTransparencyTypeElement.GetClassStackIndexNative();
 		}
+
+
+		protected virtual unsafe void SetElt(int type)
+		{
+		    global::Module1.SoGLTransparencyTypeElement_setElt((global::SoGLTransparencyTypeElement*)UnmanagedHandle.ToPointer(), type);
+		    System.GC.KeepAlive(this);
+		}
 	}
 }

@@ -28,7 +28,7 @@ namespace IXLAVIK.Inventor.Elements
     /// Managed proxy for the native geographic origin element. Only class setup and the stack index
     /// are exposed here.
     /// </summary>
-    public class SoGeoOriginElement : SoReplacedElement
+    public partial class SoGeoOriginElement : SoReplacedElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()

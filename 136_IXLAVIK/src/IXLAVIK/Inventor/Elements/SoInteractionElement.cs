@@ -40,7 +40,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             uint __result0 = Module1.cxwk(((global::SoState*)ptr_state.ToPointer()));
             // KeepAlive keeps the managed state from being collected, and its native object from
             // being released, while the native call still uses the raw pointer.
@@ -57,7 +57,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             double __result0;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             __result0 = Module1.cxwl(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
             return __result0;
@@ -70,7 +70,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             Module1.cxwi(((global::SoState*)ptr_state.ToPointer()), moving);
             global::System.GC.KeepAlive(state);
         }
@@ -84,7 +84,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             bool __result0;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             __result0 = Module1.cxwj(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
             return __result0;
@@ -120,7 +120,7 @@ namespace IXLAVIK.Inventor.Elements
             classInitialized = true;
             // The base wrapper type must be initialized before this class registers itself with
             // the native runtime type system.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
 
@@ -138,7 +138,7 @@ namespace IXLAVIK.Inventor.Elements
         /// This constructor wraps an existing native object: the base is told to skip construction,
         /// and the given pointer becomes this wrapper's handle.
         /// </summary>
-        protected internal unsafe SoInteractionElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
+        protected internal unsafe SoInteractionElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
             global::System.IntPtr __result0;
@@ -150,7 +150,7 @@ namespace IXLAVIK.Inventor.Elements
             base.InitializeManagedFields();
         }
         
-        protected internal SoInteractionElement(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c):base(c)
+        protected internal SoInteractionElement(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c):base(c)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
         }

@@ -76,7 +76,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             int __local0;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             // The native setter takes an int flag, so the bool becomes 1 or 0.
             __local0 = (value) ? (1) : (0);
             Module1.cycg(((global::SoState*)ptr_state.ToPointer()), __local0);
@@ -88,7 +88,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             int __local0;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             __local0 = (value) ? (1) : (0);
             Module1.cych(((global::SoState*)ptr_state.ToPointer()), __local0);
             global::System.GC.KeepAlive(state);
@@ -98,7 +98,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             Module1.cyci(((global::SoState*)ptr_state.ToPointer()), model);
             global::System.GC.KeepAlive(state);
         }
@@ -108,8 +108,8 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             global::System.IntPtr ptr_node;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
-            ptr_node = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(node);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
+            ptr_node = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(node);
             Module1.cyce(((global::SoState*)ptr_state.ToPointer()), ((global::SoNode*)ptr_node.ToPointer()), value);
             global::System.GC.KeepAlive(state);
             global::System.GC.KeepAlive(node);
@@ -121,8 +121,8 @@ namespace IXLAVIK.Inventor.Elements
         
             int __local0;
             global::System.IntPtr ptr_node;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
-            ptr_node = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(node);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
+            ptr_node = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(node);
             __local0 = (value) ? (1) : (0);
             Module1.cycf(((global::SoState*)ptr_state.ToPointer()), ((global::SoNode*)ptr_node.ToPointer()), __local0);
             global::System.GC.KeepAlive(state);
@@ -177,7 +177,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             global::SoLazyElement* __result0 = Module1.cybi(((global::SoState*)ptr_state.ToPointer()));
             // A missing native element gives null rather than a wrapper around a null pointer. On
             // this path the state is not kept alive past the native call.
@@ -185,7 +185,7 @@ namespace IXLAVIK.Inventor.Elements
             global::System.GC.KeepAlive(state);
             // FromPointer builds the managed wrapper from the native pointer, with the requested
             // type given.
-            return SoBaseUtil.FromPointer<global::IXLAVIK.Inventor.Elements.SoLazyElement>(__result0, typeof(SoLazyElement));
+            return (global::IXLAVIK.Inventor.Elements.SoLazyElement)SoNetBase.GetManagedObject(__result0, typeof(SoLazyElement));
         }
         public static float GetDefaultAmbientIntensity()
         {
@@ -253,7 +253,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             int* __result0 = Module1.cycm(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
             // The array's length is the instance's color-index count. The final false passes no
@@ -267,7 +267,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             int __result0;
-            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14097);
+            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14097);
             // The index num is passed through with no bounds check on the managed side.
             __result0 = Module1.cycn(((global::SoState*)ptr_name.ToPointer()), num);
             global::System.GC.KeepAlive(name_14097);
@@ -287,7 +287,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             float __result0;
-            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14093);
+            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14093);
             __result0 = Module1.cyck(((global::SoState*)ptr_name.ToPointer()), index);
             global::System.GC.KeepAlive(name_14093);
             return __result0;
@@ -297,7 +297,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             uint* __result0 = Module1.cycl(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
             // The packed-color view is sized by GetNumDiffuse, not by a separate packed count.
@@ -311,7 +311,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             bool __result0;
-            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14104);
+            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14104);
             __result0 = Module1.cyct(((global::SoState*)ptr_name.ToPointer())) != 0;
             global::System.GC.KeepAlive(name_14104);
             return __result0;
@@ -323,7 +323,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             bool __result0;
-            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14105);
+            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14105);
             __result0 = Module1.cycu(((global::SoState*)ptr_name.ToPointer())) != 0;
             global::System.GC.KeepAlive(name_14105);
             return __result0;
@@ -334,7 +334,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             int __result0;
-            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14106);
+            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14106);
             __result0 = Module1.cycv(((global::SoState*)ptr_name.ToPointer()));
             global::System.GC.KeepAlive(name_14106);
             return __result0;
@@ -345,7 +345,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             float __result0;
-            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14102);
+            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14102);
             __result0 = Module1.cycr(((global::SoState*)ptr_name.ToPointer()));
             global::System.GC.KeepAlive(name_14102);
             return __result0;
@@ -357,7 +357,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             bool __result0;
-            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14103);
+            global::System.IntPtr ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14103);
             __result0 = Module1.cycs(((global::SoState*)ptr_name.ToPointer())) != 0;
             global::System.GC.KeepAlive(name_14103);
             return __result0;
@@ -380,7 +380,7 @@ namespace IXLAVIK.Inventor.Elements
         static SoLazyElement()
         {
             classInitialized = true;
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
 
@@ -393,14 +393,14 @@ namespace IXLAVIK.Inventor.Elements
         #endregion
         #region Constructors
 
-        protected internal SoLazyElement(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c)
+        protected internal SoLazyElement(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
             : base(c)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
         }
 
         #pragma warning disable 0169
-        protected internal unsafe SoLazyElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
+        protected internal unsafe SoLazyElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
             global::System.IntPtr __result0;
@@ -411,5 +411,13 @@ namespace IXLAVIK.Inventor.Elements
         }
         #pragma warning restore 0169
         #endregion // Constructors
+
+
+        protected virtual unsafe void RegisterRedundantSet(IXLAVIK.Inventor.Misc.SoState state, uint mask)
+        {
+            global::Module1.SoLazyElement_registerRedundantSet((global::SoLazyElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer(), mask);
+            System.GC.KeepAlive(state);
+            System.GC.KeepAlive(this);
+        }
     }
 }

@@ -27,7 +27,7 @@ using static NativeMethods;
     /// <summary>
     /// Managed proxy for the native light attenuation element.
     /// </summary>
-    public class SoLightAttenuationElement : SoReplacedElement
+    public partial class SoLightAttenuationElement : SoReplacedElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()

@@ -1,7 +1,6 @@
 using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SbLinear;
-using IXLAVIK.Inventor.Runtime;
 namespace IXLAVIK.Inventor.Elements
 {
     /// <summary>

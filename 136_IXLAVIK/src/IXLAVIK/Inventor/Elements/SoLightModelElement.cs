@@ -36,7 +36,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             // The native model is converted to the managed enum by value. A native value outside
             // this list passes through as an unnamed enum value.
             global::SoLightModelElement.Model __result0 = Module1.cyfn(((global::SoState*)ptr_state.ToPointer()));
@@ -60,8 +60,8 @@ namespace IXLAVIK.Inventor.Elements
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             global::System.IntPtr ptr_name;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
-            ptr_name = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_14267);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
+            ptr_name = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_14267);
             // This overload also passes the node doing the setting, along with the state.
             Module1.cyfm(((global::SoState*)ptr_state.ToPointer()), ((global::SoNode*)ptr_name.ToPointer()),((global::SoLightModelElement.Model)model));
             global::System.GC.KeepAlive(state);
@@ -72,7 +72,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             // This overload sets the model with no node argument.
             Module1.cyfm(((global::SoState*)ptr_state.ToPointer()),((global::SoLightModelElement.Model)model));
             global::System.GC.KeepAlive(state);
@@ -95,7 +95,7 @@ namespace IXLAVIK.Inventor.Elements
         static SoLightModelElement()
         {
             classInitialized = true;
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
 
@@ -109,7 +109,7 @@ namespace IXLAVIK.Inventor.Elements
         #region Constructors
 
         #pragma warning disable 0169
-        protected internal unsafe SoLightModelElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
+        protected internal unsafe SoLightModelElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
             global::System.IntPtr __result0;
@@ -119,7 +119,7 @@ namespace IXLAVIK.Inventor.Elements
             base.InitializeManagedFields();
         }
         
-        protected internal SoLightModelElement(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c):base(c)
+        protected internal SoLightModelElement(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c):base(c)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
         }

@@ -138,5 +138,12 @@ using IXLAVIK.Inventor.Misc;
 
       return NativeClassAccess._cyha();
     }
+
+
+      protected virtual unsafe void SetElt(ushort pattern, int factor)
+      {
+          global::Module1.SoLinePatternElement_setElt((global::SoLinePatternElement*)UnmanagedHandle.ToPointer(), pattern, factor);
+          System.GC.KeepAlive(this);
+      }
   }
 }

@@ -24,7 +24,7 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             Module1.cyih(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
         }
@@ -33,26 +33,26 @@ namespace IXLAVIK.Inventor.Elements
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             Module1.cyip(((global::SoState*)ptr_state.ToPointer()));
             global::System.GC.KeepAlive(state);
         }
         /// <summary>
         ///  Returns the current transformation .
         /// </summary>
-        public static unsafe global::SbMatrix     Get(global::IXLAVIK.Inventor.Misc.SoState state)
+        public static unsafe SbMatrix     Get(global::IXLAVIK.Inventor.Misc.SoState state)
         {
             if (!classInitialized)
                 throw new global::System.Exception("Unexpected behavior of static constructors.");
         
             SbMatrix __result0,__result1;
-            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+            global::System.IntPtr ptr_state = global::IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
             try
             {
             // The native call returns a pointer to the current matrix, and 64 bytes (4x4 floats, 4
             // bytes each) are copied into a managed SbMatrix. Later changes to the state do not
             // affect the returned value.
-            __result0 = SbUtils.Marshall<global::SbMatrix>((global::System.IntPtr) Module1.cyiq(((global::SoState*)ptr_state.ToPointer())),64);
+            __result0 = SbUtils.Marshall<SbMatrix>((global::System.IntPtr) global::Module1.cyiq(((global::SoState*)ptr_state.ToPointer())),64);
             __result1 = __result0;
             }
             finally
@@ -81,7 +81,7 @@ namespace IXLAVIK.Inventor.Elements
         static SoLocalBBoxMatrixElement()
         {
             classInitialized = true;
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
 
@@ -94,14 +94,14 @@ namespace IXLAVIK.Inventor.Elements
         #endregion
         #region Constructors
 
-        protected internal SoLocalBBoxMatrixElement(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c)
+        protected internal SoLocalBBoxMatrixElement(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c)
             : base(c)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
         }
 
         #pragma warning disable 0169
-        protected internal unsafe SoLocalBBoxMatrixElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
+        protected internal unsafe SoLocalBBoxMatrixElement(global::System.IntPtr obj, global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand c):base(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.SKIP_CONSTRUCTION)
         {
             if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
             global::System.IntPtr __result0;

@@ -1300,7 +1300,7 @@ using IXLAVIK.Inventor.Generic;
             // The cache returns the managed wrapper bound to this native pointer and creates one
             // if none exists yet, so repeated calls for the same buffer share the same wrapper
             // object.
-            return (SoCpuBufferObject)ObjectCache.Instance.Get(typeof(SoCpuBufferObject), retVal);
+            return (SoCpuBufferObject)SoNetBase.GetManagedObject(retVal, typeof(SoCpuBufferObject));
             #endregion
         }
 
@@ -1331,7 +1331,7 @@ using IXLAVIK.Inventor.Generic;
 			// The cache returns the managed wrapper bound to this native pointer and creates one
 			// if none exists yet, so repeated calls for the same buffer share the same wrapper
 			// object.
-			return (SoCpuBufferObject)ObjectCache.Instance.Get(typeof(SoCpuBufferObject), retVal);
+			return (SoCpuBufferObject)SoNetBase.GetManagedObject(retVal, typeof(SoCpuBufferObject));
 			#endregion
 		}
 

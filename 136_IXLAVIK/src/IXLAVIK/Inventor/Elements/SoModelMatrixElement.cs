@@ -1,7 +1,6 @@
 using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SbLinear;
-using IXLAVIK.Inventor.Runtime;
 namespace IXLAVIK.Inventor.Elements
 {
     /// <summary>
@@ -194,6 +193,64 @@ namespace IXLAVIK.Inventor.Elements
                     System.GC.KeepAlive(state);
                 }
             }
+        }
+
+
+        /// <summary>
+        /// Sets the matrix to the given one; sendToGL also sends it to GL.
+        /// </summary>
+        protected virtual unsafe void SetElt(SbMatrix matrix, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sendToGL)
+        {
+            global::Module1.SoModelMatrixElement_setElt((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&matrix, sendToGL ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void MultElt(SbMatrix matrix)
+        {
+            global::Module1.SoModelMatrixElement_multElt((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&matrix);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void TranslateEltBy(SbVec3f translation)
+        {
+            global::Module1.SoModelMatrixElement_translateEltBy((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbVec3f*)&translation);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void RotateEltBy(SbRotation translation)
+        {
+            global::Module1.SoModelMatrixElement_rotateEltBy((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbRotation*)&translation);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void ScaleEltBy(SbVec3f scaleFactor)
+        {
+            global::Module1.SoModelMatrixElement_scaleEltBy((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbVec3f*)&scaleFactor);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void MakeEltIdentity()
+        {
+            global::Module1.SoModelMatrixElement_makeEltIdentity((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer());
+            System.GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Saves the current matrix, which PopMatrixElt restores; returns it.
+        /// </summary>
+        protected virtual unsafe SbMatrix PushMatrixElt()
+        {
+            SbMatrix result = SbUtils.Marshall<SbMatrix>((System.IntPtr)global::Module1.SoModelMatrixElement_pushMatrixElt((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer()), 64);
+            System.GC.KeepAlive(this);
+            return result;
+        }
+        protected virtual unsafe void PopMatrixElt(SbMatrix m)
+        {
+            global::Module1.SoModelMatrixElement_popMatrixElt((global::SoModelMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&m);
+            System.GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Sets the model matrix in the state to the given one; sendToGL also sends it to GL.
+        /// </summary>
+        public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, SbMatrix matrix, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sendToGL)
+        {
+            global::Module1.SoModelMatrixElement_set((global::SoState*)GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)GetUnmanagedHandle(node).ToPointer(), (global::SbMatrix*)&matrix, sendToGL ? 1 : 0);
+            System.GC.KeepAlive(state);
+            System.GC.KeepAlive(node);
         }
     }
 }

@@ -31,6 +31,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
             NativeClassInit();
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern void NativeClassInit();
         #region Private, internal and protected methods
         
@@ -99,6 +100,7 @@ namespace IXLAVIK.Inventor.Elements
 				return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern float NativeGetDefault();
 		/// <summary>
 		/// Changes the native default for the whole class, not one state; later GetDefault calls
@@ -112,6 +114,7 @@ namespace IXLAVIK.Inventor.Elements
 				NativeSetDefault(tolerance);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern void NativeSetDefault(float tolerance);
 		public static unsafe float Get(IXLAVIK.Inventor.Misc.SoState state)
 		{
@@ -119,7 +122,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
 					float __result;
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					__result = (float) NativeGet(__state.ToPointer());
 					// Keeps the wrapper alive until the native call returns, so a finalizer cannot
@@ -128,6 +131,7 @@ namespace IXLAVIK.Inventor.Elements
 					return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe float NativeGet(void* state);
 		/// <summary>
 		/// Hidden and marked obsolete; returns the native stack index for this element class.
@@ -142,18 +146,20 @@ namespace IXLAVIK.Inventor.Elements
             return __result;
 
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern int NativeGetClassStackIndex();
 		public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, float tolerance)
 		{
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					NativeSet(__state.ToPointer(), tolerance);
 					GC.KeepAlive(state);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, float tolerance);
 		#endregion
 

@@ -20,7 +20,7 @@ using IXLAVIK.Inventor.Misc;
         /// </summary>
         public unsafe SbVec3f Get (int index)
         {
-            SbVec3f retval = SbUtils.Marshall<SbVec3f>(((IntPtr) ((void*) ((global::SoNormalElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->get(index))), 12);
+            SbVec3f retval = SbUtils.Marshall<SbVec3f>(((IntPtr) ((void*) global::Module1.SoNormalElement_get((global::SoNormalElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this), index))), 12);
             // Holds this wrapper alive until the copy is done, because the native pointer came
             // from its handle.
             GC.KeepAlive((object) this);
@@ -29,7 +29,7 @@ using IXLAVIK.Inventor.Misc;
 
         public unsafe int GetNum ()
         {
-            int retval = ((global::SoNormalElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->getNum();
+            int retval = global::Module1.SoNormalElement_getNum((global::SoNormalElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this));
             GC.KeepAlive((object) this);
             return retval;
         }

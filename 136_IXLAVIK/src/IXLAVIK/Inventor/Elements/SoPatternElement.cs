@@ -82,5 +82,23 @@ namespace IXLAVIK.Inventor.Elements
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
+
+
+        /// <summary>
+        /// Sets the pattern (32x32 bits) with the category and name it is known by.
+        /// </summary>
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected virtual unsafe void SetElt(string category, string name, byte[] pattern)
+        {
+            System.IntPtr categoryPtr = category != null ? System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(category) : System.IntPtr.Zero;
+            System.IntPtr namePtr = name != null ? System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name) : System.IntPtr.Zero;
+            fixed (byte* bytes = pattern)
+            {
+                global::Module1.SoPatternElement_setElt((global::SoPatternElement*)UnmanagedHandle.ToPointer(), (sbyte*)categoryPtr.ToPointer(), (sbyte*)namePtr.ToPointer(), bytes);
+            }
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(categoryPtr);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(namePtr);
+            System.GC.KeepAlive(this);
+        }
     }
 }

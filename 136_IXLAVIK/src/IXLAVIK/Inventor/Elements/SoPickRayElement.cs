@@ -28,7 +28,7 @@ using static NativeMethods;
     /// Managed proxy for the native pick ray element; every member forwards to the native library
     /// through NativeMethods.
     /// </summary>
-    public class SoPickRayElement : SoElement
+    public partial class SoPickRayElement : SoElement
     {
         private static bool classInitialized;
         private static void NativeDerivedClassInit()

@@ -31,6 +31,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
             NativeClassInit();
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern void NativeClassInit();
         #region Private, internal and protected methods
         
@@ -98,6 +99,7 @@ namespace IXLAVIK.Inventor.Elements
             return __result;
 
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern int NativeGetClassStackIndex();
 		public static unsafe float Get(IXLAVIK.Inventor.Misc.SoState state)
 		{
@@ -105,7 +107,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
 					float __result;
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					__result = (float) NativeGet(__state.ToPointer());
 					// Keeps the wrapper alive until the native call returns, so a finalizer cannot
@@ -114,6 +116,7 @@ namespace IXLAVIK.Inventor.Elements
 					return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe float NativeGet(void* state);
 		/// <summary>
 		/// Needs no state; returns the native default value.
@@ -129,6 +132,7 @@ namespace IXLAVIK.Inventor.Elements
 				return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern float NativeGetDefault();
 		/// <summary>
 		/// Node overload: the node is passed along with the value, and both wrappers are kept alive
@@ -139,26 +143,28 @@ namespace IXLAVIK.Inventor.Elements
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
-				    System.IntPtr __node = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_18948);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __node = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_18948);
 
 					NativeSet(__state.ToPointer(), __node.ToPointer(), size);
 					GC.KeepAlive(state);
 					GC.KeepAlive(name_18948);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, void* node, float size);
 		public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, float size)
 		{
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					NativeSet(__state.ToPointer(), size);
 					GC.KeepAlive(state);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, float size);
 		#endregion
 

@@ -108,5 +108,12 @@ using IXLAVIK.Inventor.Nodes;
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
+
+
+        protected virtual unsafe void SetElt(float factor, float units, Styles styles, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool on)
+        {
+            global::Module1.SoPolygonOffsetElement_setElt((global::SoPolygonOffsetElement*)UnmanagedHandle.ToPointer(), factor, units, (int)styles, on ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
     }
 }

@@ -20,7 +20,7 @@ using IXLAVIK.Inventor.Misc;
         /// </summary>
         public unsafe SbVec3f Get3 (int index)
         {
-            SbVec3f retval = SbUtils.Marshall<SbVec3f>(((IntPtr) ((void*) ((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->get3(index))), 12);
+            SbVec3f retval = SbUtils.Marshall<SbVec3f>(((IntPtr) ((void*) global::Module1.SoProfileCoordinateElement_get3((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this), index))), 12);
             GC.KeepAlive((object) this);
             return retval;
         }
@@ -30,7 +30,7 @@ using IXLAVIK.Inventor.Misc;
         /// </summary>
         public unsafe SbVec2f Get2 (int index)
         {
-            SbVec2f retval = SbUtils.Marshall<SbVec2f>(((IntPtr) ((void*) ((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->get2(index))), 8);
+            SbVec2f retval = SbUtils.Marshall<SbVec2f>(((IntPtr) ((void*) global::Module1.SoProfileCoordinateElement_get2((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this), index))), 8);
             GC.KeepAlive((object) this);
             return retval;
         }
@@ -43,14 +43,14 @@ using IXLAVIK.Inventor.Misc;
         public unsafe bool Is2D ()
         {
             // Any nonzero native result counts as true.
-            bool retval = (((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->is2D() == ((int) 0)) ? (((bool) false)) : (((bool) true));
+            bool retval = (global::Module1.SoProfileCoordinateElement_is2D((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this)) == ((int) 0)) ? (((bool) false)) : (((bool) true));
             GC.KeepAlive((object) this);
             return retval;
         }
 
         public unsafe int GetNum ()
         {
-            int retval = ((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->getNum();
+            int retval = global::Module1.SoProfileCoordinateElement_getNum((global::SoProfileCoordinateElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this));
             GC.KeepAlive((object) this);
             return retval;
         }

@@ -1,6 +1,5 @@
 using IXLAVIK;
 using IXLAVIK.Inventor;
-using IXLAVIK.Inventor.Runtime;
 namespace IXLAVIK.Inventor.Elements
 {
     /// <summary>

@@ -151,5 +151,13 @@ using IXLAVIK.Inventor.Nodes;
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
+
+
+        protected virtual unsafe void SetProjection(IXLAVIK.Inventor.Nodes.SoProjection projection)
+        {
+            global::Module1.SoProjectionElement_setProjection((global::SoProjectionElement*)UnmanagedHandle.ToPointer(), (global::SoProjection*)GetUnmanagedHandle(projection).ToPointer());
+            System.GC.KeepAlive(projection);
+            System.GC.KeepAlive(this);
+        }
     }
 }

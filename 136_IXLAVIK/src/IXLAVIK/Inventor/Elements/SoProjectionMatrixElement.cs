@@ -98,5 +98,15 @@ using IXLAVIK.Inventor.Misc;
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
+
+
+        /// <summary>
+        /// Sets the matrix to the given one.
+        /// </summary>
+        protected virtual unsafe void SetElt(SbMatrix matrix)
+        {
+            global::Module1.SoProjectionMatrixElement_setElt((global::SoProjectionMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&matrix);
+            System.GC.KeepAlive(this);
+        }
     }
 }

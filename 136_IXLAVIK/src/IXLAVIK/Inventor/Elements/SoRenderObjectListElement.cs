@@ -76,12 +76,12 @@ namespace IXLAVIK.Inventor.Elements
         /// Returns a new managed list filled by CopyFrom from the native result, not a live view.
         /// Later changes to the native list are not seen.
         /// </summary>
-        unsafe public static IXLAVIK.Inventor.Elements.SoRenderObjectList GetRenderObjectList(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node)
+        unsafe public static IXLAVIK.Inventor.SoRenderObjectList GetRenderObjectList(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node)
         {
             if(!classInitialized)
                 throw new System.Exception("Unexpected behavior of static constructors.");
             
-            IXLAVIK.Inventor.Elements.SoRenderObjectList __mcTemp__result0;
+            IXLAVIK.Inventor.SoRenderObjectList __mcTemp__result0;
             System.IntPtr ptrState = SoNetBase.GetUnmanagedHandle(state);
             System.IntPtr ptrNode = SoNetBase.GetUnmanagedHandle(node);
             __mcTemp__result0 = new SoRenderObjectList();
@@ -100,12 +100,12 @@ namespace IXLAVIK.Inventor.Elements
         /// <summary>
         /// Same pattern as GetRenderObjectList: each call returns a freshly allocated copy.
         /// </summary>
-        unsafe public static IXLAVIK.Inventor.Elements.SoRenderObjectList GetTransparentObjectList(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node)
+        unsafe public static IXLAVIK.Inventor.SoRenderObjectList GetTransparentObjectList(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node)
         {
             if(!classInitialized)
                 throw new System.Exception("Unexpected behavior of static constructors.");
             
-            IXLAVIK.Inventor.Elements.SoRenderObjectList __mcTemp__result0;
+            IXLAVIK.Inventor.SoRenderObjectList __mcTemp__result0;
             System.IntPtr ptrState = SoNetBase.GetUnmanagedHandle(state);
             System.IntPtr ptrNode = SoNetBase.GetUnmanagedHandle(node);
             __mcTemp__result0 = new SoRenderObjectList();

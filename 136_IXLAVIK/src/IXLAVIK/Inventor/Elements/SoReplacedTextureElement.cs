@@ -149,5 +149,19 @@ using System.ComponentModel;
         #endregion
 
         #endregion
+
+
+        /// <summary>
+        /// The element at stackIndex in the state, made ready to be changed by node (a new element is pushed
+        /// when the current one belongs to another node), wrapped as type.
+        /// </summary>
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        protected static unsafe SoElement GetElement(SoState state, System.Type type, int stackIndex, SoNode node)
+        {
+            global::SoElement* res = global::Module1.SoReplacedTextureElement_getElement((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), stackIndex, (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer());
+            System.GC.KeepAlive(state);
+            System.GC.KeepAlive(node);
+            return res == null ? null : (SoElement)SoNetBase.GetManagedObject(res, type);
+        }
     }
 }

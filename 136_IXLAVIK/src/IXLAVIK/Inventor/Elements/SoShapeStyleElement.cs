@@ -298,7 +298,7 @@ namespace IXLAVIK.Inventor.Elements
             Type t = typeof(IXLAVIK.Inventor.Elements.SoShapeStyleElement);
             // Wraps the returned native pointer as a SoShapeStyleElement through the shared
             // allocator.
-            return (IXLAVIK.Inventor.Elements.SoShapeStyleElement)SoObjectAllocator.Allocate((IntPtr)__ret, t);
+            return (IXLAVIK.Inventor.Elements.SoShapeStyleElement)SoNetBase.GetManagedObject((IntPtr)__ret, t);
         }
 
         /// <summary>

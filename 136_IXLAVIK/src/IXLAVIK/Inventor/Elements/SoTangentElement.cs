@@ -18,7 +18,7 @@ using IXLAVIK.Inventor.Misc;
         /// </summary>
         public unsafe SbVec3f Get (int index)
         {
-            SbVec3f retval = SbUtils.Marshall<SbVec3f>(((IntPtr) ((void*) ((global::SoTangentElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->get(index))), 12);
+            SbVec3f retval = SbUtils.Marshall<SbVec3f>(((IntPtr) ((void*) global::Module1.SoTangentElement_get((global::SoTangentElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this), index))), 12);
             // Holds this wrapper alive until the copy is done, since the pointer came from its
             // handle.
             GC.KeepAlive((object) this);
@@ -27,7 +27,7 @@ using IXLAVIK.Inventor.Misc;
 
         public unsafe int GetNum ()
         {
-            int retval = ((global::SoTangentElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this))->getNum();
+            int retval = global::Module1.SoTangentElement_getNum((global::SoTangentElement*) SoNetBase.GetUnmanagedHandle((SoNetBase) this));
             GC.KeepAlive((object) this);
             return retval;
         }

@@ -31,6 +31,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
             NativeClassInit();
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern void NativeClassInit();
         #region Private, internal and protected methods
         
@@ -91,7 +92,7 @@ namespace IXLAVIK.Inventor.Elements
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
 					float __result;
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					__result = (float) NativeGet(__state.ToPointer());
 					// Keeps the wrapper alive until the native call returns, so a finalizer cannot
@@ -100,6 +101,7 @@ namespace IXLAVIK.Inventor.Elements
 					return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe float NativeGet(void* state);
 		/// <summary>
 		/// Needs no state; returns the native default value.
@@ -115,18 +117,20 @@ namespace IXLAVIK.Inventor.Elements
 				return __result;
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern float NativeGetDefault();
 		public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, float factor)
 		{
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 
 					NativeSet(__state.ToPointer(), factor);
 					GC.KeepAlive(state);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, float factor);
 		/// <summary>
 		/// Node overload: the node is passed along with the value, and both wrappers are kept alive
@@ -137,14 +141,15 @@ namespace IXLAVIK.Inventor.Elements
             if(!classInitialized)
                 throw new Exception("Unexpected behavior of static constructors.");
 			{
-				    System.IntPtr __state = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
-				    System.IntPtr __node = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(name_23536);
+				    System.IntPtr __state = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
+				    System.IntPtr __node = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(name_23536);
 
 					NativeSet(__state.ToPointer(), __node.ToPointer(), style);
 					GC.KeepAlive(state);
 					GC.KeepAlive(name_23536);
 			}
 		}
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern unsafe void NativeSet(void* state, void* node, float style);
 		/// <summary>
 		/// Hidden and marked obsolete; returns the native stack index for this element class.
@@ -159,6 +164,7 @@ namespace IXLAVIK.Inventor.Elements
             return __result;
 
         }
+        [System.Runtime.InteropServices.DllImport(IXLAVIK.Inventor.SoNetBase.dllPath)]
         static extern int NativeGetClassStackIndex();
 		#endregion
 

@@ -88,5 +88,23 @@ namespace IXLAVIK.Inventor.Elements
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
+
+
+        /// <summary>
+        /// Sets how the texture unit combines its colors: the combine modes, sources and operands of the RGB
+        /// and alpha parts (14 values, in the order of the parameters), the scales and the constant color.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        protected unsafe void SetElt(int _combineRGB, int _combineAlpha, int _source0RGB, int _source1RGB, int _source2RGB, int _source0Alpha, int _source1Alpha, int _source2Alpha, int _operand0RGB, int _operand1RGB, int _operand2RGB, int _operand0Alpha, int _operand1Alpha, int _operand2Alpha, float _scaleRGB, float _scaleAlpha, SbVec4f _constantColor, int unit)
+        {
+            int* modes = stackalloc int[14];
+            modes[0] = _combineRGB; modes[1] = _combineAlpha;
+            modes[2] = _source0RGB; modes[3] = _source1RGB; modes[4] = _source2RGB;
+            modes[5] = _source0Alpha; modes[6] = _source1Alpha; modes[7] = _source2Alpha;
+            modes[8] = _operand0RGB; modes[9] = _operand1RGB; modes[10] = _operand2RGB;
+            modes[11] = _operand0Alpha; modes[12] = _operand1Alpha; modes[13] = _operand2Alpha;
+            global::Module1.SoTextureCombinerElement_setElt((global::SoTextureCombinerElement*)UnmanagedHandle.ToPointer(), modes, _scaleRGB, _scaleAlpha, (global::SbVec4f*)&_constantColor, unit);
+            System.GC.KeepAlive(this);
+        }
     }
 }

@@ -78,9 +78,9 @@ IntPtr  handle = new System.IntPtr((void*)nativeElement);
 		/// <summary>
 		/// Returns a 4-component coordinate for a point and normal.
 		/// </summary>
-		public delegate IXLAVIK.Inventor.Base.SbVec4f FunctionCB(IXLAVIK.Inventor.Base.SbVec3f point, IXLAVIK.Inventor.Base.SbVec3f normal);
+		public delegate IXLAVIK.Inventor.SbVec4f FunctionCB(IXLAVIK.Inventor.SbVec3f point, IXLAVIK.Inventor.SbVec3f normal);
 		
-		public static void Set3(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.Base.SbVec3f[] coords) {
+		public static void Set3(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec3f[] coords) {
 			if (!SoTextureCoordinate3Element.classInitialized) {
 				throw new System.Exception("Unexpected behavior of static constructors.");
 			}
@@ -88,7 +88,7 @@ IntPtr  handle = new System.IntPtr((void*)nativeElement);
 			SoTextureCoordinate3Element.Set3(state, node, coords, false);
 		}
 		
-		public static void Set4(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.Base.SbVec4f[] coords) {
+		public static void Set4(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec4f[] coords) {
 			if (!SoTextureCoordinate3Element.classInitialized) {
 				throw new System.Exception("Unexpected behavior of static constructors.");
 			}
@@ -168,34 +168,34 @@ else {
 			return this.IsForceSending(0);
 		}
 		
-		public unsafe IXLAVIK.Inventor.Base.SbVec3f Get3(int index, int unit) {
+		public unsafe IXLAVIK.Inventor.SbVec3f Get3(int index, int unit) {
 			IntPtr handle = this.UnmanagedHandle;
 global::SoTextureCoordinate3Element*  self = (global::SoTextureCoordinate3Element*)handle.ToPointer();
 // The native call returns a pointer to coordinate data, and 12 bytes are copied from it, one
 // SbVec3f of 3 floats at 4 bytes each. The element is kept alive until the copy is done.
 void*  ptr = (void*)Module1.dcrt(self, index, unit);
 IntPtr  vectorHandle = new System.IntPtr(ptr);
-IXLAVIK.Inventor.Base.SbVec3f  ret = SbUtils.Marshall<IXLAVIK.Inventor.Base.SbVec3f>(vectorHandle, 12);
+IXLAVIK.Inventor.SbVec3f  ret = SbUtils.Marshall<IXLAVIK.Inventor.SbVec3f>(vectorHandle, 12);
 			System.GC.KeepAlive(this);
 			return ret;
 		}
 		
-		public IXLAVIK.Inventor.Base.SbVec3f Get3(int index) {
+		public IXLAVIK.Inventor.SbVec3f Get3(int index) {
 			return this.Get3(index, 0);
 		}
 		
-		public unsafe IXLAVIK.Inventor.Base.SbVec4f Get4(int index, int unit) {
+		public unsafe IXLAVIK.Inventor.SbVec4f Get4(int index, int unit) {
 			IntPtr handle = this.UnmanagedHandle;
 global::SoTextureCoordinate3Element*  self = (global::SoTextureCoordinate3Element*)handle.ToPointer();
 // Copies 16 bytes: 4 floats of 4 bytes each.
 void*  ptr = (void*)Module1.dcru(self, index, unit);
 IntPtr  vectorHandle = new System.IntPtr(ptr);
-IXLAVIK.Inventor.Base.SbVec4f  ret = SbUtils.Marshall<IXLAVIK.Inventor.Base.SbVec4f>(vectorHandle, 16);
+IXLAVIK.Inventor.SbVec4f  ret = SbUtils.Marshall<IXLAVIK.Inventor.SbVec4f>(vectorHandle, 16);
 			System.GC.KeepAlive(this);
 			return ret;
 		}
 		
-		public IXLAVIK.Inventor.Base.SbVec4f Get4(int index) {
+		public IXLAVIK.Inventor.SbVec4f Get4(int index) {
 			return this.Get4(index, 0);
 		}
 		
@@ -221,7 +221,7 @@ else {
 			return this.Is3D(0);
 		}
 		
-		public IXLAVIK.Inventor.Base.SbVec4f Get(IXLAVIK.Inventor.Base.SbVec3f point, IXLAVIK.Inventor.Base.SbVec3f normal) {
+		public IXLAVIK.Inventor.SbVec4f Get(IXLAVIK.Inventor.SbVec3f point, IXLAVIK.Inventor.SbVec3f normal) {
 			return this.Get(point, normal, 0);
 		}
 		
@@ -296,6 +296,75 @@ System.Type  type = typeof(SoTextureCoordinate3Element);
 		[ObsoleteAttribute("Obsolete since Open Inventor 9300. Use GetCoordType(SoState) method instead.")]
 		public static SoTextureCoordinate3Element.CoordTypes GetType(IXLAVIK.Inventor.Misc.SoState state) {
 			return SoTextureCoordinate3Element.GetCoordType(state);
+		}
+
+
+		/// <summary>
+		/// Sets the function that computes the texture coordinates of a point (null to remove it);
+		/// forceSend makes the new value be sent even when it equals the current one.
+		/// </summary>
+		public static unsafe void SetFunction(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, FunctionCB func, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool forceSend)
+		{
+		    if (!SoTextureCoordinate3Element.classInitialized) {
+		        throw new System.Exception("Unexpected behavior of static constructors.");
+		    }
+		    // The function is kept here, where the native side's calls for coordinates are answered.
+		    SoTextureCoordinate3Element.function = func;
+		    global::Module1.SoTextureCoordinate3Element_setFunction((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer(), func != null ? 1 : 0, forceSend ? 1 : 0);
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(node);
+		}
+
+		/// <summary>
+		/// Sets the texture coordinates; forceSend makes them be sent even when they equal the current ones.
+		/// </summary>
+		public static unsafe void Set3(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec3f[] coords, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool forceSend)
+		{
+		    if (!SoTextureCoordinate3Element.classInitialized) {
+		        throw new System.Exception("Unexpected behavior of static constructors.");
+		    }
+		    fixed (IXLAVIK.Inventor.SbVec3f* values = coords)
+		    {
+		        global::Module1.SoTextureCoordinate3Element_set3((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer(), coords != null ? coords.Length : 0, (global::SbVec3f*)values, forceSend ? 1 : 0);
+		    }
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(node);
+		}
+
+		/// <summary>
+		/// Sets the texture coordinates; forceSend makes them be sent even when they equal the current ones.
+		/// </summary>
+		public static unsafe void Set4(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec4f[] coords, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool forceSend)
+		{
+		    if (!SoTextureCoordinate3Element.classInitialized) {
+		        throw new System.Exception("Unexpected behavior of static constructors.");
+		    }
+		    fixed (IXLAVIK.Inventor.SbVec4f* values = coords)
+		    {
+		        global::Module1.SoTextureCoordinate3Element_set4((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer(), coords != null ? coords.Length : 0, (global::SbVec4f*)values, forceSend ? 1 : 0);
+		    }
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(node);
+		}
+
+		/// <summary>
+		/// The texture coordinates of a point computed by the function set for the unit.
+		/// </summary>
+		public unsafe IXLAVIK.Inventor.SbVec4f Get(IXLAVIK.Inventor.SbVec3f point, IXLAVIK.Inventor.SbVec3f normal, int unit)
+		{
+		    IXLAVIK.Inventor.SbVec4f ret = SbUtils.Marshall<IXLAVIK.Inventor.SbVec4f>((System.IntPtr)global::Module1.SoTextureCoordinate3Element_get((global::SoTextureCoordinate3Element*)this.UnmanagedHandle.ToPointer(), (global::SbVec3f*)&point, (global::SbVec3f*)&normal, unit), 16);
+		    System.GC.KeepAlive(this);
+		    return ret;
+		}
+
+		/// <summary>
+		/// How the texture coordinates of the unit are given (explicitly or by a function).
+		/// </summary>
+		public unsafe SoTextureCoordinate3Element.CoordTypes GetCoordType(int unit)
+		{
+		    SoTextureCoordinate3Element.CoordTypes ret = (SoTextureCoordinate3Element.CoordTypes)global::Module1.SoTextureCoordinate3Element_getCoordType((global::SoTextureCoordinate3Element*)this.UnmanagedHandle.ToPointer(), unit);
+		    System.GC.KeepAlive(this);
+		    return ret;
 		}
 	}
 }

@@ -70,9 +70,9 @@ IntPtr  handle = new System.IntPtr((void*)nativeElement);
 		/// <summary>
 		/// Given a point and normal, returns a 4-component texture coordinate.
 		/// </summary>
-		public delegate IXLAVIK.Inventor.Base.SbVec4f FunctionCB(IXLAVIK.Inventor.Base.SbVec3f point, IXLAVIK.Inventor.Base.SbVec3f normal);
+		public delegate IXLAVIK.Inventor.SbVec4f FunctionCB(IXLAVIK.Inventor.SbVec3f point, IXLAVIK.Inventor.SbVec3f normal);
 		
-		public static void Set2(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.Base.SbVec2f[] coords) {
+		public static void Set2(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec2f[] coords) {
 			if (!SoTextureCoordinateElement.classInitialized) {
 				throw new System.Exception("Unexpected behavior of static constructors.");
 			}
@@ -80,7 +80,7 @@ IntPtr  handle = new System.IntPtr((void*)nativeElement);
 			SoTextureCoordinateElement.Set2(state, node, coords, false);
 		}
 		
-		public static void Set4(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.Base.SbVec4f[] coords) {
+		public static void Set4(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec4f[] coords) {
 			if (!SoTextureCoordinateElement.classInitialized) {
 				throw new System.Exception("Unexpected behavior of static constructors.");
 			}
@@ -151,34 +151,34 @@ else {
 			return this.Is2D(0);
 		}
 		
-		public unsafe IXLAVIK.Inventor.Base.SbVec4f Get4(int index, int unit) {
+		public unsafe IXLAVIK.Inventor.SbVec4f Get4(int index, int unit) {
 			IntPtr handle = this.UnmanagedHandle;
 global::SoTextureCoordinateElement*  self = (global::SoTextureCoordinateElement*)handle.ToPointer();
 // Copies 16 bytes (4 floats) from the returned pointer. The index is not range-checked here; use
 // GetNum for the count.
 void*  ptr = (void*)Module1.dctu(self, index, unit);
 IntPtr  vectorHandle = new System.IntPtr(ptr);
-IXLAVIK.Inventor.Base.SbVec4f  ret = SbUtils.Marshall<IXLAVIK.Inventor.Base.SbVec4f>(vectorHandle, 16);
+IXLAVIK.Inventor.SbVec4f  ret = SbUtils.Marshall<IXLAVIK.Inventor.SbVec4f>(vectorHandle, 16);
 			System.GC.KeepAlive(this);
 			return ret;
 		}
 		
-		public IXLAVIK.Inventor.Base.SbVec4f Get4(int index) {
+		public IXLAVIK.Inventor.SbVec4f Get4(int index) {
 			return this.Get4(index, 0);
 		}
 		
-		public unsafe IXLAVIK.Inventor.Base.SbVec2f Get2(int index, int unit) {
+		public unsafe IXLAVIK.Inventor.SbVec2f Get2(int index, int unit) {
 			IntPtr handle = this.UnmanagedHandle;
 global::SoTextureCoordinateElement*  self = (global::SoTextureCoordinateElement*)handle.ToPointer();
 // Copies 8 bytes: 2 floats of 4 bytes each.
 void*  ptr = (void*)Module1.dctt(self, index, unit);
 IntPtr  vectorHandle = new System.IntPtr(ptr);
-IXLAVIK.Inventor.Base.SbVec2f  ret = SbUtils.Marshall<IXLAVIK.Inventor.Base.SbVec2f>(vectorHandle, 8);
+IXLAVIK.Inventor.SbVec2f  ret = SbUtils.Marshall<IXLAVIK.Inventor.SbVec2f>(vectorHandle, 8);
 			System.GC.KeepAlive(this);
 			return ret;
 		}
 		
-		public IXLAVIK.Inventor.Base.SbVec2f Get2(int index) {
+		public IXLAVIK.Inventor.SbVec2f Get2(int index) {
 			return this.Get2(index, 0);
 		}
 		
@@ -219,7 +219,7 @@ int  ret = Module1.dctq(((global::SoTextureCoordinateElement*)handle.ToPointer()
 			return this.GetNum(0);
 		}
 		
-		public IXLAVIK.Inventor.Base.SbVec4f Get(IXLAVIK.Inventor.Base.SbVec3f point, IXLAVIK.Inventor.Base.SbVec3f normal) {
+		public IXLAVIK.Inventor.SbVec4f Get(IXLAVIK.Inventor.SbVec3f point, IXLAVIK.Inventor.SbVec3f normal) {
 			return this.Get(point, normal, 0);
 		}
 		
@@ -278,6 +278,75 @@ System.Type  type = typeof(SoTextureCoordinateElement);
 		[ObsoleteAttribute("Obsolete since Open Inventor 9300. Use GetCoordType(SoState) method instead.")]
 		public static SoTextureCoordinateElement.CoordTypes GetType(IXLAVIK.Inventor.Misc.SoState state) {
 			return SoTextureCoordinateElement.GetCoordType(state);
+		}
+
+
+		/// <summary>
+		/// Sets the function that computes the texture coordinates of a point (null to remove it);
+		/// forceSend makes the new value be sent even when it equals the current one.
+		/// </summary>
+		public static unsafe void SetFunction(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, FunctionCB func, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool forceSend)
+		{
+		    if (!SoTextureCoordinateElement.classInitialized) {
+		        throw new System.Exception("Unexpected behavior of static constructors.");
+		    }
+		    // The function is kept here, where the native side's calls for coordinates are answered.
+		    SoTextureCoordinateElement.function = func;
+		    global::Module1.SoTextureCoordinateElement_setFunction((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer(), func != null ? 1 : 0, forceSend ? 1 : 0);
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(node);
+		}
+
+		/// <summary>
+		/// Sets the texture coordinates; forceSend makes them be sent even when they equal the current ones.
+		/// </summary>
+		public static unsafe void Set2(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec2f[] coords, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool forceSend)
+		{
+		    if (!SoTextureCoordinateElement.classInitialized) {
+		        throw new System.Exception("Unexpected behavior of static constructors.");
+		    }
+		    fixed (IXLAVIK.Inventor.SbVec2f* values = coords)
+		    {
+		        global::Module1.SoTextureCoordinateElement_set2((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer(), coords != null ? coords.Length : 0, (global::SbVec2f*)values, forceSend ? 1 : 0);
+		    }
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(node);
+		}
+
+		/// <summary>
+		/// Sets the texture coordinates; forceSend makes them be sent even when they equal the current ones.
+		/// </summary>
+		public static unsafe void Set4(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, IXLAVIK.Inventor.SbVec4f[] coords, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool forceSend)
+		{
+		    if (!SoTextureCoordinateElement.classInitialized) {
+		        throw new System.Exception("Unexpected behavior of static constructors.");
+		    }
+		    fixed (IXLAVIK.Inventor.SbVec4f* values = coords)
+		    {
+		        global::Module1.SoTextureCoordinateElement_set4((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer(), coords != null ? coords.Length : 0, (global::SbVec4f*)values, forceSend ? 1 : 0);
+		    }
+		    System.GC.KeepAlive(state);
+		    System.GC.KeepAlive(node);
+		}
+
+		/// <summary>
+		/// The texture coordinates of a point computed by the function set for the unit.
+		/// </summary>
+		public unsafe IXLAVIK.Inventor.SbVec4f Get(IXLAVIK.Inventor.SbVec3f point, IXLAVIK.Inventor.SbVec3f normal, int unit)
+		{
+		    IXLAVIK.Inventor.SbVec4f ret = SbUtils.Marshall<IXLAVIK.Inventor.SbVec4f>((System.IntPtr)global::Module1.SoTextureCoordinateElement_get((global::SoTextureCoordinateElement*)this.UnmanagedHandle.ToPointer(), (global::SbVec3f*)&point, (global::SbVec3f*)&normal, unit), 16);
+		    System.GC.KeepAlive(this);
+		    return ret;
+		}
+
+		/// <summary>
+		/// How the texture coordinates of the unit are given (explicitly or by a function).
+		/// </summary>
+		public unsafe SoTextureCoordinateElement.CoordTypes GetCoordType(int unit)
+		{
+		    SoTextureCoordinateElement.CoordTypes ret = (SoTextureCoordinateElement.CoordTypes)global::Module1.SoTextureCoordinateElement_getCoordType((global::SoTextureCoordinateElement*)this.UnmanagedHandle.ToPointer(), unit);
+		    System.GC.KeepAlive(this);
+		    return ret;
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SbLinear;
-using IXLAVIK.Inventor.Runtime;
 namespace IXLAVIK.Inventor.Elements
 {
     /// <summary>
@@ -204,6 +203,50 @@ namespace IXLAVIK.Inventor.Elements
             classInitialized = true;
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             NativeDerivedClassInit();
+        }
+
+
+        /// <summary>
+        /// Sets the matrix of the texture unit.
+        /// </summary>
+        protected virtual unsafe void SetElt(SbMatrix matrix, int unit)
+        {
+            global::Module1.SoTextureMatrixElement_setElt((global::SoTextureMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&matrix, unit);
+            System.GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// The matrix of the texture unit.
+        /// </summary>
+        protected virtual unsafe SbMatrix GetElt(int unit)
+        {
+            SbMatrix result = SbUtils.Marshall<SbMatrix>((System.IntPtr)global::Module1.SoTextureMatrixElement_getElt((global::SoTextureMatrixElement*)UnmanagedHandle.ToPointer(), unit), 64);
+            System.GC.KeepAlive(this);
+            return result;
+        }
+        protected virtual unsafe void MultElt(SbMatrix matrix, int unit)
+        {
+            global::Module1.SoTextureMatrixElement_multElt((global::SoTextureMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&matrix, unit);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void TranslateEltBy(SbVec3f translation, int unit)
+        {
+            global::Module1.SoTextureMatrixElement_translateEltBy((global::SoTextureMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbVec3f*)&translation, unit);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void RotateEltBy(SbRotation translation, int unit)
+        {
+            global::Module1.SoTextureMatrixElement_rotateEltBy((global::SoTextureMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbRotation*)&translation, unit);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void ScaleEltBy(SbVec3f scaleFactor, int unit)
+        {
+            global::Module1.SoTextureMatrixElement_scaleEltBy((global::SoTextureMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbVec3f*)&scaleFactor, unit);
+            System.GC.KeepAlive(this);
+        }
+        protected virtual unsafe void MakeEltIdentity(int unit)
+        {
+            global::Module1.SoTextureMatrixElement_makeEltIdentity((global::SoTextureMatrixElement*)UnmanagedHandle.ToPointer(), unit);
+            System.GC.KeepAlive(this);
         }
     }
 }

@@ -138,7 +138,7 @@ public class SoTextureUnitElement : SoAccumulatedElement
 				global::SbIntList* _ret = Module1.ddcg(unchecked((global::SoState*)state_ptr.ToPointer()));
 				// The list is sized up front from the native count; a count of zero yields an
 				// empty list.
-				Int32 _retCount = Module1.ctav((global::SbPList*)_ret);
+				Int32 _retCount = global::Module1.ctav((global::SbPList*)_ret);
 				IList<Int32> _retList = new List<Int32>(_retCount);
 
 				for (Int32 _retIndex = 0; _retIndex < _retCount; ++_retIndex)
@@ -271,5 +271,20 @@ public class SoTextureUnitElement : SoAccumulatedElement
 	}
 	#endregion
 
+
+
+	protected virtual unsafe void SetElt(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, int unit)
+	{
+	    global::Module1.SoTextureUnitElement_setElt((global::SoTextureUnitElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)GetUnmanagedHandle(node).ToPointer(), unit);
+	    System.GC.KeepAlive(state);
+	    System.GC.KeepAlive(node);
+	    System.GC.KeepAlive(this);
+	}
+	protected virtual unsafe void SetUnit(IXLAVIK.Inventor.Misc.SoState state, int unit)
+	{
+	    global::Module1.SoTextureUnitElement_setUnit((global::SoTextureUnitElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer(), unit);
+	    System.GC.KeepAlive(state);
+	    System.GC.KeepAlive(this);
+	}
 }	
 }

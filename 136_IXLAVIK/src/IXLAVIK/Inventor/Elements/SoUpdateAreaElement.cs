@@ -91,5 +91,13 @@ namespace IXLAVIK.Inventor.Elements
             return 
                 SoUpdateAreaElementInvoker.cmnr_IXLAVIK_SoUpdateAreaElement_GetClassStackIndex();
         }
+
+
+        protected virtual unsafe void SetElt(IXLAVIK.Inventor.Misc.SoState state, SbVec2f origin, SbVec2f size)
+        {
+            global::Module1.SoUpdateAreaElement_setElt((global::SoUpdateAreaElement*)UnmanagedHandle.ToPointer(), (global::SoState*)GetUnmanagedHandle(state).ToPointer(), (global::SbVec2f*)&origin, (global::SbVec2f*)&size);
+            System.GC.KeepAlive(state);
+            System.GC.KeepAlive(this);
+        }
     }
 }

@@ -120,5 +120,24 @@ namespace IXLAVIK.Inventor.Elements
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             NativeDerivedClassInit();
         }
+
+
+        /// <summary>
+        /// Sets the matrix to the given one; sendToGL also sends it to GL.
+        /// </summary>
+        protected virtual unsafe void SetElt(SbMatrix matrix, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sendToGL)
+        {
+            global::Module1.SoViewingMatrixElement_setElt((global::SoViewingMatrixElement*)UnmanagedHandle.ToPointer(), (global::SbMatrix*)&matrix, sendToGL ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Sets the viewing matrix in the state; sendToGL also sends it to GL.
+        /// </summary>
+        public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Nodes.SoNode node, SbMatrix matrix, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sendToGL)
+        {
+            global::Module1.SoViewingMatrixElement_set((global::SoState*)GetUnmanagedHandle(state).ToPointer(), (global::SoNode*)GetUnmanagedHandle(node).ToPointer(), (global::SbMatrix*)&matrix, sendToGL ? 1 : 0);
+            System.GC.KeepAlive(state);
+            System.GC.KeepAlive(node);
+        }
     }
 }

@@ -102,5 +102,23 @@ namespace IXLAVIK.Inventor.Elements
             RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle); 
             NativeDerivedClassInit();
         }
+
+
+        /// <summary>
+        /// Sets the viewport region; sendToGL also sends it to GL.
+        /// </summary>
+        protected virtual unsafe void SetElt(SbViewportRegion vpReg, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sendToGL)
+        {
+            global::Module1.SoViewportRegionElement_setElt((global::SoViewportRegionElement*)UnmanagedHandle.ToPointer(), (global::SbViewportRegion*)&vpReg, sendToGL ? 1 : 0);
+            System.GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Sets the viewport region in the state; sendToGL also sends it to GL.
+        /// </summary>
+        public static unsafe void Set(IXLAVIK.Inventor.Misc.SoState state, SbViewportRegion vpReg, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sendToGL)
+        {
+            global::Module1.SoViewportRegionElement_set((global::SoState*)GetUnmanagedHandle(state).ToPointer(), (global::SbViewportRegion*)&vpReg, sendToGL ? 1 : 0);
+            System.GC.KeepAlive(state);
+        }
     }
 }

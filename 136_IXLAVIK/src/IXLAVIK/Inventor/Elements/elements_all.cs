@@ -241,6 +241,16 @@ namespace IXLAVIK.Inventor.Elements {
 			
 			TEXTURECUBEMAP = 34067,
 		}
+
+
+		/// <summary>
+		/// Sets the minification and magnification filters of the texture unit.
+		/// </summary>
+		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected unsafe void SetFilterElt(int _minFilter, int _magFilter, int currUnit) {
+			global::Module1.SoTextureImageElementBase_setFilterElt(((global::SoTextureImageElementBase*)(this.UnmanagedHandle.ToPointer())), _minFilter, _magFilter, currUnit);
+			System.GC.KeepAlive(this);
+		}
 	}
 }
 namespace IXLAVIK.Inventor.Elements {
@@ -279,21 +289,21 @@ namespace IXLAVIK.Inventor.Elements {
 		/// Uploads a sub-region of a 3D texture to unit 0. The unit argument is appended as 0.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-		protected void SetSubElt(IXLAVIK.Inventor.SbLinear.SbVec3s subSize, int xoffset, int yoffset, int zoffset, byte[] bytes, int texname) {
+		protected void SetSubElt(IXLAVIK.Inventor.SbVec3s subSize, int xoffset, int yoffset, int zoffset, byte[] bytes, int texname) {
 			this.SetSubElt(subSize, xoffset, yoffset, zoffset, bytes, texname, 0);
 		}
 		
 		/// <summary>
 		/// Internal entry point without a unit. It uses unit 0 through the seven-argument overload.
 		/// </summary>
-		internal void CallSetSubElt(IXLAVIK.Inventor.SbLinear.SbVec3s subSize, int xoffset, int yoffset, int zoffset, byte[] bytes, int texname) {
+		internal void CallSetSubElt(IXLAVIK.Inventor.SbVec3s subSize, int xoffset, int yoffset, int zoffset, byte[] bytes, int texname) {
 			this.CallSetSubElt(subSize, xoffset, yoffset, zoffset, bytes, texname, 0);
 		}
 		
 		/// <summary>
 		/// Internal bridge to the protected SetSubElt, with the unit given explicitly.
 		/// </summary>
-		internal void CallSetSubElt(IXLAVIK.Inventor.SbLinear.SbVec3s subSize, int xoffset, int yoffset, int zoffset, byte[] bytes, int texname, int unit) {
+		internal void CallSetSubElt(IXLAVIK.Inventor.SbVec3s subSize, int xoffset, int yoffset, int zoffset, byte[] bytes, int texname, int unit) {
 			this.SetSubElt(subSize, xoffset, yoffset, zoffset, bytes, texname, unit);
 		}
 		
@@ -322,7 +332,7 @@ namespace IXLAVIK.Inventor.Elements {
 			return ret;
 		}
 		
-		public new static IXLAVIK.Inventor.Generic.SbNativeArray<byte> Get(IXLAVIK.Inventor.Misc.SoState state, out IXLAVIK.Inventor.SbLinear.SbVec3s size, out int numComponents, out int wrapS, out int wrapT, out int wrapR, out int model, out IXLAVIK.Inventor.SbLinear.SbColor blendColor) {
+		public new static IXLAVIK.Inventor.Generic.SbNativeArray<byte> Get(IXLAVIK.Inventor.Misc.SoState state, out IXLAVIK.Inventor.SbVec3s size, out int numComponents, out int wrapS, out int wrapT, out int wrapR, out int model, out IXLAVIK.Inventor.SbColor blendColor) {
 			if ((classInitialized != true)) {
 				throw new Exception("Unexpected behavior of static constructors.");
 			}
@@ -345,6 +355,34 @@ namespace IXLAVIK.Inventor.Elements {
 			classInitialized = true;
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
+		}
+
+
+		/// <summary>
+		/// Replaces a sub-region of the 3D texture of the unit.
+		/// </summary>
+		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected unsafe void SetSubElt(IXLAVIK.Inventor.SbVec3s subSize, int xoffset, int yoffset, int zoffset, byte[] bytes, int texname, int unit) {
+			fixed (byte* data = bytes) {
+				global::Module1.SoTextureImage3Element_setSubElt(((global::SoTextureImage3Element*)(this.UnmanagedHandle.ToPointer())), ((global::SbVec3s*)(&subSize)), xoffset, yoffset, zoffset, data, texname, unit);
+			}
+			System.GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// The 3D texture of the unit and its settings (null when there is none).
+		/// </summary>
+		public static unsafe IXLAVIK.Inventor.Generic.SbNativeArray<byte> Get(IXLAVIK.Inventor.Misc.SoState state, out IXLAVIK.Inventor.SbVec3s size, out int numComponents, out int wrapS, out int wrapT, out int wrapR, out int model, out IXLAVIK.Inventor.SbColor blendColor, int unit) {
+			if ((classInitialized != true)) {
+				throw new Exception("Unexpected behavior of static constructors.");
+			}
+			IXLAVIK.Inventor.SbVec3s sizeValue = default(IXLAVIK.Inventor.SbVec3s);
+			IXLAVIK.Inventor.SbColor colorValue = default(IXLAVIK.Inventor.SbColor);
+			int nc = 0, ws = 0, wt = 0, wr = 0, m = 0;
+			byte* data = global::Module1.SoTextureImage3Element_get(((global::SoState*)(SoNetBase.GetUnmanagedHandle(state).ToPointer())), ((global::SbVec3s*)(&sizeValue)), &nc, &ws, &wt, &wr, &m, ((global::SbColor*)(&colorValue)), unit);
+			System.GC.KeepAlive(state);
+			size = sizeValue; numComponents = nc; wrapS = ws; wrapT = wt; wrapR = wr; model = m; blendColor = colorValue;
+			return data == null ? null : new IXLAVIK.Inventor.Generic.SbNativeArray<byte>(new IntPtr(data), (long)sizeValue[0] * sizeValue[1] * sizeValue[2] * nc);
 		}
 	}
 }
@@ -432,7 +470,7 @@ namespace IXLAVIK.Inventor.Elements {
 		/// GLInternalFormat is an input here, not an out value like the others. It is passed
 		/// unchanged to the unit-0 overload.
 		/// </summary>
-		public new static IXLAVIK.Inventor.Generic.SbNativeArray<byte> Get(IXLAVIK.Inventor.Misc.SoState state, out IXLAVIK.Inventor.SbLinear.SbVec2i32 size, out int numComponents, out IXLAVIK.Inventor.Fields.SoSFImage.DataTypes dataType, int GLInternalFormat, out int wrapS, out int wrapT, out int model, out IXLAVIK.Inventor.SbLinear.SbColor blendColor) {
+		public new static IXLAVIK.Inventor.Generic.SbNativeArray<byte> Get(IXLAVIK.Inventor.Misc.SoState state, out IXLAVIK.Inventor.SbVec2i32 size, out int numComponents, out IXLAVIK.Inventor.Fields.SoSFImage.DataTypes dataType, int GLInternalFormat, out int wrapS, out int wrapT, out int model, out IXLAVIK.Inventor.SbColor blendColor) {
 			if ((classInitialized != true)) {
 				throw new Exception("Unexpected behavior of static constructors.");
 			}
@@ -458,6 +496,37 @@ namespace IXLAVIK.Inventor.Elements {
 			}
 			int ret = Module1.dcyd();
 			return ret;
+		}
+
+
+		/// <summary>
+		/// The texture of the unit and its settings (null when there is none).
+		/// </summary>
+		public static unsafe IXLAVIK.Inventor.Generic.SbNativeArray<byte> Get(IXLAVIK.Inventor.Misc.SoState state, out IXLAVIK.Inventor.SbVec2i32 size, out int numComponents, out IXLAVIK.Inventor.Fields.SoSFImage.DataTypes dataType, int GLInternalFormat, out int wrapS, out int wrapT, out int model, out IXLAVIK.Inventor.SbColor blendColor, int unit) {
+			if ((classInitialized != true)) {
+				throw new Exception("Unexpected behavior of static constructors.");
+			}
+			IXLAVIK.Inventor.SbVec2i32 sizeValue = default(IXLAVIK.Inventor.SbVec2i32);
+			IXLAVIK.Inventor.SbColor colorValue = default(IXLAVIK.Inventor.SbColor);
+			int nc = 0, dt = 0, ws = 0, wt = 0, m = 0;
+			byte* data = global::Module1.SoTextureImageElement_get(((global::SoState*)(SoNetBase.GetUnmanagedHandle(state).ToPointer())), ((global::SbVec2i32*)(&sizeValue)), &nc, &dt, GLInternalFormat, &ws, &wt, &m, ((global::SbColor*)(&colorValue)), unit);
+			System.GC.KeepAlive(state);
+			size = sizeValue; numComponents = nc; dataType = (IXLAVIK.Inventor.Fields.SoSFImage.DataTypes)dt; wrapS = ws; wrapT = wt; model = m; blendColor = colorValue;
+			return data == null ? null : new IXLAVIK.Inventor.Generic.SbNativeArray<byte>(new IntPtr(data), (long)sizeValue[0] * sizeValue[1] * nc);
+		}
+
+		/// <summary>
+		/// Reads the filter settings and anisotropy of the texture unit.
+		/// </summary>
+		public static unsafe void Get(IXLAVIK.Inventor.Misc.SoState state, out int _minFilter, out int _magFilter, out float _maxAnisotropy, int unit) {
+			if ((classInitialized != true)) {
+				throw new Exception("Unexpected behavior of static constructors.");
+			}
+			int minFilter = 0, magFilter = 0;
+			float maxAnisotropy = 0f;
+			global::Module1.SoTextureImageElement_getFilter(((global::SoState*)(SoNetBase.GetUnmanagedHandle(state).ToPointer())), &minFilter, &magFilter, &maxAnisotropy, unit);
+			System.GC.KeepAlive(state);
+			_minFilter = minFilter; _magFilter = magFilter; _maxAnisotropy = maxAnisotropy;
 		}
 	}
 }
@@ -513,7 +582,7 @@ namespace IXLAVIK.Inventor.Elements {
 			managedType = typeof(IXLAVIK.Inventor.Nodes.SoTexture2Transform);
 			// The native pointer is wrapped as an SoTexture2Transform, with the wanted managed
 			// type passed explicitly.
-			ret = Module1.dnvi(nativePtr, managedType);
+			ret = (IXLAVIK.Inventor.Nodes.SoTexture2Transform)Module1.dnvi(nativePtr, managedType);
 			return ret;
 		}
 		public new static IXLAVIK.Inventor.Nodes.SoTexture2Transform Get(IXLAVIK.Inventor.Misc.SoState state) {
@@ -813,6 +882,36 @@ namespace IXLAVIK.Inventor.Elements {
 			NEGATIVE_TYPE = 4,
 			
 			ABS_GEQ_TWO_TYPE = 5,
+		}
+
+
+		/// <summary>
+		/// Sets the vertex ordering, shape type and face type hints.
+		/// </summary>
+		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected unsafe void SetElt(IXLAVIK.Inventor.Elements.SoShapeHintsElement.VertexOrderings vertexOrdering, IXLAVIK.Inventor.Elements.SoShapeHintsElement.ShapeTypes shapeType, IXLAVIK.Inventor.Elements.SoShapeHintsElement.FaceTypes faceType) {
+			global::Module1.SoShapeHintsElement_setElt(((global::SoShapeHintsElement*)(this.UnmanagedHandle.ToPointer())), (int)vertexOrdering, (int)shapeType, (int)faceType);
+			System.GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Sets the winding type hint.
+		/// </summary>
+		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected unsafe void SetElt(IXLAVIK.Inventor.Elements.SoShapeHintsElement.WindingTypes windingType) {
+			global::Module1.SoShapeHintsElement_setWinding(((global::SoShapeHintsElement*)(this.UnmanagedHandle.ToPointer())), (int)windingType);
+			System.GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Sets all the hints; useVBO lets shapes keep their data in vertex buffer objects.
+		/// </summary>
+		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected unsafe void SetElt(IXLAVIK.Inventor.Elements.SoShapeHintsElement.VertexOrderings vertexOrdering, IXLAVIK.Inventor.Elements.SoShapeHintsElement.ShapeTypes shapeType, IXLAVIK.Inventor.Elements.SoShapeHintsElement.FaceTypes faceType, IXLAVIK.Inventor.Elements.SoShapeHintsElement.WindingTypes windingType, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool useVBO) {
+			SetElt(vertexOrdering, shapeType, faceType);
+			SetElt(windingType);
+			global::Module1.SoShapeHintsElement_setUseVBO(((global::SoShapeHintsElement*)(this.UnmanagedHandle.ToPointer())), useVBO ? 1 : 0);
+			System.GC.KeepAlive(this);
 		}
 	}
 }

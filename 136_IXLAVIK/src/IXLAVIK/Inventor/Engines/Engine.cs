@@ -6,7 +6,6 @@ using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Details;
 using IXLAVIK.Inventor.SbLinear;
-using IXLAVIK.Inventor.SoFieldData;
 using IXLAVIK.Inventor.SoTypedObjects;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
@@ -299,7 +298,7 @@ using System.Windows.Forms;
 
             // The byte count passed to Marshall must match the native SbViewportRegion size. A
             // smaller value would copy only part of the struct.
-            var returnValue = SbUtils.Marshall<SbViewportRegion>((IntPtr)(void*)Module1.cvqy(((global::SoComputeBoundingBox*)UnmanagedHandle.ToPointer())), 64);
+            var returnValue = SbUtils.Marshall<SbViewportRegion>((IntPtr)(void*)global::Module1.cvqy(((global::SoComputeBoundingBox*)UnmanagedHandle.ToPointer())), 64);
 
             // Keeps this wrapper reachable until the native call has returned. Without it a
             // finalizer could release the handle while the raw pointer is still in use.
@@ -1447,6 +1446,18 @@ using System.Windows.Forms;
 
             Module1.bukp();
         }
+
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_vector = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vector")), ConstructorCommand.CreateFromInstance);
+            m_x = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "x")), ConstructorCommand.CreateFromInstance);
+            m_y = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "y")), ConstructorCommand.CreateFromInstance);
+            m_z = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "z")), ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoDecomposeVec3f() : this(new IntPtr(global::Module1.NewNativeObject("SoDecomposeVec3f")), ConstructorCommand.CreateInstance) { }
     }
 
 

@@ -505,5 +505,38 @@ using System;
     }
 
     
+
+
+      protected new unsafe void InitializeManagedFields()
+      {
+          m_expression = new SoMFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "expression")), ConstructorCommand.CreateFromInstance);
+          m_oa = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "oa")), ConstructorCommand.CreateFromInstance);
+          m_ob = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "ob")), ConstructorCommand.CreateFromInstance);
+          m_F = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "F")), ConstructorCommand.CreateFromInstance);
+          m_G = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "G")), ConstructorCommand.CreateFromInstance);
+          m_H = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "H")), ConstructorCommand.CreateFromInstance);
+          m_oc = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "oc")), ConstructorCommand.CreateFromInstance);
+          m_oC = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "oC")), ConstructorCommand.CreateFromInstance);
+          m_oD = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "oD")), ConstructorCommand.CreateFromInstance);
+          m_od = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "od")), ConstructorCommand.CreateFromInstance);
+          m_oA = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "oA")), ConstructorCommand.CreateFromInstance);
+          m_oB = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "oB")), ConstructorCommand.CreateFromInstance);
+          m_d = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "d")), ConstructorCommand.CreateFromInstance);
+          m_e = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "e")), ConstructorCommand.CreateFromInstance);
+          m_f = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "f")), ConstructorCommand.CreateFromInstance);
+          m_a = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "a")), ConstructorCommand.CreateFromInstance);
+          m_b = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "b")), ConstructorCommand.CreateFromInstance);
+          m_c = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "c")), ConstructorCommand.CreateFromInstance);
+          m_g = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "g")), ConstructorCommand.CreateFromInstance);
+          m_C = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "C")), ConstructorCommand.CreateFromInstance);
+          m_D = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "D")), ConstructorCommand.CreateFromInstance);
+          m_E = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "E")), ConstructorCommand.CreateFromInstance);
+          m_h = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "h")), ConstructorCommand.CreateFromInstance);
+          m_A = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "A")), ConstructorCommand.CreateFromInstance);
+          m_B = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "B")), ConstructorCommand.CreateFromInstance);
+          base.InitializeManagedFields();
+      }
+
+      public unsafe SoCalculator() : this(new System.IntPtr(global::Module1.NewNativeObject("SoCalculator")), ConstructorCommand.CreateInstance) { }
   }
 }

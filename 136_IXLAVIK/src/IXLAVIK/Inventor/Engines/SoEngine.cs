@@ -71,7 +71,12 @@ using IXLAVIK.Inventor.Fields;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		protected abstract void Evaluate();
+		protected virtual void Evaluate()
+		{
+			// The engines of the framework are evaluated natively, so the managed Evaluate is only
+			// reached by a class that derives from them.
+			throw new Exception("This type does not support derivation");
+		}
 
 		internal void CallInputChanged(SoField whichField)
 		{
@@ -117,6 +122,27 @@ using IXLAVIK.Inventor.Fields;
 		public new static ManagedType GetInstance<ManagedType>(IntPtr handle) where ManagedType : SoEngine
 		{
 			return SoNetBase.GetInstance<ManagedType>(handle);
+		}
+
+
+		/// <summary>
+		/// Called when an input field of the engine changes.
+		/// </summary>
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		protected virtual unsafe void InputChanged(SoField whichField)
+		{
+			global::Module1.SoEngine_inputChanged((global::SoEngine*)UnmanagedHandle.ToPointer(), (global::SoField*)GetUnmanagedHandle(whichField).ToPointer());
+			GC.KeepAlive(whichField);
+			GC.KeepAlive(this);
+		}
+
+
+		/// <summary>
+		/// An engine written in .NET: its native engine calls back Evaluate and InputChanged.
+		/// </summary>
+		protected unsafe SoEngine()
+			: this(new IntPtr(global::Module1.NewNativeObject("SoEngine")), ConstructorCommand.CreateInstance)
+		{
 		}
 	}
 }

@@ -112,5 +112,11 @@ namespace IXLAVIK.Inventor.Engines
       Module1.cwkw((global::SoEngineOutput *)(handle.ToPointer()), (flag ? 1 : 0));
       GC.KeepAlive(this);
     }
+
+
+      private static unsafe void InternalDelete(IntPtr handle)
+      {
+        global::Module1.SoEngineOutput_delete((global::SoEngineOutput*)handle.ToPointer());
+      }
   }
 }

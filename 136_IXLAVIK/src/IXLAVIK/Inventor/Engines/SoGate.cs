@@ -122,5 +122,21 @@ namespace IXLAVIK.Inventor.Engines
             // throws.
             throw new System.Exception("This type does not support derivation");
         }
+
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_output = new IXLAVIK.Inventor.Engines.SoEngineOutput(new System.IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "output")), ConstructorCommand.CreateFromInstance);
+            m_enable = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enable")), ConstructorCommand.CreateFromInstance);
+            m_trigger = new IXLAVIK.Inventor.Fields.SoSFTrigger(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "trigger")), ConstructorCommand.CreateFromInstance);
+            // The input is a field of the type the gate was made for.
+            m_input = (IXLAVIK.Inventor.Fields.SoMField)global::Module1.SoGate_getInput((global::SoGate*)UnmanagedHandle.ToPointer());
+            base.InitializeManagedFields();
+        }
+
+        /// <summary>
+        /// A gate whose input and output are multiple fields of the given field type.
+        /// </summary>
+        public unsafe SoGate(System.Type type) : this(new System.IntPtr(global::Module1.SoGate_new(type)), SoNetBase.ConstructorCommand.CreateInstance) { }
     }
 }

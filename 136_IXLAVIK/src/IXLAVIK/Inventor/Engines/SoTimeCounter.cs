@@ -247,6 +247,25 @@ using IXLAVIK.Inventor.Nodes;
             SoTimeCounter.NativeDerivedClassInit();
         }
 
+
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_reset = new SoSFShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "reset")), ConstructorCommand.CreateFromInstance);
+            m_syncIn = new SoSFTrigger(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "syncIn")), ConstructorCommand.CreateFromInstance);
+            m_timeIn = new SoSFTime(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "timeIn")), ConstructorCommand.CreateFromInstance);
+            m_syncOut = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "syncOut")), ConstructorCommand.CreateFromInstance);
+            m_output = new SoEngineOutput(new IntPtr(global::Module1.SoEngine_addOutput(UnmanagedHandle.ToPointer(), "output")), ConstructorCommand.CreateFromInstance);
+            m_step = new SoSFShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "step")), ConstructorCommand.CreateFromInstance);
+            m_max = new SoSFShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "max")), ConstructorCommand.CreateFromInstance);
+            m_min = new SoSFShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "min")), ConstructorCommand.CreateFromInstance);
+            m_duty = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "duty")), ConstructorCommand.CreateFromInstance);
+            m_frequency = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "frequency")), ConstructorCommand.CreateFromInstance);
+            m_on = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "on")), ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTimeCounter() : this(new IntPtr(global::Module1.NewNativeObject("SoTimeCounter")), SoNetBase.ConstructorCommand.CreateInstance) { }
     }
 
 }

@@ -66,7 +66,7 @@ namespace IXLAVIK.Inventor.Events
       {
         // The native integer is cast without a range check, so an unknown native value becomes an
         // unnamed enum value.
-        returnValue = (States)Module1.cvaw((global::SoButtonEvent*)thisUnmanaged.ToPointer());
+        returnValue = (States)global::Module1.cvaw((global::SoButtonEvent*)thisUnmanaged.ToPointer());
       }
       GC.KeepAlive(this);
       return returnValue;
@@ -83,7 +83,7 @@ namespace IXLAVIK.Inventor.Events
       {
         // The managed state is cast directly to the native enum, which relies on both enums having
         // the same numbers.
-        Module1.cvav((global::SoButtonEvent*)thisUnmanaged.ToPointer(), (global::SoButtonEvent.State)(s));
+        global::Module1.cvav((global::SoButtonEvent*)thisUnmanaged.ToPointer(), (global::SoButtonEvent.State)(s));
       }
       GC.KeepAlive(this);
     }

@@ -37,7 +37,7 @@ namespace IXLAVIK.Inventor.Events
             {
                 // Copies 16 bytes from the native rotation, which is four floats, into a managed
                 // value. Later changes to the event do not affect it.
-                SbRotation _1 = SbUtils.Marshall<SbRotation>((IntPtr)(void*)Module1.cvsp((global::SoControllerButtonEvent*)(void*)_), 16);
+                SbRotation _1 = SbUtils.Marshall<SbRotation>((IntPtr)(void*)global::Module1.cvsp((global::SoControllerButtonEvent*)(void*)_), 16);
                 // Keeps the wrapper alive until the native call has finished, so a finalizer
                 // cannot release the handle while the call is still using it.
                 GC.KeepAlive(this);
@@ -122,7 +122,7 @@ namespace IXLAVIK.Inventor.Events
             IntPtr _ = this.UnmanagedHandle;
             {
                 // Copies 12 bytes, which is three floats, from the native vector.
-                SbVec3f _1 = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)Module1.cvsn((global::SoControllerButtonEvent*)(void*)_), 12);
+                SbVec3f _1 = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)global::Module1.cvsn((global::SoControllerButtonEvent*)(void*)_), 12);
                 GC.KeepAlive(this);
                 return _1;
             }

@@ -199,11 +199,11 @@ namespace IXLAVIK.Inventor.Events
         /// <summary>
         /// Returns mouse location associated with instance.
         /// </summary>
-        unsafe public IXLAVIK.Inventor.SbLinear.SbVec2s GetPosition()
+        unsafe public IXLAVIK.Inventor.SbVec2s GetPosition()
         {
             IntPtr unmanagedHandle = this.UnmanagedHandle;
             // 4 is the byte size of two 16-bit components (2 x 2 bytes).
-            IXLAVIK.Inventor.SbLinear.SbVec2s retValue = SbUtils.Marshall<IXLAVIK.Inventor.SbLinear.SbVec2s>(SoEvent_getPosition(unmanagedHandle), 4);
+            IXLAVIK.Inventor.SbVec2s retValue = SbUtils.Marshall<IXLAVIK.Inventor.SbVec2s>(SoEvent_getPosition(unmanagedHandle), 4);
 
             GC.KeepAlive(this);
             return retValue;
@@ -215,11 +215,26 @@ namespace IXLAVIK.Inventor.Events
         /// <summary>
         /// Returns normalized mouse location associated with instance.
         /// </summary>
-        unsafe public IXLAVIK.Inventor.SbLinear.SbVec2f GetPositionFloat()
+        unsafe public IXLAVIK.Inventor.SbVec2f GetPositionFloat()
         {
             IntPtr unmanagedHandle = this.UnmanagedHandle;
             // 8 is the byte size of two 32-bit floats (2 x 4 bytes).
-            IXLAVIK.Inventor.SbLinear.SbVec2f retValue = SbUtils.Marshall<IXLAVIK.Inventor.SbLinear.SbVec2f>(SoEvent_getPositionFloat(unmanagedHandle), 8);
+            IXLAVIK.Inventor.SbVec2f retValue = SbUtils.Marshall<IXLAVIK.Inventor.SbVec2f>(SoEvent_getPositionFloat(unmanagedHandle), 8);
+
+            GC.KeepAlive(this);
+            return retValue;
+        }
+        #endregion
+
+        #region GetNormalizedPosition
+
+        /// <summary>
+        /// Returns the position normalized to the viewport region (0..1 in x and y).
+        /// </summary>
+        unsafe public IXLAVIK.Inventor.SbVec2f GetNormalizedPosition(IXLAVIK.Inventor.SbViewportRegion vpRgn)
+        {
+            IntPtr unmanagedHandle = this.UnmanagedHandle;
+            IXLAVIK.Inventor.SbVec2f retValue = SbUtils.Marshall<IXLAVIK.Inventor.SbVec2f>(SoEvent_getNormalizedPosition(unmanagedHandle, new IntPtr(&vpRgn)), 8);
 
             GC.KeepAlive(this);
             return retValue;
@@ -267,6 +282,53 @@ namespace IXLAVIK.Inventor.Events
             SoEvent_setButton1Down(unmanagedHandle, isDown ? (System.Int32)1 : (System.Int32)0);
 
             GC.KeepAlive(this);
+        }
+        #endregion
+
+        #region SetPosition
+
+        /// <summary>
+        /// Sets the window pixel location of the cursor when the event occurred.
+        /// </summary>
+        unsafe public void SetPosition(IXLAVIK.Inventor.SbVec2s p)
+        {
+            IntPtr unmanagedHandle = this.UnmanagedHandle;
+            SoEvent_setPosition(unmanagedHandle, new IntPtr(&p));
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Sets the window location of the cursor, in floating point pixels.
+        /// </summary>
+        unsafe public void SetPosition(IXLAVIK.Inventor.SbVec2f p)
+        {
+            IntPtr unmanagedHandle = this.UnmanagedHandle;
+            SoEvent_setPositionFloat(unmanagedHandle, new IntPtr(&p));
+            GC.KeepAlive(this);
+        }
+        #endregion
+
+        #region Time
+
+        /// <summary>
+        /// Sets the time at which the event occurred.
+        /// </summary>
+        unsafe public void SetTime(SbTime t)
+        {
+            IntPtr unmanagedHandle = this.UnmanagedHandle;
+            SoEvent_setTime(unmanagedHandle, new IntPtr(&t));
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Returns the time at which the event occurred.
+        /// </summary>
+        unsafe public SbTime GetTime()
+        {
+            IntPtr unmanagedHandle = this.UnmanagedHandle;
+            SbTime retValue = SbUtils.Marshall<SbTime>(SoEvent_getTime(unmanagedHandle), 8);
+            GC.KeepAlive(this);
+            return retValue;
         }
         #endregion
 

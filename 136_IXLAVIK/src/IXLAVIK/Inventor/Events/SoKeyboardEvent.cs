@@ -177,6 +177,8 @@ namespace IXLAVIK.Inventor.Events
       }
     }
 
+    public unsafe SoKeyboardEvent() : this(new IntPtr(global::Module1.NewNativeObject("SoKeyboardEvent")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     /// <summary>Needed for the factory constructors</summary>
     protected internal SoKeyboardEvent(SoNetBase.ConstructorCommand c) : base(c)
     {
@@ -214,7 +216,7 @@ namespace IXLAVIK.Inventor.Events
       {
         // The native integer is cast without a range check, so an unmapped key becomes an unnamed
         // enum value.
-        returnValue = (Keys)Module1.cxzz((global::SoKeyboardEvent*)thisUnmanaged.ToPointer());
+        returnValue = (Keys)global::Module1.cxzz((global::SoKeyboardEvent*)thisUnmanaged.ToPointer());
       }
       GC.KeepAlive(this);
       return returnValue;
@@ -236,7 +238,7 @@ namespace IXLAVIK.Inventor.Events
       unsafe
       {
         // A whichKey of ANY (0) matches a press of any key.
-        returnValue = Module1.cyaa((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoKeyboardEvent.Key)(whichKey)) != 0;
+        returnValue = global::Module1.cyaa((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoKeyboardEvent.Key)(whichKey)) != 0;
       }
       return returnValue;
     }
@@ -255,7 +257,7 @@ namespace IXLAVIK.Inventor.Events
       IntPtr e_MarshalSoNetBaseWrap = SoNetBase.GetUnmanagedHandle(e);
       unsafe
       {
-        returnValue = Module1.cyab((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoKeyboardEvent.Key)(whichKey)) != 0;
+        returnValue = global::Module1.cyab((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoKeyboardEvent.Key)(whichKey)) != 0;
       }
       return returnValue;
     }
@@ -270,7 +272,7 @@ namespace IXLAVIK.Inventor.Events
       unsafe
       {
         // The key is cast directly to the native enum with no validation.
-        Module1.cxzy((global::SoKeyboardEvent*)thisUnmanaged.ToPointer(), (global::SoKeyboardEvent.Key)(whichKey));
+        global::Module1.cxzy((global::SoKeyboardEvent*)thisUnmanaged.ToPointer(), (global::SoKeyboardEvent.Key)(whichKey));
       }
       GC.KeepAlive(this);
     }

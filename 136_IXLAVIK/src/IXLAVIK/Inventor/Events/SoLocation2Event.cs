@@ -30,6 +30,8 @@ namespace IXLAVIK.Inventor.Events
             this.InitializeManagedFields();
         }
 
+        public unsafe SoLocation2Event() : this(new IntPtr(global::Module1.NewNativeObject("SoLocation2Event")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         public unsafe void SetEventSource(EventSources source)
         {
             unsafe

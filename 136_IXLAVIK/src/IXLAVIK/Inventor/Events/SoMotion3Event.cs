@@ -24,7 +24,7 @@ namespace IXLAVIK.Inventor.Events
             IntPtr _ = this.UnmanagedHandle;
             {
                 // Copies 16 bytes, which is four floats, of rotation into a managed value.
-                SbRotation _1 = SbUtils.Marshall<SbRotation>((IntPtr)(void*)Module1.czml((global::SoMotion3Event*)(void*)_), 16);
+                SbRotation _1 = SbUtils.Marshall<SbRotation>((IntPtr)(void*)global::Module1.czml((global::SoMotion3Event*)(void*)_), 16);
                 GC.KeepAlive(this);
                 return _1;
             }
@@ -34,7 +34,7 @@ namespace IXLAVIK.Inventor.Events
             IntPtr _ = this.UnmanagedHandle;
             {
                 // Copies 12 bytes, which is three floats, of translation into a managed value.
-                SbVec3f _1 = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)Module1.czmj((global::SoMotion3Event*)(void*)_), 12);
+                SbVec3f _1 = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)global::Module1.czmj((global::SoMotion3Event*)(void*)_), 12);
                 GC.KeepAlive(this);
                 return _1;
             }

@@ -31,6 +31,8 @@ namespace IXLAVIK.Inventor.Events
       }
     }
 
+    public unsafe SoMouseButtonEvent() : this(new IntPtr(global::Module1.NewNativeObject("SoMouseButtonEvent")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     /// <summary>Needed for the factory constructors</summary>
     protected internal SoMouseButtonEvent(SoNetBase.ConstructorCommand c) : base(c)
     {
@@ -73,7 +75,7 @@ namespace IXLAVIK.Inventor.Events
       unsafe
       {
         // The native query returns an integer flag, and any nonzero value counts as true.
-        returnValue = Module1.czms((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoMouseButtonEvent.Button)(whichButton)) != 0;
+        returnValue = global::Module1.czms((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoMouseButtonEvent.Button)(whichButton)) != 0;
       }
       return returnValue;
     }
@@ -89,7 +91,7 @@ namespace IXLAVIK.Inventor.Events
       {
         // The native integer is cast without a range check, so an unrecognised value becomes an
         // unnamed enum value.
-        returnValue = (Buttons)Module1.czmo((global::SoMouseButtonEvent*)thisUnmanaged.ToPointer());
+        returnValue = (Buttons)global::Module1.czmo((global::SoMouseButtonEvent*)thisUnmanaged.ToPointer());
       }
       GC.KeepAlive(this);
       return returnValue;
@@ -109,7 +111,7 @@ namespace IXLAVIK.Inventor.Events
       IntPtr e_MarshalSoNetBaseWrap = SoNetBase.GetUnmanagedHandle(e);
       unsafe
       {
-        returnValue = Module1.czmq((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoMouseButtonEvent.Button)(whichButton)) != 0;
+        returnValue = global::Module1.czmq((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoMouseButtonEvent.Button)(whichButton)) != 0;
       }
       return returnValue;
     }
@@ -123,7 +125,7 @@ namespace IXLAVIK.Inventor.Events
       IntPtr thisUnmanaged = UnmanagedHandle; // Ensures correct exception behavior
       unsafe
       {
-        Module1.czmn((global::SoMouseButtonEvent*)thisUnmanaged.ToPointer(), (global::SoMouseButtonEvent.Button)(b));
+        global::Module1.czmn((global::SoMouseButtonEvent*)thisUnmanaged.ToPointer(), (global::SoMouseButtonEvent.Button)(b));
       }
       GC.KeepAlive(this);
     }
@@ -143,7 +145,7 @@ namespace IXLAVIK.Inventor.Events
       unsafe
       {
         // A true result requires the event's state to be a double click, not just a button press.
-        returnValue = Module1.czmr((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoMouseButtonEvent.Button)(whichButton)) != 0;
+        returnValue = global::Module1.czmr((global::SoEvent*)e_MarshalSoNetBaseWrap.ToPointer(), (global::SoMouseButtonEvent.Button)(whichButton)) != 0;
       }
       return returnValue;
     }

@@ -17,6 +17,8 @@ namespace IXLAVIK.Inventor.Events
             }
             this.InitializeManagedFields();
         }
+
+        public unsafe SoMouseWheelEvent() : this(new IntPtr(global::Module1.NewNativeObject("SoMouseWheelEvent")), SoNetBase.ConstructorCommand.CreateInstance) { }
         protected internal SoMouseWheelEvent(SoNetBase.ConstructorCommand c) : base(c)
         {
         }

@@ -25,7 +25,7 @@ namespace IXLAVIK.Inventor.Events
             IntPtr _ = this.UnmanagedHandle;
             {
                 // Copies 16 bytes, which is four floats, of rotation into a managed value.
-                SbRotation _1 = SbUtils.Marshall<SbRotation>((IntPtr)(void*)Module1.ddgv((global::SoTrackerEvent*)(void*)_), 16);
+                SbRotation _1 = SbUtils.Marshall<SbRotation>((IntPtr)(void*)global::Module1.ddgv((global::SoTrackerEvent*)(void*)_), 16);
                 GC.KeepAlive(this);
                 return _1;
             }
@@ -48,7 +48,7 @@ namespace IXLAVIK.Inventor.Events
             IntPtr _ = this.UnmanagedHandle;
             {
                 // Copies 12 bytes, which is three floats, of position into a managed value.
-                SbVec3f _1 = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)Module1.ddgt((global::SoTrackerEvent*)(void*)_), 12);
+                SbVec3f _1 = SbUtils.Marshall<SbVec3f>((IntPtr)(void*)global::Module1.ddgt((global::SoTrackerEvent*)(void*)_), 12);
                 GC.KeepAlive(this);
                 return _1;
             }

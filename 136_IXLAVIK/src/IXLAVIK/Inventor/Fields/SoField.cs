@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// Field wrapper; identity and equality follow the native field, not the managed reference.
     /// </summary>
@@ -26,7 +26,14 @@ namespace IXLAVIK.Inventor.Fields
             INTERNAL_FIELD,
             EXPOSED_FIELD,
             PRIVATE_FIELD,
-            UNSUPPORTED_FIELD
+            UNSUPPORTED_FIELD,
+            /// <summary>
+            /// Names the callers give the kind of an ordinary field they add to a container.
+            /// </summary>
+            DefaultValue = EXPOSED_FIELD,
+            DEFAULT = EXPOSED_FIELD,
+            ExposedInput = EXPOSED_FIELD,
+            SF_FIELD = EXPOSED_FIELD
         }
 
         protected internal SoField(SoNetBase.ConstructorCommand c) : base(c)
@@ -40,6 +47,38 @@ namespace IXLAVIK.Inventor.Fields
             handle = (IntPtr)ptr;
             SetUnmanagedHandle(handle);
             InitializeManagedFields();
+        }
+
+        /// <summary>
+        /// For the public constructors that add a field to a container: the container makes the
+        /// native field named fieldName and this wrapper takes it.
+        /// </summary>
+        private protected unsafe void CommonConstructor(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType)
+        {
+            SetUnmanagedHandle(new IntPtr(global::Module1.SoFieldContainer_addField(SoNetBase.GetUnmanagedHandle(fieldContainer).ToPointer(), fieldName)));
+            GC.KeepAlive(fieldContainer);
+        }
+
+        /// <summary>
+        /// The native field as a pointer of the given native type.
+        /// </summary>
+        internal unsafe T* GetUnmanagedHandleAsInventorPointer<T>() where T : unmanaged
+        {
+            T* ptr = (T*)UnmanagedHandle.ToPointer();
+            GC.KeepAlive(this);
+            return ptr;
+        }
+
+        /// <summary>
+        /// Sets the value from its text form (as in a scene file); false when the text does not
+        /// parse.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool Set(string valueString)
+        {
+            bool res = global::Module1.SoField_set(UnmanagedHandle.ToPointer(), valueString) != 0;
+            GC.KeepAlive(this);
+            return res;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -247,6 +286,39 @@ namespace IXLAVIK.Inventor.Fields
         internal void DisposeInternal()
         {
             DisposeInternal(true);
+        }
+
+        /// <summary>
+        /// An explicit Dispose runs DisposeInternal (SoNetBase itself only handles the finalizer
+        /// path), locked on the wrapper as the other wrappers do.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    System.Threading.Monitor.Enter(this);
+                    try
+                    {
+                        DisposeInternal(true);
+                        GC.SuppressFinalize(this);
+                    }
+                    finally
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
         }
 
         /// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// Multi-value bit mask field over EnumType, built on SoMFEnum.
     /// </summary>

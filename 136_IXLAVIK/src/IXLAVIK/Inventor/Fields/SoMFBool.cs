@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// Multi-value boolean field; each flag crosses to native code as the integer 0 or 1.
     /// </summary>

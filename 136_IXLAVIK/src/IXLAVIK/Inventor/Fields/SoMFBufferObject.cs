@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// Multi-value field of buffer objects. On managed dispose it empties the field and then
     /// disposes the disposable buffer wrappers it held.
@@ -48,7 +48,7 @@ namespace IXLAVIK.Inventor.Fields
                                     // The false flag is passed to the object manager as it stands.
                                     // An entry can still come back null, and the later loop skips
                                     // nulls.
-                                    arrayManagedObjectValues[(int)(i)] = (IXLAVIK.Inventor.Devices.SoBufferObject)IXLAVIK.Inventor.SoNetBase.PanObjectManager.GetManagedObjectFor(_, typeof(IXLAVIK.Inventor.Devices.SoBufferObject), false);
+                                    arrayManagedObjectValues[(int)(i)] = (IXLAVIK.Inventor.Devices.SoBufferObject)IXLAVIK.Inventor.PanObjectManager.GetManagedObjectFor(_, typeof(IXLAVIK.Inventor.Devices.SoBufferObject), false);
                                     i++;
                                 }
                             }

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Fields
-{
     public partial class SoMFColor : SoMField, ISoMField<SbColor>
     {
         /// <summary>
@@ -49,6 +49,48 @@ namespace IXLAVIK.Inventor.Fields
                 GC.KeepAlive(this);
                 return returnValue;
             }
+            // As Set1Value: an index past the end grows the field.
+            set
+            {
+                SetValueAt(i, value);
+            }
+        }
+
+        /// <summary>
+        /// Sets the values from start on to newValues; the field grows as needed.
+        /// </summary>
+        public void SetValues(Int32 start, SbColor[] newValues)
+        {
+            SetValuesFrom(start, newValues == null ? 0 : newValues.Length, newValues);
+        }
+
+        /// <summary>
+        /// The values from start on (read-only).
+        /// </summary>
+        public IXLAVIK.Inventor.Generic.SbNativeArray<SbColor> GetValues(Int32 start)
+        {
+            return ValuesFrom<SbColor>(start, false);
+        }
+
+        public Int32 Find(SbColor targetValue, [MarshalAs(UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
+        }
+
+        /// <summary>
+        /// Sets the index-th color; the field grows when index is past the end.
+        /// </summary>
+        public void Set1Value(Int32 index, SbColor newValue)
+        {
+            SetValueAt(index, newValue);
+        }
+
+        /// <summary>
+        /// The field holds the one color newValue.
+        /// </summary>
+        public void SetValue(SbColor newValue)
+        {
+            SetSingleValue(newValue);
         }
 
         public unsafe void Set1Value(Int32 index, Single r, Single g, Single b)

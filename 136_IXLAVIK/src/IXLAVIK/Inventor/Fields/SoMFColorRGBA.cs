@@ -21,7 +21,7 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
                 {
                     // The native item is copied into a managed SbColorRGBA by marshalling 16
                     // bytes, which matches four Single components of 4 bytes each.
-                    var retVal0 = SbUtils.Marshall<SbColorRGBA>((IntPtr)NativeMethods.SoMFColorRGBA_GetItem(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>(), (int)i), 16);
+                    var retVal0 = SbUtils.Marshall<SbColorRGBA>((IntPtr)NativeMethods.SoMFColorRGBA_GetItem(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>(), (int)i), 16);
                     return retVal0;
                 }
             }
@@ -33,6 +33,16 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
                 throw new System.ArgumentOutOfRangeException($@"Index out of range [{"0"}, {count0}]");
             }
         }
+        // As Set1Value: an index past the end grows the field.
+        set
+        {
+            SetValueAt(i, value);
+        }
+    }
+
+    public Int32 Find(SbColorRGBA targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean addIfNotFound)
+    {
+        return FindValue(targetValue, addIfNotFound);
     }
 
     #endregion
@@ -50,7 +60,7 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
         this.OnSetValue();
         unsafe
         {
-            NativeMethods.SoMFColorRGBA_SetHSVAValue(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>(), h, s, v, a);
+            NativeMethods.SoMFColorRGBA_SetHSVAValue(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>(), h, s, v, a);
         }
     }
 
@@ -62,7 +72,7 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
         this.OnSetValue();
         unsafe
         {
-            NativeMethods.SoMFColorRGBA_SetValue(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>(), r, g, b, a);
+            NativeMethods.SoMFColorRGBA_SetValue(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>(), r, g, b, a);
         }
     }
 
@@ -83,7 +93,7 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
         this.OnSet1Value(index);
         unsafe
         {
-            NativeMethods.SoMFColorRGBA_Set1Value(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>(), index, r, g, b, a);
+            NativeMethods.SoMFColorRGBA_Set1Value(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>(), index, r, g, b, a);
         }
     }
 
@@ -102,7 +112,7 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
         this.OnSet1Value(index);
         unsafe
         {
-            NativeMethods.SoMFColorRGBA_Set1HSVAValue(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>(), index, h, s, v, a);
+            NativeMethods.SoMFColorRGBA_Set1HSVAValue(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>(), index, h, s, v, a);
         }
     }
 
@@ -118,7 +128,7 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
     {
         unsafe
         {
-            NativeMethods.SoMFColorRGBA_FinishEditing(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>());
+            NativeMethods.SoMFColorRGBA_FinishEditing(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>());
         }
     }
 
@@ -135,8 +145,8 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
 
         unsafe
         {
-            NativeMethods.SoMFColorRGBA_CopyFrom(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>(),
-                f.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>());
+            NativeMethods.SoMFColorRGBA_CopyFrom(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>(),
+                f.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>());
         }
     }
 
@@ -158,8 +168,8 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
                 unsafe
                 {
                     // The cast to SoNetBase is safe only because the type check above has passed.
-                    var retVal0 = (Int32)NativeMethods.SoMFColorRGBA_IsEqual(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFColorRGBA>(),
-                        SoNetBase.GetUnmanagedHandle((SoNetBase)obj).GetInventorPointer<Inventor.Sb.SoMFColorRGBA>());
+                    var retVal0 = (Int32)NativeMethods.SoMFColorRGBA_IsEqual(this.GetUnmanagedHandleAsInventorPointer<global::SoMFColorRGBA>(),
+                        SoNetBase.GetUnmanagedHandle((SoNetBase)obj).GetInventorPointer<global::SoMFColorRGBA>());
                     return (retVal0 != 0) ? true : false;
                 }
             }
@@ -220,7 +230,7 @@ public partial class SoMFColorRGBA : SoMField, ISoMField<SbColorRGBA>
         {
             // The incoming pointer is converted to the SoMFColorRGBA native type before it becomes
             // this wrapper's handle.
-            IntPtr tempPtr = (IntPtr)obj.GetInventorPointer<Inventor.Sb.SoMFColorRGBA>();
+            IntPtr tempPtr = (IntPtr)obj.GetInventorPointer<global::SoMFColorRGBA>();
             base.SetUnmanagedHandle((IntPtr)tempPtr);
         }
         // Managed fields are initialised only after the handle is set, because they may depend on

@@ -19,7 +19,7 @@ public class SoMFDouble : SoMField
             {
                 unsafe
                 {
-                    var retVal0 = (double)NativeMethods.SoMFDouble_GetItem(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(), (int)index);
+                    var retVal0 = (double)NativeMethods.SoMFDouble_GetItem(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(), (int)index);
                     return retVal0;
                 }
             }
@@ -42,7 +42,7 @@ public class SoMFDouble : SoMField
             OnSet1Value(index);
             unsafe
             {
-                NativeMethods.SoMFDouble_Set1Value(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(), index, value);
+                NativeMethods.SoMFDouble_Set1Value(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(), index, value);
             }
         }
     }
@@ -74,7 +74,7 @@ public class SoMFDouble : SoMField
     {
         unsafe
         {
-            IntPtr tempPtr = (IntPtr)obj.GetInventorPointer<Inventor.Sb.SoMFDouble>();
+            IntPtr tempPtr = (IntPtr)obj.GetInventorPointer<global::SoMFDouble>();
             base.SetUnmanagedHandle((IntPtr)tempPtr);
         }
         this.InitializeManagedFields();
@@ -90,12 +90,12 @@ public class SoMFDouble : SoMField
     {
         // The managed bool becomes an SbBoolType of 1 or 0 before it is passed to the native call
         // as an int.
-        Inventor.Sb.SbBoolType mappedaddIfNotFound = (addIfNotFound) ? (Inventor.Sb.SbBoolType)1 : (Inventor.Sb.SbBoolType)0;
+        global::SbBoolType mappedaddIfNotFound = (addIfNotFound) ? (global::SbBoolType)1 : (global::SbBoolType)0;
         unsafe
         {
             // When addIfNotFound is true, the native call can append the value, which changes
             // Count.
-            Int32 retVal0 = (Int32)NativeMethods.SoMFDouble_Find(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(), 
+            Int32 retVal0 = (Int32)NativeMethods.SoMFDouble_Find(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(), 
                 targetValue, 
                 (int)mappedaddIfNotFound);
             return retVal0;
@@ -125,7 +125,7 @@ public class SoMFDouble : SoMField
                 // The returned array covers Count - start elements; for example, with Count 5 and
                 // start 2 it holds 3 doubles. The final false is passed where StartEditing passes
                 // true.
-                IXLAVIK.Inventor.Generic.SbNativeArray<double> retVal0 = IXLAVIK.Inventor.Generic.SbNativeArrayFactory<double>.CreateInstance((IntPtr)NativeMethods.SoMFDouble_GetValues(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(), (int)start), (long)(Count - start), false);
+                IXLAVIK.Inventor.Generic.SbNativeArray<double> retVal0 = IXLAVIK.Inventor.Generic.SbNativeArrayFactory<double>.CreateInstance((IntPtr)NativeMethods.SoMFDouble_GetValues(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(), (int)start), (long)(Count - start), false);
                 return retVal0;
             }
         }
@@ -141,7 +141,7 @@ public class SoMFDouble : SoMField
     {
         unsafe
         {
-            NativeMethods.SoMFDouble_FinishEditing(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>());
+            NativeMethods.SoMFDouble_FinishEditing(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>());
         }
     }
 
@@ -152,7 +152,7 @@ public class SoMFDouble : SoMField
         {
             // This wraps all Count values with the flag set to true. FinishEditing is the matching
             // call that ends the edit.
-            var retVal0 = IXLAVIK.Inventor.Generic.SbNativeArrayFactory<double>.CreateInstance((IntPtr)NativeMethods.SoMFDouble_StartEditing(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>()), (long)Count, true);
+            var retVal0 = IXLAVIK.Inventor.Generic.SbNativeArrayFactory<double>.CreateInstance((IntPtr)NativeMethods.SoMFDouble_StartEditing(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>()), (long)Count, true);
             return retVal0;
         }
     }
@@ -170,8 +170,8 @@ public class SoMFDouble : SoMField
 
         unsafe
         {
-            NativeMethods.SoMFDouble_CopyFrom(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(),
-                f.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>());
+            NativeMethods.SoMFDouble_CopyFrom(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(),
+                f.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>());
         }
     }
 
@@ -192,8 +192,8 @@ public class SoMFDouble : SoMField
             {
                 unsafe
                 {
-                    var retVal0 = (Int32)NativeMethods.SoMFDouble_IsEqual(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(),
-                        SoNetBase.GetUnmanagedHandle((SoNetBase)obj).GetInventorPointer<Inventor.Sb.SoMFDouble>());
+                    var retVal0 = (Int32)NativeMethods.SoMFDouble_IsEqual(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(),
+                        SoNetBase.GetUnmanagedHandle((SoNetBase)obj).GetInventorPointer<global::SoMFDouble>());
                     return (retVal0 != 0) ? true : false;
                 }
             }
@@ -223,7 +223,7 @@ public class SoMFDouble : SoMField
         this.OnSetValue();
         unsafe
         {
-            NativeMethods.SoMFDouble_SetValue(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(), newValue);
+            NativeMethods.SoMFDouble_SetValue(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(), newValue);
         }
     }
 
@@ -241,7 +241,7 @@ public class SoMFDouble : SoMField
         this.OnSet1Value(index);
         unsafe
         {
-            NativeMethods.SoMFDouble_Set1Value(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFDouble>(), index, newValue);
+            NativeMethods.SoMFDouble_Set1Value(this.GetUnmanagedHandleAsInventorPointer<global::SoMFDouble>(), index, newValue);
         }
     }
 

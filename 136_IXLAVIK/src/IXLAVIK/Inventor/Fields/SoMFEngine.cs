@@ -19,8 +19,8 @@ public class SoMFEngine : SoMField
                 unsafe
                 {
                     // A null native pointer maps to a null engine instead of a managed wrapper.
-                    IntPtr retValP1 = (IntPtr)NativeMethods.SoMFEngine_GetItem(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(), (int)index);
-                    IXLAVIK.Inventor.Engines.SoEngine retVal0 = (retValP1 == IntPtr.Zero) ? null : (IXLAVIK.Inventor.Engines.SoEngine)NativeMethods.GetManagedObject((Inventor.Sb.SoEngine*)retValP1.ToPointer(), typeof(IXLAVIK.Inventor.Engines.SoEngine));
+                    IntPtr retValP1 = (IntPtr)NativeMethods.SoMFEngine_GetItem(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(), (int)index);
+                    IXLAVIK.Inventor.Engines.SoEngine retVal0 = (retValP1 == IntPtr.Zero) ? null : (IXLAVIK.Inventor.Engines.SoEngine)NativeMethods.GetManagedObject((global::SoEngine*)retValP1.ToPointer(), typeof(IXLAVIK.Inventor.Engines.SoEngine));
                     return retVal0;
                 }
             }
@@ -43,9 +43,9 @@ public class SoMFEngine : SoMField
             {
                 // The value's native handle is obtained through a cast to SoNetBase, so the engine
                 // passed in must have one.
-                NativeMethods.SoMFEngine_Set1Value(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(), 
+                NativeMethods.SoMFEngine_Set1Value(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(), 
                     index, 
-                    SoNetBase.GetUnmanagedHandle((SoNetBase)value).GetInventorPointer<Inventor.Sb.SoEngine>());
+                    SoNetBase.GetUnmanagedHandle((SoNetBase)value).GetInventorPointer<global::SoEngine>());
             }
         }
     }
@@ -89,7 +89,7 @@ public class SoMFEngine : SoMField
                         {
                             // The managed wrappers are collected before deletion, because after
                             // DeleteValues their items can no longer be looked up by index.
-                            ixlaVik_Inventor_Engines_SoEngine_tempArray[i] = (IXLAVIK.Inventor.Engines.SoEngine)PanObjectManager.GetManagedObjectFor(new System.IntPtr((void*)NativeMethods.SoMFEngine_GetItem(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(), i)), typeof(IXLAVIK.Inventor.Engines.SoEngine), false);
+                            ixlaVik_Inventor_Engines_SoEngine_tempArray[i] = (IXLAVIK.Inventor.Engines.SoEngine)PanObjectManager.GetManagedObjectFor(new System.IntPtr((void*)NativeMethods.SoMFEngine_GetItem(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(), i)), typeof(IXLAVIK.Inventor.Engines.SoEngine), false);
                         }
                     }
                     // All values are removed from the field before the engines are disposed, so
@@ -142,7 +142,7 @@ public class SoMFEngine : SoMField
     {
         unsafe
         {
-            IntPtr tempPtr = (IntPtr)obj.GetInventorPointer<Inventor.Sb.SoMFEngine>();
+            IntPtr tempPtr = (IntPtr)obj.GetInventorPointer<global::SoMFEngine>();
             base.SetUnmanagedHandle((IntPtr)tempPtr);
         }
         this.InitializeManagedFields();
@@ -157,13 +157,13 @@ public class SoMFEngine : SoMField
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean addIfNotFound)
     {
         // The managed bool becomes an SbBoolType of 1 or 0 for the native call.
-        Inventor.Sb.SbBoolType mappedaddIfNotFound = (addIfNotFound) ? (Inventor.Sb.SbBoolType)1 : (Inventor.Sb.SbBoolType)0;
+        global::SbBoolType mappedaddIfNotFound = (addIfNotFound) ? (global::SbBoolType)1 : (global::SbBoolType)0;
         unsafe
         {
             // The target engine's native handle is taken through a cast to SoNetBase, so it is
             // used as the search key.
-            Int32 retVal0 = (Int32)NativeMethods.SoMFEngine_Find(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(),
-                SoNetBase.GetUnmanagedHandle((SoNetBase)targetValue).GetInventorPointer<Inventor.Sb.SoEngine>(), 
+            Int32 retVal0 = (Int32)NativeMethods.SoMFEngine_Find(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(),
+                SoNetBase.GetUnmanagedHandle((SoNetBase)targetValue).GetInventorPointer<global::SoEngine>(), 
                 (int)mappedaddIfNotFound);
             return retVal0;
         }
@@ -181,7 +181,7 @@ public class SoMFEngine : SoMField
     {
         unsafe
         {
-            NativeMethods.SoMFEngine_FinishEditing(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>());
+            NativeMethods.SoMFEngine_FinishEditing(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>());
         }
     }
 
@@ -199,9 +199,9 @@ public class SoMFEngine : SoMField
         this.OnSet1Value(index);
         unsafe
         {
-            NativeMethods.SoMFEngine_Set1Value(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(), 
+            NativeMethods.SoMFEngine_Set1Value(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(), 
                 index, 
-                SoNetBase.GetUnmanagedHandle((SoNetBase)newValue).GetInventorPointer<Inventor.Sb.SoEngine>());
+                SoNetBase.GetUnmanagedHandle((SoNetBase)newValue).GetInventorPointer<global::SoEngine>());
         }
     }
 
@@ -218,8 +218,8 @@ public class SoMFEngine : SoMField
 
         unsafe
         {
-            NativeMethods.SoMFEngine_CopyFrom(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(),
-                f.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>());
+            NativeMethods.SoMFEngine_CopyFrom(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(),
+                f.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>());
         }
     }
 
@@ -230,8 +230,8 @@ public class SoMFEngine : SoMField
         this.OnSetValue();
         unsafe
         {
-            NativeMethods.SoMFEngine_SetValue(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(),
-                SoNetBase.GetUnmanagedHandle((SoNetBase)newValue).GetInventorPointer<Inventor.Sb.SoEngine>());
+            NativeMethods.SoMFEngine_SetValue(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(),
+                SoNetBase.GetUnmanagedHandle((SoNetBase)newValue).GetInventorPointer<global::SoEngine>());
         }
     }
 
@@ -251,8 +251,8 @@ public class SoMFEngine : SoMField
             {
                 unsafe
                 {
-                    var retVal0 = (Int32)NativeMethods.SoMFEngine_IsEqual(this.GetUnmanagedHandleAsInventorPointer<Inventor.Sb.SoMFEngine>(),
-                        SoNetBase.GetUnmanagedHandle((SoNetBase)obj).GetInventorPointer<Inventor.Sb.SoMFEngine>());
+                    var retVal0 = (Int32)NativeMethods.SoMFEngine_IsEqual(this.GetUnmanagedHandleAsInventorPointer<global::SoMFEngine>(),
+                        SoNetBase.GetUnmanagedHandle((SoNetBase)obj).GetInventorPointer<global::SoMFEngine>());
                     return (retVal0 != 0) ? true : false;
                 }
             }

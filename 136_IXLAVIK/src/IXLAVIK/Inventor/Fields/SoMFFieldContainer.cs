@@ -1,20 +1,19 @@
 #pragma warning disable 1591
 
 #region Using directives
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using IXLAVIK.Inventor.Fields.EventArgs;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes; // To be able to use SoNode
 using IXLAVIK.Inventor.SbLinear; // To be able to use SbRotation
-using SbPlane = IXLAVIK.Inventor.SbLinear.SbPlane;
+using SbPlane = IXLAVIK.Inventor.SbPlane;
 using IXLAVIK.Inventor.Generic;
 #endregion
 
-namespace IXLAVIK.Inventor.Fields
-{
 	/// <summary>
 	/// SoMFFieldContainer is a field containing an array of SoFieldContainers (i.e., nodes or node kits).
 	/// 
@@ -52,7 +51,7 @@ namespace IXLAVIK.Inventor.Fields
 						// after the delete the native array no longer yields these items by index.
 						SoFieldContainer[] items = new SoFieldContainer[itemsCount];
 						for (int i = 0; i < itemsCount; i++)
-							items[i] = PanObjectManager.GetManagedObjectFor(
+							items[i] = (SoFieldContainer)PanObjectManager.GetManagedObjectFor(
 								new IntPtr(global::Module1.cynh((global::SoMFFieldContainer*)base.UnmanagedHandle.ToPointer(), i)),
 								typeof(SoFieldContainer), false);
 

@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 
-namespace IXLAVIK.Inventor.Fields
-{
   /// <summary>
   /// A string field whose values are file paths; it adds a typed copy but keeps the base class
   /// members.

@@ -1,20 +1,19 @@
 #pragma warning disable 1591
 
 #region Using directives
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using IXLAVIK.Inventor.Fields.EventArgs;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes; // To be able to use SoNode
 using IXLAVIK.Inventor.SbLinear; // To be able to use SbRotation
-using SbPlane = IXLAVIK.Inventor.SbLinear.SbPlane;
+using SbPlane = IXLAVIK.Inventor.SbPlane;
 using IXLAVIK.Inventor.Fonts;
 using IXLAVIK.Inventor.Generic;
 #endregion
 
-namespace IXLAVIK.Inventor.Fields
-{
 	/// <summary>
 	/// SoMFFloat is a field containing an array of floats.
 	/// 
@@ -277,6 +276,15 @@ namespace IXLAVIK.Inventor.Fields
 			{		IntPtr __unmanaged0 = base.UnmanagedHandle; 		global::Module1.cyom( ( global::SoMFFloat*)__unmanaged0.ToPointer(),  ( Single)newValue);		GC.KeepAlive(this);		}		}
 
 
+		#endregion
+		#region SetValues(Int32, Single[])
+		/// <summary>
+		/// Sets the values from start on to newValues; the field grows as needed.
+		/// </summary>
+		public  void SetValues(int start, float[] newValues)
+		{
+			SetValuesFrom(start, newValues == null ? 0 : newValues.Length, newValues);
+		}
 		#endregion
 		#region Equals
 		/// <summary>

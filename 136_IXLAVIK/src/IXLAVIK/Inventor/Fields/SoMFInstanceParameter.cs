@@ -1,20 +1,19 @@
 #pragma warning disable 1591
 
 #region Using directives
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using IXLAVIK.Inventor.Fields.EventArgs;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes; // To be able to use SoNode
 using IXLAVIK.Inventor.SbLinear; // To be able to use SbRotation
-using SbPlane = IXLAVIK.Inventor.SbLinear.SbPlane;
+using SbPlane = IXLAVIK.Inventor.SbPlane;
 using IXLAVIK.Inventor.Generic;
 #endregion
 
-namespace IXLAVIK.Inventor.Fields
-{
 	/// <summary>
 	/// SoMFInstanceParameter is a field containing an array of <see cref="IXLAVIK.Inventor.Nodes.SoInstanceParameter" /> objects.
 	/// </summary>
@@ -49,7 +48,7 @@ namespace IXLAVIK.Inventor.Fields
 						// after the delete the native array no longer yields these items by index.
 						IXLAVIK.Inventor.Nodes.SoInstanceParameter[] items = new IXLAVIK.Inventor.Nodes.SoInstanceParameter[itemsCount];
 						for (int i = 0; i < itemsCount; i++)
-							items[i] = PanObjectManager.GetManagedObjectFor(
+							items[i] = (IXLAVIK.Inventor.Nodes.SoInstanceParameter)PanObjectManager.GetManagedObjectFor(
 								new IntPtr(global::Module1.cyop((global::SoMFInstanceParameter*)base.UnmanagedHandle.ToPointer(), i)),
 								typeof(IXLAVIK.Inventor.Nodes.SoInstanceParameter), false);
 

@@ -166,6 +166,14 @@
         =>Find(targetValue, false);
 
         /// <summary>
+        /// Sets the values from start on to newValues; the field grows as needed.
+        /// </summary>
+        public void SetValues(int start, int[] newValues)
+        {
+          SetValuesFrom(start, newValues == null ? 0 : newValues.Length, newValues);
+        }
+
+        /// <summary>
         /// Searches the field values for the targetValue value.
         /// </summary>
         /// <param name="targetValue">

@@ -155,6 +155,11 @@
         public int Find(SbMatrix targetValue)
         =>Find(targetValue, false);
 
+        public int Find(SbMatrix targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
+        }
+
         /// <summary>
         /// Declares to the field that the application has finished direct editing of the field.
         /// </summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Fields
-{
     public partial class SoMFName : SoMField
     {
         /// <summary>
@@ -53,6 +53,13 @@ namespace IXLAVIK.Inventor.Fields
         public Int32 Find(String targetValue)
         {
             return Find(targetValue, false);
+        }
+
+        public unsafe Int32 Find(String targetValue, [MarshalAs(UnmanagedType.U1)] Boolean addIfNotFound)
+        {
+            Int32 res = global::Module1.SoMFName_find(this.UnmanagedHandle.ToPointer(), targetValue, addIfNotFound ? 1 : 0);
+            GC.KeepAlive(this);
+            return res;
         }
 
         public unsafe void FinishEditing()
@@ -111,7 +118,7 @@ namespace IXLAVIK.Inventor.Fields
             if (start >= 0 && start < NativeApi.SoMField_GetNum(nativeField)) {
                 // With 4 names and start 1, the array holds 3 entries.
                 Int32 size = NativeApi.SoMField_GetNum(nativeField) - start;
-                SbNativeStringArray returnValue = new SbNativeStringArray((void*)NativeApi.SoMFName_GetValues(nativeField, start), size, SbNativeStringArray.NativeType.SbName);
+                SbNativeStringArray returnValue = new SbNativeStringArray((void*)NativeApi.SoMFName_GetValues(nativeField, start), size, SbNativeStringArray.NativeType.SB_NAME);
                 GC.KeepAlive(this);
                 return returnValue;
             }
@@ -125,7 +132,7 @@ namespace IXLAVIK.Inventor.Fields
         {
             IntPtr itself = this.UnmanagedHandle;
             void* nativeField = itself.ToPointer();
-            SbNativeStringArray returnValue = new SbNativeStringArray((void*)NativeApi.SoMFName_StartEditing(nativeField), NativeApi.SoMField_GetNum(nativeField), SbNativeStringArray.NativeType.SbName);
+            SbNativeStringArray returnValue = new SbNativeStringArray((void*)NativeApi.SoMFName_StartEditing(nativeField), NativeApi.SoMField_GetNum(nativeField), SbNativeStringArray.NativeType.SB_NAME);
             GC.KeepAlive(this);
             return returnValue;
         }

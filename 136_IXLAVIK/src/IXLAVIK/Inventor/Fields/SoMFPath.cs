@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Generic;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
   /// <summary>
   /// Managed wrapper over a native multi-value path field; each element is a native path exposed as
   /// a managed SoPath through the object manager.

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK.Inventor.Generic;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
   public partial class SoMFPlane : SoMField, ISoMField<SbPlane>
   {
     /// <summary>
@@ -77,6 +77,11 @@ namespace IXLAVIK.Inventor.Fields
     {
       // Search only; calls the two-argument overload with append disabled.
       return Find(targetValue, false);
+    }
+
+    public int Find(SbPlane targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+    {
+        return FindValue(targetValue, addIfNotFound);
     }
     /// <summary>
     /// Finishes editing the values.. 

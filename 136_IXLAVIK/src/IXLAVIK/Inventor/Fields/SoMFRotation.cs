@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK.Inventor.Generic;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
   public partial class SoMFRotation : SoMField, ISoMField<SbRotation>
   {
     /// <summary>
@@ -98,6 +98,11 @@ namespace IXLAVIK.Inventor.Fields
     {
       // Search only; the field is left unchanged.
       return Find(targetValue, false);
+    }
+
+    public int Find(SbRotation targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+    {
+        return FindValue(targetValue, addIfNotFound);
     }
     /// <summary>
     /// Finishes editing the values.. 

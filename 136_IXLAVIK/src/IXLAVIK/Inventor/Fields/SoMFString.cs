@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Generic;
 using System;
@@ -5,8 +7,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
   public partial class SoMFString : SoMField
   {
     /// <summary>
@@ -32,6 +32,52 @@ namespace IXLAVIK.Inventor.Fields
           return res;
         }
       }
+      // As Set1Value: an index past the end grows the field.
+      set
+      {
+        Set1Value(i, value);
+      }
+    }
+
+    /// <summary>
+    /// Sets the index-th string; the field grows when index is past the end.
+    /// </summary>
+    public unsafe void Set1Value(int index, string newValue)
+    {
+      if (index < 0)
+        throw new ArgumentOutOfRangeException(string.Format("Index out of range [{0}, {1}]", 0, "INFINITE"));
+      OnSet1Value(index);
+      global::Module1.SoMFString_set1Value(UnmanagedHandle.ToPointer(), index, newValue);
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// The field holds the one string newValue.
+    /// </summary>
+    public unsafe void SetValue(string newValue)
+    {
+      OnSetValue();
+      global::Module1.SoMFString_setValue(UnmanagedHandle.ToPointer(), newValue);
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Sets the strings from start on to newValues; the field grows as needed.
+    /// </summary>
+    public unsafe void SetValues(int start, string[] newValues)
+    {
+      if (newValues == null)
+        throw new ArgumentNullException();
+      OnSetValues(start, newValues.Length);
+      global::Module1.SoMFString_setValues(UnmanagedHandle.ToPointer(), start, newValues);
+      GC.KeepAlive(this);
+    }
+
+    public unsafe int Find(string targetValue, [MarshalAs(UnmanagedType.U1)] bool addIfNotFound)
+    {
+      int res = global::Module1.SoMFString_find(UnmanagedHandle.ToPointer(), targetValue, addIfNotFound ? 1 : 0);
+      GC.KeepAlive(this);
+      return res;
     }
 
     /// <summary>
@@ -115,7 +161,7 @@ namespace IXLAVIK.Inventor.Fields
       global::SbString* res = Module1.cytq((global::SoMFString*)UnmanagedHandle, start);
       GC.KeepAlive(this);
       // Covers Count - start strings; for example, Count 5 and start 2 gives 3 strings.
-      return new SbNativeStringArray(res, Count - start, SbNativeStringArray.NativeType.Windows);
+      return new SbNativeStringArray(res, Count - start, SbNativeStringArray.NativeType.SB_STRING);
     }
     /// <summary>
     /// Finishes editing the values.. 
@@ -153,7 +199,7 @@ namespace IXLAVIK.Inventor.Fields
       // notified.
       global::SbString* res = Module1.cytn((global::SoMFString*)UnmanagedHandle);
       GC.KeepAlive(this);
-      return new SbNativeStringArray(res, Count, SbNativeStringArray.NativeType.Windows);
+      return new SbNativeStringArray(res, Count, SbNativeStringArray.NativeType.SB_STRING);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

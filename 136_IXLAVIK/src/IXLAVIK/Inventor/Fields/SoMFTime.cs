@@ -117,6 +117,11 @@ namespace IXLAVIK.Inventor.Fields
         return Find(targetValue, false);
       }
 
+      public int Find(SbTime targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+      {
+          return FindValue(targetValue, addIfNotFound);
+      }
+
       /// <summary>
       /// Call when done editing.
       /// </summary>

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK.Inventor.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// The SoMFUShort class is a container for unsigned short integer values.
 /// </summary>
@@ -250,6 +250,14 @@ public class SoMFUShort : SoMField
 		// Makes sure SoNetBase static setup has run before the comparison.
 		RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 		return (byte)((!(o1 == o2)) ? 1 : 0) != 0;
+	}
+
+	/// <summary>
+	/// Sets the values from start on to newValues; the field grows as needed.
+	/// </summary>
+	public void SetValues(int start, ushort[] newValues)
+	{
+		SetValuesFrom(start, newValues == null ? 0 : newValues.Length, newValues);
 	}
 
 	/// <summary>

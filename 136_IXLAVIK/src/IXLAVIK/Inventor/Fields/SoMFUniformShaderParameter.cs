@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using IXLAVIK.Inventor.Generic;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// The SoMFUniformShaderParameter class is a container for SoUniformShaderParameter node pointers.
 /// </summary>

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using UnmanagedHandle = System.IntPtr;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// String-pair field that adds only its own native copy on top of SoMFVec2String.
     /// </summary>

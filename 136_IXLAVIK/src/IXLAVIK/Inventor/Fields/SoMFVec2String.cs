@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -6,8 +8,6 @@ using UnmanagedHandle = System.IntPtr;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// Field of string pairs; it has no indexer, Set or Find here, only copy, compare and finishing
     /// edits.

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// The SoMFVec2d class is a container for SbVec2d vector values.
 /// </summary>
@@ -133,6 +133,11 @@ public partial class SoMFVec2d : SoMField, ISoMField<SbVec2d>
 		// The two-argument Find overload is defined in another part of this partial class; a plain
 		// search passes false and never appends.
 		return this.Find(targetValue, false);
+	}
+
+	public int Find(SbVec2d targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+	{
+		return FindValue(targetValue, addIfNotFound);
 	}
 
 	/// <summary>

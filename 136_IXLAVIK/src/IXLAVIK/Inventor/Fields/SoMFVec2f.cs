@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// The SoMFVec2f class is a container for SbVec2f vector values.
 /// </summary>
@@ -52,6 +52,24 @@ public partial class SoMFVec2f : SoMField, ISoMField<SbVec2f>
 			GC.KeepAlive(this);
 			return result;
 		}
+		// As Set1Value: an index past the end grows the field.
+		set
+		{
+			SetValueAt(i, value);
+		}
+	}
+
+	/// <summary>
+	/// Sets the values from start on to newValues; the field grows as needed.
+	/// </summary>
+	public void SetValues(int start, SbVec2f[] newValues)
+	{
+		SetValuesFrom(start, newValues == null ? 0 : newValues.Length, newValues);
+	}
+
+	public int Find(SbVec2f targetValue, [MarshalAs(UnmanagedType.U1)] bool addIfNotFound)
+	{
+		return FindValue(targetValue, addIfNotFound);
 	}
 
 	/// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -6,8 +8,6 @@ using UnmanagedHandle = System.IntPtr;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor.Fields
-{
     public partial class SoMFVec2i32 : SoMField, ISoMField<SbVec2i32>
     {        
         /// <summary>
@@ -106,6 +106,11 @@ namespace IXLAVIK.Inventor.Fields
         public int Find(SbVec2i32 targetValue)
         {
             return Find(targetValue, false);
+        }
+
+        public int Find(SbVec2i32 targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
         }
 
         #region operator overloads

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -6,8 +8,6 @@ using UnmanagedHandle = System.IntPtr;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor.Fields
-{
     public partial class SoMFVec3d : SoMField, ISoMField<SbVec3d>
     {
         /// <summary>
@@ -104,6 +104,11 @@ namespace IXLAVIK.Inventor.Fields
         public int Find(SbVec3d targetValue)
         {
             return Find(targetValue, false);
+        }
+
+        public int Find(SbVec3d targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
         }
 
         #region operator overloads

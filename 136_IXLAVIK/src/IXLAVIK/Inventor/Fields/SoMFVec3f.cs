@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -6,8 +8,6 @@ using UnmanagedHandle = System.IntPtr;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.SbLinear;
 
-namespace IXLAVIK.Inventor.Fields
-{
     public partial class SoMFVec3f : SoMField, ISoMField<SbVec3f>
     {
         /// <summary>
@@ -35,6 +35,66 @@ namespace IXLAVIK.Inventor.Fields
                 GC.KeepAlive(this);
                 return ___ret;
             }
+            // As Set1Value: an index past the end grows the field.
+            set
+            {
+                SetValueAt(i, value);
+            }
+        }
+
+        /// <summary>
+        /// Sets the values from start on to newValues; the field grows as needed.
+        /// </summary>
+        public void SetValues(int start, SbVec3f[] newValues)
+        {
+            SetValuesFrom(start, newValues == null ? 0 : newValues.Length, newValues);
+        }
+
+        /// <summary>
+        /// Sets num values from start to the first num of newValues.
+        /// </summary>
+        public void SetValues(int start, int num, SbVec3f[] newValues)
+        {
+            SetValuesFrom(start, num, newValues);
+        }
+
+        /// <summary>
+        /// The field takes the values of userBuffer, which stays pinned for as long as the field
+        /// uses it.
+        /// </summary>
+        public unsafe void SetValuesBuffer(SbVec3f[] userBuffer)
+        {
+            OnSetValue();
+            int num;
+            Count = userBuffer == null ? 0 : userBuffer.Length;
+            SetValuesFrom(0, Count, userBuffer);
+            OnSetValuesBuffer(userBuffer, &num);
+        }
+
+        protected override int ValueSize
+        {
+            get { return 12; }
+        }
+
+        /// <summary>
+        /// The values from start on (read-only).
+        /// </summary>
+        public IXLAVIK.Inventor.Generic.SbNativeArray<SbVec3f> GetValues(int start)
+        {
+            return ValuesFrom<SbVec3f>(start, false);
+        }
+
+        /// <summary>
+        /// The values, to change in place until FinishEditing.
+        /// </summary>
+        public IXLAVIK.Inventor.Generic.SbNativeArray<SbVec3f> StartEditing()
+        {
+            return ValuesFrom<SbVec3f>(0, true);
+        }
+
+        public int Find(SbVec3f targetValue, [MarshalAs(UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
         }
 
         //Field stub impl
@@ -68,6 +128,22 @@ namespace IXLAVIK.Inventor.Fields
             InitializeManagedFields();
         }
         #endregion
+
+        /// <summary>
+        /// Sets the index-th vector; the field grows when index is past the end.
+        /// </summary>
+        public void Set1Value(int index, SbVec3f newValue)
+        {
+            SetValueAt(index, newValue);
+        }
+
+        /// <summary>
+        /// The field holds the one vector newValue.
+        /// </summary>
+        public void SetValue(SbVec3f newValue)
+        {
+            SetSingleValue(newValue);
+        }
 
         /// <summary>
         /// Only a negative index is rejected; larger indexes reach native code unchecked.

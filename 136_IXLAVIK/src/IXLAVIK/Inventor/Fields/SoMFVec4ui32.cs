@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -5,12 +7,10 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Fields
-{
     #region class SoMFVec4ui32
 
 
-    public partial class SoMFVec4ui32 :  IXLAVIK.Inventor.Fields.SoMField, IXLAVIK.Inventor.Fields.ISoMField<IXLAVIK.Inventor.SbLinear.SbVec4ui32>
+    public partial class SoMFVec4ui32 :  IXLAVIK.Inventor.Fields.SoMField, IXLAVIK.Inventor.Fields.ISoMField<IXLAVIK.Inventor.SbVec4ui32>
     {
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace IXLAVIK.Inventor.Fields
 
 
 
-         public unsafe IXLAVIK.Inventor.SbLinear.SbVec4ui32 this[int i]
+         public unsafe IXLAVIK.Inventor.SbVec4ui32 this[int i]
             {
                 get
                 {
@@ -131,6 +131,11 @@ namespace IXLAVIK.Inventor.Fields
             public Int32 Find(SbVec4ui32 targetValue)
             {
                 return Find(targetValue, false);
+            }
+
+            public Int32 Find(SbVec4ui32 targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+            {
+                return FindValue(targetValue, addIfNotFound);
             }
 
 

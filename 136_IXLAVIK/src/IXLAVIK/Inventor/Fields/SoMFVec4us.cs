@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -5,12 +7,10 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Fields
-{
     #region class SoMFVec4us
 
 
-    public partial class SoMFVec4us :  IXLAVIK.Inventor.Fields.SoMField, IXLAVIK.Inventor.Fields.ISoMField<IXLAVIK.Inventor.SbLinear.SbVec4us>
+    public partial class SoMFVec4us :  IXLAVIK.Inventor.Fields.SoMField, IXLAVIK.Inventor.Fields.ISoMField<IXLAVIK.Inventor.SbVec4us>
     {
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace IXLAVIK.Inventor.Fields
 
 
 
-         public unsafe IXLAVIK.Inventor.SbLinear.SbVec4us this[int i]
+         public unsafe IXLAVIK.Inventor.SbVec4us this[int i]
             {
                 get
                 {
@@ -121,6 +121,11 @@ namespace IXLAVIK.Inventor.Fields
             public Int32 Find(SbVec4us targetValue)
             {
                 return Find(targetValue, false);
+            }
+
+            public Int32 Find(SbVec4us targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+            {
+                return FindValue(targetValue, addIfNotFound);
             }
 
 

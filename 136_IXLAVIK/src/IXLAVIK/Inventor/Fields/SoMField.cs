@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
@@ -7,8 +9,6 @@ using IXLAVIK;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.Fields
-{
   /// <summary>
   /// SoMField class stores an array of items.
   /// </summary>
@@ -120,6 +120,132 @@ namespace IXLAVIK.Inventor.Fields
     public void DeleteValues(int start)
     {
       DeleteValues(start, -1);
+    }
+
+    /// <summary>
+    /// Deletes num values from start; num -1 deletes to the end.
+    /// </summary>
+    unsafe public void DeleteValues(int start, int num)
+    {
+      OnDeleteValues(start, num);
+      IntPtr handle = UnmanagedHandle;
+      global::Module1.SoMField_deleteValues(handle.ToPointer(), start, num);
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Sets the index-th value from its text form (as in a scene file); false when the text does
+    /// not parse.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    unsafe public bool Set1(int index, string valueString)
+    {
+      OnSet1Value(index);
+      IntPtr handle = UnmanagedHandle;
+      bool ret = global::Module1.SoMField_set1(handle.ToPointer(), index, valueString) != 0;
+      GC.KeepAlive(this);
+      return ret;
+    }
+
+    /// <summary>
+    /// Inserts num default values before start.
+    /// </summary>
+    unsafe public void InsertSpace(int start, int num)
+    {
+      OnInsertSpace(start, num);
+      IntPtr handle = UnmanagedHandle;
+      global::Module1.SoMField_insertSpace(handle.ToPointer(), start, num);
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Size in bytes of one value of the field.
+    /// </summary>
+    protected virtual unsafe int ValueSize
+    {
+      get
+      {
+        IntPtr handle = UnmanagedHandle;
+        int ret = global::Module1.SoMField_getValueSize(handle.ToPointer());
+        GC.KeepAlive(this);
+        return ret;
+      }
+    }
+
+    /// <summary>
+    /// The value at index, for the subclasses that hold plain native values.
+    /// </summary>
+    private protected unsafe T GetValueAt<T>(int index) where T : unmanaged
+    {
+      IntPtr handle = UnmanagedHandle;
+      T ret = *(T*)global::Module1.SoMField_getValues(handle.ToPointer(), index, sizeof(T));
+      GC.KeepAlive(this);
+      return ret;
+    }
+
+    /// <summary>
+    /// Sets the value at index; the field grows when index is past the end.
+    /// </summary>
+    private protected unsafe void SetValueAt<T>(int index, T newValue) where T : unmanaged
+    {
+      if (index < 0)
+        throw new ArgumentOutOfRangeException(string.Format("Index out of range [{0}, {1}]", 0, "INFINITE"));
+      OnSet1Value(index);
+      IntPtr handle = UnmanagedHandle;
+      global::Module1.SoMField_setValues(handle.ToPointer(), index, 1, &newValue, sizeof(T));
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// The field holds the one value newValue.
+    /// </summary>
+    private protected unsafe void SetSingleValue<T>(T newValue) where T : unmanaged
+    {
+      OnSetValue();
+      IntPtr handle = UnmanagedHandle;
+      global::Module1.SoMField_deleteValues(handle.ToPointer(), 0, -1);
+      global::Module1.SoMField_setValues(handle.ToPointer(), 0, 1, &newValue, sizeof(T));
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Sets num values from start to those of newValues; the field grows as needed.
+    /// </summary>
+    private protected unsafe void SetValuesFrom<T>(int start, int num, T[] newValues) where T : unmanaged
+    {
+      if (newValues == null)
+        throw new ArgumentNullException();
+      if (start < 0 || num < 0 || num > newValues.Length)
+        throw new ArgumentOutOfRangeException();
+      OnSetValues(start, num);
+      IntPtr handle = UnmanagedHandle;
+      fixed (T* values = newValues)
+        global::Module1.SoMField_setValues(handle.ToPointer(), start, num, values, sizeof(T));
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// The values from start on, in the field's own storage (writable when editing).
+    /// </summary>
+    private protected unsafe IXLAVIK.Inventor.Generic.SbNativeArray<T> ValuesFrom<T>(int start, bool editing) where T : unmanaged
+    {
+      IntPtr handle = UnmanagedHandle;
+      int count = Count;
+      IXLAVIK.Inventor.Generic.SbNativeArray<T> ret = count <= start ? null
+        : IXLAVIK.Inventor.Generic.SbNativeArrayFactory<T>.CreateInstance(global::Module1.SoMField_getValues(handle.ToPointer(), start, sizeof(T)), count - start, editing);
+      GC.KeepAlive(this);
+      return ret;
+    }
+
+    /// <summary>
+    /// Index of the first value equal to targetValue, or -1; appended when addIfNotFound.
+    /// </summary>
+    private protected unsafe int FindValue<T>(T targetValue, bool addIfNotFound) where T : unmanaged
+    {
+      IntPtr handle = UnmanagedHandle;
+      int ret = global::Module1.SoMField_find(handle.ToPointer(), &targetValue, sizeof(T), addIfNotFound ? 1 : 0);
+      GC.KeepAlive(this);
+      return ret;
     }
 
     /// <summary>

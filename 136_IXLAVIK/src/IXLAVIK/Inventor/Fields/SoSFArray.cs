@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Fields
-{
     #region class SoSFArray
 
 
@@ -89,11 +89,43 @@ namespace IXLAVIK.Inventor.Fields
         /// <summary>
         /// Defaults to COPY, so the caller's buffer may be released after the call returns.
         /// </summary>
-        public void SetValue(IXLAVIK.Inventor.SbLinear.SbVec3i32 size,
+        public void SetValue(IXLAVIK.Inventor.SbVec3i32 size,
                     SbDataType dataType,
                     IXLAVIK.Inventor.Generic.SbNativeArray<byte> data)
         {
             this.SetValue(size, dataType, data, IXLAVIK.Inventor.Fields.SoSFArray.CopyPolicies.COPY);
+        }
+
+        /// <summary>
+        /// Sets the array to size values of dataType taken from data; the field keeps a copy.
+        /// </summary>
+        public unsafe void SetValue(IXLAVIK.Inventor.SbVec3i32 size,
+                    SbDataType dataType,
+                    IXLAVIK.Inventor.Generic.SbNativeArray<byte> data,
+                    IXLAVIK.Inventor.Fields.SoSFArray.CopyPolicies copyPolicy)
+        {
+            SetArrayValue(size, (int)(uint)dataType, 0, data);
+        }
+
+        /// <summary>
+        /// Shared by the SetValue overloads of this class and its subclasses.
+        /// </summary>
+        private protected unsafe void SetArrayValue(IXLAVIK.Inventor.SbVec3i32 size, int dataType, int numSigBits, IXLAVIK.Inventor.Generic.SbNativeArray<byte> data)
+        {
+            global::Module1.SoSFArray_setValue(UnmanagedHandle.ToPointer(), &size, dataType, numSigBits,
+                data == null ? null : data.DataPointer.ToPointer(), data == null ? 0 : data.ByteSize);
+            GC.KeepAlive(data);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Size in bytes of one value of the array's data type.
+        /// </summary>
+        public unsafe uint GetValueSize()
+        {
+            uint ret = global::Module1.SoSFArray_getValueSize(UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+            return ret;
         }
 
 
@@ -203,7 +235,7 @@ namespace IXLAVIK.Inventor.Fields
                     return _ret;
                 }
 
-            public unsafe IXLAVIK.Inventor.SbLinear.SbVec3i32 GetSize()
+            public unsafe IXLAVIK.Inventor.SbVec3i32 GetSize()
             {
                 IntPtr _unmanagedObject = UnmanagedHandle;
                 global::SoSFArray* _pobj = (global::SoSFArray*)_unmanagedObject;

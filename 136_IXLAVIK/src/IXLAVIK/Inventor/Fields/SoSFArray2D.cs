@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Fields
-{
     #region class SoSFArray2D
 
 
@@ -65,7 +65,7 @@ namespace IXLAVIK.Inventor.Fields
         /// Takes a short-based size and defaults to COPY, so the caller's buffer need not outlive
         /// the call.
         /// </summary>
-        public void SetValue(IXLAVIK.Inventor.SbLinear.SbVec2s size,
+        public void SetValue(IXLAVIK.Inventor.SbVec2s size,
                     IXLAVIK.Inventor.Fields.SoSFArray.DataTypes dataType,
                     IXLAVIK.Inventor.Generic.SbNativeArray<byte> data)
         {
@@ -76,11 +76,30 @@ namespace IXLAVIK.Inventor.Fields
         /// <summary>
         /// Takes a 32-bit size, for sizes beyond the short range, and also defaults to COPY.
         /// </summary>
-        public void SetValue(IXLAVIK.Inventor.SbLinear.SbVec2i32 size,
+        public void SetValue(IXLAVIK.Inventor.SbVec2i32 size,
                     IXLAVIK.Inventor.Fields.SoSFArray.DataTypes dataType,
                     IXLAVIK.Inventor.Generic.SbNativeArray<byte> data)
         {
             this.SetValue(size, dataType, data, IXLAVIK.Inventor.Fields.SoSFArray.CopyPolicies.COPY);
+        }
+
+        /// <summary>
+        /// Sets the size[0] x size[1] values of dataType from data; the field keeps a copy.
+        /// </summary>
+        public void SetValue(IXLAVIK.Inventor.SbVec2s size,
+                    IXLAVIK.Inventor.Fields.SoSFArray.DataTypes dataType,
+                    IXLAVIK.Inventor.Generic.SbNativeArray<byte> data,
+                    IXLAVIK.Inventor.Fields.SoSFArray.CopyPolicies copyPolicy)
+        {
+            SetArrayValue(new IXLAVIK.Inventor.SbVec3i32(size[0], size[1], 1), (int)dataType, 0, data);
+        }
+
+        public void SetValue(IXLAVIK.Inventor.SbVec2i32 size,
+                    IXLAVIK.Inventor.Fields.SoSFArray.DataTypes dataType,
+                    IXLAVIK.Inventor.Generic.SbNativeArray<byte> data,
+                    IXLAVIK.Inventor.Fields.SoSFArray.CopyPolicies copyPolicy)
+        {
+            SetArrayValue(new IXLAVIK.Inventor.SbVec3i32(size[0], size[1], 1), (int)dataType, 0, data);
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Fields
-{
     #region class SoSFArray3D
 
 
@@ -116,6 +116,17 @@ namespace IXLAVIK.Inventor.Fields
             /// <summary>
             /// Returns the native value unchanged as an unsigned 32-bit count.
             /// </summary>
+            /// <summary>
+            /// Sets the volume: size values of dataType from data, of which numSigBits bits are
+            /// significant (0: all); the field keeps a copy.
+            /// </summary>
+            public void SetValue(IXLAVIK.Inventor.SbVec3i32 size, SbDataType dataType, int numSigBits,
+                        IXLAVIK.Inventor.Generic.SbNativeArray<byte> data,
+                        IXLAVIK.Inventor.Fields.SoSFArray.CopyPolicies copyPolicy)
+            {
+                SetArrayValue(size, (int)(uint)dataType, numSigBits, data);
+            }
+
             public unsafe UInt32 GetNumSigBits()
             {
                 IntPtr _unmanagedObject = UnmanagedHandle;

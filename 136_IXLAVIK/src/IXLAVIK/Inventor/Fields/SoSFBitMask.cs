@@ -1,3 +1,6 @@
+namespace IXLAVIK.Inventor.Fields
+{
+using static global::Module1;
 using IXLAVIK.Inventor;
 using System;
 using System.ComponentModel;
@@ -5,8 +8,6 @@ using IXLAVIK.Inventor.Image;
 using IXLAVIK.Inventor.Devices;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.Fields
-{
     public partial class SoSFBitMask<EnumType> : SoSFEnum<EnumType> where EnumType : struct
     {
         #region Constructors

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Fields
-{
     #region class SoSFBool
 
 
@@ -65,6 +65,16 @@ namespace IXLAVIK.Inventor.Fields
           :base(c)
         {
 
+        }
+
+        /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFBool(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, bool defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
         }
         #endregion
 

@@ -1,21 +1,21 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.Inventor.Generic;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.GL;
 
-namespace IXLAVIK.Inventor.Fields
-{
     #region class SoSFBox2f
 
 
-    public partial class SoSFBox2f :  IXLAVIK.Inventor.Fields.SoSField, IXLAVIK.Inventor.Fields.ISoSField<IXLAVIK.Inventor.SbLinear.SbBox2f>
+    public partial class SoSFBox2f :  IXLAVIK.Inventor.Fields.SoSField, IXLAVIK.Inventor.Fields.ISoSField<IXLAVIK.Inventor.SbBox2f>
     {
 
         /// <summary>
         /// Read-only here; writes go through SetValue with the four bounds.
         /// </summary>
-        public virtual unsafe IXLAVIK.Inventor.SbLinear.SbBox2f Value
+        public virtual unsafe IXLAVIK.Inventor.SbBox2f Value
         {
             get
             {

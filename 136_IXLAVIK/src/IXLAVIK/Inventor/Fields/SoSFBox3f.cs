@@ -37,10 +37,25 @@ public class SoSFBox3f : SoSField, ISoSField<SbBox3f>
             GC.KeepAlive(this);
             return z__ret;
         }
+        set
+        {
+            setValue(this.UnmanagedHandle, value);
+            GC.KeepAlive(this);
+        }
     }
 
     protected internal SoSFBox3f(SoNetBase.ConstructorCommand c) : base(c)
     {
+    }
+
+    /// <summary>
+    /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+    /// </summary>
+    public SoSFBox3f(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SbBox3f defaultValue)
+        : base(SoNetBase.ConstructorCommand.Internal)
+    {
+        CommonConstructor(fieldContainer, fieldName, fieldType);
+        Value = defaultValue;
     }
 
     /// <summary>
@@ -102,6 +117,14 @@ public class SoSFBox3f : SoSField, ISoSField<SbBox3f>
         var unmanagedThis = this.UnmanagedHandle;
         Module1.dbdw((global::SoSFBox3f*)unmanagedThis.ToPointer(), (global::SoSFBox3f*)mgdPtr.ToPointer());
         GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Sets the box from its min and max corners.
+    /// </summary>
+    public void SetValue(SbVec3f min, SbVec3f max)
+    {
+        Value = new SbBox3f(min, max);
     }
 
     /// <summary>

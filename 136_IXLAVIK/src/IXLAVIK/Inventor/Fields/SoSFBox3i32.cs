@@ -37,6 +37,11 @@ public class SoSFBox3i32 : SoSField, ISoSField<SbBox3i32>
             GC.KeepAlive(this);
             return z__ret;
         }
+        set
+        {
+            setValue(this.UnmanagedHandle, value);
+            GC.KeepAlive(this);
+        }
     }
 
     protected internal SoSFBox3i32(SoNetBase.ConstructorCommand c) : base(c)
@@ -55,6 +60,14 @@ public class SoSFBox3i32 : SoSField, ISoSField<SbBox3i32>
         SetUnmanagedHandle(unmanagedThis);
         // Runs after the handle is set because managed fields are set up from it.
         InitializeManagedFields();
+    }
+
+    /// <summary>
+    /// Sets the box from its min and max corners.
+    /// </summary>
+    public void SetValue(SbVec3i32 min, SbVec3i32 max)
+    {
+        Value = new SbBox3i32(min, max);
     }
 
     /// <summary>

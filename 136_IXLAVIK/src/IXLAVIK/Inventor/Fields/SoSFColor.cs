@@ -34,10 +34,25 @@ public class SoSFColor : SoSField, ISoSField<SbColor>
             GC.KeepAlive(this);
             return z__ret;
         }
+        set
+        {
+            setValue(this.UnmanagedHandle, value);
+            GC.KeepAlive(this);
+        }
     }
 
     protected internal SoSFColor(SoNetBase.ConstructorCommand c) : base(c)
     {
+    }
+
+    /// <summary>
+    /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+    /// </summary>
+    public SoSFColor(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SbColor defaultValue)
+        : base(SoNetBase.ConstructorCommand.Internal)
+    {
+        CommonConstructor(fieldContainer, fieldName, fieldType);
+        Value = defaultValue;
     }
 
     /// <summary>

@@ -34,6 +34,11 @@ public class SoSFColorRGBA : SoSField, ISoSField<SbColorRGBA>
             GC.KeepAlive(this);
             return z__ret;
         }
+        set
+        {
+            setValue(this.UnmanagedHandle, value);
+            GC.KeepAlive(this);
+        }
     }
 
     protected internal SoSFColorRGBA(SoNetBase.ConstructorCommand c) : base(c)

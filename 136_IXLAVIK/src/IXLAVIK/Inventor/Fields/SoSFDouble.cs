@@ -1,11 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using Belneza.SoCommon;
 
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// Managed view of a native double field. Every member works on the native object behind
 /// UnmanagedHandle, so the wrapper holds no copy of the value.

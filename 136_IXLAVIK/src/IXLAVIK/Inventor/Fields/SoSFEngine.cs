@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Fields
-{
 using IXLAVIK.Inventor.Engines;
 
 /// <summary>

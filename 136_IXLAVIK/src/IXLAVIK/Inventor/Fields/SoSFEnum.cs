@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.SbLinear;
-namespace IXLAVIK.Inventor.Fields
-{
     /// Enum field single-value container.
     public partial class SoSFEnum<EnumType> : SoSField
         where EnumType : struct
@@ -209,5 +209,16 @@ namespace IXLAVIK.Inventor.Fields
 
         /// Delegate used internally to set the default value of the field.
         private protected delegate void SetDefaultValueDelegate(EnumType defaultValue);
+
+        /// <summary>
+        /// Adds the field to the container, then applies the default through setDefault when one
+        /// is given.
+        /// </summary>
+        private protected void CommonConstructor(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, EnumType defaultValue, SetDefaultValueDelegate setDefault)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            if (setDefault != null)
+                setDefault(defaultValue);
+        }
     }
 }

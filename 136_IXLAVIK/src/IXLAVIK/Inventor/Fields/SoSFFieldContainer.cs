@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// Single-value field that holds a reference to a field container, or null.
     /// </summary>
@@ -23,7 +23,7 @@ namespace IXLAVIK.Inventor.Fields
                     return null;
                 }
                 // Reuses or creates the managed wrapper for the native container.
-                IXLAVIK.Inventor.SoNetBase result = Module1.bwku(n, typeof(IXLAVIK.Inventor.SoFieldContainer));
+                IXLAVIK.Inventor.SoNetBase result = Module1.bwku(n, typeof(IXLAVIK.Inventor.Fields.SoFieldContainer));
                 GC.KeepAlive(this);
                 return (SoFieldContainer)result;
             }
@@ -50,7 +50,7 @@ namespace IXLAVIK.Inventor.Fields
                 IntPtr nativePtr = new IntPtr((global::SoFieldContainer*)Module1.dbfp((global::SoSFFieldContainer*)UnmanagedHandle.ToPointer()));
                 // Looks up an existing wrapper only; passing false means no new wrapper is created
                 // just to dispose it.
-                var val = PanObjectManager.GetManagedObjectFor(nativePtr, typeof(SoFieldContainer), false) as IXLAVIK.Inventor.SoFieldContainer;
+                var val = PanObjectManager.GetManagedObjectFor(nativePtr, typeof(SoFieldContainer), false) as IXLAVIK.Inventor.Fields.SoFieldContainer;
                 // The field's reference is cleared before the wrapper is disposed, so the field
                 // never points at a freed container.
                 Value = null;
@@ -102,7 +102,7 @@ namespace IXLAVIK.Inventor.Fields
                 GC.KeepAlive(this);
                 return null;
             }
-            IXLAVIK.Inventor.SoNetBase result = Module1.bwku(n, typeof(IXLAVIK.Inventor.SoFieldContainer));
+            IXLAVIK.Inventor.SoNetBase result = Module1.bwku(n, typeof(IXLAVIK.Inventor.Fields.SoFieldContainer));
             GC.KeepAlive(this);
             return (SoFieldContainer)result;
         }

@@ -1,11 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using Belneza.SoCommon;
 
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// Managed view of a native single-precision float field. Reads and writes go directly to native
 /// memory.
@@ -49,6 +48,16 @@ protected internal unsafe  SoSFFloat( System.IntPtr obj,SoNetBase.ConstructorCom
 
 
 protected internal SoSFFloat(SoNetBase.ConstructorCommand c):base(c){}
+
+/// <summary>
+/// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+/// </summary>
+public SoSFFloat(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, float defaultValue)
+    : base(SoNetBase.ConstructorCommand.Internal)
+{
+    CommonConstructor(fieldContainer, fieldName, fieldType);
+    Value = defaultValue;
+}
 
 public unsafe void   CopyFrom ( SoSFFloat   f ) 
 {

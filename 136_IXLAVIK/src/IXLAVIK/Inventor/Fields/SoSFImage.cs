@@ -1,3 +1,6 @@
+namespace IXLAVIK.Inventor.Fields
+{
+using static global::Module1;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.SbLinear;
 using System;
@@ -8,8 +11,6 @@ using IXLAVIK.Inventor.Image;
 using IXLAVIK.Inventor.Devices;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.Inventor.Fields
-{
     public partial class SoSFImage : SoSField
     {
         /// <summary>
@@ -122,7 +123,7 @@ namespace IXLAVIK.Inventor.Fields
 
             // Wrap binds the returned native image to a managed SbRasterImage of the requested
             // type.
-            retValue = (IXLAVIK.Inventor.Image.SbRasterImage)IXLAVIK.Inventor.Image.SbRasterImage.Wrap(result, typeof(IXLAVIK.Inventor.Image.SbRasterImage));
+            retValue = (IXLAVIK.Inventor.Image.SbRasterImage)IXLAVIK.Inventor.Image.SbRasterImage.GetManagedObject(result, typeof(IXLAVIK.Inventor.Image.SbRasterImage));
 
             GC.KeepAlive(this);
             return retValue;
@@ -235,6 +236,33 @@ namespace IXLAVIK.Inventor.Fields
         public void SetValue(SbVec2s size, int nc, byte[] bytes)
         {
             SetValue(size, nc, bytes, CopyPolicies.COPY);
+        }
+
+        /// <summary>Sets uint8[] image pixel map inside the field; the field keeps a copy.</summary>
+        public unsafe void SetValue(SbVec2i32 size, int nc, byte[] bytes, CopyPolicies copy)
+        {
+            fixed (byte* data = bytes)
+                SoSFImage_setValue(this.UnmanagedHandle, size[0], size[1], nc, (int)DataTypes.UNSIGNED_BYTE, data, bytes == null ? 0 : bytes.Length);
+            GC.KeepAlive(this);
+        }
+
+        public void SetValue(SbVec2s size, int nc, byte[] bytes, CopyPolicies copy)
+        {
+            SetValue(new SbVec2i32(size[0], size[1]), nc, bytes, copy);
+        }
+
+        /// <summary>Sets non-uint8[] image pixel map inside the field from bufferObject (only the size
+        /// when bufferObject is null).</summary>
+        public unsafe void SetValue(SbVec2i32 size, int nc, SoSFImage.DataTypes dataType, SoBufferObject bufferObject, CopyPolicies copy)
+        {
+            SoSFImage_setValueBuffer(this.UnmanagedHandle, size[0], size[1], nc, (int)dataType, SoNetBase.GetUnmanagedHandle(bufferObject));
+            GC.KeepAlive(bufferObject);
+            GC.KeepAlive(this);
+        }
+
+        public void SetValue(SbVec2s size, int nc, SoSFImage.DataTypes dataType, SoBufferObject bufferObject, CopyPolicies copy)
+        {
+            SetValue(new SbVec2i32(size[0], size[1]), nc, dataType, bufferObject, copy);
         }
         #endregion
 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Details;
 using IXLAVIK.Inventor.Devices;
 
-namespace IXLAVIK.Inventor.Fields
-{
     /// <summary>
     /// Fields that holds images of any depth.
     /// </summary>
@@ -65,7 +65,7 @@ namespace IXLAVIK.Inventor.Fields
         /// One handle per array passed through SetSubValues; it is walked during disposal without a
         /// null check.
         /// </summary>
-        private System.Collections.Generic.List<GCHandle> m_setSubValues_bytes_StrongReference;
+        private System.Collections.Generic.List<GCHandle> m_setSubValues_bytes_StrongReference = new System.Collections.Generic.List<GCHandle>();
 
         /// <summary>
         /// Constructor
@@ -136,6 +136,52 @@ namespace IXLAVIK.Inventor.Fields
         {
             // The COPY default means the field does not keep pointing at the caller's array.
             SetValue(size, nc, bytes, CopyPolicies.COPY);
+        }
+
+        /// <summary>
+        /// Sets the image (size voxels of nc byte components) from the contents of bufferObject.
+        /// </summary>
+        public void SetValue(SbVec3s size, int nc, IXLAVIK.Inventor.Devices.SoBufferObject bufferObject, CopyPolicies copy)
+        {
+            SetValue(new SbVec3i32(size), nc, SoSFImage.DataTypes.UNSIGNED_BYTE, bufferObject, copy);
+        }
+
+        public unsafe void SetValue(SbVec3i32 size, Int32 nc, SoSFImage.DataTypes dataType, IXLAVIK.Inventor.Devices.SoBufferObject bufferObject, CopyPolicies copy)
+        {
+            global::Module1.SoSFImage3_setValueBuffer(UnmanagedHandle.ToPointer(), &size, nc, (int)dataType, SoNetBase.GetUnmanagedHandle(bufferObject).ToPointer());
+            GC.KeepAlive(bufferObject);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Sets the image (size voxels of nc byte components) from bytes; the field keeps a copy.
+        /// </summary>
+        public unsafe void SetValue(SbVec3s size, Int32 nc, byte[] bytes, CopyPolicies copy)
+        {
+            SbVec3i32 size32 = new SbVec3i32(size);
+            fixed (byte* data = bytes)
+                global::Module1.SoSFImage3_setValue(UnmanagedHandle.ToPointer(), &size32, nc, (int)SoSFImage.DataTypes.UNSIGNED_BYTE, data, bytes == null ? 0 : bytes.Length);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Sets the subSize region at offset from data (values of the field's data type); the field
+        /// keeps a copy.
+        /// </summary>
+        public unsafe void SetSubValue<T>(SbVec3i32 subSize, SbVec3i32 offset, T[] data, CopyPolicies copy) where T : unmanaged
+        {
+            fixed (T* values = data)
+                global::Module1.SoSFImage3_setSubValue(UnmanagedHandle.ToPointer(), &subSize, &offset, values, sizeof(T));
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Sets each region subSizes[i] at offsets[i] from data[i].
+        /// </summary>
+        public void SetSubValues<T>(SbVec3i32[] subSizes, SbVec3i32[] offsets, T[][] data, CopyPolicies copy) where T : unmanaged
+        {
+            for (int i = 0; i < data.Length; i++)
+                SetSubValue(subSizes[i], offsets[i], data[i], copy);
         }
         /// <summary>
         /// Must be called if the PooData column returned by getBufferPObject is
@@ -503,6 +549,17 @@ namespace IXLAVIK.Inventor.Fields
         {
             // Short-vector form; the same index matching applies to all three arrays.
             SetSubValues(subSizes, offsets, data, CopyPolicies.COPY);
+        }
+
+        public void SetSubValue(SbVec3s subSize, SbVec3s offset, Byte[] data, CopyPolicies copy)
+        {
+            SetSubValue(new SbVec3i32(subSize), new SbVec3i32(offset), data, copy);
+        }
+
+        public void SetSubValues(SbVec3s[] subSizes, SbVec3s[] offsets, Byte[][] data, CopyPolicies copy)
+        {
+            for (int i = 0; i < data.Length; i++)
+                SetSubValue(subSizes[i], offsets[i], data[i], copy);
         }
     }
 }

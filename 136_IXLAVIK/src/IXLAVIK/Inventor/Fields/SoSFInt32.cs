@@ -1,11 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using Belneza.SoCommon;
 
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// Managed view of a native 32-bit integer field. The value lives only in native memory.
 /// </summary>
@@ -47,6 +46,16 @@ protected internal unsafe  SoSFInt32( System.IntPtr obj,SoNetBase.ConstructorCom
 
 
 protected internal SoSFInt32(SoNetBase.ConstructorCommand c):base(c){}
+
+/// <summary>
+/// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+/// </summary>
+public SoSFInt32(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, int defaultValue)
+    : base(SoNetBase.ConstructorCommand.Internal)
+{
+    CommonConstructor(fieldContainer, fieldName, fieldType);
+    Value = defaultValue;
+}
 
 public unsafe void   CopyFrom ( SoSFInt32   f ) 
 {

@@ -1,11 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using Belneza.SoCommon;
 
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// Managed view of a native 64-bit integer field. Values are read and written in native memory.
 /// </summary>

@@ -51,7 +51,7 @@ using IXLAVIK.Inventor.Fields;
                 IntPtr nativePtr = new IntPtr((global::SoMaterial*)Module1.ctef((global::SoSFMaterial*)UnmanagedHandle.ToPointer()));
                 // The lookup uses the container type, so it finds the same wrapper the base class
                 // would find.
-                var val = PanObjectManager.GetManagedObjectFor(nativePtr, typeof(SoFieldContainer), false) as IXLAVIK.Inventor.SoFieldContainer;
+                var val = PanObjectManager.GetManagedObjectFor(nativePtr, typeof(SoFieldContainer), false) as IXLAVIK.Inventor.Fields.SoFieldContainer;
                 // Clearing through the base setter sends a null container to the native field.
                 Value = null;
                 if (val != null && val.IsDisposable)

@@ -1,11 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using Belneza.SoCommon;
 
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 /// Managed view of a native 4×4 float matrix field. The getter returns a marshalled copy, so
 /// changing that copy does not change the field.
@@ -26,6 +25,11 @@ return  result ;
 }
 
 
+set
+{
+setValue(this.UnmanagedHandle, value);
+GC.KeepAlive(this);
+}
 }
 
 

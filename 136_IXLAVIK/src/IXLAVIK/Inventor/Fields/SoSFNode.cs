@@ -76,6 +76,16 @@ namespace IXLAVIK.Inventor.Fields
         {
         }
 
+        /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFNode(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SoNode defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
+        }
+
         protected internal unsafe SoSFNode(IntPtr obj, SoNetBase.ConstructorCommand c) : 
                 base(SoNetBase.ConstructorCommand.Managed)
         {

@@ -59,6 +59,16 @@ namespace IXLAVIK.Inventor.Fields
         }
 
         /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFPlane(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SbPlane defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
+        }
+
+        /// <summary>
         /// Null f throws; otherwise the plane value is copied natively from f.
         /// </summary>
         public unsafe void CopyFrom(SoSFPlane f)
@@ -139,6 +149,11 @@ namespace IXLAVIK.Inventor.Fields
                 SbPlane plane = SbUtils.Marshall<SbPlane>(new IntPtr(Module1.dbir((global::SoSFPlane*) unmanagedHandle.ToPointer())), 0x10);
                 GC.KeepAlive(this);
                 return plane;
+            }
+            set
+            {
+                setValue(this.UnmanagedHandle, value);
+                GC.KeepAlive(this);
             }
         }
     }

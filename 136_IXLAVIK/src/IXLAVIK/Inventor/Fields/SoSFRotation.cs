@@ -58,6 +58,14 @@ namespace IXLAVIK.Inventor.Fields
         }
 
         /// <summary>
+        /// Sets the rotation of angle radians about axis.
+        /// </summary>
+        public void SetValue(SbVec3f axis, float radians)
+        {
+            Value = new SbRotation(axis, radians);
+        }
+
+        /// <summary>
         /// Passes the four components to native code unchanged and in the order q0 to q3; they are
         /// not normalised here.
         /// </summary>
@@ -143,11 +151,15 @@ namespace IXLAVIK.Inventor.Fields
             get
             {
                 IntPtr unmanagedHandle = base.UnmanagedHandle;
-                // Each read returns a new copy; write through SetValue, because this property has
-                // no setter.
+                // Each read returns a new copy.
                 SbRotation rotation = SbUtils.Marshall<SbRotation>(new IntPtr(Module1.dbiw((global::SoSFRotation*) unmanagedHandle.ToPointer())), 0x10);
                 GC.KeepAlive(this);
                 return rotation;
+            }
+            set
+            {
+                setValue(this.UnmanagedHandle, value);
+                GC.KeepAlive(this);
             }
         }
     }

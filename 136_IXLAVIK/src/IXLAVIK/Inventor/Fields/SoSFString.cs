@@ -1,3 +1,6 @@
+namespace IXLAVIK.Inventor.Fields
+{
+using static global::Module1;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -5,8 +8,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 ///   <para>A single-value field containing a character string.</para>
 /// </summary>
@@ -14,8 +15,8 @@ namespace IXLAVIK.Inventor.Fields
         : SoSField
     {
         /// <summary>
-        /// Read-only here; the string is fetched from the native field on every access, so two
-        /// reads can differ if the native value changes in between.
+        /// The string is fetched from the native field on every access, so two reads can differ if
+        /// the native value changes in between.
         /// </summary>
         public string Value
         {
@@ -26,6 +27,12 @@ namespace IXLAVIK.Inventor.Fields
                 // cannot release the handle while the call still uses it.
                 GC.KeepAlive( this );
                 return res;
+            }
+
+            set
+            {
+                SoSFString_setValue(this.UnmanagedHandle, value);
+                GC.KeepAlive( this );
             }
         }
 
@@ -47,6 +54,16 @@ namespace IXLAVIK.Inventor.Fields
         protected internal SoSFString( SoNetBase.ConstructorCommand c )
             : base( c )
         {}
+
+        /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFString(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, string defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
+        }
 
 
         public override bool Equals( object obj )
@@ -95,6 +112,14 @@ namespace IXLAVIK.Inventor.Fields
 
         [EditorBrowsable( EditorBrowsableState.Never )]
         [Obsolete("Obsolete since OpenInventor 9.0.0.0. Use Value property instead.")]
+        public void SetValue( string newValue )
+        {
+            SoSFString_setValue(this.UnmanagedHandle, newValue);
+            GC.KeepAlive( this );
+        }
+
+        [EditorBrowsable( EditorBrowsableState.Never )]
+        [Obsolete("Obsolete since OpenInventor 9.0.0.0. Use Value property instead.")]
         public string GetValue()
         {
             string res = SoSFString_getValue(this.UnmanagedHandle);
@@ -127,6 +152,16 @@ namespace IXLAVIK.Inventor.Fields
         protected internal SoSFFilePathString( SoNetBase.ConstructorCommand c )
             : base( c )
         {}
+
+        /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFFilePathString(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, string defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
+        }
 
 
         /// <summary>

@@ -1,3 +1,6 @@
+namespace IXLAVIK.Inventor.Fields
+{
+using static global::Module1;
 using IXLAVIK.Inventor;
 using System;
 using System.ComponentModel;
@@ -6,8 +9,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 ///   <para>A single-value field which contains an SbTime.</para>
 /// </summary>

@@ -1,3 +1,6 @@
+namespace IXLAVIK.Inventor.Fields
+{
+using static global::Module1;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -5,8 +8,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 ///   <para>A single-value field which contains an unsigned 16-bit integer.</para>
 /// </summary>

@@ -1,3 +1,6 @@
+namespace IXLAVIK.Inventor.Fields
+{
+using static global::Module1;
 using IXLAVIK.Inventor;
 using System;
 using System.ComponentModel;
@@ -6,8 +9,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace IXLAVIK.Inventor.Fields
-{
 /// <summary>
 ///   <para>A single-value field which contains an SbVec2f.</para>
 /// </summary>
@@ -24,11 +25,26 @@ namespace IXLAVIK.Inventor.Fields
                 GC.KeepAlive( this );
                 return res;
             }
+            set
+            {
+                setValue(this.UnmanagedHandle, value);
+                GC.KeepAlive(this);
+            }
         }
 
         protected internal SoSFVec2f( SoNetBase.ConstructorCommand c )
             : base( c )
         {}
+
+        /// <summary>
+        /// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+        /// </summary>
+        public SoSFVec2f(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SbVec2f defaultValue)
+            : base(SoNetBase.ConstructorCommand.Internal)
+        {
+            CommonConstructor(fieldContainer, fieldName, fieldType);
+            Value = defaultValue;
+        }
 
 
         /// <summary>
@@ -47,7 +63,7 @@ namespace IXLAVIK.Inventor.Fields
 
 
         /// <summary>
-        /// Sets both components in one native call; Value has no setter.
+        /// Sets both components in one native call.
         /// </summary>
         public void SetValue( float x, float y )
         {

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
 	/// <summary>
 	/// A 2-dimensional vector of int32_t.
 	/// </summary>
@@ -23,9 +23,24 @@ namespace IXLAVIK.Inventor.Fields
 				GC.KeepAlive(this);
 				return result;
 			}
+			set
+			{
+				setValue(this.UnmanagedHandle, value);
+				GC.KeepAlive(this);
+			}
 		}
 		protected internal SoSFVec2i32(SoNetBase.ConstructorCommand c) : base(c)
 		{
+		}
+
+		/// <summary>
+		/// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+		/// </summary>
+		public SoSFVec2i32(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SbVec2i32 defaultValue)
+			: base(SoNetBase.ConstructorCommand.Internal)
+		{
+			CommonConstructor(fieldContainer, fieldName, fieldType);
+			Value = defaultValue;
 		}
 		/// <summary>
 		/// Wraps an existing native field; the command argument is ignored and valueOnly is passed

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
 	/// <summary>
 	/// A 2-dimensional vector of int16_t.
 	/// </summary>
@@ -22,6 +22,11 @@ namespace IXLAVIK.Inventor.Fields
 				// be released partway through.
 				GC.KeepAlive(this);
 				return result;
+			}
+			set
+			{
+				setValue(this.UnmanagedHandle, value);
+				GC.KeepAlive(this);
 			}
 		}
 		protected internal SoSFVec2s(SoNetBase.ConstructorCommand c) : base(c)

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Fields
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Fields
-{
 	/// <summary>
 	/// A 3-dimensional vector of float.
 	/// </summary>
@@ -23,6 +23,11 @@ namespace IXLAVIK.Inventor.Fields
 				GC.KeepAlive(this);
 				return result;
 			}
+			set
+			{
+				setValue(this.UnmanagedHandle, value);
+				GC.KeepAlive(this);
+			}
 		}
 		protected internal SoSFVec3f(SoNetBase.ConstructorCommand c) : base(c)
 		{
@@ -38,6 +43,12 @@ namespace IXLAVIK.Inventor.Fields
 			base.SetUnmanagedHandle(obj);
 			base.InitializeManagedFields();
 		}
+		/// <summary>Sets the vector.</summary>
+		public void SetValue(SbVec3f newValue)
+		{
+			Value = newValue;
+		}
+
 		/// <summary>Sets X, Y and Z values.</summary>
 		/// <param name="x">X value.</param>
 		/// <param name="y">Y value.</param>

@@ -108,6 +108,11 @@ namespace IXLAVIK.Inventor.Fields
             return Find(targetValue, false);
         }
 
+        public int Find(SbVec3s targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool operator ==(SoMFVec3s o1, SoMFVec3s o2)
         {
@@ -265,6 +270,11 @@ namespace IXLAVIK.Inventor.Fields
             return Find(targetValue, false);
         }
 
+        public int Find(SbVec4b targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool operator ==(SoMFVec4b o1, SoMFVec4b o2)
         {
@@ -409,6 +419,11 @@ namespace IXLAVIK.Inventor.Fields
         public int Find(SbVec4f targetValue)
         {
             return Find(targetValue, false);
+        }
+
+        public int Find(SbVec4f targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -560,6 +575,11 @@ namespace IXLAVIK.Inventor.Fields
             return Find(targetValue, false);
         }
 
+        public int Find(SbVec4i32 targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool operator !=(SoMFVec4i32 o1, SoMFVec4i32 o2)
         {
@@ -705,6 +725,11 @@ namespace IXLAVIK.Inventor.Fields
             return Find(targetValue, false);
         }
 
+        public int Find(SbVec4s targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool operator ==(SoMFVec4s o1, SoMFVec4s o2)
         {
@@ -848,6 +873,11 @@ namespace IXLAVIK.Inventor.Fields
         public int Find(SbVec4ub targetValue)
         {
             return Find(targetValue, false);
+        }
+
+        public int Find(SbVec4ub targetValue, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addIfNotFound)
+        {
+            return FindValue(targetValue, addIfNotFound);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -102,6 +102,12 @@ using IXLAVIK.Inventor.Deprecated;
             
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_renderProjection = new SoSFEnum<SbProj4Projection.Projections>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderProjection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Set the flag, run the SoNetBase static constructor, then register natively; the order
         /// matters.

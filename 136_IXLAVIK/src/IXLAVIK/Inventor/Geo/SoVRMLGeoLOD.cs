@@ -3,7 +3,6 @@ namespace IXLAVIK.Inventor.Geo
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.VisualC;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.VRMLnodes;

@@ -68,7 +68,7 @@ using IXLAVIK.Inventor.VRMLnodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLGeoTouchSensor.staticInit();
+            global::Module1.SoVRMLGeoTouchSensor_staticInit();
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ using IXLAVIK.Inventor.VRMLnodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLGeoTouchSensor* ptr = (Wrapper.SoVRMLGeoTouchSensor*)obj.ToPointer();
+                global::SoVRMLGeoTouchSensor* ptr = (global::SoVRMLGeoTouchSensor*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // The handle is set before InitializeManagedFields so the geo fields bind to this
                 // native object.

@@ -75,7 +75,7 @@ using IXLAVIK.Inventor.VRMLnodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLGeoViewpoint.staticInit();
+            global::Module1.SoVRMLGeoViewpoint_staticInit();
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ using IXLAVIK.Inventor.VRMLnodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLGeoViewpoint* ptr = (Wrapper.SoVRMLGeoViewpoint*)obj.ToPointer();
+                global::SoVRMLGeoViewpoint* ptr = (global::SoVRMLGeoViewpoint*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // Handle before InitializeManagedFields so the geo fields bind to the right native
                 // object.

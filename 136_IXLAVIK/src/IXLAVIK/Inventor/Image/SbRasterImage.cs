@@ -17,7 +17,15 @@ namespace IXLAVIK.Inventor.Image
 		/// Left null here, so the scheduled native delete receives whatever value this field holds
 		/// when disposal runs; it is assigned nowhere in the code shown.
 		/// </summary>
-		private static SoNetBase.DeleteDelegate deleteDelegate = null;
+		private static SoNetBase.DeleteDelegate deleteDelegate = DeleteNative;
+
+		/// <summary>
+		/// Deletes the native object the wrapper owns.
+		/// </summary>
+		private static unsafe void DeleteNative(System.IntPtr handle)
+		{
+		    global::Module1.SbRasterImage_delete((global::SbRasterImage*)handle.ToPointer());
+		}
 
 		/// <summary>
 		/// Pins the managed array handed to SetBuffer with NO_COPY, so the native image keeps
@@ -315,6 +323,46 @@ namespace IXLAVIK.Inventor.Image
 			__result0__ = global::Module1.cuhp(__this__);
 			GC.KeepAlive(this);
 			return __result0__;
+		}
+
+
+		/// <summary>
+		/// Makes the native image of the given size and components over the bytes; with NO_COPY the
+		/// array is pinned for the life of the image.
+		/// </summary>
+		private unsafe void CommonConstructor(SbVec2i32 size, SbRasterImage.Components components, byte[] bytes, SbRasterImage.CopyPolicies copyPolicy)
+		{
+			fixed (byte* data = bytes)
+			{
+				SetUnmanagedHandle(new IntPtr(global::Module1.SbRasterImage_new((global::SbVec2i32*)&size, (int)components, data, (int)copyPolicy)));
+			}
+			if (bytes != null && copyPolicy == CopyPolicies.NO_COPY)
+			{
+				m_SbRasterImage_bytes_StrongReference = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+			}
+		}
+
+		private void CommonConstructor(SbVec2s size, SbRasterImage.Components components, byte[] bytes, SbRasterImage.CopyPolicies copyPolicy)
+		{
+			CommonConstructor(new SbVec2i32(size[0], size[1]), components, bytes, copyPolicy);
+		}
+
+		/// <summary>
+		/// Sets the pixels from a managed array; with NO_COPY the array stays in use by the image.
+		/// </summary>
+		public void SetBuffer(byte[] buffer, SbRasterImage.CopyPolicies copyPolicy)
+		{
+			SetBuffer(new IXLAVIK.Inventor.Generic.SbNativeArray<byte>(buffer), copyPolicy);
+		}
+
+		/// <summary>
+		/// The size of the image, in pixels.
+		/// </summary>
+		private unsafe SbVec2i32 GetSize_i32()
+		{
+			SbVec2i32 size = SbUtils.Marshall<SbVec2i32>((IntPtr)global::Module1.SbRasterImage_getSize_i32((global::SbRasterImage*)UnmanagedHandle), 8);
+			GC.KeepAlive(this);
+			return size;
 		}
 	}
 

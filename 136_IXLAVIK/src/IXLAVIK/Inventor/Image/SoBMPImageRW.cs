@@ -18,5 +18,8 @@ public class SoBMPImageRW : SoRasterImageRW
         InitializeManagedFields();
     }
     protected internal SoBMPImageRW(SoNetBase.ConstructorCommand c) : base(c) {}
+
+
+    public unsafe SoBMPImageRW() : this(new System.IntPtr(global::Module1.NewNativeObject("SoBMPImageRW")), SoNetBase.ConstructorCommand.CreateInstance) { }
 }
 }

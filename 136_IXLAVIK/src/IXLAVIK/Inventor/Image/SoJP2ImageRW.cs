@@ -38,5 +38,8 @@ public class SoJP2ImageRW : SoRasterImageRW
         Module1.cxzm((global::SoJP2ImageRW*)ptrToThis, quality);
         GC.KeepAlive(this);
     }
+
+
+    public unsafe SoJP2ImageRW() : this(new System.IntPtr(global::Module1.NewNativeObject("SoJP2ImageRW")), SoNetBase.ConstructorCommand.CreateInstance) { }
 }
 }

@@ -25,5 +25,18 @@ public partial class SoMRCImageRW : SoRasterImageRW
     {
         return Read(rasterImage, imageIndex, false);
     }
+
+
+    /// <summary>
+    /// Reads the image at the given index; with infoOnly, only its size and components.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool Read(SbRasterImage rasterImage, ulong imageIndex, [MarshalAs(UnmanagedType.U1)] bool infoOnly)
+    {
+        bool result = global::Module1.SoMRCImageRW_read((global::SoMRCImageRW*)UnmanagedHandle.ToPointer(), (global::SbRasterImage*)SoNetBase.GetUnmanagedHandle(rasterImage).ToPointer(), imageIndex, infoOnly ? 1 : 0) != 0;
+        GC.KeepAlive(rasterImage);
+        GC.KeepAlive(this);
+        return result;
+    }
 }
 }

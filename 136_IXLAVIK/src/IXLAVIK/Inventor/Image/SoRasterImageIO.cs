@@ -12,7 +12,15 @@ namespace IXLAVIK.Inventor.Image
 /// </summary>
 public class SoRasterImageIO : SoNetBase
 {
-    private static DeleteDelegate deleteDelegate = null;
+    private static DeleteDelegate deleteDelegate = DeleteNative;
+
+    /// <summary>
+    /// Deletes the native object the wrapper owns.
+    /// </summary>
+    private static unsafe void DeleteNative(System.IntPtr handle)
+    {
+        global::Module1.SoRasterImageIO_delete((global::SoRasterImageIO*)handle.ToPointer());
+    }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
     protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)

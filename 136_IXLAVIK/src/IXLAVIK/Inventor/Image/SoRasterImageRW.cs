@@ -36,7 +36,15 @@ public partial class SoRasterImageRW : SoNetBase
         WRITE_UNAVAILABLE = 2
     }
 
-    private static DeleteDelegate deleteDelegate = null;
+    private static DeleteDelegate deleteDelegate = DeleteNative;
+
+    /// <summary>
+    /// Deletes the native object the wrapper owns.
+    /// </summary>
+    private static unsafe void DeleteNative(System.IntPtr handle)
+    {
+        global::Module1.SoRasterImageRW_delete((global::SoRasterImageRW*)handle.ToPointer());
+    }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
     protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
@@ -86,6 +94,31 @@ public partial class SoRasterImageRW : SoNetBase
     {
         // Reads with the last flag false. For what that flag controls, see the full overload.
         return Read(rasterImage, false);
+    }
+
+
+    /// <summary>
+    /// Writes the image at the given position of the file; returns false when it could not be written.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool Write(SbRasterImage rasterImage, uint xPos, uint yPos)
+    {
+        bool result = global::Module1.SoRasterImageRW_write((global::SoRasterImageRW*)UnmanagedHandle.ToPointer(), (global::SbRasterImage*)SoNetBase.GetUnmanagedHandle(rasterImage).ToPointer(), xPos, yPos) != 0;
+        GC.KeepAlive(rasterImage);
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    /// <summary>
+    /// Reads the image; with infoOnly, only its size and components.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool Read(SbRasterImage rasterImage, [MarshalAs(UnmanagedType.U1)] bool infoOnly)
+    {
+        bool result = global::Module1.SoRasterImageRW_read((global::SoRasterImageRW*)UnmanagedHandle.ToPointer(), (global::SbRasterImage*)SoNetBase.GetUnmanagedHandle(rasterImage).ToPointer(), infoOnly ? 1 : 0) != 0;
+        GC.KeepAlive(rasterImage);
+        GC.KeepAlive(this);
+        return result;
     }
 }
 }

@@ -20,7 +20,15 @@ namespace IXLAVIK.Inventor.MPEG
     /// </summary>
     public class SoMPEGRenderer : SoNetBase
     {
-        private static IXLAVIK.Inventor.SoNetBase.DeleteDelegate deleteDelegate;
+        private static IXLAVIK.Inventor.SoNetBase.DeleteDelegate deleteDelegate = DeleteNative;
+
+        /// <summary>
+        /// Deletes the native object the wrapper owns.
+        /// </summary>
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoMPEGRenderer_delete((global::SoMPEGRenderer*)handle.ToPointer());
+        }
 
         /// <summary>
         /// Pins the managed render action for as long as the native renderer may use it; allocated
@@ -345,6 +353,32 @@ namespace IXLAVIK.Inventor.MPEG
             RGB_TRANSPARENCY
         }
 
+
+
+        /// <summary>
+        /// Sets the scene graph that is rendered into the movie.
+        /// </summary>
+        public void SetSceneGraph(IXLAVIK.Inventor.Nodes.SoNode node)
+        {
+            unsafe {
+                System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+                global::Module1.SoMPEGRenderer_setSceneGraph((global::SoMPEGRenderer*)tempUnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(node).ToPointer());
+                System.GC.KeepAlive((object)node);
+                System.GC.KeepAlive((object)this);
+            }
+        }
+
+        /// <summary>
+        /// Sets the size of the frames of the movie, in pixels.
+        /// </summary>
+        public void SetSize(IXLAVIK.Inventor.SbVec2s size)
+        {
+            unsafe {
+                System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+                global::Module1.SoMPEGRenderer_setSize((global::SoMPEGRenderer*)tempUnmanagedHandle.ToPointer(), (global::SbVec2s*)&size);
+                System.GC.KeepAlive((object)this);
+            }
+        }
     }
 
     /// <summary>
@@ -384,6 +418,9 @@ namespace IXLAVIK.Inventor.MPEG
 
             }
         }
+
+
+        public unsafe SoMPEGFrameRenderer() : this(new System.IntPtr(global::Module1.NewNativeObject("SoMPEGFrameRenderer")), SoNetBase.ConstructorCommand.CreateInstance) { }
     }
 
     /// <summary>
@@ -473,6 +510,39 @@ namespace IXLAVIK.Inventor.MPEG
                 System.GC.KeepAlive((object)this);
 
 
+            }
+        }
+
+
+        /// <summary>
+        /// A renderer that records the navigation in the scene graph given.
+        /// </summary>
+        public unsafe SoMPEGNavRenderer(IXLAVIK.Inventor.Nodes.SoNode sceneGraph) : this(new System.IntPtr(global::Module1.NewNativeObject("SoMPEGNavRenderer")), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+            SetSceneGraph(sceneGraph);
+        }
+
+        /// <summary>
+        /// Starts recording the frames of the navigation.
+        /// </summary>
+        public void Record()
+        {
+            unsafe {
+                System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+                global::Module1.SoMPEGNavRenderer_record((global::SoMPEGNavRenderer*)tempUnmanagedHandle.ToPointer());
+                System.GC.KeepAlive((object)this);
+            }
+        }
+
+        /// <summary>
+        /// Stops recording.
+        /// </summary>
+        public void Stop()
+        {
+            unsafe {
+                System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle;
+                global::Module1.SoMPEGNavRenderer_stop((global::SoMPEGNavRenderer*)tempUnmanagedHandle.ToPointer());
+                System.GC.KeepAlive((object)this);
             }
         }
     }

@@ -79,6 +79,8 @@ namespace IXLAVIK.Inventor.Manips
             }
         }
 
+        public unsafe SoCenterballManip() : this(new System.IntPtr(global::Module1.NewNativeObject("SoCenterballManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// The flag is set first because NativeDerivedClassInit throws without it.
         /// </summary>

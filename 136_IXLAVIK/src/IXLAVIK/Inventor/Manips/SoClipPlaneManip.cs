@@ -26,6 +26,24 @@ namespace IXLAVIK.Inventor.Manips
          SetUnmanagedHandle((System.IntPtr)(global::SoClipPlaneManip*)obj.ToPointer(), true);
          InitializeManagedFields();
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_draggerPosition = new IXLAVIK.Inventor.Fields.SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "draggerPosition")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
+
+      public unsafe SoClipPlaneManip() : this(new IntPtr(global::Module1.NewNativeObject("SoClipPlaneManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+      /// <summary>
+      /// Sets the plane through the center of box with the given normal, and sizes the dragger
+      /// to box scaled by draggerScaleFactor.
+      /// </summary>
+      public unsafe void SetValue(SbBox3f box, SbVec3f planeNormal, float draggerScaleFactor)
+      {
+         Module1.SoClipPlaneManip_setValue((global::SoClipPlaneManip*)UnmanagedHandle.ToPointer(), &box, &planeNormal, draggerScaleFactor);
+         GC.KeepAlive(this);
+      }
       /// <summary>
       /// Returns null when the native manip has no dragger; otherwise the native pointer is wrapped
       /// as a managed SoDragger.
@@ -73,6 +91,15 @@ namespace IXLAVIK.Inventor.Manips
       internal System.Boolean CallReadChildren(SoInput @in)
       {
           return ReadChildren(@in);
+      }
+
+      [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+      protected virtual unsafe bool ReadChildren(SoInput @in)
+      {
+          bool result = global::Module1.SoClipPlaneManip_readChildren((global::SoClipPlaneManip*)UnmanagedHandle.ToPointer(), (global::SoInput*)SoNetBase.GetUnmanagedHandle(@in).ToPointer()) != 0;
+          GC.KeepAlive(@in);
+          GC.KeepAlive(this);
+          return result;
       }
       public IXLAVIK.Inventor.Nodes.SoNode Copy()
       {

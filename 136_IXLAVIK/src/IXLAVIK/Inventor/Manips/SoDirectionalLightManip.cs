@@ -72,6 +72,15 @@ namespace IXLAVIK.Inventor.Manips
             var __result = ReadChildren(@in);
             return __result;
         }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected virtual unsafe bool ReadChildren(SoInput @in)
+        {
+            bool result = global::Module1.SoDirectionalLightManip_readChildren((global::SoDirectionalLightManip*)UnmanagedHandle.ToPointer(), (global::SoInput*)SoNetBase.GetUnmanagedHandle(@in).ToPointer()) != 0;
+            GC.KeepAlive(@in);
+            GC.KeepAlive(this);
+            return result;
+        }
         /// <summary>
         /// Binds to an existing native manip; the base receives Disabled so it creates no native
         /// light.

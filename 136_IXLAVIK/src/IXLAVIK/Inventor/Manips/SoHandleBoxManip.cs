@@ -77,6 +77,8 @@ namespace IXLAVIK.Inventor.Manips
             }
         }
 
+        public unsafe SoHandleBoxManip() : this(new System.IntPtr(global::Module1.NewNativeObject("SoHandleBoxManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Set the flag, run SoNetBase's static setup, then register the native class.
         /// </summary>

@@ -77,6 +77,8 @@ namespace IXLAVIK.Inventor.Manips
             }
         }
 
+        public unsafe SoJackManip() : this(new System.IntPtr(global::Module1.NewNativeObject("SoJackManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// The flag must be true before NativeDerivedClassInit runs.
         /// </summary>

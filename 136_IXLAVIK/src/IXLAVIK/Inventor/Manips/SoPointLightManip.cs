@@ -67,6 +67,15 @@ namespace IXLAVIK.Inventor.Manips
             var __result = ReadChildren(@in);
             return __result;
         }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected virtual unsafe bool ReadChildren(SoInput @in)
+        {
+            bool result = global::Module1.SoPointLightManip_readChildren((global::SoPointLightManip*)UnmanagedHandle.ToPointer(), (global::SoInput*)SoNetBase.GetUnmanagedHandle(@in).ToPointer()) != 0;
+            GC.KeepAlive(@in);
+            GC.KeepAlive(this);
+            return result;
+        }
         /// <summary>
         /// Wraps an existing native manip; the base is given Disabled so it creates nothing
         /// natively.

@@ -117,6 +117,15 @@ using System.ComponentModel;
 			return ReadChildren(@in);
 		}
 
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		protected virtual unsafe bool ReadChildren(SoInput @in)
+		{
+			bool result = global::Module1.SoSpotLightManip_readChildren((global::SoSpotLightManip*)UnmanagedHandle.ToPointer(), (global::SoInput*)SoNetBase.GetUnmanagedHandle(@in).ToPointer()) != 0;
+			GC.KeepAlive(@in);
+			GC.KeepAlive(this);
+			return result;
+		}
+
 		/// <summary>
 		/// Replaces the node at the tail of path <b>p</b> with this manip.
 		/// </summary>

@@ -61,6 +61,8 @@ namespace IXLAVIK.Inventor.Manips
                 }
             }
         }
+
+        public unsafe SoTabBoxManip() : this(new IntPtr(global::Module1.NewNativeObject("SoTabBoxManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Constructor used to initialize fields

@@ -58,6 +58,8 @@ namespace IXLAVIK.Inventor.Manips
                 }
             }
         }
+
+        public unsafe SoTrackballManip() : this(new IntPtr(global::Module1.NewNativeObject("SoTrackballManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Constructor used to initialize fields

@@ -58,6 +58,8 @@ namespace IXLAVIK.Inventor.Manips
                 }
             }
         }
+
+        public unsafe SoTransformBoxManip() : this(new IntPtr(global::Module1.NewNativeObject("SoTransformBoxManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Constructor used to initialize fields

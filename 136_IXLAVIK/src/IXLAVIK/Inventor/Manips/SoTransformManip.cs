@@ -153,6 +153,15 @@ namespace IXLAVIK.Inventor.Manips
         {
             return this.ReadChildren(@in);
         }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        protected virtual unsafe bool ReadChildren(SoInput @in)
+        {
+            bool result = global::Module1.SoTransformManip_readChildren((global::SoTransformManip*)UnmanagedHandle.ToPointer(), (global::SoInput*)SoNetBase.GetUnmanagedHandle(@in).ToPointer()) != 0;
+            System.GC.KeepAlive(@in);
+            System.GC.KeepAlive(this);
+            return result;
+        }
         
         /// <summary>
         /// Returns the dragger node.
@@ -188,6 +197,13 @@ namespace IXLAVIK.Inventor.Manips
         internal void CallSetDragger(IXLAVIK.Inventor.Draggers.SoDragger newDragger)
         {
             this.SetDragger(newDragger);
+        }
+
+        protected unsafe void SetDragger(IXLAVIK.Inventor.Draggers.SoDragger newDragger)
+        {
+            global::Module1.SoTransformManip_setDragger((global::SoTransformManip*)UnmanagedHandle.ToPointer(), (global::SoDragger*)SoNetBase.GetUnmanagedHandle(newDragger).ToPointer());
+            System.GC.KeepAlive(newDragger);
+            System.GC.KeepAlive(this);
         }
         
         /// <summary>

@@ -85,6 +85,8 @@ namespace IXLAVIK.Inventor.Manips
             }
         }
 
+        public unsafe SoTransformerManip() : this(new IntPtr(global::Module1.NewNativeObject("SoTransformerManip")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         static SoTransformerManip()
         {
             classInitialized = true;

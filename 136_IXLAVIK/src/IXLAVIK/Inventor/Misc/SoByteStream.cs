@@ -17,7 +17,15 @@ namespace IXLAVIK.Inventor.Misc
 		/// Left null here; the scheduled native delete receives whatever value this field holds at
 		/// dispose time.
 		/// </summary>
-		private static SoNetBase.DeleteDelegate deleteDelegate = null;
+		private static SoNetBase.DeleteDelegate deleteDelegate = DeleteNative;
+
+		/// <summary>
+		/// Deletes the native object the wrapper owns.
+		/// </summary>
+		private static unsafe void DeleteNative(System.IntPtr handle)
+		{
+		    global::Module1.SoByteStream_delete((global::SoByteStream*)handle.ToPointer());
+		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] System.Boolean disposingManaged)
@@ -190,6 +198,18 @@ namespace IXLAVIK.Inventor.Misc
 			IXLAVIK.Inventor.Generic.SbNativeArray<byte> __result0__ = IXLAVIK.Inventor.Generic.SbNativeArrayFactory<byte>.CreateInstance((byte*)global::Module1.cvay(__this__), (long)GetNumBytes(), true);
 			GC.KeepAlive(this);
 			return __result0__;
+		}
+
+
+		/// <summary>
+		/// Converts the scene of the paths into a byte stream, in binary or ASCII format.
+		/// </summary>
+		public unsafe void Convert(SoPathList pathList, [MarshalAs(UnmanagedType.U1)] System.Boolean binaryFormat)
+		{
+			global::SoByteStream* __this__ = (global::SoByteStream*)UnmanagedHandle;
+			global::Module1.SoByteStream_convertPaths(__this__, pathList != null ? pathList.Count : 0, binaryFormat ? 1 : 0);
+			GC.KeepAlive(pathList);
+			GC.KeepAlive(this);
 		}
 	}
 

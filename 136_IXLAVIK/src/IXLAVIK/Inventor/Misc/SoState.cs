@@ -22,6 +22,14 @@ namespace IXLAVIK.Inventor.Misc
         /// </summary>
         private static SoNetBase.DeleteDelegate deleteDelegate = DeleteNative  ;
 
+        /// <summary>
+        /// Deletes the native state.
+        /// </summary>
+        private static unsafe void DeleteNative(IntPtr unmanagedHandle)
+        {
+            global::Module1.SoState_delete((global::SoState*)unmanagedHandle.ToPointer());
+        }
+
          
         [EditorBrowsable(EditorBrowsableState.Never)]
         protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)

@@ -111,5 +111,11 @@ namespace IXLAVIK.Inventor.Misc
             GC.KeepAlive(this);
             return __ret;
         }
+
+
+        private static unsafe void DeleteNative(IntPtr handle)
+        {
+            global::Module1.SoTranReceiver_delete((global::SoTranReceiver*)handle.ToPointer());
+        }
     }
 }

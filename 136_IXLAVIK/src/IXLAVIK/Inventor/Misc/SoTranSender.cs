@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Misc
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Nodes;
 
 #pragma warning disable 1591
 
-namespace IXLAVIK.Inventor.Misc
-{
     /// <summary>
     /// Managed wrapper that records scene edits (insert, remove, replace, modify) on a native
     /// sender object; every call forwards to the native instance behind UnmanagedHandle.
@@ -145,7 +145,7 @@ namespace IXLAVIK.Inventor.Misc
         /// This is the native delete routine that the object manager calls for scheduled deletes of
         /// this type.
         /// </summary>
-        private static SoNetBase.DeleteDelegate deleteDelegate = new SoNetBase.DeleteDelegate(Module1.ddhgg);
+        private static SoNetBase.DeleteDelegate deleteDelegate = new SoNetBase.DeleteDelegate(global::Module1.ddhgg);
     }
 }
 

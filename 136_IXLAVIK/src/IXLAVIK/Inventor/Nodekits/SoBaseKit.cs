@@ -69,6 +69,15 @@ namespace IXLAVIK.Inventor.Nodekits {
             {
             return CreatePathToAnyPart(partName, makeIfNeeded, leafCheck, publicCheck, null);
         }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected unsafe SoNodeKitPath CreatePathToAnyPart(string partName, [MarshalAs(UnmanagedType.U1)] bool makeIfNeeded, [MarshalAs(UnmanagedType.U1)] bool leafCheck, [MarshalAs(UnmanagedType.U1)] bool publicCheck, SoPath pathToExtend)
+        {
+            SoNodeKitPath path = global::Module1.SoBaseKit_createPathToAnyPart((global::SoBaseKit*)UnmanagedHandle.ToPointer(), partName, makeIfNeeded, leafCheck, publicCheck, (global::SoPath*)SoNetBase.GetUnmanagedHandle(pathToExtend).ToPointer(), typeof(SoNodeKitPath));
+            GC.KeepAlive(pathToExtend);
+            GC.KeepAlive(this);
+            return path;
+        }
         
         //
         // This gets a container node within the nodekit. An erroneous listName (not the
@@ -80,6 +89,14 @@ namespace IXLAVIK.Inventor.Nodekits {
             {
             // Passes true as the second argument to the two-argument overload.
             return GetContainerNode(listName, true);
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected unsafe IXLAVIK.Inventor.Nodes.SoGroup GetContainerNode(string listName, [MarshalAs(UnmanagedType.U1)] bool makeIfNeeded)
+        {
+            IXLAVIK.Inventor.Nodes.SoGroup container = global::Module1.SoBaseKit_getContainerNode((global::SoBaseKit*)UnmanagedHandle.ToPointer(), listName, makeIfNeeded, typeof(IXLAVIK.Inventor.Nodes.SoGroup));
+            GC.KeepAlive(this);
+            return container;
         }
         
         //
@@ -107,6 +124,14 @@ namespace IXLAVIK.Inventor.Nodekits {
             {
             // publicCheck defaults to false, so the lookup does not require a public part.
             return GetAnyPart(partName, makeIfNeeded, leafCheck, false);
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected unsafe IXLAVIK.Inventor.Nodes.SoNode GetAnyPart(string partName, [MarshalAs(UnmanagedType.U1)] bool makeIfNeeded, [MarshalAs(UnmanagedType.U1)] bool leafCheck, [MarshalAs(UnmanagedType.U1)] bool publicCheck)
+        {
+            IXLAVIK.Inventor.Nodes.SoNode part = global::Module1.SoBaseKit_getAnyPart((global::SoBaseKit*)UnmanagedHandle.ToPointer(), partName, makeIfNeeded, leafCheck, publicCheck, typeof(IXLAVIK.Inventor.Nodes.SoNode));
+            GC.KeepAlive(this);
+            return part;
         }
         
         //
@@ -152,6 +177,15 @@ namespace IXLAVIK.Inventor.Nodekits {
             {
             // doItAlways is false, so connections already in place are left alone.
             return SetUpConnections(onOff, false);
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected virtual unsafe bool SetUpConnections([MarshalAs(UnmanagedType.U1)] bool onOff, [MarshalAs(UnmanagedType.U1)] bool doItAlways)
+        {
+            bool result = global::Module1.SoBaseKit_setUpConnections((global::SoBaseKit*)UnmanagedHandle.ToPointer(), onOff, doItAlways) != 0;
+            GC.KeepAlive(this);
+            return result;
         }
         
         // BeginChmOmit
@@ -369,6 +403,19 @@ namespace IXLAVIK.Inventor.Nodekits {
         // 
         internal void CallSetDefaultOnNonWritingFields()
             { SetDefaultOnNonWritingFields(); }
+
+        protected unsafe void CreateDefaultParts()
+        {
+            global::Module1.SoBaseKit_createDefaultParts((global::SoBaseKit*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+        }
+
+        protected unsafe void SetDefaultOnNonWritingFields()
+        {
+            global::Module1.SoBaseKit_setDefaultOnNonWritingFields((global::SoBaseKit*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+        }
+
         // EndChmOmit
         #endregion
         #region Instance Fields
@@ -387,6 +434,7 @@ namespace IXLAVIK.Inventor.Nodekits {
 				if (HasDispose) {
 					throw new System.ObjectDisposedException("Object already disposed."); 
 				}
+
 				return m_boundingBoxIgnoring;
 			} 
 		}
@@ -442,6 +490,12 @@ namespace IXLAVIK.Inventor.Nodekits {
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_boundingBoxIgnoring = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundingBoxIgnoring")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Used by derived kits; no native handle is bound here.
         /// </summary>
@@ -469,6 +523,37 @@ namespace IXLAVIK.Inventor.Nodekits {
             {
             // A null third argument builds the path from this nodekit.
             return CreatePathToPart(partName, makeIfNeeded, null);
+        }
+
+        public unsafe SoNodeKitPath CreatePathToPart(string partName, [MarshalAs(UnmanagedType.U1)] bool makeIfNeeded, SoPath pathToExtend)
+        {
+            SoNodeKitPath path = global::Module1.SoBaseKit_createPathToPart((global::SoBaseKit*)UnmanagedHandle.ToPointer(), partName, makeIfNeeded, (global::SoPath*)SoNetBase.GetUnmanagedHandle(pathToExtend).ToPointer(), typeof(SoNodeKitPath));
+            GC.KeepAlive(pathToExtend);
+            GC.KeepAlive(this);
+            return path;
+        }
+
+        /// <summary>
+        /// Returns the part of the given name (a part name, or a path of part names separated by dots), made
+        /// first if makeIfNeeded is true and the part does not exist yet; null if there is none.
+        /// </summary>
+        public unsafe IXLAVIK.Inventor.Nodes.SoNode GetPart(string partName, [MarshalAs(UnmanagedType.U1)] bool makeIfNeeded)
+        {
+            IXLAVIK.Inventor.Nodes.SoNode part = global::Module1.SoBaseKit_getPart((global::SoBaseKit*)UnmanagedHandle.ToPointer(), partName, makeIfNeeded, typeof(IXLAVIK.Inventor.Nodes.SoNode));
+            GC.KeepAlive(this);
+            return part;
+        }
+
+        /// <summary>
+        /// Puts newPart in the kit as the part of the given name; returns false if the kit has no such part.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetPart(string partName, IXLAVIK.Inventor.Nodes.SoNode newPart)
+        {
+            bool result = global::Module1.SoBaseKit_setPart((global::SoBaseKit*)UnmanagedHandle.ToPointer(), partName, (global::SoNode*)SoNetBase.GetUnmanagedHandle(newPart).ToPointer()) != 0;
+            GC.KeepAlive(newPart);
+            GC.KeepAlive(this);
+            return result;
         }
         
         //

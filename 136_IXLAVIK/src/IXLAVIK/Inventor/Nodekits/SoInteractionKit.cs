@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodekits
+{
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Sensors;
 
-namespace IXLAVIK.Inventor.Nodekits
-{
     public partial class SoInteractionKit : SoBaseKit
     {
         public enum Cachings
@@ -98,6 +98,15 @@ namespace IXLAVIK.Inventor.Nodekits
                     Dispose(true);
             }	
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_renderCulling = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderCulling")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_pickCulling = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pickCulling")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_renderCaching = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderCaching")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_boundingBoxCaching = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundingBoxCaching")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         protected internal SoInteractionKit(ConstructorCommand c) : base(c)
         {}
 
@@ -108,11 +117,42 @@ namespace IXLAVIK.Inventor.Nodekits
             return SetPartAsDefault(partName , newNodeName, true); 
         }
 
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetPartAsDefault(string partName, string newNodeName, [MarshalAs(UnmanagedType.U1)] bool onlyIfAlready)
+        {
+            bool result = global::Module1.SoInteractionKit_setPartAsDefaultByName((global::SoInteractionKit*)UnmanagedHandle.ToPointer(), partName, newNodeName, onlyIfAlready) != 0;
+            GC.KeepAlive(this);
+            return result;
+        }
+
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
         [return:MarshalAs(UnmanagedType.U1)]
         public bool SetPartAsDefault(string partName, SoNode newNode)
         { 
             return SetPartAsDefault(partName , newNode, true); 
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetPartAsDefault(string partName, SoNode newNode, [MarshalAs(UnmanagedType.U1)] bool onlyIfAlready)
+        {
+            bool result = global::Module1.SoInteractionKit_setPartAsDefault((global::SoInteractionKit*)UnmanagedHandle.ToPointer(), partName, (global::SoNode*)SoNetBase.GetUnmanagedHandle(newNode).ToPointer(), onlyIfAlready) != 0;
+            GC.KeepAlive(newNode);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Uses the path surrogatePath as the part of the given name (null removes the surrogate).
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetPartAsPath(string partName, SoPath surrogatePath)
+        {
+            bool result = global::Module1.SoInteractionKit_setPartAsPath((global::SoInteractionKit*)UnmanagedHandle.ToPointer(), partName, (global::SoPath*)SoNetBase.GetUnmanagedHandle(surrogatePath).ToPointer()) != 0;
+            GC.KeepAlive(surrogatePath);
+            GC.KeepAlive(this);
+            return result;
         }
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -140,6 +180,22 @@ namespace IXLAVIK.Inventor.Nodekits
         public bool IsPathSurrogateInMySubgraph(SoPath pathToCheck, out SoPath pathToOwner, out string surrogateNameInOwner, out SoPath surrogatePathInOwner)
         { 
             return IsPathSurrogateInMySubgraph(pathToCheck , out pathToOwner, out surrogateNameInOwner, out surrogatePathInOwner, true); 
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool IsPathSurrogateInMySubgraph(SoPath pathToCheck, out SoPath pathToOwner, out string surrogateNameInOwner, out SoPath surrogatePathInOwner, [MarshalAs(UnmanagedType.U1)] bool fillArgs)
+        {
+            global::SoPath* owner = null;
+            global::SoPath* surrogatePath = null;
+            sbyte* surrogateName = null;
+            bool result = global::Module1.SoInteractionKit_isPathSurrogateInMySubgraph((global::SoInteractionKit*)UnmanagedHandle.ToPointer(), (global::SoPath*)SoNetBase.GetUnmanagedHandle(pathToCheck).ToPointer(), &owner, &surrogateName, &surrogatePath, fillArgs) != 0;
+            pathToOwner = (SoPath)SoNetBase.GetManagedObject(owner, typeof(SoPath));
+            surrogateNameInOwner = surrogateName == null ? null : new string(surrogateName);
+            surrogatePathInOwner = (SoPath)SoNetBase.GetManagedObject(surrogatePath, typeof(SoPath));
+            GC.KeepAlive(pathToCheck);
+            GC.KeepAlive(this);
+            return result;
         }
 
 		/// <summary>

@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Nodekits
+{
 using IXLAVIK.Inventor.Nodes;
 using System;
 
-namespace IXLAVIK.Inventor.Nodekits
-{
 	#region Classes
 
 	/// <summary>

@@ -41,7 +41,24 @@ namespace IXLAVIK.Inventor.Nodes
         /// <summary>
         /// GetShaderType method.
         /// </summary>
-        public abstract SoShaderObject.ShaderTypes GetShaderType();
+        /// <summary>
+        /// Adds to parameter a uniform parameter of the given name and value, and returns it.
+        /// </summary>
+        public SoShaderParameter1i AddShaderParameter(string name, int value)
+        {
+            SoShaderParameter1i shaderParameter = new SoShaderParameter1i();
+            shaderParameter.name.Value = name;
+            shaderParameter.value.Value = value;
+            parameter.AddShaderParameter(shaderParameter);
+            return shaderParameter;
+        }
+
+        public virtual unsafe SoShaderObject.ShaderTypes GetShaderType()
+        {
+            var type = (SoShaderObject.ShaderTypes)global::Module1.SoShaderObject_getShaderType((global::SoShaderObject*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+            return type;
+        }
 
         /// <summary>
         /// Is the shader program active ?
@@ -219,6 +236,15 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_sourceType = new IXLAVIK.Inventor.Fields.SoSFEnum<SourceTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sourceType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_sourceProgram = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sourceProgram")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isActive = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isActive")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_parameter = new IXLAVIK.Inventor.Fields.SoMFUniformShaderParameter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "parameter")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Constructor for derived types.
         /// </summary>
@@ -268,7 +294,7 @@ namespace IXLAVIK.Inventor.Nodes
             }
             // Registers this abstract node type with the native layer, and runs once from the
             // static constructor.
-            SoShaderObject_registerManagedDerivedClass();
+            global::Module1.SoShaderObject_registerManagedDerivedClass();
         }
         #endregion
     }

@@ -215,7 +215,7 @@ namespace IXLAVIK.Inventor.Nodes
             {
                  throw new System.Exception( "Unexpected behavior of static constructors." );
             }
-            SoTexture2_registerManagedDerivedClass();
+            global::Module1.SoTexture2_registerManagedDerivedClass();
         }
         
         #region Dispose
@@ -312,6 +312,18 @@ namespace IXLAVIK.Inventor.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_filename = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "filename")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_image = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "image")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_wrapT = new IXLAVIK.Inventor.Fields.SoSFEnum<SoTexture.WrapType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "wrapT")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_loadingMode = new IXLAVIK.Inventor.Fields.SoSFEnum<Loadings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "loadingMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_renderToTextureProperty = new IXLAVIK.Inventor.Fields.SoSFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderToTextureProperty")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTexture2() : this(new IntPtr(global::Module1.NewNativeObject("SoTexture2")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Static constructor to make sure that the base class static constructor
@@ -419,6 +431,14 @@ namespace IXLAVIK.Inventor.Nodes
                 // native prequalify hook off for every texture.
                 SetNativePrequalifyFileCallback(null == (System.MulticastDelegate)value);
             }
+        }
+
+        /// <summary>
+        /// Turns the native prequalify hook off (clear) or on for every texture.
+        /// </summary>
+        private static void SetNativePrequalifyFileCallback(bool clear)
+        {
+            global::Module1.SoTexture2_setNativePrequalifyFileCallback(clear);
         }
         #endregion
     }

@@ -74,7 +74,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoAlgebraicCone.ClassInit();
+            global::Module1.SoAlgebraicCone_ClassInit();
         }
 
         protected internal SoAlgebraicCone(IntPtr obj, ConstructorCommand c)
@@ -88,7 +88,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoAlgebraicCone*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoAlgebraicCone*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 
@@ -101,6 +101,16 @@ using IXLAVIK.SbLinear;
                 if (!allocationSuccess) Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_capped = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "capped")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_height = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "height")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_radius = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radius")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoAlgebraicCone() : this(new IntPtr(global::Module1.NewNativeObject("SoAlgebraicCone")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal SoAlgebraicCone(ConstructorCommand c)
             : base(c)

@@ -71,7 +71,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoAlgebraicCylinder.ClassInit();
+            global::Module1.SoAlgebraicCylinder_ClassInit();
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoAlgebraicCylinder*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoAlgebraicCylinder*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 

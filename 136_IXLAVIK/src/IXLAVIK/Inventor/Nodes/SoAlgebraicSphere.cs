@@ -52,7 +52,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoAlgebraicSphere.ClassInit();
+            global::Module1.SoAlgebraicSphere_ClassInit();
         }
 
         protected internal SoAlgebraicSphere(IntPtr obj, ConstructorCommand c)
@@ -64,7 +64,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoAlgebraicSphere*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoAlgebraicSphere*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 
@@ -78,6 +78,14 @@ using IXLAVIK.SbLinear;
                 if (!allocationSuccess) Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_radius = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radius")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoAlgebraicSphere() : this(new IntPtr(global::Module1.NewNativeObject("SoAlgebraicSphere")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Leaves handling of c to the base constructor; this type only checks static

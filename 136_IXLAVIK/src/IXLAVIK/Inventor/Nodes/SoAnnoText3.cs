@@ -98,7 +98,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoAnnoText3.ClassInit();
+            global::Module1.SoAnnoText3_ClassInit();
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoAnnoText3*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoAnnoText3*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 
@@ -129,6 +129,17 @@ using IXLAVIK.SbLinear;
                 if (!allocationSuccess) Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_alternateRep = new SoSFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "alternateRep")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_justification = new SoSFEnum<Justifications>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "justification")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_string = new SoMFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "stringField")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_spacing = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "spacing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoAnnoText3() : this(new IntPtr(global::Module1.NewNativeObject("SoAnnoText3")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         protected internal SoAnnoText3(ConstructorCommand c)
             : base(c)

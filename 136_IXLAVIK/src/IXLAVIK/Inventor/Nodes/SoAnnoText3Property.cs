@@ -132,6 +132,16 @@ namespace IXLAVIK.Inventor.Nodes {
                 if (!complete) Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_fontSizeHint = new IXLAVIK.Inventor.Fields.SoSFEnum<SoAnnoText3Property.FontSizeHints>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fontSizeHint")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_renderPrintType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoAnnoText3Property.RenderPrintTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderPrintType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_isCharOrientedRasterPrint = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isCharOrientedRasterPrint")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoAnnoText3Property() : this(new IntPtr(global::Module1.NewNativeObject("SoAnnoText3Property")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         #region Methods
 

@@ -106,6 +106,8 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        public unsafe SoAnnotation() : this(new IntPtr(global::Module1.NewNativeObject("SoAnnotation")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// This is not used actually because we instantiate the object by the C++
         /// mechanism.

@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes;
 
 public unsafe partial class SoAntiSquish : SoTransformation
 {

@@ -99,7 +99,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoAsciiText.ClassInit();
+            global::Module1.SoAsciiText_ClassInit();
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoAsciiText*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoAsciiText*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 

@@ -89,6 +89,14 @@ namespace IXLAVIK.Inventor.Nodes {
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_rgb = new IXLAVIK.Inventor.Fields.SoMFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rgb")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoBaseColor() : this(new IntPtr(global::Module1.NewNativeObject("SoBaseColor")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         #region Static constructor
         /// <summary>
         /// The flag comes before NativeDerivedClassInit because that method throws when it is

@@ -113,7 +113,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoBaseExtrusion.ClassInit();
+            global::Module1.SoBaseExtrusion_ClassInit();
         }
 
         protected internal SoBaseExtrusion(IntPtr obj, ConstructorCommand c)
@@ -125,7 +125,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoBaseExtrusion*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoBaseExtrusion*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 

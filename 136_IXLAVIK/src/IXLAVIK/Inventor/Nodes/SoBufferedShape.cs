@@ -91,6 +91,14 @@ using IXLAVIK.Inventor.Misc;
       return this.ShouldCheckShapeHints();
     }
 
+    [return: MarshalAs(UnmanagedType.U1)]
+    protected unsafe bool ShouldCheckShapeHints()
+    {
+        bool result = global::Module1.SoBufferedShape_shouldCheckShapeHints((global::SoBufferedShape*)UnmanagedHandle.ToPointer()) != 0;
+        GC.KeepAlive(this);
+        return result;
+    }
+
     /// <summary>
     /// Internal entry point exposing the protected transparency test for a given state.
     /// </summary>
@@ -98,6 +106,15 @@ using IXLAVIK.Inventor.Misc;
     internal bool CallIsTransparent(SoState state)
     {
       return this.IsTransparent(state);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    protected unsafe bool IsTransparent(SoState state)
+    {
+        bool result = global::Module1.SoBufferedShape_isTransparent((global::SoBufferedShape*)UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer()) != 0;
+        GC.KeepAlive(state);
+        GC.KeepAlive(this);
+        return result;
     }
 
     /// <summary>
@@ -146,6 +163,39 @@ using IXLAVIK.Inventor.Misc;
         if (!flag)
           this.Dispose(true);
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_colorComponentsType = new SoSFEnum<SbDataType.DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorComponentsType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_colorStride = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorStride")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_colorOffset = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorOffset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_colorBuffer = new SoSFBufferObject(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorBuffer")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_indexBuffer = new SoSFBufferObject(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "indexBuffer")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_indexType = new SoSFEnum<SbDataType.DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "indexType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_indexOffset = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "indexOffset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_texCoordsOffset = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texCoordsOffset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_texCoordsComponentsCount = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texCoordsComponentsCount")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_texCoordsStride = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texCoordsStride")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_colorComponentsCount = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorComponentsCount")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_texCoordsBuffer = new SoMFBufferObject(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texCoordsBuffer")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_texCoordsComponentsType = new SoMFEnum<SbDataType.DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texCoordsComponentsType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_normalOffset = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normalOffset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_shapeType = new SoSFEnum<SoBufferedShape.Types>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shapeType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_numVertices = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numVertices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_vertexBuffer = new SoSFBufferObject(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexBuffer")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_useNormalsGenerator = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "useNormalsGenerator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_shapeUsage = new SoSFEnum<SoBufferedShape.Usages>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shapeUsage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_primitiveRestartEnabled = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "primitiveRestartEnabled")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_primitiveRestartValue = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "primitiveRestartValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_normalBuffer = new SoSFBufferObject(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normalBuffer")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_normalComponentsType = new SoSFEnum<SbDataType.DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normalComponentsType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_normalStride = new SoSFShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normalStride")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_vertexOffset = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexOffset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_vertexComponentsCount = new SoSFShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexComponentsCount")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_vertexComponentsType = new SoSFEnum<SbDataType.DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexComponentsType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_vertexStride = new SoSFShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexStride")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
 
     private static void NativeDerivedClassInit()

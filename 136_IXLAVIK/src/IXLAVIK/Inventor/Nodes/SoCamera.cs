@@ -28,6 +28,21 @@ namespace IXLAVIK.Inventor.Nodes
          SetUnmanagedHandle((System.IntPtr)(global::SoCamera*)obj.ToPointer(), true);
          InitializeManagedFields();
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_viewportMapping = new IXLAVIK.Inventor.Fields.SoSFEnum<ViewportMappings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "viewportMapping")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_position = new IXLAVIK.Inventor.Fields.SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "position")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_orientation = new IXLAVIK.Inventor.Fields.SoSFRotation(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orientation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_aspectRatio = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "aspectRatio")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_nearDistance = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "nearDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_farDistance = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "farDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_focalDistance = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "focalDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_blur = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "blur")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_exposureMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ExposureModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "exposureMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_exposureCompensation = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "exposureCompensation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
       public enum ExposureModes
       {
          LDR_LINEAR,
@@ -51,7 +66,27 @@ namespace IXLAVIK.Inventor.Nodes
       }
 
       [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Advanced)]
-      protected abstract void ViewBoundingBox(SbBox3f box, System.Single aspect, System.Single slack);
+      protected virtual unsafe void ViewBoundingBox(SbBox3f box, System.Single aspect, System.Single slack)
+      {
+          Module1.SoCamera_viewBoundingBox((global::SoCamera*)UnmanagedHandle.ToPointer(), &box, aspect, slack);
+          System.GC.KeepAlive(this);
+      }
+      /// <summary>
+      /// Sets the camera to view the scene (or the path) in the viewport region, with slack as the
+      /// space left around it.
+      /// </summary>
+      public unsafe void ViewAll(SoNode sceneRoot, SbViewportRegion vpRegion, System.Single slack)
+      {
+          Module1.SoCamera_viewAll((global::SoCamera*)UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(sceneRoot).ToPointer(), &vpRegion, slack);
+          System.GC.KeepAlive(sceneRoot);
+          System.GC.KeepAlive(this);
+      }
+      public unsafe void ViewAll(SoPath path, SbViewportRegion vpRegion, System.Single slack)
+      {
+          Module1.SoCamera_viewAllPath((global::SoCamera*)UnmanagedHandle.ToPointer(), (global::SoPath*)SoNetBase.GetUnmanagedHandle(path).ToPointer(), &vpRegion, slack);
+          System.GC.KeepAlive(path);
+          System.GC.KeepAlive(this);
+      }
       /// <summary>
       /// Same as the three-argument overload with a slack of 1.
       /// </summary>
@@ -147,8 +182,20 @@ namespace IXLAVIK.Inventor.Nodes
               return m_exposureCompensation;
           }
       }
-      public abstract SbViewVolume GetViewVolume(System.Single aspectRatio, System.Single nearDist, System.Single farDist, SbVec3f position, SbRotation rotation);
-      public abstract SbViewVolume GetViewVolume(System.Single useAspectRatio);
+      public virtual unsafe SbViewVolume GetViewVolume(System.Single aspectRatio, System.Single nearDist, System.Single farDist, SbVec3f position, SbRotation rotation)
+      {
+          SbViewVolume volume;
+          Module1.SoCamera_getViewVolume((global::SoCamera*)UnmanagedHandle.ToPointer(), aspectRatio, nearDist, farDist, &position, &rotation, &volume);
+          System.GC.KeepAlive(this);
+          return volume;
+      }
+      public virtual unsafe SbViewVolume GetViewVolume(System.Single useAspectRatio)
+      {
+          SbViewVolume volume;
+          Module1.SoCamera_getViewVolumeAspect((global::SoCamera*)UnmanagedHandle.ToPointer(), useAspectRatio, &volume);
+          System.GC.KeepAlive(this);
+          return volume;
+      }
       /// <summary>
       /// Passing 0 as useAspectRatio defers the aspect choice to the abstract overload.
       /// </summary>
@@ -156,7 +203,40 @@ namespace IXLAVIK.Inventor.Nodes
       {
           return GetViewVolume(0f);
       }
-      public abstract void ScaleHeight(System.Single scaleFactor);
+      public virtual unsafe void ScaleHeight(System.Single scaleFactor)
+      {
+          Module1.SoCamera_scaleHeight((global::SoCamera*)UnmanagedHandle.ToPointer(), scaleFactor);
+          System.GC.KeepAlive(this);
+      }
+      [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Advanced)]
+      protected unsafe System.Single GetEyeOffset(IXLAVIK.Inventor.Misc.SoState state)
+      {
+          var offset = Module1.SoCamera_getEyeOffset((global::SoCamera*)UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer());
+          System.GC.KeepAlive(state);
+          System.GC.KeepAlive(this);
+          return offset;
+      }
+      [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
+      public unsafe void SetBalanceAdjustment(System.Single adjustment, bool nearFrac)
+      {
+          Module1.SoCamera_setBalanceAdjustment((global::SoCamera*)UnmanagedHandle.ToPointer(), adjustment, nearFrac);
+          System.GC.KeepAlive(this);
+      }
+      [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Advanced)]
+      protected unsafe void UpdateStereoAdjustments(IXLAVIK.Inventor.Misc.SoState state)
+      {
+          Module1.SoCamera_updateStereoAdjustments((global::SoCamera*)UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer());
+          System.GC.KeepAlive(state);
+          System.GC.KeepAlive(this);
+      }
+      [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Advanced)]
+      protected unsafe void Jitter(System.Int32 numPasses, System.Int32 curPass, SbViewportRegion vpReg, out SbVec3f jitterAmount)
+      {
+          SbVec3f amount;
+          Module1.SoCamera_jitter((global::SoCamera*)UnmanagedHandle.ToPointer(), numPasses, curPass, &vpReg, &amount);
+          jitterAmount = amount;
+          System.GC.KeepAlive(this);
+      }
       [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Advanced)]
       protected System.Single GetEyeOffset()
       {

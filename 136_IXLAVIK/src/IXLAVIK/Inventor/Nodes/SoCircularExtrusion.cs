@@ -80,7 +80,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoCircularExtrusion.ClassInit();
+            global::Module1.SoCircularExtrusion_ClassInit();
         }
 
         protected internal SoCircularExtrusion(ConstructorCommand c)
@@ -111,7 +111,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoCircularExtrusion*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoCircularExtrusion*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 

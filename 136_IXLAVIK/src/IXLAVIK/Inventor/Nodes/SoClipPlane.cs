@@ -24,6 +24,15 @@ namespace IXLAVIK.Inventor.Nodes
          SetUnmanagedHandle((System.IntPtr)(global::SoClipPlane*)obj.ToPointer(), true);
          InitializeManagedFields();
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_plane = new IXLAVIK.Inventor.Fields.SoSFPlane(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "plane")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_on = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "on")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
+
+      public unsafe SoClipPlane() : this(new IntPtr(global::Module1.NewNativeObject("SoClipPlane")), SoNetBase.ConstructorCommand.CreateInstance) { }
       public IXLAVIK.Inventor.Fields.SoSFPlane plane
       {
           get

@@ -25,6 +25,17 @@ namespace IXLAVIK.Inventor.Nodes
          SetUnmanagedHandle((System.IntPtr)(global::SoColorMap*)obj.ToPointer(), true);
          InitializeManagedFields();
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_colorMap = new IXLAVIK.Inventor.Fields.SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorMap")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_interpolation = new IXLAVIK.Inventor.Fields.SoSFEnum<Interpolations>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_colorMapFormat = new IXLAVIK.Inventor.Fields.SoSFEnum<ColorMapFormats>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "colorMapFormat")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_min = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "min")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_max = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "max")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_predefinedColorMap = new IXLAVIK.Inventor.Fields.SoSFEnum<PredefinedColorMaps>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "predefinedColorMap")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
       /// <summary>
       /// Each format names the channels one entry holds, from LUMINANCE alone up to RGB_ALPHA.
       /// </summary>

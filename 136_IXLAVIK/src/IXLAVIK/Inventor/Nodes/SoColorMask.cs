@@ -87,7 +87,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// sees the class as initialized.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				// Runs after the SoNetBase static constructor so the native class setup sees the
 				// base already set up.
@@ -136,6 +136,17 @@ namespace IXLAVIK.Inventor.Nodes
 					}
 				}
 			}
+
+			protected new unsafe void InitializeManagedFields()
+			{
+				m_alpha = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "alpha")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_blue = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "blue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_red = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "red")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_green = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "green")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				base.InitializeManagedFields();
+			}
+
+			public unsafe SoColorMask() : this(new IntPtr(global::Module1.NewNativeObject("SoColorMask")), SoNetBase.ConstructorCommand.CreateInstance) { }
 			
 			//constructor needed for managed ctor (which then calls derived class View.ctor())
 			protected internal SoColorMask(SoNetBase.ConstructorCommand c) : base(c)

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes;
 
 public partial class SoComplexity : SoNode
 {
@@ -117,7 +117,7 @@ public partial class SoComplexity : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
@@ -142,10 +142,21 @@ public partial class SoComplexity : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_bboxType = new SoSFEnum<BboxTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bboxType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_textureQuality = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "textureQuality")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_type = new SoSFEnum<Types>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "type")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_value = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoComplexity() : this(new IntPtr(global::Module1.NewNativeObject("SoComplexity")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     /// <summary>
     /// The flag is set first because NativeDerivedClassInit throws without it; the SoNetBase static

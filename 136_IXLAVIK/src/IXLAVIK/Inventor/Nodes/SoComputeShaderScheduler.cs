@@ -86,7 +86,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// this constructor.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				// Called only after SoNetBase's static constructor has run, so native base state
 				// exists before this class registers.

@@ -77,6 +77,16 @@ using IXLAVIK.Inventor.Misc;
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_height = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "height")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_parts = new SoSFBitMask<SoCone.PartType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "parts")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_bottomRadius = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bottomRadius")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoCone() : this(new IntPtr(global::Module1.NewNativeObject("SoCone")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     private static void NativeDerivedClassInit()
     {
       if (!IXLAVIK.Inventor.Nodes.SoCone.classInitialized)

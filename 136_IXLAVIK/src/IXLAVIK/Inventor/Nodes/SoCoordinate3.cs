@@ -54,7 +54,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// Set before the native init call so that call's guard passes.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				// The explicit RunClassConstructor above guarantees the base class's static setup
 				// precedes this native call.
@@ -101,6 +101,14 @@ namespace IXLAVIK.Inventor.Nodes
 					}
 				}
 			}
+
+			protected new unsafe void InitializeManagedFields()
+			{
+				m_point = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				base.InitializeManagedFields();
+			}
+
+			public unsafe SoCoordinate3() : this(new IntPtr(global::Module1.NewNativeObject("SoCoordinate3")), SoNetBase.ConstructorCommand.CreateInstance) { }
 			
 			//constructor needed for managed ctor (which then calls derived class View.ctor())
 			protected internal SoCoordinate3(SoNetBase.ConstructorCommand c) : base(c)
@@ -153,7 +161,7 @@ namespace IXLAVIK.Inventor.Geo
 				// run the base's, so SoCoordinate3 is set up separately.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				NativeDerivedClassInit();
 			}
@@ -249,7 +257,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// Set first so the guard in NativeDerivedClassInit, reached below, does not throw.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				NativeDerivedClassInit();
 			}
@@ -291,6 +299,12 @@ namespace IXLAVIK.Inventor.Nodes
 						Dispose(true);
 					}
 				}
+			}
+
+			protected new unsafe void InitializeManagedFields()
+			{
+				m_point = new IXLAVIK.Inventor.Fields.SoMFVec4f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				base.InitializeManagedFields();
 			}
 			
 			//constructor needed for managed ctor (which then calls derived class View.ctor())

@@ -60,6 +60,16 @@ using IXLAVIK.Inventor.Misc;
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_depth = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "depth")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_width = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "width")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_height = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "height")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoCube() : this(new IntPtr(global::Module1.NewNativeObject("SoCube")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     private static void NativeDerivedClassInit()
     {
       if (!IXLAVIK.Inventor.Nodes.SoCube.classInitialized)

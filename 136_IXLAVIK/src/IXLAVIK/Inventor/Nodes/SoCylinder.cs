@@ -74,6 +74,16 @@ using IXLAVIK.Inventor.Misc;
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_height = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "height")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_parts = new SoSFBitMask<SoCylinder.PartType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "parts")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_radius = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radius")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoCylinder() : this(new IntPtr(global::Module1.NewNativeObject("SoCylinder")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     private static void NativeDerivedClassInit()
     {
       if (!IXLAVIK.Inventor.Nodes.SoCylinder.classInitialized)

@@ -112,7 +112,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// Set before NativeDerivedClassInit so its guard passes.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				// Runs after SoNetBase's static constructor, forced above, so the base native
 				// state exists first.
@@ -179,6 +179,18 @@ namespace IXLAVIK.Inventor.Nodes
 					}
 				}
 			}
+
+			protected new unsafe void InitializeManagedFields()
+			{
+				m_range = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "range")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_clearBuffer = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "clearBuffer")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_test = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "test")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_write = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "write")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_function = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.Inventor.Nodes.SoDepthBuffer.DepthWriteFunctions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "function")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				base.InitializeManagedFields();
+			}
+
+			public unsafe SoDepthBuffer() : this(new IntPtr(global::Module1.NewNativeObject("SoDepthBuffer")), SoNetBase.ConstructorCommand.CreateInstance) { }
 			
 		}
 	}

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+	{
 using System;
 using System.ComponentModel;
 using System.Security;
@@ -28,8 +30,6 @@ using IXLAVIK.Inventor.Windows;
 #pragma warning disable SYSLIB1054
 #nullable enable
 //Start of Header Section
-namespace IXLAVIK.Inventor.Nodes
-	{
 		/// <summary>
 		/// Wraps a native depth-offset node with an on switch and a float offset, plus a static
 		/// state setup entry point.
@@ -66,7 +66,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// Set first so the native init guard below passes.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				NativeDerivedClassInit();
 			}
@@ -130,6 +130,15 @@ namespace IXLAVIK.Inventor.Nodes
 					}
 				}
 			}
+
+			protected new unsafe void InitializeManagedFields()
+			{
+				m_on = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "on")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_offset = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				base.InitializeManagedFields();
+			}
+
+			public unsafe SoDepthOffset() : this(new IntPtr(global::Module1.NewNativeObject("SoDepthOffset")), SoNetBase.ConstructorCommand.CreateInstance) { }
 			
 			/// <summary>
 			/// Hidden from normal IntelliSense listings; intended for advanced callers working with
@@ -145,7 +154,7 @@ namespace IXLAVIK.Inventor.Nodes
 
 				// A null state yields whatever handle GetUnmanagedHandle returns for null, and
 				// that is passed on to native code.
-				System.IntPtr stateUnmanagedHandle = IXLAVIK.Inventor.Base.SoNetBase.GetUnmanagedHandle(state);
+				System.IntPtr stateUnmanagedHandle = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state);
 				IXLAVIK_Inventor_SoDepthOffset_SetupGlobalParameters((global::SoState*)stateUnmanagedHandle.ToPointer());
 				// Keeps state reachable until the native call returns, so the finalizer cannot
 				// release the handle mid-call.
@@ -154,7 +163,7 @@ namespace IXLAVIK.Inventor.Nodes
 
 			#region p/invokes
 			[DllImport ("bsoaBridge.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
-			protected unsafe static extern void IXLAVIK_Inventor_SoDepthOffset_SetupGlobalParameters(global::SoState* state);
+			private unsafe static extern void IXLAVIK_Inventor_SoDepthOffset_SetupGlobalParameters(global::SoState* state);
 			#endregion //p/invokes
 		}
 	}

@@ -81,6 +81,14 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_direction = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "direction")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoDirectionalLight() : this(new IntPtr(global::Module1.NewNativeObject("SoDirectionalLight")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Internal constructor, do not call. 
         /// </summary>

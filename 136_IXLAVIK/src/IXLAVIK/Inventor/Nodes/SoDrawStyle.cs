@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes;
 
 public partial class SoDrawStyle : SoNode
 {
@@ -125,7 +125,7 @@ public partial class SoDrawStyle : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
@@ -152,10 +152,22 @@ public partial class SoDrawStyle : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_linePattern = new SoSFUShort(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "linePattern")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_linePatternScaleFactor = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "linePatternScaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_style = new SoSFEnum<Styles>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "style")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_pointSize = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pointSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_lineWidth = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lineWidth")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoDrawStyle() : this(new IntPtr(global::Module1.NewNativeObject("SoDrawStyle")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     /// <summary>
     /// The flag must be set before NativeDerivedClassInit, which throws when it is false.

@@ -65,7 +65,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// throw.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				// The forced SoNetBase static constructor above runs first, so the base native
 				// setup exists before this call.

@@ -173,7 +173,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// Set before NativeDerivedClassInit so its guard passes on this one allowed path.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				// Runs only after the explicit SoNetBase static constructor call, which guarantees
 				// base setup order.
@@ -351,7 +351,7 @@ namespace IXLAVIK.Inventor.Nodes
 				// Set before the native init so its guard does not throw.
 				classInitialized = true;
 				//Ensure reference is created to the base class prior to calling any native methods.
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 
 				NativeDerivedClassInit();
 			}
@@ -393,6 +393,19 @@ namespace IXLAVIK.Inventor.Nodes
 						Dispose(true);
 					}
 				}
+			}
+
+			protected new unsafe void InitializeManagedFields()
+			{
+				m_imageNegZ = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imageNegZ")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_imageNegY = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imageNegY")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_intensity = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_imageNegX = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imageNegX")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_imagePosX = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imagePosX")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_filenames = new IXLAVIK.Inventor.Fields.SoMFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "filenames")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_imagePosZ = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imagePosZ")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				m_imagePosY = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imagePosY")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				base.InitializeManagedFields();
 			}
 			
 			//constructor needed for managed ctor (which then calls derived class View.ctor())

@@ -133,6 +133,8 @@ namespace IXLAVIK.Inventor.Nodes
             
         }
 
+        public unsafe SoEventCallback() : this(new IntPtr(global::Module1.NewNativeObject("SoEventCallback")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Used by derived types that create the native object themselves; it only checks static
         /// init and does not set a handle or managed fields.
@@ -324,6 +326,34 @@ namespace IXLAVIK.Inventor.Nodes
             return (IXLAVIK.Inventor.Actions.SoHandleEventAction)tmp_get_result_3611_0;
         }
 
+
+        /// <summary>
+        /// Sets a callback to be called when an event of the given type (a SoEvent class) reaches this node.
+        /// </summary>
+        public unsafe void AddEventCallback(System.Type eventType, EventCB f)
+        {
+            EventCallbackInternalStruct callbackStruct;
+            if (!eventCallback.TryGetValue(f, out callbackStruct))
+            {
+                callbackStruct = new EventCallbackInternalStruct();
+                callbackStruct.Cb = f;
+                eventCallback[f] = callbackStruct;
+            }
+            Module1.SoEventCallback_addEventCallback((global::SoEventCallback*)UnmanagedHandle.ToPointer(), eventType, callbackStruct.WeakReference.ToPointer());
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Removes a callback set by AddEventCallback for the same event type.
+        /// </summary>
+        public unsafe void RemoveEventCallback(System.Type eventType, EventCB f)
+        {
+            EventCallbackInternalStruct callbackStruct;
+            if (!eventCallback.TryGetValue(f, out callbackStruct))
+                return;
+            Module1.SoEventCallback_removeEventCallback((global::SoEventCallback*)UnmanagedHandle.ToPointer(), eventType, callbackStruct.WeakReference.ToPointer());
+            GC.KeepAlive(this);
+        }
 
         /// <summary>
         /// Holds one managed callback and a weak reference slot in the reference manager, from

@@ -71,7 +71,7 @@ using IXLAVIK.SbLinear;
         static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            native.SoExtrusion.ClassInit();
+            global::Module1.SoExtrusion_ClassInit();
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ using IXLAVIK.SbLinear;
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
 
                 unsafe {
-                    var nativePtr = new IntPtr(((native.SoExtrusion*)obj.ToPointer()));
+                    var nativePtr = new IntPtr(((global::SoExtrusion*)obj.ToPointer()));
                     SetUnmanagedHandle(nativePtr, true);
                 }
 

@@ -63,6 +63,14 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_numVertices = new SoMFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numVertices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoFaceSet() : this(new System.IntPtr(global::Module1.NewNativeObject("SoFaceSet")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         // Fields
 
         private static bool classInitialized;

@@ -94,6 +94,14 @@ namespace IXLAVIK.Inventor.Nodes
             
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_name = new SoSFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "name")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoFile() : this(new IntPtr(global::Module1.NewNativeObject("SoFile")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Returns a group containing copies of the children read from the file.
         /// </summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Nodes;
 
 public partial class SoFont : SoNode
 {
@@ -94,10 +94,20 @@ public partial class SoFont : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_renderStyle = new SoSFEnum<RenderStyles>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderStyle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_name = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "name")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_size = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "size")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoFont() : this(new IntPtr(global::Module1.NewNativeObject("SoFont")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     protected internal SoFont(SoNetBase.ConstructorCommand c) : base(c)
     {
@@ -114,7 +124,7 @@ public partial class SoFont : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
@@ -238,5 +248,18 @@ public partial class SoFont : SoNode
     public static void GetAvailableFonts(out string[] strings)
     {
         GetAvailableFonts(out strings, useRealNames: false);
+    }
+
+    public static unsafe void GetAvailableFonts(out string[] strings, [MarshalAs(UnmanagedType.U1)] bool useRealNames)
+    {
+        if (!classInitialized)
+        {
+            throw new Exception("Unexpected behavior of static constructors.");
+        }
+        sbyte** names = null;
+        int count = Module1.SoFont_getAvailableFonts(&names, useRealNames);
+        strings = new string[count];
+        for (int i = 0; i < count; i++)
+            strings[i] = new string(names[i]);
     }
 }

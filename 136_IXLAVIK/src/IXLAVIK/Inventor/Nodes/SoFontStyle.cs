@@ -107,6 +107,15 @@ namespace IXLAVIK.Inventor.Nodes
             
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_style = new SoSFBitMask<SoFontStyle.Styles>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "style")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_family = new SoSFEnum<SoFontStyle.Families>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "family")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoFontStyle() : this(new IntPtr(global::Module1.NewNativeObject("SoFontStyle")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         static SoFontStyle()
         {
             // mark as being called for whatever unmanaged class use

@@ -38,6 +38,8 @@ using IXLAVIK.Inventor.Misc;
 				if (!throwIt) { Dispose(true) ; }
 			}
 		}
+
+		public unsafe SoGeometryShader() : this(new IntPtr(global::Module1.NewNativeObject("SoGeometryShader")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		#pragma warning restore 
 		#pragma warning disable 
 		protected internal SoGeometryShader(SoNetBase.ConstructorCommand c):base(c)

@@ -103,6 +103,16 @@ namespace IXLAVIK.Inventor.Nodes {
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_swapColors = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "swapColors")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_color0 = new IXLAVIK.Inventor.Fields.SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "color0")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_color1 = new IXLAVIK.Inventor.Fields.SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "color1")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoGradientBackground() : this(new IntPtr(global::Module1.NewNativeObject("SoGradientBackground")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		protected internal SoGradientBackground(ConstructorCommand c) :
 			base(c) {
 			bool complete = false;

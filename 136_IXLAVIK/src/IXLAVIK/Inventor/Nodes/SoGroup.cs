@@ -53,6 +53,15 @@ namespace IXLAVIK.Inventor.Nodes
             return ReadChildren(@in);
         }
 
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected virtual unsafe bool ReadChildren(SoInput @in)
+        {
+            bool result = global::Module1.SoGroup_readChildren((global::SoGroup*)UnmanagedHandle.ToPointer(), (global::SoInput*)SoNetBase.GetUnmanagedHandle(@in).ToPointer()) != 0;
+            GC.KeepAlive(@in);
+            GC.KeepAlive(this);
+            return result;
+        }
+
         /// <summary>
         /// Constructor for deriving.
         /// </summary>
@@ -114,6 +123,14 @@ namespace IXLAVIK.Inventor.Nodes
 
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_boundingBoxIgnoring = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundingBoxIgnoring")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoGroup() : this(new IntPtr(global::Module1.NewNativeObject("SoGroup")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         static SoGroup()
         {
             // Set first so NativeDerivedClassInit's check passes when called at the end of this
@@ -154,6 +171,93 @@ namespace IXLAVIK.Inventor.Nodes
             // Runs whether or not this object was already disposed, so the base class handles its
             // own repeat-call logic.
             base.DisposeInternal(disposingManaged);
+        }
+
+        /// <summary>
+        /// Adds a child as last one in group.
+        /// </summary>
+        public unsafe void AddChild(SoNode child)
+        {
+            global::Module1.SoGroup_addChild((global::SoGroup*)UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(child).ToPointer());
+            GC.KeepAlive(child);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Adds a child so that it becomes the one with the given index.
+        /// </summary>
+        public unsafe void InsertChild(SoNode child, int newChildIndex)
+        {
+            global::Module1.SoGroup_insertChild((global::SoGroup*)UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(child).ToPointer(), newChildIndex);
+            GC.KeepAlive(child);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Returns the child with the given index, or null if there is none.
+        /// </summary>
+        public unsafe SoNode GetChild(int index)
+        {
+            SoNode child = global::Module1.SoGroup_getChild((global::SoGroup*)UnmanagedHandle.ToPointer(), index, typeof(SoNode));
+            GC.KeepAlive(this);
+            return child;
+        }
+
+        /// <summary>
+        /// Returns the number of children.
+        /// </summary>
+        public unsafe int GetNumChildren()
+        {
+            int num = global::Module1.SoGroup_getNumChildren((global::SoGroup*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+            return num;
+        }
+
+        /// <summary>
+        /// Returns the index of the child, or -1 if it is not a child of this group.
+        /// </summary>
+        public unsafe int FindChild(SoNode child)
+        {
+            int index = global::Module1.SoGroup_findChild((global::SoGroup*)UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(child).ToPointer());
+            GC.KeepAlive(child);
+            GC.KeepAlive(this);
+            return index;
+        }
+
+        /// <summary>
+        /// Removes the child with the given index.
+        /// </summary>
+        public unsafe void RemoveChild(int index)
+        {
+            global::Module1.SoGroup_removeChild((global::SoGroup*)UnmanagedHandle.ToPointer(), index);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Removes the first instance of the child.
+        /// </summary>
+        public void RemoveChild(SoNode child)
+        {
+            RemoveChild(FindChild(child));
+        }
+
+        /// <summary>
+        /// Removes all children.
+        /// </summary>
+        public unsafe void RemoveAllChildren()
+        {
+            global::Module1.SoGroup_removeAllChildren((global::SoGroup*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Replaces the child with the given index by newChild.
+        /// </summary>
+        public unsafe void ReplaceChild(int index, SoNode newChild)
+        {
+            global::Module1.SoGroup_replaceChild((global::SoGroup*)UnmanagedHandle.ToPointer(), index, (global::SoNode*)SoNetBase.GetUnmanagedHandle(newChild).ToPointer());
+            GC.KeepAlive(newChild);
+            GC.KeepAlive(this);
         }
     }
 }

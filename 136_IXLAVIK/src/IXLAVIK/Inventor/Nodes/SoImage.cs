@@ -106,6 +106,19 @@ using IXLAVIK.Inventor.Misc;
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_width = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "width")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_height = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "height")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_vertAlignment = new SoSFEnum<SoImage.VertAlignments>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertAlignment")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_filename = new SoSFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "filename")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_image = new SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "image")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_horAlignment = new SoSFEnum<SoImage.HorAlignments>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "horAlignment")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoImage() : this(new IntPtr(global::Module1.NewNativeObject("SoImage")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     private static void NativeDerivedClassInit()
     {
       if (!IXLAVIK.Inventor.Nodes.SoImage.classInitialized)

@@ -171,6 +171,16 @@ namespace IXLAVIK.Inventor.Nodes {
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_style = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageBackground.Styles>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "style")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_filename = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "filename")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_image = new IXLAVIK.Inventor.Fields.SoSFImage(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "image")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoImageBackground() : this(new IntPtr(global::Module1.NewNativeObject("SoImageBackground")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		#region Static constructor
 		/// <summary>
 		/// Sets the flag first, then initializes SoNetBase, then registers the native class;

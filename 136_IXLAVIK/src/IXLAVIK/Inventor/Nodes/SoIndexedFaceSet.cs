@@ -57,7 +57,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal unsafe SoIndexedFaceSet(System.IntPtr obj, IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
+		protected internal unsafe SoIndexedFaceSet(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
 		{
 			// If anything throws, the finally block disposes the partly built wrapper.
 			bool constructorSucceeded = false;
@@ -81,8 +81,10 @@ namespace IXLAVIK.Inventor.Nodes
 			}
 		}
 
+		public unsafe SoIndexedFaceSet() : this(new IntPtr(global::Module1.NewNativeObject("SoIndexedFaceSet")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		/// <exclude/>
-		protected internal SoIndexedFaceSet(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(c)
+		protected internal SoIndexedFaceSet(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool constructorSucceeded = false;
 			try
@@ -103,7 +105,7 @@ namespace IXLAVIK.Inventor.Nodes
 			// This flag must be true before NativeDerivedClassInit runs, or that call throws.
 			classInitialized = true;
 			// SoNetBase's static constructor runs before this class registers natively.
-			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Nodes.SoNetBase).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
 		}
 		#endregion

@@ -64,6 +64,8 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        public unsafe SoIndexedLineSet() : this(new System.IntPtr(global::Module1.NewNativeObject("SoIndexedLineSet")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         // Fields
 
         private static bool classInitialized;

@@ -85,7 +85,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal unsafe SoIndexedNurbsSurface(System.IntPtr obj, IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
+		protected internal unsafe SoIndexedNurbsSurface(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
 		{
 			// If the constructor throws, the finally block disposes the object so the native
 			// handle is released.
@@ -111,7 +111,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal SoIndexedNurbsSurface(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(c)
+		protected internal SoIndexedNurbsSurface(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool constructorSucceeded = false;
 			try
@@ -133,7 +133,7 @@ namespace IXLAVIK.Inventor.Nodes
 			classInitialized = true;
 			// This makes sure SoNetBase's static state exists before the native class is
 			// registered.
-			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Nodes.SoNetBase).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
 		}
 		#endregion

@@ -130,7 +130,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal SoIndexedShape(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(c)
+		protected internal SoIndexedShape(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			// This path only checks that the static constructor ran; a failure here disposes the
 			// object.
@@ -149,7 +149,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal unsafe SoIndexedShape(System.IntPtr obj, IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
+		protected internal unsafe SoIndexedShape(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
 		{
 			// Any exception in this block disposes the wrapper in finally, so no half-built node
 			// stays registered.
@@ -174,12 +174,22 @@ namespace IXLAVIK.Inventor.Nodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_tangentIndex = new IXLAVIK.Inventor.Fields.SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tangentIndex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_textureCoordIndex = new IXLAVIK.Inventor.Fields.SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "textureCoordIndex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_coordIndex = new IXLAVIK.Inventor.Fields.SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coordIndex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_materialIndex = new IXLAVIK.Inventor.Fields.SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "materialIndex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_normalIndex = new IXLAVIK.Inventor.Fields.SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normalIndex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		static SoIndexedShape()
 		{
 			// This is set first, because NativeDerivedClassInit throws while it is false.
 			classInitialized = true;
 			// This makes sure SoNetBase is initialized before the native registration runs.
-			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Nodes.SoNetBase).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
 		}
 		#endregion

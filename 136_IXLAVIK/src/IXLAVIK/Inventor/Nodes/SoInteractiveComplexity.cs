@@ -85,6 +85,15 @@ using IXLAVIK.Inventor.Misc;
             return GetScalarFieldValue(state, field, classAndFieldName, false);
         }
 
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        protected unsafe double GetScalarFieldValue(SoState state, SoSField field, System.String classAndFieldName, [MarshalAs(UnmanagedType.U1)] bool forceIncreasing)
+        {
+            double value = global::Module1.SoInteractiveComplexity_getScalarFieldValue((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoSField*)SoNetBase.GetUnmanagedHandle(field).ToPointer(), classAndFieldName, forceIncreasing);
+            GC.KeepAlive(state);
+            GC.KeepAlive(field);
+            return value;
+        }
+
         ///<param name="field">The field.</param>
         ///<returns>true if field contains a single scalar value.</returns>
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -113,6 +122,14 @@ using IXLAVIK.Inventor.Misc;
             {
                 if (!bInitialized) { Dispose(true); }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_interactiveMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoInteractiveComplexity.InteractiveModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interactiveMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_fieldSettings = new SoMFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fieldSettings")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_refinementDelay = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "refinementDelay")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         //Initialize managed object when no native object exist.

@@ -70,6 +70,14 @@ using IXLAVIK.Inventor.Deprecated;
             return WhichToTraverse(action);
         }
 
+        protected virtual unsafe int WhichToTraverse(IXLAVIK.Inventor.Actions.SoAction action)
+        {
+            var result = global::Module1.SoLOD_whichToTraverse((global::SoLOD*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer());
+            GC.KeepAlive(action);
+            GC.KeepAlive(this);
+            return result;
+        }
+
         /// <summary>
         /// Takes over an existing native LOD node and builds the wrappers for range and center.
         /// </summary>

@@ -96,6 +96,14 @@ using IXLAVIK.Inventor.Deprecated;
             
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_screenArea = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "screenArea")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoLevelOfDetail() : this(new IntPtr(global::Module1.NewNativeObject("SoLevelOfDetail")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Set the flag, run the SoNetBase static constructor, then register natively.
         /// </summary>

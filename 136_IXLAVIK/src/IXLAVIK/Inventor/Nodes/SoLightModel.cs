@@ -69,7 +69,7 @@ public partial class SoLightModel : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
@@ -95,10 +95,18 @@ public partial class SoLightModel : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_model = new SoSFEnum<Models>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "model")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoLightModel() : this(new IntPtr(global::Module1.NewNativeObject("SoLightModel")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     /// <summary>
     /// Flag first, then the base static constructor, then native class setup;

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoLineSetSystem = global::SoLineSet;
     public partial class SoLineSet
     {
@@ -65,6 +65,14 @@ namespace IXLAVIK.Inventor.Nodes
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_numVertices = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numVertices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoLineSet() : this(new IntPtr(global::Module1.NewNativeObject("SoLineSet")), SoNetBase.ConstructorCommand.CreateInstance) { }
         /// <summary>
         /// The flag is set first because NativeDerivedClassInit and the constructors throw while it
         /// is false. SoNetBase is initialized before native registration.

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoMarkerSetSystem = global::SoMarkerSet;
     public partial class SoMarkerSet
     {
@@ -65,6 +65,16 @@ namespace IXLAVIK.Inventor.Nodes
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_markerGlobalScale = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerGlobalScale")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_markerIndex = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerIndex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_markerScale = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "markerScale")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoMarkerSet() : this(new IntPtr(global::Module1.NewNativeObject("SoMarkerSet")), SoNetBase.ConstructorCommand.CreateInstance) { }
         /// <summary>
         /// Static query. Like every static entry point here, it throws if the static constructor
         /// has not completed its flag step.
@@ -119,6 +129,24 @@ namespace IXLAVIK.Inventor.Nodes
                 isLSBFirst,
                 true
             );
+        }
+
+        /// <summary>
+        /// Adds (or replaces) the marker of index markerIndex: a size.X by size.Y bitmap given row by row in bytes,
+        /// with one color per pixel in orderedRGBA when given.
+        /// </summary>
+        public static unsafe void AddMarker(int markerIndex, SbVec2s size, byte[] bytes, uint[] orderedRGBA, [MarshalAs(UnmanagedType.U1)] bool isLSBFirst, [MarshalAs(UnmanagedType.U1)] bool isUpToDown)
+        {
+            if (!classInitialized)
+                throw new Exception("Unexpected behavior of static constructors.");
+            fixed (byte* b = bytes)
+            fixed (uint* c = orderedRGBA)
+                global::Module1.SoMarkerSet_addMarker(markerIndex, &size, b, c, isLSBFirst, isUpToDown);
+        }
+
+        public static void AddMarker(int markerIndex, SbVec2s size, byte[] bytes, [MarshalAs(UnmanagedType.U1)] bool isLSBFirst, [MarshalAs(UnmanagedType.U1)] bool isUpToDown)
+        {
+            AddMarker(markerIndex, size, bytes, null, isLSBFirst, isUpToDown);
         }
         /// <summary>
         /// Forwards with true for both trailing flags.

@@ -160,6 +160,19 @@ using IXLAVIK.Inventor.Details;
 
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_shininess = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shininess")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_transparency = new SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transparency")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_emissiveColor = new SoMFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "emissiveColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_diffuseColor = new SoMFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "diffuseColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_ambientColor = new SoMFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "ambientColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_specularColor = new SoMFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "specularColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoMaterial() : this(new IntPtr(global::Module1.NewNativeObject("SoMaterial")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Class Initializer
         /// </summary>

@@ -91,7 +91,7 @@ public partial class SoMaterialBinding : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
@@ -117,10 +117,19 @@ public partial class SoMaterialBinding : SoNode
         {
             if (!flag)
             {
-                Dispose(delete: true);
+                Dispose(disposing: true);
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_face = new SoSFEnum<Faces>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "face")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_value = new SoSFEnum<Bindings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoMaterialBinding() : this(new IntPtr(global::Module1.NewNativeObject("SoMaterialBinding")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     static SoMaterialBinding()
     {

@@ -100,6 +100,14 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_matrix = new IXLAVIK.Inventor.Fields.SoSFMatrix(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "matrix")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoMatrixTransform() : this(new System.IntPtr(global::Module1.NewNativeObject("SoMatrixTransform")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Sets the flag before NativeDerivedClassInit, which throws if it is false, and runs
         /// SoNetBase's static setup first.

@@ -109,6 +109,13 @@ using IXLAVIK.Inventor.Fields;
             DoChild(action, -1);
         }
 
+        protected unsafe void DoChild(SoAction action, int matchIndex)
+        {
+            global::Module1.SoMultiSwitch_doChild((global::SoMultiSwitch*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), matchIndex);
+            GC.KeepAlive(action);
+            GC.KeepAlive(this);
+        }
+
 
         /// <summary>
         /// Internal entry points to the protected DoChild, so other code in the assembly can start
@@ -269,6 +276,16 @@ using IXLAVIK.Inventor.Fields;
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inheritMode = new SoSFEnum<InheritModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inheritMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_whichChildren = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "whichChildren")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_traversalMode = new SoSFEnum<TraversalModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "traversalMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoMultiSwitch() : this(new IntPtr(global::Module1.NewNativeObject("SoMultiSwitch")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
          #endregion constructors
 

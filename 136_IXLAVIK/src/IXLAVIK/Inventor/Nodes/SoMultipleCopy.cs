@@ -131,6 +131,12 @@ using IXLAVIK.Inventor.Fields;
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_matrix = new SoMFMatrix(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "matrix")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// This is not used actually because we instantiate the object by the C++
         /// mechanism.

@@ -174,6 +174,14 @@ using IXLAVIK.Inventor.Fields;
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_parameters = new SoMFInstanceParameter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "parameters")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_numInstances = new SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numInstances")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_numBatches = new SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numBatches")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// This is not used actually because we instantiate the object by the C++
         /// mechanism.

@@ -79,6 +79,14 @@ using System;
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_vector = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vector")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoNormal() : this(new IntPtr(global::Module1.NewNativeObject("SoNormal")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		#endregion
 
 		#region Methods

@@ -55,6 +55,14 @@ namespace IXLAVIK.Inventor.Nodes
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_value = new IXLAVIK.Inventor.Fields.SoSFEnum<SoNormalBinding.Bindings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoNormalBinding() : this(new IntPtr(global::Module1.NewNativeObject("SoNormalBinding")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     protected internal SoNormalBinding(SoNetBase.ConstructorCommand c)
       : base(c)
     {
@@ -126,6 +134,10 @@ namespace IXLAVIK.Inventor.Nodes
 
     internal partial class __Internal
     {
+      internal static void NativeDerivedClassInit()
+      {
+        global::Module1.SoNormalBinding_NativeDerivedClassInit();
+      }
     } // __Internal
     #pragma warning restore 1591
     #pragma warning restore 169

@@ -177,7 +177,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal unsafe SoNurbsSurface(System.IntPtr obj, IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
+		protected internal unsafe SoNurbsSurface(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
 		{
 			// A failure anywhere in this try block leads to Dispose(true) in finally, so a partly
 			// constructed wrapper is not left behind.
@@ -204,8 +204,21 @@ namespace IXLAVIK.Inventor.Nodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_sKnotVector = new IXLAVIK.Inventor.Fields.SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sKnotVector")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_vKnotVector = new IXLAVIK.Inventor.Fields.SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vKnotVector")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_tKnotVector = new IXLAVIK.Inventor.Fields.SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tKnotVector")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_uKnotVector = new IXLAVIK.Inventor.Fields.SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "uKnotVector")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_numVControlPoints = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numVControlPoints")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_numUControlPoints = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numUControlPoints")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_numTControlPoints = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numTControlPoints")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_numSControlPoints = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numSControlPoints")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		/// <exclude/>
-		protected internal SoNurbsSurface(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(c)
+		protected internal SoNurbsSurface(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			// This path does no handle setup of its own and only checks that the static
 			// constructor has run.
@@ -228,7 +241,7 @@ namespace IXLAVIK.Inventor.Nodes
 			// This flag must be set before NativeDerivedClassInit runs, or that call throws.
 			classInitialized = true;
 			// SoNetBase must be initialized before this class registers with the native layer.
-			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Nodes.SoNetBase).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
 		}
 		#endregion

@@ -25,6 +25,14 @@ namespace IXLAVIK.Inventor.Nodes
           SetUnmanagedHandle((System.IntPtr)(global::SoOrthographicCamera*)obj.ToPointer(), true);
           InitializeManagedFields();
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+          m_height = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "height")), SoNetBase.ConstructorCommand.CreateFromInstance);
+          base.InitializeManagedFields();
+      }
+
+      public unsafe SoOrthographicCamera() : this(new IntPtr(global::Module1.NewNativeObject("SoOrthographicCamera")), SoNetBase.ConstructorCommand.CreateInstance) { }
       /// <summary>
       /// Hides the base GetViewVolume(); both pass 0 for the aspect ratio.
       /// </summary>

@@ -135,6 +135,8 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        public unsafe SoOverlayGroup() : this(new IntPtr(global::Module1.NewNativeObject("SoOverlayGroup")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
          #endregion constructors
 
     }

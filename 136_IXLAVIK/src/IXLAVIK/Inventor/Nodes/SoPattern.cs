@@ -139,12 +139,37 @@ public partial class SoPattern : SoNode
             , IXLAVIK.Inventor.Nodes.SoPattern.FilterTypes.INCLUSIVE_FILTER);
     }
 
+    [return: MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static unsafe Boolean LoadPatterns(string fileName, int numFilters, string[] filterNames, IXLAVIK.Inventor.Nodes.SoPattern.FilterTypes filterType)
+    {
+        if(!classInitialized)
+            throw new Exception("Unexpected behavior of static constructors.");
+        return Module1.SoPattern_loadPatterns(fileName, numFilters, filterNames, filterType) != 0;
+    }
+
+    [return: MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    public static Boolean LoadPatterns(string fileName, string[] filterNames, IXLAVIK.Inventor.Nodes.SoPattern.FilterTypes filterType)
+    {
+        return LoadPatterns(fileName, filterNames == null ? 0 : filterNames.Length, filterNames, filterType);
+    }
+
     /// <summary>
     /// Get all pattern names from loaded pattern files
     /// </summary>
     public static void GetPatternNames(out string[] names)
     {
         GetPatternNames(out names, null);
+    }
+
+    public static unsafe void GetPatternNames(out string[] names, string category)
+    {
+        if(!classInitialized)
+            throw new Exception("Unexpected behavior of static constructors.");
+        sbyte** nativeNames = null;
+        int count = Module1.SoPattern_getPatternNames(&nativeNames, category);
+        names = new string[count];
+        for (int i = 0; i < count; i++)
+            names[i] = new string(nativeNames[i]);
     }
 
     #endregion

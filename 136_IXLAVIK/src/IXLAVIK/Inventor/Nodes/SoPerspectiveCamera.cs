@@ -25,6 +25,14 @@ namespace IXLAVIK.Inventor.Nodes
          SetUnmanagedHandle((System.IntPtr)(global::SoPerspectiveCamera*)obj.ToPointer(), true);
          InitializeManagedFields();
       }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_heightAngle = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "heightAngle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
+      }
+
+      public unsafe SoPerspectiveCamera() : this(new IntPtr(global::Module1.NewNativeObject("SoPerspectiveCamera")), SoNetBase.ConstructorCommand.CreateInstance) { }
       /// <summary>
       /// Hides the base GetViewVolume(); both pass 0 for the aspect ratio.
       /// </summary>

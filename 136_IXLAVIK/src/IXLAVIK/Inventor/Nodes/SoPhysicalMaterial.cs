@@ -212,6 +212,18 @@ namespace IXLAVIK.Inventor.Nodes
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_roughness = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "roughness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_metallic = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "metallic")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_baseColor = new IXLAVIK.Inventor.Fields.SoSFColorRGBA(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "baseColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_emissiveColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "emissiveColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_specular = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "specular")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoPhysicalMaterial() : this(new System.IntPtr(global::Module1.NewNativeObject("SoPhysicalMaterial")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		#endregion
 		#region Type system
 

@@ -95,6 +95,15 @@ namespace IXLAVIK.Inventor.Nodes
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_method = new SoSFEnum<SoPickStyle.Methods>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "method")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_style = new SoSFEnum<SoPickStyle.Styles>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "style")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoPickStyle() : this(new IntPtr(global::Module1.NewNativeObject("SoPickStyle")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     /// <summary>
     /// The flag must be set before NativeDerivedClassInit, which checks it, and SoNetBase must be
     /// initialized first.

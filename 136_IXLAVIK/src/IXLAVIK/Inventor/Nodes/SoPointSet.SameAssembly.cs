@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoPointSetSystem = global::SoPointSet;
     public partial class SoPointSet
     {
@@ -64,6 +64,14 @@ namespace IXLAVIK.Inventor.Nodes
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_numPoints = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numPoints")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoPointSet() : this(new IntPtr(global::Module1.NewNativeObject("SoPointSet")), SoNetBase.ConstructorCommand.CreateInstance) { }
         /// <summary>
         /// The flag is set before native registration because NativeDerivedClassInit throws while
         /// it is false. SoNetBase is initialized first.

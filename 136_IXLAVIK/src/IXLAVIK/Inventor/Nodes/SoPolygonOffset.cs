@@ -226,6 +226,17 @@ namespace IXLAVIK.Inventor.Nodes
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_on = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "on")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_styles = new IXLAVIK.Inventor.Fields.SoSFBitMask<SoPolygonOffset.StyleType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "styles")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_factor = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "factor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_units = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "units")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoPolygonOffset() : this(new System.IntPtr(global::Module1.NewNativeObject("SoPolygonOffset")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		#endregion
 		#region Type system
 

@@ -149,6 +149,13 @@ namespace IXLAVIK.Inventor.Nodes
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_linkage = new IXLAVIK.Inventor.Fields.SoSFEnum<SoProfile.Profiles>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "linkage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_index = new IXLAVIK.Inventor.Fields.SoMFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "index")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
 		#endregion
 	}
 }

@@ -107,6 +107,17 @@ namespace IXLAVIK.Inventor.Nodes
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_parametersIn = new IXLAVIK.Inventor.Fields.SoMFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "parametersIn")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_parameters = new IXLAVIK.Inventor.Fields.SoMFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "parameters")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_matrix = new IXLAVIK.Inventor.Fields.SoSFMatrix(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "matrix")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_isOn = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isOn")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_floatParameters = new IXLAVIK.Inventor.Fields.SoMFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "floatParameters")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_projTypeId = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "projTypeId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
 		#endregion
 		#region Public Properties
 

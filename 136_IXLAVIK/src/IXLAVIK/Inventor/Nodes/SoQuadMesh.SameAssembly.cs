@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoQuadMeshSystem = global::SoQuadMesh;
     public partial class SoQuadMesh
     {
@@ -62,6 +62,15 @@ namespace IXLAVIK.Inventor.Nodes
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_verticesPerRow = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "verticesPerRow")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_verticesPerColumn = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "verticesPerColumn")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoQuadMesh() : this(new IntPtr(global::Module1.NewNativeObject("SoQuadMesh")), SoNetBase.ConstructorCommand.CreateInstance) { }
         /// <summary>
         /// The flag is set before SoNetBase initialization and native registration, because
         /// NativeDerivedClassInit throws while it is false.

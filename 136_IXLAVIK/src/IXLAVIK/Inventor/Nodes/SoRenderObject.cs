@@ -13,6 +13,11 @@ namespace IXLAVIK.Inventor.Nodes
 	{
         private static DeleteDelegate deleteDelegate = new DeleteDelegate(DeleteInternal);
 
+        private static void DeleteInternal(IntPtr unmanagedHandle)
+        {
+            Module1.SoRenderObject_delete((global::SoRenderObject*)unmanagedHandle);
+        }
+
         [EditorBrowsable(EditorBrowsableState.Never)]
         protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)
         {
@@ -115,5 +120,18 @@ namespace IXLAVIK.Inventor.Nodes
             // The native box is copied into a managed SbBox3f; 24 is the byte count read.
             return SbUtils.Marshall<SbBox3f>((IntPtr)Module1.elui((global::SoRenderObject*)UnmanagedHandle.ToPointer()), 24);
         }
+	}
+
+	/// <summary>
+	/// The assemblies whose wrapper classes have been set up (their static constructors have run).
+	/// </summary>
+	internal static class SoNetAssemblyTracker
+	{
+		private static readonly System.Collections.Generic.HashSet<System.Reflection.Assembly> initialized = new System.Collections.Generic.HashSet<System.Reflection.Assembly>();
+
+		internal static void SetInitialized(System.Reflection.Assembly assembly)
+		{
+			lock (initialized) initialized.Add(assembly);
+		}
 	}
 }

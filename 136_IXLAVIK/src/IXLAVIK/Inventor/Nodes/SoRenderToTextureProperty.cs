@@ -308,6 +308,20 @@ namespace IXLAVIK.Inventor.Nodes
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_trigger = new IXLAVIK.Inventor.Fields.SoSFTrigger(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "trigger")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_component = new IXLAVIK.Inventor.Fields.SoSFEnum<SoRenderToTextureProperty.Components>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "component")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_path = new IXLAVIK.Inventor.Fields.SoMFPath(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "path")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_node = new IXLAVIK.Inventor.Fields.SoMFNode(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "node")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_updatePolicy = new IXLAVIK.Inventor.Fields.SoSFEnum<SoRenderToTextureProperty.UpdatePolicies>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "updatePolicy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_size = new IXLAVIK.Inventor.Fields.SoSFVec2s(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "size")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_backgroundColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "backgroundColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoRenderToTextureProperty() : this(new System.IntPtr(global::Module1.NewNativeObject("SoRenderToTextureProperty")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		#endregion
 		#region Type system
 

@@ -98,6 +98,14 @@ namespace IXLAVIK.Inventor.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_whatToReset = new IXLAVIK.Inventor.Fields.SoSFBitMask<ResetTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "whatToReset")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoResetTransform() : this(new System.IntPtr(global::Module1.NewNativeObject("SoResetTransform")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// The flag must be true before NativeDerivedClassInit, which otherwise throws.

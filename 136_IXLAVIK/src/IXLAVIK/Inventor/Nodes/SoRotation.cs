@@ -97,6 +97,14 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_rotation = new IXLAVIK.Inventor.Fields.SoSFRotation(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoRotation() : this(new System.IntPtr(global::Module1.NewNativeObject("SoRotation")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Sets the flag, forces SoNetBase's static setup, then registers the native class.
         /// </summary>

@@ -124,6 +124,15 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_axis = new IXLAVIK.Inventor.Fields.SoSFEnum<AxisType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "axis")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_angle = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "angle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoRotationXYZ() : this(new System.IntPtr(global::Module1.NewNativeObject("SoRotationXYZ")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Set the flag before NativeDerivedClassInit, after forcing SoNetBase's static setup.
         /// </summary>

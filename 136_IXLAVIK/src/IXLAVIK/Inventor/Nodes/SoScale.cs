@@ -99,6 +99,14 @@ namespace IXLAVIK.Inventor.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_scaleFactor = new IXLAVIK.Inventor.Fields.SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoScale() : this(new System.IntPtr(global::Module1.NewNativeObject("SoScale")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// The flag must be set before NativeDerivedClassInit checks it.

@@ -39,6 +39,44 @@ namespace IXLAVIK.Inventor.Nodes
         internal PathCB deselection;
         internal PathCB selection;
 
+        /// <summary>
+        /// Raised for each path added to the selection.
+        /// </summary>
+        public event PathCB Selection
+        {
+            add { selection += value; SetNativeCallback("selection", selection != null); }
+            remove { selection -= value; SetNativeCallback("selection", selection != null); }
+        }
+
+        /// <summary>
+        /// Raised when a change of the selection starts.
+        /// </summary>
+        public event ClassCB StartSelection
+        {
+            add { startSelection += value; SetNativeCallback("start", startSelection != null); }
+            remove { startSelection -= value; SetNativeCallback("start", startSelection != null); }
+        }
+
+        /// <summary>
+        /// Raised when a change of the selection is finished.
+        /// </summary>
+        public event ClassCB FinishSelection
+        {
+            add { finishSelection += value; SetNativeCallback("finish", finishSelection != null); }
+            remove { finishSelection -= value; SetNativeCallback("finish", finishSelection != null); }
+        }
+
+        /// <summary>
+        /// Tells the native node whether to call back (through this node's weak reference) for the
+        /// named callback.
+        /// </summary>
+        private unsafe void SetNativeCallback(string callback, bool on)
+        {
+            PanReferenceManager.AllocWeakReference(this);
+            Module1.SoSelection_setCallback((global::SoSelection*)UnmanagedHandle.ToPointer(), callback, on ? PanReferenceManager.GetWeakReference(this).ToPointer() : null);
+            GC.KeepAlive(this);
+        }
+
         public IXLAVIK.Inventor.Fields.SoSFEnum<SoSelection.Policies> policy
         {
             get => this.HasDispose ? throw new ObjectDisposedException("Object already disposed.") : this.m_policy;
@@ -125,6 +163,14 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_policy = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSelection.Policies>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "policy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoSelection() : this(new IntPtr(global::Module1.NewNativeObject("SoSelection")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         static SoSelection()
         {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
@@ -149,6 +195,17 @@ namespace IXLAVIK.Inventor.Nodes
         {
             // Same as the two-argument overload with the second argument set to true.
             this.SetPickFilterCallback(f, true);
+        }
+
+        /// <summary>
+        /// Sets the pick filter callback; with callOnlyIfSelectable, it is called only for paths that pass
+        /// through a selectable node.
+        /// </summary>
+        public unsafe void SetPickFilterCallback(PickCB f, [MarshalAs(UnmanagedType.U1)] bool callOnlyIfSelectable)
+        {
+            pickFilterCallback = f;
+            global::Module1.SoSelection_setPickFilterCallback((global::SoSelection*)UnmanagedHandle.ToPointer(), f != null, callOnlyIfSelectable);
+            GC.KeepAlive(this);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

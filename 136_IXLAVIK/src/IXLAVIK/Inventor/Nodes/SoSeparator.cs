@@ -164,6 +164,17 @@ namespace IXLAVIK.Inventor.Nodes
             return CullTest(action, out cullResults);
         }
 
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected unsafe bool CullTest(IXLAVIK.Inventor.Actions.SoGLRenderAction action, out int cullResults)
+        {
+            int cullResultsValue;
+            bool result = global::Module1.SoSeparator_cullTest((global::SoSeparator*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), &cullResultsValue) != 0;
+            cullResults = cullResultsValue;
+            GC.KeepAlive(action);
+            GC.KeepAlive(this);
+            return result;
+        }
+
         protected internal unsafe SoSeparator(IntPtr obj, ConstructorCommand c)
             : base(ConstructorCommand.Internal)
         {
@@ -196,6 +207,19 @@ namespace IXLAVIK.Inventor.Nodes
             }
 
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_renderCaching = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderCaching")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_pickCulling = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pickCulling")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_boundingBoxCaching = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundingBoxCaching")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_renderCulling = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderCulling")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_fastEditing = new SoSFEnum<FastEditings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fastEditing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_renderUnitId = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderUnitId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoSeparator() : this(new IntPtr(global::Module1.NewNativeObject("SoSeparator")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Constructor for deriving.

@@ -61,6 +61,12 @@ namespace IXLAVIK.Inventor.Nodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_value = new IXLAVIK.Inventor.Fields.SoMFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		
 		protected internal SoShaderParameterStruct(SoNetBase.ConstructorCommand c) : base( c )
         {

@@ -95,6 +95,12 @@ namespace IXLAVIK.Inventor.Nodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_boundingBoxIgnoring = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundingBoxIgnoring")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		/// <summary>
 		/// Managed-side constructor for derived classes; the same dispose-on-failure pattern
 		/// applies, though only the initialization check can fail here.
@@ -155,10 +161,24 @@ namespace IXLAVIK.Inventor.Nodes
 		/// BeginShape and EndShape.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		protected abstract void GeneratePrimitives(SoAction action);
+		protected virtual unsafe void GeneratePrimitives(SoAction action)
+		{
+			global::Module1.SoShape_generatePrimitives((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer());
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		public abstract void ComputeBBox(SoAction action, out SbBox3f box, out SbVec3f center);
+		public virtual unsafe void ComputeBBox(SoAction action, out SbBox3f box, out SbVec3f center)
+		{
+			SbBox3f b;
+			SbVec3f c;
+			global::Module1.SoShape_computeBBox((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), &b, &c);
+			box = b;
+			center = c;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		protected void CountPrim()
@@ -295,6 +315,97 @@ namespace IXLAVIK.Inventor.Nodes
 		public void BeginShape(SoAction action, TriangleShapes shapeType)
 		{
 			this.BeginShape(action, shapeType, null);
+		}
+
+		// The native halves of the overloads above: each passes its arguments to the native shape as is.
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool HandleInvisibleOrBBox(SoGLRenderAction action, [MarshalAs(UnmanagedType.U1)] bool isPointsOrLines)
+		{
+			bool result = global::Module1.SoShape_handleInvisibleOrBBox((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), isPointsOrLines) != 0;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool ShouldGLRenderCore(SoGLRenderAction action, [MarshalAs(UnmanagedType.U1)] bool isPointsOrLines, [MarshalAs(UnmanagedType.U1)] bool extraFlag)
+		{
+			bool result = global::Module1.SoShape_shouldGLRenderCore((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), isPointsOrLines, extraFlag) != 0;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool ShouldGLRender(SoGLRenderAction action, [MarshalAs(UnmanagedType.U1)] bool isPointsOrLines)
+		{
+			bool result = global::Module1.SoShape_shouldGLRender((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), isPointsOrLines) != 0;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		protected unsafe void CountPrim(SoState state)
+		{
+			global::Module1.SoShape_countPrim((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer());
+			GC.KeepAlive(state);
+			GC.KeepAlive(this);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool CheckShapeHints(SoGLRenderAction action)
+		{
+			bool result = global::Module1.SoShape_checkShapeHints((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) != 0;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool CheckTransparency(SoGLRenderAction action, [MarshalAs(UnmanagedType.U1)] bool isPointsOrLines)
+		{
+			bool result = global::Module1.SoShape_checkTransparency((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), isPointsOrLines) != 0;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool IsRenderingPointsOrLines(SoGLRenderAction action)
+		{
+			bool result = global::Module1.SoShape_isRenderingPointsOrLines((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer()) != 0;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		protected unsafe void GLRenderBoundingBox(SoGLRenderAction action)
+		{
+			global::Module1.SoShape_GLRenderBoundingBox((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer());
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+		}
+
+		protected unsafe void ApplyFullSceneAntialiasingFilter(SoState state)
+		{
+			global::Module1.SoShape_applyFullSceneAntialiasingFilter((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer());
+			GC.KeepAlive(state);
+			GC.KeepAlive(this);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool ShouldRenderNow(SoGLRenderAction action, out bool isPointsOrLines)
+		{
+			byte pointsOrLines;
+			bool result = global::Module1.SoShape_shouldRenderNow((global::SoShape*)base.UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), &pointsOrLines) != 0;
+			isPointsOrLines = pointsOrLines != 0;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
 		}
 
 		/// <summary>

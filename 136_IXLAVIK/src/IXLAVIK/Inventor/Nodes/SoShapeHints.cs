@@ -159,6 +159,20 @@ namespace IXLAVIK.Inventor.Nodes
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_creaseAngle = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "creaseAngle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_useVBO = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "useVBO")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_neighborTolerance = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborTolerance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_shapeType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoShapeHints.ShapeTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shapeType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_vertexOrdering = new IXLAVIK.Inventor.Fields.SoSFEnum<SoShapeHints.VertexOrderings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexOrdering")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_windingType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoShapeHints.WindingTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "windingType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_faceType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoShapeHints.FaceTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "faceType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoShapeHints() : this(new IntPtr(global::Module1.NewNativeObject("SoShapeHints")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     #endregion Constructors
 
     #region Methods
@@ -252,6 +266,14 @@ namespace IXLAVIK.Inventor.Nodes
 
     internal partial class __Internal
     {
+      internal static void NativeDerivedClassInit()
+      {
+        global::Module1.SoShapeHints_NativeDerivedClassInit();
+      }
+      internal static int IsVBOSupported()
+      {
+        return global::Module1.SoShapeHints_IsVBOSupported();
+      }
     } // __Internal
     #pragma warning restore 1591
     #pragma warning restore 169

@@ -70,7 +70,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal unsafe SoSphere(System.IntPtr obj, IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
+		protected internal unsafe SoSphere(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
 		{
 			// Any exception before the success flag is set causes Dispose(true) to run, so a
 			// failed wrapper is not left live.
@@ -95,8 +95,16 @@ namespace IXLAVIK.Inventor.Nodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_radius = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radius")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoSphere() : this(new IntPtr(global::Module1.NewNativeObject("SoSphere")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		/// <exclude/>
-		protected internal SoSphere(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(c)
+		protected internal SoSphere(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool constructorSucceeded = false;
 			try
@@ -118,7 +126,7 @@ namespace IXLAVIK.Inventor.Nodes
 			classInitialized = true;
 			// This runs the base static constructor before the native registration in the next
 			// line.
-			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Nodes.SoNetBase).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
 		}
 		#endregion

@@ -53,6 +53,8 @@ using IXLAVIK.Inventor.Misc;
 				if (!throwIt) { Dispose(true) ; }
 			}
 		}
+
+		public unsafe SoTessellationControlShader() : this(new IntPtr(global::Module1.NewNativeObject("SoTessellationControlShader")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		#pragma warning restore 
 		/// <summary>
 		/// The flag is set before the SoNetBase static constructor and native registration.

@@ -101,7 +101,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal unsafe SoText2(System.IntPtr obj, IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
+		protected internal unsafe SoText2(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
 		{
 			// If anything throws, the finally block disposes the half-initialized wrapper.
 			bool constructorSucceeded = false;
@@ -125,8 +125,18 @@ namespace IXLAVIK.Inventor.Nodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_string = new IXLAVIK.Inventor.Fields.SoMFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "stringField")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_spacing = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "spacing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_justification = new IXLAVIK.Inventor.Fields.SoSFEnum<SoText2.Justifications>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "justification")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoText2() : this(new IntPtr(global::Module1.NewNativeObject("SoText2")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		/// <exclude/>
-		protected internal SoText2(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(c)
+		protected internal SoText2(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool constructorSucceeded = false;
 			try
@@ -146,7 +156,7 @@ namespace IXLAVIK.Inventor.Nodes
 		{
 			// This must be set before NativeDerivedClassInit, which checks it.
 			classInitialized = true;
-			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Nodes.SoNetBase).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
 		}
 		#endregion
@@ -171,8 +181,8 @@ namespace IXLAVIK.Inventor.Nodes
 		{
 			System.IntPtr node_unmanaged;
 			// Native handles are read from each argument before the call into native code.
-			System.IntPtr action_unmanaged_ptr = IXLAVIK.Inventor.Nodes.SoNetBase.GetUnmanagedHandle(action);
-			node_unmanaged = IXLAVIK.Inventor.Nodes.SoNetBase.GetUnmanagedHandle(node);
+			System.IntPtr action_unmanaged_ptr = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action);
+			node_unmanaged = IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(node);
 			System.IntPtr UnmanagedHandle = this.UnmanagedHandle;
 			{
 				global::Module1.SoText2_TestRayPick((global::SoText2*)UnmanagedHandle.ToPointer(), (global::SoRayPickAction*)action_unmanaged_ptr.ToPointer(), (global::SoNode*)node_unmanaged.ToPointer());

@@ -227,6 +227,25 @@ using System.Runtime.CompilerServices;
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_margin = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "margin")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_styleColors = new SoMFColorRGBA(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "styleColors")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_style = new SoSFBitMask<Styles>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "style")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_characterSpacing = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "characterSpacing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_styleColorsUseCurrentMaterial = new SoMFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "styleColorsUseCurrentMaterial")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_textureQualityRange = new SoSFVec2i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "textureQualityRange")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_alignmentV = new SoSFEnum<AlignmentVs>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "alignmentV")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_alignmentH = new SoSFEnum<AlignmentHs>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "alignmentH")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_aliasingFactor = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "aliasingFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_orientation = new SoSFEnum<Orientations>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orientation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_kerning = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kerning")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_backFrameLineWidth = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "backFrameLineWidth")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTextProperty() : this(new IntPtr(global::Module1.NewNativeObject("SoTextProperty")), SoNetBase.ConstructorCommand.CreateInstance) { }
         /// <summary>
         /// The flag is set first because NativeDerivedClassInit throws while it is false. SoNetBase
         /// is initialized before native registration.

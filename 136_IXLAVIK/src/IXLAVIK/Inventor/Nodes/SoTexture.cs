@@ -37,10 +37,10 @@ using IXLAVIK.Inventor.Errors.SoReadErrors;
     private SoSFEnum<SoTexture.Models> m_model;
 
     [EditorBrowsable(EditorBrowsableState.Advanced)]
-    public abstract override void DoAction(SoAction action);
+    public override void DoAction(SoAction action) { base.DoAction(action); }
 
     [EditorBrowsable(EditorBrowsableState.Advanced)]
-    public abstract override void GLRender(SoGLRenderAction action);
+    public override void GLRender(SoGLRenderAction action) { base.GLRender(action); }
 
     public SoSFEnum<SoTexture.InternalFormats> internalFormat
     {
@@ -177,6 +177,21 @@ using IXLAVIK.Inventor.Errors.SoReadErrors;
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_maxAnisotropy = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxAnisotropy")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_borderColor = new SoSFVec4f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "borderColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_minFilter = new SoSFEnum<SoTexture.Filters>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minFilter")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_magFilter = new SoSFEnum<SoTexture.Filters>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "magFilter")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_enableBorder = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableBorder")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_enableCompressedTexture = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "enableCompressedTexture")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_internalFormat = new SoSFEnum<SoTexture.InternalFormats>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "internalFormat")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_wrapS = new SoSFEnum<SoTexture.WrapType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "wrapS")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_blendColor = new SoSFColor(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "blendColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_model = new SoSFEnum<SoTexture.Models>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "model")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// Used by derived wrappers that create their own native object; no handle is set here and the
     /// command is passed through unchanged.
@@ -229,6 +244,13 @@ using IXLAVIK.Inventor.Errors.SoReadErrors;
       if (!classInitialized)
         throw new Exception("Unexpected behavior of static constructors.");
       return ReadTexture(filename, SoTexture.FileTypes.UNKNOWN);
+    }
+
+    public static unsafe IXLAVIK.Inventor.Image.SbRasterImage ReadTexture(string filename, SoTexture.FileTypes filetype)
+    {
+        if (!classInitialized)
+            throw new Exception("Unexpected behavior of static constructors.");
+        return global::Module1.SoTexture_readTexture(filename, filetype, typeof(IXLAVIK.Inventor.Image.SbRasterImage));
     }
 
     /// <summary>

@@ -13,7 +13,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.EngineOutputs;
 using IXLAVIK.Inventor.STL;
-using IXLAVIK.Runtime;
 using IXLAVIK.Inventor.Nodes;
     public partial class SoTexture2Transform : SoNode
     {
@@ -78,6 +77,17 @@ using IXLAVIK.Inventor.Nodes;
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_translation = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rotation = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_scaleFactor = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_center = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "center")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTexture2Transform() : this(new IntPtr(global::Module1.NewNativeObject("SoTexture2Transform")), SoNetBase.ConstructorCommand.CreateInstance) { }
         private IXLAVIK.Inventor.Fields.SoSFVec2f m_translation;
         public SoSFVec2f translation
         {get

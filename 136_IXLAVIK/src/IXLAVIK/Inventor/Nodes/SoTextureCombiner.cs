@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Interfaces;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes;
 
 public unsafe partial class SoTextureCombiner : SoNode
 {

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Interfaces;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes;
 
 public unsafe partial class SoTextureCoordinate2 : SoNode
 {
@@ -88,6 +88,15 @@ public unsafe partial class SoTextureCoordinate2 : SoNode
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_forceSending = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "forceSending")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_point = new SoMFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "point")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoTextureCoordinate2() : this(new IntPtr(global::Module1.NewNativeObject("SoTextureCoordinate2")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     /// <summary>
     /// The flag must be set before NativeDerivedClassInit, and SoNetBase must be initialized before

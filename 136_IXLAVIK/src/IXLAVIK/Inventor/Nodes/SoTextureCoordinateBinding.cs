@@ -74,6 +74,12 @@ namespace IXLAVIK.Inventor.Nodes
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_value = new IXLAVIK.Inventor.Fields.SoSFEnum<SoTextureCoordinateBinding.Bindings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "value")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
     #endregion Constructors
 
     #region Fields
@@ -121,6 +127,10 @@ namespace IXLAVIK.Inventor.Nodes
 
     internal partial class __Internal
     {
+      internal static void NativeDerivedClassInit()
+      {
+        global::Module1.SoTextureCoordinateBinding_NativeDerivedClassInit();
+      }
     } // __Internal
     #pragma warning restore 1591
     #pragma warning restore 169

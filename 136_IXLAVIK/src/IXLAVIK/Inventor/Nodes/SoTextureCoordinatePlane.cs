@@ -89,6 +89,15 @@ public unsafe partial class SoTextureCoordinatePlane : SoTextureCoordinateFuncti
         }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_directionS = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "directionS")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_directionT = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "directionT")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoTextureCoordinatePlane() : this(new IntPtr(global::Module1.NewNativeObject("SoTextureCoordinatePlane")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     /// <summary>
     /// The flag must be set before NativeDerivedClassInit, and SoNetBase must be initialized before
     /// native class setup.

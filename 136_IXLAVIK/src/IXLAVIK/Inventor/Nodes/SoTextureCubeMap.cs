@@ -15,7 +15,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.EngineOutputs;
 using IXLAVIK.Inventor.STL;
-using IXLAVIK.Runtime;
 using IXLAVIK.Inventor.Nodes;
     public partial class SoTextureCubeMap : SoTexture
     {

@@ -82,6 +82,14 @@ public unsafe partial class SoTextureUnit : SoNode
         }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_unit = new SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "unit")), SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
+
+    public unsafe SoTextureUnit() : this(new IntPtr(global::Module1.NewNativeObject("SoTextureUnit")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     /// <summary>
     /// Passes a null state through to the overload below, so the native query gets whatever handle
     /// GetUnmanagedHandle returns for null.

@@ -187,6 +187,18 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_translation = new IXLAVIK.Inventor.Fields.SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rotation = new IXLAVIK.Inventor.Fields.SoSFRotation(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_scaleFactor = new IXLAVIK.Inventor.Fields.SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_scaleOrientation = new IXLAVIK.Inventor.Fields.SoSFRotation(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scaleOrientation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_center = new IXLAVIK.Inventor.Fields.SoSFVec3f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "center")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTransform() : this(new System.IntPtr(global::Module1.NewNativeObject("SoTransform")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Combines the transformation of nodeOnRight into this transformation.</summary>
         /// <param name="nodeOnRight">

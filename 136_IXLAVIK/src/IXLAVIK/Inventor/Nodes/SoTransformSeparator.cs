@@ -66,6 +66,8 @@ namespace IXLAVIK.Inventor.Nodes
             }
         }
 
+        public unsafe SoTransformSeparator() : this(new IntPtr(global::Module1.NewNativeObject("SoTransformSeparator")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Internal constructor, do not call. 
         /// </summary>

@@ -82,6 +82,14 @@ namespace IXLAVIK.Inventor.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_translation = new IXLAVIK.Inventor.Fields.SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoTranslation() : this(new IntPtr(global::Module1.NewNativeObject("SoTranslation")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Constructor used to initialize fields

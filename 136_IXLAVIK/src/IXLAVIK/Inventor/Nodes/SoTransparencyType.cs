@@ -47,11 +47,17 @@ if(!initialized)
 base.Dispose(true);
 }
 }
+
+protected new unsafe void InitializeManagedFields()
+{
+    m_type = new SoSFEnum<TransparencyTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "type")), SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
+}
 private static void NativeDerivedClassInit()
 {
 if(!classInitialized)
 throw new System.Exception("Unexpected behavior of static constructors.");
-_scoped__typedef_name_SoTransparencyType_info();
+global::Module1._scoped__typedef_name_SoTransparencyType_info();
 }
 private static bool classInitialized;
 static SoTransparencyType()

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Nodes
-{
     using SoTriangleStripSetSystem = global::SoTriangleStripSet;
     public partial class SoTriangleStripSet
     {
@@ -61,6 +61,12 @@ namespace IXLAVIK.Inventor.Nodes
                 if (!setupCompleted)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_numVertices = new SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numVertices")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// The flag is set before SoNetBase initialization and native registration, because

@@ -55,6 +55,12 @@ namespace IXLAVIK.Inventor.Nodes
       }
     }
 
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_units = new SoSFEnum<SoUnits.UnitsType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "units")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
     protected internal SoUnits(SoNetBase.ConstructorCommand c)
       : base(c)
     {

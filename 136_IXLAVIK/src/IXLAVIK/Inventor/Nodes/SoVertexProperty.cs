@@ -257,6 +257,23 @@ namespace IXLAVIK.Inventor.Nodes
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_tangentBinding = new IXLAVIK.Inventor.Fields.SoSFEnum<SoVertexProperty.Bindings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tangentBinding")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_normalBinding = new IXLAVIK.Inventor.Fields.SoSFEnum<SoVertexProperty.Bindings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normalBinding")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_orderedRGBA = new IXLAVIK.Inventor.Fields.SoMFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orderedRGBA")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_materialBinding = new IXLAVIK.Inventor.Fields.SoSFEnum<SoVertexProperty.Bindings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "materialBinding")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_tangent = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tangent")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_texCoord = new IXLAVIK.Inventor.Fields.SoMFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texCoord")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_vertex = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_texCoord3 = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "texCoord3")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_normal = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normal")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_forceSending = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "forceSending")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoVertexProperty() : this(new IntPtr(global::Module1.NewNativeObject("SoVertexProperty")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Returns true if the vertex property might affect the transparency of the geometry. Used internally.

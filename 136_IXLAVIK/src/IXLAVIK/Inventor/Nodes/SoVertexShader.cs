@@ -53,6 +53,8 @@ using IXLAVIK.Inventor.Misc;
 				if (!throwIt) { Dispose(true) ; }
 			}
 		}
+
+		public unsafe SoVertexShader() : this(new IntPtr(global::Module1.NewNativeObject("SoVertexShader")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		#pragma warning restore 
 		/// <summary>
 		/// The flag is set before the SoNetBase static constructor and native registration.

@@ -107,7 +107,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal SoVertexShape(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(c)
+		protected internal SoVertexShape(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool constructorSucceeded = false;
 			try
@@ -124,7 +124,7 @@ namespace IXLAVIK.Inventor.Nodes
 		}
 
 		/// <exclude/>
-		protected internal unsafe SoVertexShape(System.IntPtr obj, IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Nodes.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
+		protected internal unsafe SoVertexShape(System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CREATE_DERIVE_OBJECT)
 		{
 			// If construction throws, the finally block disposes the partial wrapper.
 			bool constructorSucceeded = false;
@@ -144,6 +144,12 @@ namespace IXLAVIK.Inventor.Nodes
 				if (!constructorSucceeded)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_vertexProperty = new IXLAVIK.Inventor.Fields.SoSFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "vertexProperty")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -244,11 +250,124 @@ namespace IXLAVIK.Inventor.Nodes
 			SetupRenderFunctions(state, out stateFlag);
 		}
 
+		// The native halves of the bridges above.
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool ShapeHintsTest(IXLAVIK.Inventor.Misc.SoState state)
+		{
+			bool result = global::Module1.SoVertexShape_shapeHintsTest((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer()) != 0;
+			GC.KeepAlive(state);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool HasGeneratePrimitiveCache()
+		{
+			bool result = global::Module1.SoVertexShape_hasGeneratePrimitiveCache((global::SoVertexShape*)UnmanagedHandle.ToPointer()) != 0;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		protected unsafe void CheckShapeStyle(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Elements.SoShapeStyleElement shapeStyle)
+		{
+			global::Module1.SoVertexShape_checkShapeStyle((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoShapeStyleElement*)SoNetBase.GetUnmanagedHandle(shapeStyle).ToPointer());
+			GC.KeepAlive(state);
+			GC.KeepAlive(shapeStyle);
+			GC.KeepAlive(this);
+		}
+
+		protected unsafe void SetupLazyElement(IXLAVIK.Inventor.Actions.SoGLRenderAction action, IXLAVIK.Inventor.Elements.SoShapeStyleElement shapeStyle)
+		{
+			global::Module1.SoVertexShape_setupLazyElement((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), (global::SoShapeStyleElement*)SoNetBase.GetUnmanagedHandle(shapeStyle).ToPointer());
+			GC.KeepAlive(action);
+			GC.KeepAlive(shapeStyle);
+			GC.KeepAlive(this);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool ShouldGenerateTexture3DCoordinates()
+		{
+			bool result = global::Module1.SoVertexShape_shouldGenerateTexture3DCoordinates((global::SoVertexShape*)UnmanagedHandle.ToPointer()) != 0;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		protected unsafe void CheckAutoCaching(IXLAVIK.Inventor.Actions.SoGLRenderAction action, IXLAVIK.Inventor.Elements.SoShapeStyleElement shapeStyle, bool settingVPCache)
+		{
+			global::Module1.SoVertexShape_checkAutoCaching((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), (global::SoShapeStyleElement*)SoNetBase.GetUnmanagedHandle(shapeStyle).ToPointer(), settingVPCache);
+			GC.KeepAlive(action);
+			GC.KeepAlive(shapeStyle);
+			GC.KeepAlive(this);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool CheckTex3Coords()
+		{
+			bool result = global::Module1.SoVertexShape_checkTex3Coords((global::SoVertexShape*)UnmanagedHandle.ToPointer()) != 0;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		protected unsafe void ShouldGenerateTangents(IXLAVIK.Inventor.Actions.SoGLRenderAction action, IXLAVIK.Inventor.Elements.SoShapeStyleElement shapeStyle)
+		{
+			global::Module1.SoVertexShape_shouldGenerateTangents((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), (global::SoShapeStyleElement*)SoNetBase.GetUnmanagedHandle(shapeStyle).ToPointer());
+			GC.KeepAlive(action);
+			GC.KeepAlive(shapeStyle);
+			GC.KeepAlive(this);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool ShouldCheckShapeHints()
+		{
+			bool result = global::Module1.SoVertexShape_shouldCheckShapeHints((global::SoVertexShape*)UnmanagedHandle.ToPointer()) != 0;
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		protected unsafe void CallSetupIndices(IXLAVIK.Inventor.Misc.SoState state, IXLAVIK.Inventor.Elements.SoShapeStyleElement shapeStyle, uint useTexCoordsAnyway)
+		{
+			global::Module1.SoVertexShape_callSetupIndices((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (global::SoShapeStyleElement*)SoNetBase.GetUnmanagedHandle(shapeStyle).ToPointer(), useTexCoordsAnyway);
+			GC.KeepAlive(state);
+			GC.KeepAlive(shapeStyle);
+			GC.KeepAlive(this);
+		}
+
+		protected unsafe void ShouldGenerateNormals(IXLAVIK.Inventor.Actions.SoGLRenderAction action, IXLAVIK.Inventor.Elements.SoShapeStyleElement shapeStyle)
+		{
+			global::Module1.SoVertexShape_shouldGenerateNormals((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), (global::SoShapeStyleElement*)SoNetBase.GetUnmanagedHandle(shapeStyle).ToPointer());
+			GC.KeepAlive(action);
+			GC.KeepAlive(shapeStyle);
+			GC.KeepAlive(this);
+		}
+
+		protected unsafe void DoRendering(IXLAVIK.Inventor.Actions.SoGLRenderAction action, IXLAVIK.Inventor.Elements.SoShapeStyleElement shapeStyle)
+		{
+			global::Module1.SoVertexShape_doRendering((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), (global::SoShapeStyleElement*)SoNetBase.GetUnmanagedHandle(shapeStyle).ToPointer());
+			GC.KeepAlive(action);
+			GC.KeepAlive(shapeStyle);
+			GC.KeepAlive(this);
+		}
+
+		protected unsafe void Render(IXLAVIK.Inventor.Actions.SoGLRenderAction action, bool isPointsOrLines)
+		{
+			global::Module1.SoVertexShape_render((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), isPointsOrLines);
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+		}
+
+		protected unsafe void SetupRenderFunctions(IXLAVIK.Inventor.Misc.SoState state, out int stateFlag)
+		{
+			int stateFlagValue;
+			global::Module1.SoVertexShape_setupRenderFunctions((global::SoVertexShape*)UnmanagedHandle.ToPointer(), (global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), &stateFlagValue);
+			stateFlag = stateFlagValue;
+			GC.KeepAlive(state);
+			GC.KeepAlive(this);
+		}
 		static SoVertexShape()
 		{
 			// This flag must be set before NativeDerivedClassInit, which checks it.
 			classInitialized = true;
-			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Nodes.SoNetBase).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 			NativeDerivedClassInit();
 		}
 		#endregion
@@ -267,7 +386,7 @@ namespace IXLAVIK.Inventor.Nodes
 				System.GC.KeepAlive(this);
 				return null;
 			}
-			IXLAVIK.Inventor.Nodes.SoNetBase cache;
+			IXLAVIK.Inventor.SoNetBase cache;
 			// GetProxy maps the native cache pointer to a managed SoNormalCache wrapper.
 			cache = global::Module1.GetProxy(cacheUnmanaged, typeof(IXLAVIK.Inventor.Caches.SoNormalCache));
 			System.GC.KeepAlive(this);
@@ -285,7 +404,7 @@ namespace IXLAVIK.Inventor.Nodes
 				System.GC.KeepAlive(this);
 				return null;
 			}
-			IXLAVIK.Inventor.Nodes.SoNetBase cache;
+			IXLAVIK.Inventor.SoNetBase cache;
 			cache = global::Module1.GetProxy(cacheUnmanaged, typeof(IXLAVIK.Inventor.Caches.SoTangentCache));
 			// This keeps the node alive until the proxy has been obtained from its native cache.
 			System.GC.KeepAlive(this);

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Nodes
+{
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -10,8 +12,6 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Fields;
-namespace IXLAVIK.Inventor.Nodes
-{
     ///<summary> Hypertext anchor.</summary> 
      public partial class SoWWWAnchor : SoLocateHighlight
      {
@@ -254,6 +254,13 @@ namespace IXLAVIK.Inventor.Nodes
         // Internal entry point to RedrawHighlighted, so other code in the assembly can trigger a
         // redraw.
         RedrawHighlighted(act, isNowHighlighting);
+    }
+
+    protected unsafe void RedrawHighlighted(IXLAVIK.Inventor.Actions.SoAction act, bool isNowHighlighting)
+    {
+        global::Module1.SoWWWAnchor_redrawHighlighted((global::SoWWWAnchor*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(act).ToPointer(), isNowHighlighting);
+        GC.KeepAlive(act);
+        GC.KeepAlive(this);
     }
          #endregion events
 

@@ -109,6 +109,12 @@ using IXLAVIK.Inventor.Sensors;
             this.AddBoundingBoxChild(center, size);
         }
 
+        protected unsafe void AddBoundingBoxChild(SbVec3f center, SbVec3f size)
+        {
+            global::Module1.SoWWWInline_addBoundingBoxChild((global::SoWWWInline*)UnmanagedHandle.ToPointer(), &center, &size);
+            GC.KeepAlive(this);
+        }
+
         /// <summary>
         /// Constructors
         /// </summary>

@@ -50,7 +50,7 @@ using IXLAVIK.Inventor.VolumeViz.Rendering;
         protected internal unsafe SoGLDisplayList(System.IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.CALL_DERIVED_CONSTRUCTOR)
         {
             System.IntPtr hndl;
-            Module1.SoGLDisplayList* cast_obj = (Module1.SoGLDisplayList*)obj.ToPointer();
+            global::SoGLDisplayList* cast_obj = (global::SoGLDisplayList*)obj.ToPointer();
             hndl = new System.IntPtr((void*)cast_obj);
             base.SetUnmanagedHandle(hndl);
             base.InitializeManagedFields();
@@ -61,14 +61,14 @@ using IXLAVIK.Inventor.VolumeViz.Rendering;
         // C++ :      SbBool isCompileAndExecute()
         //
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool GetCompileAndExecute() { bool result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (Module1.ehjq((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer()) != 0); return result; } 
+        public unsafe bool GetCompileAndExecute() { bool result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (Module1.ehjq((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer()) != 0); return result; } 
 
         //
         // C++ :      void setCompileAndExecute(SbBool flag)
         //
         public unsafe void SetCompileAndExecute([MarshalAs(UnmanagedType.U1)] bool flag) { int __flag_tmp; if (!flag) { __flag_tmp = 0; } else { __flag_tmp = 1; } int flag_ = __flag_tmp;
 // The bool is turned into 0 or 1 for the native int flag.
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjp((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), flag_); } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjp((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), flag_); } 
 
         //
         // C++ :      void call(SoState *state, int index = 0)
@@ -76,7 +76,7 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjp((Module1.
         public unsafe void Call(SoState state, int index) { IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
 // KeepAlive keeps the state wrapper, and so its native object, from being collected while the
 // native call uses its pointer.
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjm((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (Module1.SoState*)stateCastHandle.ToPointer(), index);GC.KeepAlive(state); } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjm((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (global::SoState*)stateCastHandle.ToPointer(), index);GC.KeepAlive(state); } 
         /// <summary>
         /// Index defaults to 0, matching the native default argument.
         /// </summary>
@@ -88,7 +88,7 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjm((Module1.
         public unsafe void Open(SoState state, int index) { IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
 // Every Open should be matched by Close with the same state; KeepAlive holds the state through the
 // native call.
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjk((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (Module1.SoState*)stateCastHandle.ToPointer(), index);GC.KeepAlive(state); } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjk((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (global::SoState*)stateCastHandle.ToPointer(), index);GC.KeepAlive(state); } 
         /// <summary>
         /// Index defaults to 0, as in the native signature.
         /// </summary>
@@ -98,7 +98,7 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjk((Module1.
         // C++ :      void addDependency(SoState *state)
         //
         public unsafe void AddDependency(SoState state) { IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjn((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (Module1.SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjn((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (global::SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); } 
 
         //
         // C++ :      SbBool close(SoState *state)
@@ -107,12 +107,12 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjn((Module1.
         public unsafe bool Close(SoState state) { bool result; System.IntPtr stateCastHandle = SoNetBase.GetUnmanagedHandle(state);
 // The native result is assigned directly to the bool and the state is kept alive until after the
 // call.
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehjl((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (Module1.SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); return result; } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehjl((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (global::SoState*)stateCastHandle.ToPointer());GC.KeepAlive(state); return result; } 
 
         //
         // C++ :      SoGLRenderCache * getParentRenderCache()
         //
-        public unsafe SoGLRenderCache GetParentRenderCache() { IXLAVIK.Inventor.Caches.SoGLRenderCache result; Module1.SoGLRenderCache* resultCppF; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; resultCppF = Module1.ehji((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); if (resultCppF == null) { return null; }; result = (IXLAVIK.Inventor.Caches.SoGLRenderCache)IXLAVIK.Inventor.SoNetBase.CreateProperInstance(resultCppF, typeof(IXLAVIK.Inventor.Caches.SoGLRenderCache)); return result; } 
+        public unsafe SoGLRenderCache GetParentRenderCache() { IXLAVIK.Inventor.Caches.SoGLRenderCache result; global::SoGLRenderCache* resultCppF; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; resultCppF = Module1.ehji((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); if (resultCppF == null) { return null; }; result = (IXLAVIK.Inventor.Caches.SoGLRenderCache)IXLAVIK.Inventor.SoNetBase.CreateProperInstance(resultCppF, typeof(IXLAVIK.Inventor.Caches.SoGLRenderCache)); return result; } 
 
         //
         // C++ :      void setParentRenderCache(SoGLRenderCache *parent)
@@ -120,22 +120,22 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehjl(
         public unsafe void SetParentRenderCache(SoGLRenderCache parent) { IntPtr parentCastHandle = SoNetBase.GetUnmanagedHandle(parent);
 // A null parent passes a zero handle through to native code; KeepAlive holds the wrapper for the
 // duration of the call.
-System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjo((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (Module1.SoGLRenderCache*)parentCastHandle.ToPointer());GC.KeepAlive(parent); } 
+System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjo((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer(), (global::SoGLRenderCache*)parentCastHandle.ToPointer());GC.KeepAlive(parent); } 
 
         //
         // C++ :      uint32_t getFirstIndex()
         //
-        public unsafe uint GetFirstIndex() { uint result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehjh((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); return result; } 
+        public unsafe uint GetFirstIndex() { uint result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehjh((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); return result; } 
 
         //
         // C++ :      SoGLDisplayList::Type getType()
         //
-        public unsafe SoGLDisplayList.Types GetType() { SoGLDisplayList.Types result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (SoGLDisplayList.Types)Module1.ehjf((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); return result; } 
+        public unsafe SoGLDisplayList.Types GetType() { SoGLDisplayList.Types result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (SoGLDisplayList.Types)Module1.ehjf((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); return result; } 
 
         //
         // C++ :      int getNumAllocated()
         //
-        public unsafe int GetNumAllocated() { int result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehjg((Module1.SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); return result; } 
+        public unsafe int GetNumAllocated() { int result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.ehjg((global::SoGLDisplayList*)tempUnmanagedHandle.ToPointer()); return result; } 
 
         //
         // C++ :      enum Types
@@ -168,6 +168,16 @@ System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.ehjo((Module1.
           GLSL_TESSELLATION_CONTROL_SHADER_OBJECT = unchecked(19),
           GLSL_TESSELLATION_EVALUATION_SHADER_OBJECT = unchecked(20),
           TRANSFORM_FEEDBACK = unchecked(21)
+        }
+
+
+        /// <summary>
+        /// Makes the native list of num GL objects of the given type, for the GL context of the state.
+        /// </summary>
+        private unsafe void CommonConstructor(SoState state, SoGLDisplayList.Types type, int num)
+        {
+          SetUnmanagedHandle(new System.IntPtr(global::Module1.SoGLDisplayList_new((global::SoState*)SoNetBase.GetUnmanagedHandle(state).ToPointer(), (int)type, num)));
+          System.GC.KeepAlive(state);
         }
     }
 

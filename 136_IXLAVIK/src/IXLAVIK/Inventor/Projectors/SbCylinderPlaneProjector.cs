@@ -7,7 +7,7 @@ namespace IXLAVIK.Inventor.Projectors
     /// <summary>
     /// Same defaults as the section projector: edge tolerance 0.9 when none is given.
     /// </summary>
-    public SbCylinderPlaneProjector(IXLAVIK.SbCylinder cyl) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbCylinderPlaneProjector(IXLAVIK.Inventor.SbCylinder cyl) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       cyl,
@@ -15,7 +15,7 @@ namespace IXLAVIK.Inventor.Projectors
       true);
       base.InitializeManagedFields();
     }
-    public SbCylinderPlaneProjector(IXLAVIK.SbCylinder cyl, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbCylinderPlaneProjector(IXLAVIK.Inventor.SbCylinder cyl, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       cyl,
@@ -59,5 +59,22 @@ namespace IXLAVIK.Inventor.Projectors
       base.InitializeManagedFields();
     }
 
+
+
+      /// <summary>
+      /// Makes the native projector with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbCylinderPlaneProjector_new(null, edgeTol, orientToEye ? 1 : 0)));
+      }
+
+      /// <summary>
+      /// Makes the native projector on the given cylinder, with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(IXLAVIK.Inventor.SbCylinder cyl, float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbCylinderPlaneProjector_new((global::SbCylinder*)&cyl, edgeTol, orientToEye ? 1 : 0)));
+      }
   }
 }

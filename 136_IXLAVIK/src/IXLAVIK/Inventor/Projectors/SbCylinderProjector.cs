@@ -62,7 +62,7 @@ namespace IXLAVIK.Inventor.Projectors
       // assign this pointer parameter
       System.IntPtr uHandle_ = base.UnmanagedHandle;
       // The returned cylinder is a 28-byte copy, so changing it does not change the projector.
-      SbCylinder returnValue_ = (IXLAVIK.SbCylinder) IXLAVIK.SbUtils.Marshall< IXLAVIK.SbCylinder >( (System.IntPtr) global::Module1.cuet( (global::SbCylinderProjector*)uHandle_.ToPointer() ) , 28 );
+      SbCylinder returnValue_ = (IXLAVIK.Inventor.SbCylinder) IXLAVIK.Inventor.SbUtils.Marshall< IXLAVIK.Inventor.SbCylinder >( (System.IntPtr) global::Module1.cuet( (global::SbCylinderProjector*)uHandle_.ToPointer() ) , 28 );
 
       System.GC.KeepAlive(this);
 

@@ -8,7 +8,7 @@ namespace IXLAVIK.Inventor.Projectors
     /// Uses an edge tolerance of 0.9 when none is given; the trailing true is passed through to
     /// CommonConstructor unchanged in every overload.
     /// </summary>
-    public SbCylinderSectionProjector(IXLAVIK.SbCylinder cyl) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbCylinderSectionProjector(IXLAVIK.Inventor.SbCylinder cyl) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       cyl,
@@ -16,7 +16,7 @@ namespace IXLAVIK.Inventor.Projectors
       true);
       base.InitializeManagedFields();
     }
-    public SbCylinderSectionProjector(IXLAVIK.SbCylinder cyl, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbCylinderSectionProjector(IXLAVIK.Inventor.SbCylinder cyl, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       cyl,
@@ -89,5 +89,22 @@ namespace IXLAVIK.Inventor.Projectors
 
       return (float) returnValue_;
     }
+
+
+      /// <summary>
+      /// Makes the native projector with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbCylinderSectionProjector_new(null, edgeTol, orientToEye ? 1 : 0)));
+      }
+
+      /// <summary>
+      /// Makes the native projector on the given cylinder, with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(IXLAVIK.Inventor.SbCylinder cyl, float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbCylinderSectionProjector_new((global::SbCylinder*)&cyl, edgeTol, orientToEye ? 1 : 0)));
+      }
   }
 }

@@ -7,7 +7,7 @@ namespace IXLAVIK.Inventor.Projectors
     /// <summary>
     /// Unlike the section variants, sheet projectors take no edge tolerance.
     /// </summary>
-    public SbCylinderSheetProjector(IXLAVIK.SbCylinder cyl) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbCylinderSheetProjector(IXLAVIK.Inventor.SbCylinder cyl) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       cyl, 
@@ -39,5 +39,22 @@ namespace IXLAVIK.Inventor.Projectors
       : base(c)
     {
     }
+
+
+      /// <summary>
+      /// Makes the native projector; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbCylinderSheetProjector_new(null, orientToEye ? 1 : 0)));
+      }
+
+      /// <summary>
+      /// Makes the native projector on the given cylinder; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(IXLAVIK.Inventor.SbCylinder cyl, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbCylinderSheetProjector_new((global::SbCylinder*)&cyl, orientToEye ? 1 : 0)));
+      }
   }
 }

@@ -26,7 +26,7 @@ namespace IXLAVIK.Inventor.Projectors
       // assign this pointer parameter
       System.IntPtr uHandle_ = base.UnmanagedHandle;
       // Copies a 24-byte line value out of the native object.
-      SbLine returnValue_ = (IXLAVIK.SbLine) IXLAVIK.SbUtils.Marshall< IXLAVIK.SbLine >( (System.IntPtr) global::Module1.cufi( (global::SbLineProjector*)uHandle_.ToPointer() ) , 24 );
+      SbLine returnValue_ = (IXLAVIK.Inventor.SbLine) IXLAVIK.Inventor.SbUtils.Marshall< IXLAVIK.Inventor.SbLine >( (System.IntPtr) global::Module1.cufi( (global::SbLineProjector*)uHandle_.ToPointer() ) , 24 );
 
       // Keeps this wrapper alive until the native getter has returned.
       System.GC.KeepAlive(this);

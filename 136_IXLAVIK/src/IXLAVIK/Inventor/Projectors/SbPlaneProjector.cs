@@ -17,7 +17,7 @@ namespace IXLAVIK.Inventor.Projectors
     /// <summary>
     /// Uses the given plane, with the same trailing false as the default constructor.
     /// </summary>
-    public SbPlaneProjector(IXLAVIK.SbPlane plane) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbPlaneProjector(IXLAVIK.Inventor.SbPlane plane) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       plane, 
@@ -45,7 +45,7 @@ namespace IXLAVIK.Inventor.Projectors
       // assign this pointer parameter
       System.IntPtr uHandle_ = base.UnmanagedHandle;
       // Returns a 16-byte copy of the plane, so editing it leaves the projector unchanged.
-      SbPlane returnValue_ = (IXLAVIK.SbPlane) IXLAVIK.SbUtils.Marshall< IXLAVIK.SbPlane >( (System.IntPtr) global::Module1.cufm( (global::SbPlaneProjector*)uHandle_.ToPointer() ) , 16 );
+      SbPlane returnValue_ = (IXLAVIK.Inventor.SbPlane) IXLAVIK.Inventor.SbUtils.Marshall< IXLAVIK.Inventor.SbPlane >( (System.IntPtr) global::Module1.cufm( (global::SbPlaneProjector*)uHandle_.ToPointer() ) , 16 );
 
       System.GC.KeepAlive(this);
 
@@ -83,5 +83,22 @@ namespace IXLAVIK.Inventor.Projectors
     return (byte) returnValue_ != 0;
   }
 
+
+
+      /// <summary>
+      /// Makes the native projector; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbPlaneProjector_new(null, orientToEye ? 1 : 0)));
+      }
+
+      /// <summary>
+      /// Makes the native projector on the given plane; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(IXLAVIK.Inventor.SbPlane plane, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbPlaneProjector_new((global::SbPlane*)&plane, orientToEye ? 1 : 0)));
+      }
   }
 }

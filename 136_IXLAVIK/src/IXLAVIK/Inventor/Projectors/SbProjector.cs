@@ -62,7 +62,7 @@ namespace IXLAVIK.Inventor.Projectors
       System.IntPtr uHandle_ = base.UnmanagedHandle;
       // The native result is copied into a managed value of the given byte size (168 here); a
       // wrong size would misread native memory.
-      SbViewVolume returnValue_ = (IXLAVIK.SbViewVolume) IXLAVIK.SbUtils.Marshall< IXLAVIK.SbViewVolume >( (System.IntPtr) global::Module1.cuhd( (global::SbProjector*)uHandle_.ToPointer() ) , 168 );
+      SbViewVolume returnValue_ = (IXLAVIK.Inventor.SbViewVolume) IXLAVIK.Inventor.SbUtils.Marshall< IXLAVIK.Inventor.SbViewVolume >( (System.IntPtr) global::Module1.cuhd( (global::SbProjector*)uHandle_.ToPointer() ) , 168 );
 
       // Keeps this wrapper reachable until the native call returns, so its handle cannot be
       // released mid-call.
@@ -76,7 +76,7 @@ namespace IXLAVIK.Inventor.Projectors
       // assign this pointer parameter
       System.IntPtr uHandle_ = base.UnmanagedHandle;
       // Copies 64 bytes, the size passed for a matrix value.
-      SbMatrix returnValue_ = (IXLAVIK.SbMatrix) IXLAVIK.SbUtils.Marshall< IXLAVIK.SbMatrix >( (System.IntPtr) global::Module1.cuhe( (global::SbProjector*)uHandle_.ToPointer() ) , 64 );
+      SbMatrix returnValue_ = (IXLAVIK.Inventor.SbMatrix) IXLAVIK.Inventor.SbUtils.Marshall< IXLAVIK.Inventor.SbMatrix >( (System.IntPtr) global::Module1.cuhe( (global::SbProjector*)uHandle_.ToPointer() ) , 64 );
 
       System.GC.KeepAlive(this);
 

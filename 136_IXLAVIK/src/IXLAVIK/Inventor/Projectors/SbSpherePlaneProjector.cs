@@ -7,7 +7,7 @@ namespace IXLAVIK.Inventor.Projectors
     /// <summary>
     /// Uses an edge tolerance of 0.9 unless one is given.
     /// </summary>
-    public SbSpherePlaneProjector(IXLAVIK.SbSphere sph) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbSpherePlaneProjector(IXLAVIK.Inventor.SbSphere sph) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       sph,
@@ -15,7 +15,7 @@ namespace IXLAVIK.Inventor.Projectors
       true);
       base.InitializeManagedFields();
     }
-    public SbSpherePlaneProjector(IXLAVIK.SbSphere sph, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbSpherePlaneProjector(IXLAVIK.Inventor.SbSphere sph, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       sph,
@@ -59,5 +59,22 @@ namespace IXLAVIK.Inventor.Projectors
       base.InitializeManagedFields();
     }
 
+
+
+      /// <summary>
+      /// Makes the native projector with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbSpherePlaneProjector_new(null, edgeTol, orientToEye ? 1 : 0)));
+      }
+
+      /// <summary>
+      /// Makes the native projector on the given sphere, with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(IXLAVIK.Inventor.SbSphere sph, float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbSpherePlaneProjector_new((global::SbSphere*)&sph, edgeTol, orientToEye ? 1 : 0)));
+      }
   }
 }

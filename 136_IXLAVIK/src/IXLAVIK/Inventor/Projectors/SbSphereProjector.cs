@@ -60,7 +60,7 @@ namespace IXLAVIK.Inventor.Projectors
       // assign this pointer parameter
       System.IntPtr uHandle_ = base.UnmanagedHandle;
       // Returns a 16-byte copy of the sphere; edits to it do not reach the projector.
-      SbSphere returnValue_ = (IXLAVIK.SbSphere) IXLAVIK.SbUtils.Marshall< IXLAVIK.SbSphere >( (System.IntPtr) global::Module1.cuhu( (global::SbSphereProjector*)uHandle_.ToPointer() ) , 16 );
+      SbSphere returnValue_ = (IXLAVIK.Inventor.SbSphere) IXLAVIK.Inventor.SbUtils.Marshall< IXLAVIK.Inventor.SbSphere >( (System.IntPtr) global::Module1.cuhu( (global::SbSphereProjector*)uHandle_.ToPointer() ) , 16 );
 
       System.GC.KeepAlive(this);
 

@@ -7,7 +7,7 @@ namespace IXLAVIK.Inventor.Projectors
     /// <summary>
     /// Default edge tolerance is 0.9 when only a sphere is given.
     /// </summary>
-    public SbSphereSectionProjector(IXLAVIK.SbSphere sph) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbSphereSectionProjector(IXLAVIK.Inventor.SbSphere sph) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       sph,
@@ -25,7 +25,7 @@ namespace IXLAVIK.Inventor.Projectors
       true);
       base.InitializeManagedFields();
     }
-    public SbSphereSectionProjector(IXLAVIK.SbSphere sph, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbSphereSectionProjector(IXLAVIK.Inventor.SbSphere sph, float edgeTol) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       sph,
@@ -120,5 +120,22 @@ namespace IXLAVIK.Inventor.Projectors
 
       System.GC.KeepAlive(this);
     }
+
+
+      /// <summary>
+      /// Makes the native projector with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbSphereSectionProjector_new(null, edgeTol, orientToEye ? 1 : 0)));
+      }
+
+      /// <summary>
+      /// Makes the native projector on the given sphere, with the edge tolerance; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(IXLAVIK.Inventor.SbSphere sph, float edgeTol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbSphereSectionProjector_new((global::SbSphere*)&sph, edgeTol, orientToEye ? 1 : 0)));
+      }
   }
 }

@@ -7,7 +7,7 @@ namespace IXLAVIK.Inventor.Projectors
     /// <summary>
     /// Sheet projectors take no edge tolerance, only an optional sphere.
     /// </summary>
-    public SbSphereSheetProjector(IXLAVIK.SbSphere sph) : base(SoNetBase.ConstructorCommand.Explicit)
+    public SbSphereSheetProjector(IXLAVIK.Inventor.SbSphere sph) : base(SoNetBase.ConstructorCommand.Explicit)
     {
       CommonConstructor(
       sph, 
@@ -39,5 +39,22 @@ namespace IXLAVIK.Inventor.Projectors
       : base(c)
     {
     }
+
+
+      /// <summary>
+      /// Makes the native projector; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbSphereSheetProjector_new(null, orientToEye ? 1 : 0)));
+      }
+
+      /// <summary>
+      /// Makes the native projector on the given sphere; orientToEye orients it to the eye.
+      /// </summary>
+      private unsafe void CommonConstructor(IXLAVIK.Inventor.SbSphere sph, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool orientToEye)
+      {
+        SetUnmanagedHandle(new System.IntPtr(global::Module1.SbSphereSheetProjector_new((global::SbSphere*)&sph, orientToEye ? 1 : 0)));
+      }
   }
 }

@@ -52,7 +52,7 @@ namespace IXLAVIK.Inventor.Sensors
         {
             // Copies 8 bytes from the native time value into a managed SbTime, so the result is a
             // snapshot, not a live link to the alarm.
-            SbTime __ret = SbUtils.Marshall<SbTime>((IntPtr)Module1.getAlarmSensorTime(( global::SoAlarmSensor *)this.UnmanagedHandle.ToPointer()), 8);
+            SbTime __ret = SbUtils.Marshall<SbTime>((IntPtr)global::Module1.getAlarmSensorTime(( global::SoAlarmSensor *)this.UnmanagedHandle.ToPointer()), 8);
             GC.KeepAlive(this);
             return __ret;
         }

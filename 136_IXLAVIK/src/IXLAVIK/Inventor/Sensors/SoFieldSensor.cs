@@ -28,6 +28,8 @@ namespace IXLAVIK.Inventor.Sensors
             InitializeManagedFields();
         }
 
+        public unsafe SoFieldSensor() : this(new IntPtr(global::Module1.NewNativeObject("SoFieldSensor")), SoNetBase.ConstructorCommand.CreateInstance) { SetNativeFunction(); }
+
          
         /// <summary>
         /// Passes the command to the base without initialising managed fields.
@@ -84,7 +86,7 @@ namespace IXLAVIK.Inventor.Sensors
         public unsafe Fields.SoField GetAttachedField()
         {
             // Null means no field is attached, and that case returns null instead of a wrapper.
-            global::SoField* value = Module1.getAttachedSoField(( global::SoFieldSensor *)this.UnmanagedHandle.ToPointer());
+            global::SoField* value = global::Module1.getAttachedSoField(( global::SoFieldSensor *)this.UnmanagedHandle.ToPointer());
             if (value == null) { GC.KeepAlive(this); return null;}
             var __ret = (Fields.SoField)SoNetBase.UpCast(value, typeof(Fields.SoField));
             GC.KeepAlive(this);

@@ -33,6 +33,8 @@ namespace IXLAVIK.Inventor.Sensors
             InitializeManagedFields();
         }
 
+        public unsafe SoIdleSensor() : this(new IntPtr(global::Module1.NewNativeObject("SoIdleSensor")), SoNetBase.ConstructorCommand.CreateInstance) { SetNativeFunction(); }
+
          
         /// <summary>
         /// Forwards the command to the delay-queue base without initialising managed fields.

@@ -29,6 +29,8 @@ namespace IXLAVIK.Inventor.Sensors
             InitializeManagedFields();
         }
 
+        public unsafe SoNodeSensor() : this(new IntPtr(global::Module1.NewNativeObject("SoNodeSensor")), SoNetBase.ConstructorCommand.CreateInstance) { SetNativeFunction(); }
+
          
         /// <summary>
         /// Forwards the command without initialising managed fields.
@@ -66,7 +68,7 @@ namespace IXLAVIK.Inventor.Sensors
         public unsafe Nodes.SoNode GetAttachedNode()
         {
             // A null native pointer, meaning nothing is attached, returns null.
-            global::SoNode* value = Module1.getAttachedSoNode(( global::SoNodeSensor *)this.UnmanagedHandle.ToPointer());
+            global::SoNode* value = global::Module1.getAttachedSoNode(( global::SoNodeSensor *)this.UnmanagedHandle.ToPointer());
             if (value == null) { GC.KeepAlive(this); return null;}
             var __ret = (Nodes.SoNode)SoNetBase.UpCast(value, typeof(Nodes.SoNode));
             GC.KeepAlive(this);

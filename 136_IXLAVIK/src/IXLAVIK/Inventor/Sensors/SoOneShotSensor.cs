@@ -29,6 +29,8 @@ namespace IXLAVIK.Inventor.Sensors
             InitializeManagedFields();
         }
 
+        public unsafe SoOneShotSensor() : this(new IntPtr(global::Module1.NewNativeObject("SoOneShotSensor")), SoNetBase.ConstructorCommand.CreateInstance) { SetNativeFunction(); }
+
          
         /// <summary>
         /// Forwards the command without initialising managed fields.

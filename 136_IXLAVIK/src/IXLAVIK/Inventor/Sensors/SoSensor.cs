@@ -7,7 +7,15 @@ namespace IXLAVIK.Inventor.Sensors
 {
     public partial class SoSensor : SoNetBase
     {
-        private static SoNetBase.DeleteDelegate deleteDelegate;
+        private static SoNetBase.DeleteDelegate deleteDelegate = DeleteNative;
+
+        /// <summary>
+        /// Deletes the native object the wrapper owns.
+        /// </summary>
+        private static unsafe void DeleteNative(System.IntPtr handle)
+        {
+            global::Module1.SoSensor_delete((global::SoSensor*)handle.ToPointer());
+        }
 
         /// <summary>
         /// Holds the managed callback; it is cleared on dispose so the delegate and its target can
@@ -84,6 +92,49 @@ namespace IXLAVIK.Inventor.Sensors
             SetUnmanagedHandle(handle);
             InitializeManagedFields();
             PanReferenceManager.AllocWeakReference(this);
+        }
+
+        /// <summary>
+        /// Gives the native sensor of a sensor made in .NET its callback: when the native sensor
+        /// triggers, Action runs with this sensor.
+        /// </summary>
+        internal unsafe void SetNativeFunction()
+        {
+            global::Module1.SoSensor_setFunction((global::SoSensor*)UnmanagedHandle.ToPointer(), new System.Action(OnTrigger));
+            GC.KeepAlive(this);
+        }
+
+        private void OnTrigger()
+        {
+            SoSensor.SensorCB action = m_action;
+            if (action != null)
+                action(this);
+        }
+
+        ///<summary>
+        /// <para>Schedules the sensor: it triggers when its queue is next processed.</para>
+        ///</summary>
+        public unsafe void Schedule()
+        {
+            global::Module1.SoSensor_schedule((global::SoSensor*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+        }
+
+        ///<summary>
+        /// <para>Removes the sensor from its queue.</para>
+        ///</summary>
+        public unsafe void Unschedule()
+        {
+            global::Module1.SoSensor_unschedule((global::SoSensor*)UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool IsScheduled()
+        {
+            bool res = global::Module1.SoSensor_isScheduled((global::SoSensor*)UnmanagedHandle.ToPointer()) != 0;
+            GC.KeepAlive(this);
+            return res;
         }
 
         public delegate void SensorCB(SoSensor sensor);

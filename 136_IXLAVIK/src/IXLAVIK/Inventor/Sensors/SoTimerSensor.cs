@@ -16,8 +16,30 @@ namespace IXLAVIK.Inventor.Sensors
             InitializeManagedFields();
         }
 
+        public unsafe SoTimerSensor() : this(new IntPtr(global::Module1.NewNativeObject("SoTimerSensor")), SoNetBase.ConstructorCommand.CreateInstance) { SetNativeFunction(); }
+
         protected internal SoTimerSensor(SoNetBase.ConstructorCommand c) : base(c)
         {
+        }
+
+        /// <summary>
+        /// <para> Sets the interval time between scheduled trigger events. </para>
+        /// </summary>
+        public unsafe void SetInterval(SbTime interval)
+        {
+            IntPtr obj = base.UnmanagedHandle;
+            global::Module1.SoTimerSensor_setInterval((global::SoTimerSensor*)obj.ToPointer(), (global::SbTime*)&interval);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// <para> Sets the time on which the interval is based. </para>
+        /// </summary>
+        public unsafe void SetBaseTime(SbTime baseTime)
+        {
+            IntPtr obj = base.UnmanagedHandle;
+            global::Module1.SoTimerSensor_setBaseTime((global::SoTimerSensor*)obj.ToPointer(), (global::SbTime*)&baseTime);
+            GC.KeepAlive(this);
         }
 
         /// <summary>

@@ -105,5 +105,11 @@ namespace IXLAVIK.Inventor.Simplifier
             GC.KeepAlive(this);
             return __ret;
         }
+
+
+        private static unsafe void DeleteNative(IntPtr handle)
+        {
+            global::Module1.SoSimplifier_delete((global::SoSimplifier*)handle.ToPointer());
+        }
     }
 }

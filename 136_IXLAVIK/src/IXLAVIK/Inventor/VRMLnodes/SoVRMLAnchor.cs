@@ -300,6 +300,12 @@ unsafe {
 				RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 				return m_fetchURLFunction;
 			}
+			set
+			{
+				m_fetchURLFunction = value;
+				// Only whether a callback is set reaches native code.
+				Module1.SoVRMLAnchor_setFetchURLCallback(value != null);
+			}
 		}
 	}
 }

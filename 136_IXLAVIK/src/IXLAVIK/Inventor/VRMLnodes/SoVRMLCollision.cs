@@ -3,7 +3,6 @@ namespace IXLAVIK.Inventor.VRMLnodes
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.VisualC;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
     /// <summary>
     /// Has no static initialization or flag, unlike the node classes; it only adopts handles.
     /// </summary>
@@ -30,7 +30,7 @@ namespace IXLAVIK.Inventor.VRMLnodes
             bool success = false;
             try
             {
-                Wrapper.SoVRMLEXTERNPROTODef* ptr = (Wrapper.SoVRMLEXTERNPROTODef*)obj.ToPointer();
+                global::SoVRMLEXTERNPROTODef* ptr = (global::SoVRMLEXTERNPROTODef*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // Set before the base's InitializeManagedFields, which depends on the handle.
                 SetUnmanagedHandle(unmanagedPtr, true);

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.VRMLnodes
+{
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.VRMLnodes
-{
 	/// <summary>
 	/// VRML Parser style event or field used in VRML prototypes.
 	///  

@@ -115,6 +115,17 @@ using IXLAVIK.Inventor.Nodes;
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_directVizCaching = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "directVizCaching")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_renderUnitId = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderUnitId")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_pickCulling = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pickCulling")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_renderCaching = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderCaching")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_boundingBoxCaching = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "boundingBoxCaching")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_renderCulling = new SoSFEnum<Cachings>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "renderCulling")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		/// <summary>
 		/// Runs once from the static constructor, after SoVRMLParent's static constructor has
 		/// registered the parent type.
@@ -310,6 +321,17 @@ using IXLAVIK.Inventor.Nodes;
 			// Exposes the protected CullTest to other classes in the assembly; cullResults is
 			// filled by CullTest.
 			return CullTest(action, out cullResults);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool CullTest(SoGLRenderAction action, out int cullResults)
+		{
+			int cullResultsValue;
+			bool result = global::Module1.SoVRMLGroup_cullTest((global::SoVRMLGroup*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), &cullResultsValue) != 0;
+			cullResults = cullResultsValue;
+			GC.KeepAlive(action);
+			GC.KeepAlive(this);
+			return result;
 		}
 
 		/// <summary>

@@ -300,6 +300,12 @@ unsafe {
 				RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 				return m_prequalifyFileCallBack;
 			}
+			set
+			{
+				m_prequalifyFileCallBack = value;
+				// Only whether a callback is set reaches native code.
+				Module1.SoVRMLImageTexture_setPrequalifyFileCallBack(value != null);
+			}
 		}
 
 		private static void ExtraStaticConstructor()

@@ -32,7 +32,7 @@ public abstract class SoVRMLIndexedLine : SoVRMLVertexLine
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLIndexedLine_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLIndexedLine_ClassInit();
 		
 	}
 	/// <summary>

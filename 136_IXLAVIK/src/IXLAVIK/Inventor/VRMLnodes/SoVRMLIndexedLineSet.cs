@@ -16,7 +16,7 @@ public  class SoVRMLIndexedLineSet : SoVRMLIndexedLine
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLIndexedLineSet_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLIndexedLineSet_ClassInit();
 		
 	}
 	/// <summary>

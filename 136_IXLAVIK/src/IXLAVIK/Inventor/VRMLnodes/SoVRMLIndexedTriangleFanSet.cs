@@ -24,7 +24,7 @@ public  class SoVRMLIndexedTriangleFanSet : SoVRMLTriangle
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLIndexedTriangleFanSet_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLIndexedTriangleFanSet_ClassInit();
 		
 	}
 	/// <summary>

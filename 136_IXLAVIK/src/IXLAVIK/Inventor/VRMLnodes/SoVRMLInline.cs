@@ -57,6 +57,12 @@ using IXLAVIK.Inventor.Nodes;
             AddBoundingBoxChild(center, size);
         }
 
+        protected unsafe void AddBoundingBoxChild(SbVec3f center, SbVec3f size)
+        {
+            global::Module1.SoVRMLInline_addBoundingBoxChild((global::SoVRMLInline*)UnmanagedHandle.ToPointer(), &center, &size);
+            GC.KeepAlive(this);
+        }
+
         /// <summary>
         /// Wraps an existing native node. If anything here throws, the finally block disposes the
         /// half-built wrapper so no handle is left attached to a broken object.

@@ -94,6 +94,14 @@ using System.ComponentModel;
             int resultObject = ((int)(this.WhichToTraverse(action)));
             return resultObject;
         }
+
+        protected virtual unsafe int WhichToTraverse(SoAction action)
+        {
+            var result = global::Module1.SoVRMLLOD_whichToTraverse((global::SoVRMLLOD*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer());
+            GC.KeepAlive(action);
+            GC.KeepAlive(this);
+            return result;
+        }
         /// <summary>
         ///  Standard constructor.
         /// WARNING: it is reserved for managed internal purpose, normaly user shouldn't use it.

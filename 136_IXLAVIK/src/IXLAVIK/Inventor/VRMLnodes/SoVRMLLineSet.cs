@@ -73,6 +73,13 @@ namespace IXLAVIK.Inventor.VRMLnodes
 			GeneratePrimitives(action);
 		}
 
+		protected unsafe void GeneratePrimitives(IXLAVIK.Inventor.Actions.SoAction action)
+		{
+			global::Module1.SoVRMLLineSet_generatePrimitives((global::SoVRMLLineSet*)UnmanagedHandle.ToPointer(), (global::SoAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer());
+			System.GC.KeepAlive(action);
+			System.GC.KeepAlive(this);
+		}
+
 		#region Constructors
 
         

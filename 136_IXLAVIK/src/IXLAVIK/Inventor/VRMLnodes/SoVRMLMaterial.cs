@@ -188,6 +188,19 @@ namespace IXLAVIK.Inventor.VRMLnodes
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_reflectiveColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "reflectiveColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_transparency = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transparency")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_receiveShadow = new IXLAVIK.Inventor.Fields.SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "receiveShadow")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_shininess = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shininess")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_ambientIntensity = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "ambientIntensity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_diffuseColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "diffuseColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_emissiveColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "emissiveColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_specularColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "specularColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		#endregion
 	
 		#region Fields

@@ -86,6 +86,12 @@ using IXLAVIK.Inventor.Nodes;
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_metadata = new SoSFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "metadata")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		/// <summary>
 		/// The metatdata info
 		/// 

@@ -41,7 +41,7 @@ using IXLAVIK.Inventor.Nodes;
             bool success = false;
             try
             {
-                Wrapper.SoVRMLPROTODef* ptr = (Wrapper.SoVRMLPROTODef*)obj.ToPointer();
+                global::SoVRMLPROTODef* ptr = (global::SoVRMLPROTODef*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // The handle is set before InitializeManagedFields binds node_group.
                 SetUnmanagedHandle(unmanagedPtr, true);

@@ -116,7 +116,7 @@ public partial class SoVRMLPROTOInstance : SoVRMLNode
             return null;
         }
         
-        return (SoVRMLPROTODef)NodeFieldWrappingStaticMembers.ConstructNodeFromPointer(nativeResult, typeof(SoVRMLPROTODef));
+        return (SoVRMLPROTODef)SoNetBase.GetManagedObject(nativeResult, typeof(SoVRMLPROTODef));
     }
     /// <summary>
     /// The index goes to native code unchanged with no range check here; a null native result comes

@@ -104,6 +104,15 @@ using IXLAVIK.Inventor.Nodes;
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_bboxSize = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bboxSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_bboxCenter = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bboxCenter")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_children = new SoMFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "children")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_metadata = new SoSFNode(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "metadata")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		/// <summary>
 		/// Registers the native type. It throws unless the flag is already set, so the static
 		/// constructor must set the flag first.

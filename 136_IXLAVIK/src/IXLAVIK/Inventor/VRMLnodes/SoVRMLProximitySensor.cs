@@ -163,6 +163,16 @@ namespace IXLAVIK.Inventor.VRMLnodes
 		{
 			UpdateState(out viewerPos, out viewerOri, isInside);
 		}
+
+		protected unsafe void UpdateState(out SbVec3f viewerPos, out SbRotation viewerOri, [MarshalAs(UnmanagedType.U1)] bool isInside)
+		{
+			SbVec3f position;
+			SbRotation orientation;
+			Module1.SoVRMLProximitySensor_updateState((global::SoVRMLProximitySensor*)UnmanagedHandle.ToPointer(), &position, &orientation, isInside);
+			viewerPos = position;
+			viewerOri = orientation;
+			GC.KeepAlive(this);
+		}
 		
 		/// <summary>
 		/// Internal constructor, do not use it.

@@ -64,7 +64,7 @@ using IXLAVIK.Inventor.Nodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLScript.staticInit();
+            global::Module1.SoVRMLScript_staticInit();
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ using IXLAVIK.Inventor.Nodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLScript* ptr = (Wrapper.SoVRMLScript*)obj.ToPointer();
+                global::SoVRMLScript* ptr = (global::SoVRMLScript*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // The handle must be in place before the field wrappers are initialized.
                 SetUnmanagedHandle(unmanagedPtr, true);

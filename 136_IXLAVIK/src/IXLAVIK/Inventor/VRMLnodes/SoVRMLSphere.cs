@@ -33,7 +33,7 @@ public  class SoVRMLSphere : SoVRMLGeometry
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLSphere_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLSphere_ClassInit();
 		
 	}
 	/// <summary>

@@ -169,6 +169,17 @@ using System.Runtime.InteropServices;
             bool resultObject = ((bool)(this.CullTest(action, out cullResults)));
             return resultObject;
         }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected unsafe bool CullTest(SoGLRenderAction action, out int cullResults)
+        {
+            int cullResultsValue;
+            bool result = global::Module1.SoVRMLStaticGroup_cullTest((global::SoVRMLStaticGroup*)UnmanagedHandle.ToPointer(), (global::SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(action).ToPointer(), &cullResultsValue) != 0;
+            cullResults = cullResultsValue;
+            GC.KeepAlive(action);
+            GC.KeepAlive(this);
+            return result;
+        }
         /// Internal constructor, used to link this managed object to its native peer.
         /// WARNING: it is reserved for internal purpose, normaly user shouldn't use it.
         protected internal SoVRMLStaticGroup(System.IntPtr obj, SoNetBase.ConstructorCommand c) : 

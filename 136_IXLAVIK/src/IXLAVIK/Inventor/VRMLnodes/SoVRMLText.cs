@@ -65,7 +65,7 @@ public  class SoVRMLText : SoVRMLGeometry
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLText_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLText_ClassInit();
 		
 	}
 	/// <summary>

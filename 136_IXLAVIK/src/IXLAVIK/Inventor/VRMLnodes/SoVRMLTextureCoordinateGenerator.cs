@@ -52,7 +52,7 @@ using IXLAVIK.Inventor.Nodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLTextureCoordinateGenerator.staticInit();
+            global::Module1.SoVRMLTextureCoordinateGenerator_staticInit();
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ using IXLAVIK.Inventor.Nodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLTextureCoordinateGenerator* ptr = (Wrapper.SoVRMLTextureCoordinateGenerator*)obj.ToPointer();
+                global::SoVRMLTextureCoordinateGenerator* ptr = (global::SoVRMLTextureCoordinateGenerator*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // The handle must be set before InitializeManagedFields, which binds the managed
                 // field wrappers to it.

@@ -60,7 +60,7 @@ using IXLAVIK.Inventor.Nodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLTextureTransform.staticInit();
+            global::Module1.SoVRMLTextureTransform_staticInit();
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ using IXLAVIK.Inventor.Nodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLTextureTransform* ptr = (Wrapper.SoVRMLTextureTransform*)obj.ToPointer();
+                global::SoVRMLTextureTransform* ptr = (global::SoVRMLTextureTransform*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // Handle first, then InitializeManagedFields, so the four field wrappers attach to
                 // this native object.

@@ -105,7 +105,7 @@ using IXLAVIK.Inventor.Nodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLTouchSensor.staticInit();
+            global::Module1.SoVRMLTouchSensor_staticInit();
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ using IXLAVIK.Inventor.Nodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLTouchSensor* ptr = (Wrapper.SoVRMLTouchSensor*)obj.ToPointer();
+                global::SoVRMLTouchSensor* ptr = (global::SoVRMLTouchSensor*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // InitializeManagedFields depends on this handle, so the order must be kept.
                 SetUnmanagedHandle(unmanagedPtr, true);
@@ -163,7 +163,7 @@ using IXLAVIK.Inventor.Nodes;
                 on_flag = 1;
             else
                 on_flag = 0;
-            IXLAVIK.Wrapper.SoVRMLTouchSensor.EnableEvents(on_flag);
+            global::Module1.SoVRMLTouchSensor_EnableEvents(on_flag);
         }
         /// <summary>
         /// The base type's static constructor is forced to run before native registration; the flag
@@ -184,7 +184,7 @@ using IXLAVIK.Inventor.Nodes;
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
             bool on_flag = false;
-            if (IXLAVIK.Wrapper.SoVRMLTouchSensor.IsEventsEnabled() == 0)
+            if (global::Module1.SoVRMLTouchSensor_IsEventsEnabled() == 0)
                 on_flag = false;
             else
                 on_flag = true;

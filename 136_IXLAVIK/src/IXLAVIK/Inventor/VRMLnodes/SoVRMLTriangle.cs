@@ -89,7 +89,7 @@ public abstract class SoVRMLTriangle : SoVRMLGeometry
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLTriangle_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLTriangle_ClassInit();
 		
 	}
 	/// <summary>

@@ -35,7 +35,7 @@ public  class SoVRMLTriangleSet2D : SoVRMLGeometry
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLTriangleSet2D_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLTriangleSet2D_ClassInit();
 		
 	}
 	/// <summary>

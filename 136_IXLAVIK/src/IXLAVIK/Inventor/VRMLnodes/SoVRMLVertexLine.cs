@@ -40,7 +40,7 @@ public abstract class SoVRMLVertexLine : SoVRMLGeometry
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLVertexLine_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLVertexLine_ClassInit();
 		
 	}
 	/// <summary>

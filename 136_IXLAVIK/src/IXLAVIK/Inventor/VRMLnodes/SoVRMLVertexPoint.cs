@@ -32,7 +32,7 @@ public abstract class SoVRMLVertexPoint : SoVRMLGeometry
 		if(classInitialized == false) 
 			throw new Exception("Unexpected behavior of static constructors.");
 	
-		IXLAVIK.SbLinear.Sys.IXLAVIK_VRMLNodes_SoVRMLVertexPoint_ClassInit();
+		global::Module1.IXLAVIK_VRMLNodes_SoVRMLVertexPoint_ClassInit();
 		
 	}
 	/// <summary>

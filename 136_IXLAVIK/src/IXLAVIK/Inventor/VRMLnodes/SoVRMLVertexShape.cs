@@ -54,7 +54,7 @@ using System.ComponentModel;
 		/// </summary>
 		[Obsolete("Cannot instantiate this class.")]
 		public SoVRMLVertexShape()
-			: base(NoNativeInstanciation.Command)
+			: base(SoNetBase.ConstructorCommand.NoNativeConstruction)
 		{
 			// This always throws, because the class is abstract and has no native counterpart of
 			// its own. Passing NoNativeInstanciation to the base means no native object is created
@@ -267,7 +267,7 @@ using System.ComponentModel;
 		/// </summary>
 		[Obsolete("Cannot instantiate this class.")]
 		public SoVRMLIndexedShape()
-			: base(NoNativeInstanciation.Command)
+			: base(SoNetBase.ConstructorCommand.NoNativeConstruction)
 		{
 			// This always throws, because this abstract class cannot be instantiated directly.
 			// Derived classes use the ConstructorCommand overload instead.

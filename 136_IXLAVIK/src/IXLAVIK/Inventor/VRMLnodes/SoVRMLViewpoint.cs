@@ -111,7 +111,7 @@ using IXLAVIK.Inventor.Nodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLViewpoint.staticInit();
+            global::Module1.SoVRMLViewpoint_staticInit();
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ using IXLAVIK.Inventor.Nodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLViewpoint* ptr = (Wrapper.SoVRMLViewpoint*)obj.ToPointer();
+                global::SoVRMLViewpoint* ptr = (global::SoVRMLViewpoint*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // The handle must exist before InitializeManagedFields binds the nine field
                 // wrappers.

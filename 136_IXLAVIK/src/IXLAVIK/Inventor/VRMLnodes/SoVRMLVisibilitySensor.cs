@@ -58,7 +58,7 @@ using IXLAVIK.Inventor.Nodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLVisibilitySensor.staticInit();
+            global::Module1.SoVRMLVisibilitySensor_staticInit();
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ using IXLAVIK.Inventor.Nodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLVisibilitySensor* ptr = (Wrapper.SoVRMLVisibilitySensor*)obj.ToPointer();
+                global::SoVRMLVisibilitySensor* ptr = (global::SoVRMLVisibilitySensor*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // The handle is needed by InitializeManagedFields, so it is set first.
                 SetUnmanagedHandle(unmanagedPtr, true);
@@ -110,7 +110,7 @@ using IXLAVIK.Inventor.Nodes;
                 on_flag = 1;
             else
                 on_flag = 0;
-            IXLAVIK.Wrapper.SoVRMLVisibilitySensor.EnableEvents(on_flag);
+            global::Module1.SoVRMLVisibilitySensor_EnableEvents(on_flag);
         }
         /// <summary>
         /// The flag is set before native registration, which checks it.
@@ -130,7 +130,7 @@ using IXLAVIK.Inventor.Nodes;
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
             bool on_flag = false;
-            if (IXLAVIK.Wrapper.SoVRMLVisibilitySensor.IsEventsEnabled() == 0)
+            if (global::Module1.SoVRMLVisibilitySensor_IsEventsEnabled() == 0)
                 on_flag = false;
             else
                 on_flag = true;

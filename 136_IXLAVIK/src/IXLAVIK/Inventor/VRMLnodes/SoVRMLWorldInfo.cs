@@ -47,7 +47,7 @@ using IXLAVIK.Inventor.Nodes;
         private static void NativeDerivedClassInit()
         {
             if (!classInitialized) throw new Exception("Unexpected behavior of static constructors.");
-            IXLAVIK.Wrapper.SoVRMLWorldInfo.staticInit();
+            global::Module1.SoVRMLWorldInfo_staticInit();
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ using IXLAVIK.Inventor.Nodes;
             try
             {
                 if (!classInitialized) throw new Exception("Unexpected behavior of static constructors."); // Not visible for public API.
-                Wrapper.SoVRMLWorldInfo* ptr = (Wrapper.SoVRMLWorldInfo*)obj.ToPointer();
+                global::SoVRMLWorldInfo* ptr = (global::SoVRMLWorldInfo*)obj.ToPointer();
                 System.IntPtr unmanagedPtr = new IntPtr(ptr);
                 // The handle is set before InitializeManagedFields binds title and info.
                 SetUnmanagedHandle(unmanagedPtr, true);

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.ViewerComponents
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK;
 using IXLAVIK.Inventor.Actions;
 
-namespace IXLAVIK.Inventor.ViewerComponents
-{
     /// <summary>
     /// Specialization for interlacing. 
     ///

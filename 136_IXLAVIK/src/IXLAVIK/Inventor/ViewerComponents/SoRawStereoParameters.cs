@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.ViewerComponents
+{
 using System;
 using IXLAVIK;
 using IXLAVIK.Inventor.Actions;
 
-namespace IXLAVIK.Inventor.ViewerComponents
-{
     /// <summary>
     /// Specialization for stereo "rendering" parameters.  Stereo image(s) are captured by
     /// the viewer one eye at a time, collecting the results in an image array.

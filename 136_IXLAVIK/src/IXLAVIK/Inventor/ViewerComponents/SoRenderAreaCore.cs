@@ -1,4 +1,6 @@
 #define TRACE
+namespace IXLAVIK.Inventor.ViewerComponents
+{
 using System;
 using System.ComponentModel;
 using IXLAVIK.PanBase;
@@ -13,9 +15,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Managers;
 using IXLAVIK.Inventor.SensorClasses;
-using IXLAVIK.Inventor.Manipulators;
-namespace IXLAVIK.Inventor.ViewerComponents
-{
     public partial class SoRenderAreaCore : SoDisposable, SiRenderAreaAntialiasing, SiRenderAreaTransparency, SiRenderAreaStereo, SiRenderAreaInteractive, SiRenderArea, SiRenderAreaStillSuperSampling
     {
         #region Fields

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents
+{
 using System;
 using System.Diagnostics;
 using System.ComponentModel;
@@ -6,8 +8,6 @@ using IXLAVIK;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Misc;
 
-namespace IXLAVIK.Inventor.ViewerComponents
-{
     /// <summary>
     /// Base class for stereo "encoding" parameters.  Stereo image(s) are captured by
     /// the viewer one eye at a time, collecting the results in an image array.
@@ -23,6 +23,14 @@ namespace IXLAVIK.Inventor.ViewerComponents
         /// Static so the delete delegate stays reachable for deferred deletes.
         /// </summary>
         private static SoNetBase.DeleteDelegate deleteDelegate = DeleteNative  ;
+
+        /// <summary>
+        /// Deletes the native parameters.
+        /// </summary>
+        private static unsafe void DeleteNative(IntPtr unmanagedHandle)
+        {
+            global::Module1.SoStereoParameters_delete((global::SoStereoParameters*)unmanagedHandle.ToPointer());
+        }
 
          
         [EditorBrowsable(EditorBrowsableState.Never)]

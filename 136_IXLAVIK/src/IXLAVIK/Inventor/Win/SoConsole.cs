@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Win {
 using System.Diagnostics.CodeAnalysis;
 
 using System;
@@ -10,7 +11,6 @@ using IXLAVIK.Inventor.Win;
 
 
 
-namespace IXLAVIK.Inventor.Win {
   /// <summary>
   /// Message console window component; instances are built through the shared CommonConstructor.
   /// </summary>

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Win
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 
-namespace IXLAVIK.Inventor.Win
-{
 	#region class SoWinClipboard
 	unsafe public partial class SoWinClipboard : SoNetBase 
 	{

@@ -55,6 +55,12 @@ using IXLAVIK.Inventor.Nodes;
 		#endregion
 		#region Internal Members
 		internal EditorCB colorChanged = null;
+		/// <summary>Raised when the edited color changes.</summary>
+		public event EditorCB ColorChanged
+		{
+			add { colorChanged += value; }
+			remove { colorChanged -= value; }
+		}
 		#endregion
 		#region Protected Members
 		protected System.Collections.Hashtable m_colorCBWithUserData;

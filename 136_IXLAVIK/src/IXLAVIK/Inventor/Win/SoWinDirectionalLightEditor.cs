@@ -64,7 +64,7 @@ namespace IXLAVIK.Inventor.Win
             // In .Net we have to ensure that our lib is initialized but
             // with this we may alter global static constructors order and
             // it could lead to undefined (bad) behavior!!!
-            IXLAVIK.Inventor.Win.InventorWinModulePrivateInitializer.CheckInit();
+            IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit();
         }
 
         ///////////////////////////////////////////////////////////////
@@ -177,6 +177,12 @@ namespace IXLAVIK.Inventor.Win
         protected System.Collections.Hashtable m_lightCBWithUserData;
         /// <exclude/>
         internal EditorCB lightChanged;
+        /// <summary>LightChanged event is called during light change.</summary>
+        public event EditorCB LightChanged
+        {
+            add { lightChanged += value; }
+            remove { lightChanged -= value; }
+        }
 
         /// <exclude/>
         internal void InvokeLightChangedCallback(IXLAVIK.Inventor.Nodes.SoDirectionalLight light)

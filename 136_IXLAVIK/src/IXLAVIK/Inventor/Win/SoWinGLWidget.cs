@@ -339,6 +339,19 @@ namespace IXLAVIK.Inventor.Win {
         }
 
         /// <summary>
+        /// Saves the current frame buffer into the image file filename; overwrite tells whether an
+        /// existing file may be replaced. Returns true if the file was saved.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool SaveSnapshot(string filename, [MarshalAs(UnmanagedType.U1)] bool overwrite) {
+            IntPtr _self = base.UnmanagedHandle;
+            IntPtr _filename = (filename != null) ? Marshal.StringToHGlobalAnsi(filename) : IntPtr.Zero;
+            int _ret = global::Module1.SoWinGLWidget_saveSnapshot(((global::SoWinGLWidget*)(_self.ToPointer())), (sbyte*)_filename.ToPointer(), overwrite ? 1 : 0);
+            Marshal.FreeHGlobal(_filename);
+            return _ret != 0;
+        }
+
+        /// <summary>
         /// Returns a boolean value indicating if draw to front buffer is enabled.
         /// </summary>
         /// <remarks>

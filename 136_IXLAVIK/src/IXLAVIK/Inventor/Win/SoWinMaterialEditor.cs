@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Win
+{
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-namespace IXLAVIK.Inventor.Win
-{
     public partial class SoWinMaterialEditor : SoWinComponent
     {
         /// <summary>
@@ -73,6 +73,13 @@ namespace IXLAVIK.Inventor.Win
         protected System.Collections.Hashtable m_materialCBWithUserData;
         /// <exclude/>
         internal EditorCB materialChanged;
+
+        /// <summary>Raised when the edited material changes.</summary>
+        public event EditorCB MaterialChanged
+        {
+            add { materialChanged += value; }
+            remove { materialChanged -= value; }
+        }
         /// <exclude/>
         internal void InvokeMaterialChangedCallback(IXLAVIK.Inventor.Nodes.SoMaterial material)
         {
@@ -162,7 +169,7 @@ namespace IXLAVIK.Inventor.Win
             // In .Net we have to ensure that our lib is initialized but
             // with this we may alter global static constructors order and
             // it could lead to undefined (bad) behavior!!!
-            Inventor.Win.InventorWinModulePrivateInitializer.CheckInit();
+            IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit();
         }
 
 

@@ -54,5 +54,45 @@ namespace IXLAVIK.VolumeViz.Readers.Dicom
         {
             return GetUInt(0UL);
         }
+
+        /// <summary>Element index of a multi-valued entry, as an integer.</summary>
+        public unsafe long GetInt(ulong index)
+        {
+            long result = global::Module1.SiDicomValue_getInt((global::SiDicomValue*)this.UnmanagedHandle.ToPointer(), index);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>Element index of a multi-valued entry, as text.</summary>
+        public unsafe string GetString(ulong index)
+        {
+            string result = global::Module1.SiDicomValue_getString((global::SiDicomValue*)this.UnmanagedHandle.ToPointer(), index);
+            GC.KeepAlive(this);
+            return result ?? string.Empty;
+        }
+
+        /// <summary>Element index of a multi-valued entry, as a double.</summary>
+        public unsafe double GetDouble(ulong index)
+        {
+            double result = global::Module1.SiDicomValue_getDouble((global::SiDicomValue*)this.UnmanagedHandle.ToPointer(), index);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>Element index of a multi-valued entry, as an unsigned integer.</summary>
+        public unsafe ulong GetUInt(ulong index)
+        {
+            ulong result = global::Module1.SiDicomValue_getUInt((global::SiDicomValue*)this.UnmanagedHandle.ToPointer(), index);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>The whole value as text (values of a multi-valued entry separated by a backslash).</summary>
+        public unsafe string AsString()
+        {
+            string result = global::Module1.SiDicomValue_asString((global::SiDicomValue*)this.UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+            return result ?? string.Empty;
+        }
     }
 }

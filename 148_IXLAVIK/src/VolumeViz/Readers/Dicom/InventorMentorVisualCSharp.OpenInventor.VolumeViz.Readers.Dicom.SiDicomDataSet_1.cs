@@ -32,5 +32,14 @@ namespace IXLAVIK.VolumeViz.Readers.Dicom
             this.SetUnmanagedHandle(h);
             this.InitializeManagedFields();
         }
+
+        /// <summary>The element of the data set with that tag (null when there is none).</summary>
+        public unsafe SiDicomElement GetElement(SoDicomTag tag)
+        {
+            void* element = global::Module1.SiDicomDataSet_getElement((global::SiDicomDataSet*)this.UnmanagedHandle.ToPointer(), (global::SoDicomTag*)SoNetBase.GetUnmanagedHandle(tag).ToPointer());
+            GC.KeepAlive(tag);
+            GC.KeepAlive(this);
+            return (SiDicomElement)SoNetBase.GetManagedObject(element, typeof(SiDicomElement));
+        }
     }
 }

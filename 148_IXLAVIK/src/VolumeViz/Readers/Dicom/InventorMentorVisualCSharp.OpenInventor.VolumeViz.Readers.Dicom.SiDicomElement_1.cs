@@ -29,5 +29,13 @@ namespace IXLAVIK.VolumeViz.Readers.Dicom
             this.SetUnmanagedHandle(h);
             this.InitializeManagedFields();
         }
+
+        /// <summary>The value of the element (null when it has none).</summary>
+        public unsafe SiDicomValue GetValue()
+        {
+            void* value = global::Module1.SiDicomElement_getValue((global::SiDicomElement*)this.UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+            return (SiDicomValue)SoNetBase.GetManagedObject(value, typeof(SiDicomValue));
+        }
     }
 }

@@ -21,6 +21,23 @@ namespace IXLAVIK.VolumeViz.Readers.Dicom
             this.InitializeManagedFields();
         }
 
+        /// <summary>The tag (group, element).</summary>
+        public unsafe SoDicomTag(ushort group, ushort element) :
+          base(SoNetBase.ConstructorCommand.DoNotConstruct)
+        {
+            this.SetUnmanagedHandle(new global::System.IntPtr(global::Module1.SoDicomTag_new(group, element)), true);
+            this.InitializeManagedFields();
+        }
+
+        /// <summary>
+        /// Makes the native tag named name (a DICOM keyword, e.g. "PatientName"); the flag is handed over
+        /// to the native side with it.
+        /// </summary>
+        private unsafe void CommonConstructor(string name, [MarshalAs(UnmanagedType.U1)] bool flag)
+        {
+            this.SetUnmanagedHandle(new global::System.IntPtr(global::Module1.SoDicomTag_newFromName(name, flag ? 1 : 0)), true);
+        }
+
         /// <exclude/>
         protected internal unsafe SoDicomTag(global::System.IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) :
           base(SoNetBase.ConstructorCommand.DoNotConstruct)
@@ -119,7 +136,7 @@ namespace IXLAVIK.VolumeViz.Readers.Dicom
             global::System.IntPtr native = this.UnmanagedHandle;
             // The native result is a DicomVr and is converted to VRs by a plain cast, so the two
             // enums must keep matching values.
-            IXLAVIK.VolumeViz.Readers.Dicom.SoDicomTag.DicomVr num = Module1.qzb((global::SoDicomTag*)native.ToPointer());
+            global::SoDicomTag.DicomVr num = Module1.qzb((global::SoDicomTag*)native.ToPointer());
             // Keeps this wrapper alive until the native read has returned.
             GC.KeepAlive(this);
             return (IXLAVIK.VolumeViz.Readers.Dicom.SoDicomTag.VRs)num;

@@ -69,6 +69,13 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// Only validates static initialisation; no native object is attached here.

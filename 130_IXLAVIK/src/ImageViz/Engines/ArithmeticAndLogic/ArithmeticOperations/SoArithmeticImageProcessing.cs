@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Nodes.Images;
 using System.Runtime.CompilerServices;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
-{
     /// <summary>
     /// Wrapper for a native engine that combines inImage1 and inImage2 with the chosen operator to
     /// produce outImage.
@@ -105,6 +105,15 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
                 if (!flag)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_inImage2 = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage2")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_arithmeticOperator = new IXLAVIK.Inventor.Fields.SoSFEnum<ArithmeticOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "arithmeticOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage1 = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage1")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         protected internal SoArithmeticImageProcessing(ConstructorCommand c)

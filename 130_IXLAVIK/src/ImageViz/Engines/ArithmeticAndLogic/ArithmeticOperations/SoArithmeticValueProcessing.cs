@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Nodes.Images;
 using System.Runtime.CompilerServices;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
-{
     /// <summary>
     /// Wrapper for a native engine that applies the chosen operator between inImage and the single
     /// float operandValue.
@@ -106,6 +106,15 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
                 if (!flag)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_operandValue = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "operandValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_arithmeticOperator = new IXLAVIK.Inventor.Fields.SoSFEnum<ArithmeticOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "arithmeticOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         protected internal SoArithmeticValueProcessing(ConstructorCommand c)

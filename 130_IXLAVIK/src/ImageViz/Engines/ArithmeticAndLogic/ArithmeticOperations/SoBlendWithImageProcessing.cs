@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
-{
 	public partial class SoBlendWithImageProcessing : SoImageVizEngine
 	{
 		/// <summary>
@@ -115,6 +115,15 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
 					Dispose(true);
 			}
 		}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+				    m_weight = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "weight")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_inImage1 = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage1")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_inImage2 = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage2")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+				    base.InitializeManagedFields();
+				}
 
 		protected internal SoBlendWithImageProcessing(ConstructorCommand c)
 			: base(c)

@@ -1,6 +1,6 @@
+namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
 
     //--------------------------------------------------------------------------
     public partial class SoEigenDecompositionProcessing2d :
@@ -121,6 +121,18 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
                     this.Dispose ( true );
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outEigenVector2Image = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outEigenVector2Image");
+            m_outEigenValuesImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outEigenValuesImage");
+            m_inSymmetricMatrixImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inSymmetricMatrixImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outputSelection = new IXLAVIK.Inventor.Fields.SoSFBitMask<OutputSelections>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "outputSelection")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outEigenVector1Image = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outEigenVector1Image");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoEigenDecompositionProcessing2d() : this(new IntPtr(global::Module1.NewNativeObject("SoEigenDecompositionProcessing2d")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Constructor.

@@ -1,6 +1,6 @@
+namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
 
     //--------------------------------------------------------------------------
     public partial class SoEigenDecompositionProcessing3d :
@@ -130,6 +130,17 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
                 if ( !alreadyCalled )
                     this.Dispose ( true );
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outEigenVector3Image = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outEigenVector3Image");
+            m_outEigenValuesImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outEigenValuesImage");
+            m_outEigenVector2Image = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outEigenVector2Image");
+            m_inSymmetricMatrixImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inSymmetricMatrixImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outputSelection = new IXLAVIK.Inventor.Fields.SoSFBitMask<OutputSelections>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "outputSelection")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outEigenVector1Image = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outEigenVector1Image");
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -190,6 +190,18 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_dataType = new SoSFEnum<SoImageFormulaProcessing.DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inFormula = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFormula")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage3 = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage3")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage2 = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage2")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		/// <summary>
 		/// Constructor that attaches no native handle. It only confirms static setup and disposes
 		/// on failure.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.LogicalOperations
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.LogicalOperations;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.LogicalOperations
-{
 	public partial class SoBitShiftProcessing : SoImageVizEngine
 	{
 			/// <summary>
@@ -118,6 +118,15 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.LogicalOperations
 					Dispose(true);
 			}
 		}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+				    m_shiftDirection = new IXLAVIK.Inventor.Fields.SoSFEnum<ShiftDirections>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "shiftDirection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_bitNumber = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bitNumber")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+				    base.InitializeManagedFields();
+				}
 
 		/// <summary>
 		/// Protected path for derived wrappers; it only checks that static setup ran and attaches

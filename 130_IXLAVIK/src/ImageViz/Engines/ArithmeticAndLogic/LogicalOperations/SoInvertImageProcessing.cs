@@ -72,6 +72,14 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.LogicalOperations {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bitNumber = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bitNumber")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            base.InitializeManagedFields();
+        }
         /// <summary>
         /// This constructor skips binding a native pointer and only checks that static
         /// initialization has happened.

@@ -10,14 +10,12 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.LogicalOperations
 	using IXLAVIK.Inventor;
 	using IXLAVIK.Inventor.Details;
 	using IXLAVIK.Inventor.Nodes;
-	using IXLAVIK.Inventor.NodeKits;
 	using IXLAVIK.Inventor.Fields;
 	using IXLAVIK.Inventor.Actions;
 	using IXLAVIK.Inventor.Engines;
 	using IXLAVIK.Inventor.Sensors;
 	using IXLAVIK.ImageViz.Nodes.Analysis;
 	using IXLAVIK.ImageViz.Nodes.Images;
-	using IXLAVIK.ImageViz.Enums;
 	using IXLAVIK.ImageViz.Fields;
 
 	/// <summary>
@@ -156,6 +154,15 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.LogicalOperations
 				// If any step fails, the wrapper is disposed so the adopted handle is not leaked.
 				if (!success) { Dispose(true); }
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_logicalOperator = new SoSFEnum<LogicalOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "logicalOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage2 = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage2")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_inImage1 = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage1")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]

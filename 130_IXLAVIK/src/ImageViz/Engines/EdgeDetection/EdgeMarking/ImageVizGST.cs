@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
+{ 
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
@@ -11,11 +13,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.LDM;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Manipulators.ImageFilters;
 
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
-{ 
   /// <summary>
   /// The Gaussian Gradient TensorProcessing 2d filter computes the structure tensor from an image, using gradient from Gaussian derivative, designed to derive geometrical features and in particular to extract the directional orientation of edges in the image. 
   /// 
@@ -97,6 +96,14 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
         if (!isInitTaskOK) 
           this.Dispose(true);
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outTensorImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outTensorImage");
+      m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_standardDeviation = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>
@@ -209,6 +216,14 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
         if (!isInitTaskOK) 
           this.Dispose(true);
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outTensorImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outTensorImage");
+      m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_standardDeviation = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

@@ -1,5 +1,7 @@
 #define TRACE
 
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
+{
 using System;
 using System.Diagnostics;
 using System.ComponentModel;
@@ -14,8 +16,6 @@ using IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
-{
 	public partial class SoCannyEdgeProcessing : SoImageVizEngine
 	{
 					public partial class SbCannyEdgeDetectionDetail : SoNetBase
@@ -62,6 +62,15 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
 				CommonConstructor(analysis
 				, 0);
 				InitializeManagedFields();
+			}
+
+			/// <summary>
+			/// Binds this detail to the detail of that index of the analysis result.
+			/// </summary>
+			private unsafe void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
+			{
+				this.SetUnmanagedHandle(new System.IntPtr(global::Module1.SoImageAnalysisResult_getDetail((void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(analysis), index)));
+				System.GC.KeepAlive(analysis);
 			}
 					protected internal SbCannyEdgeDetectionDetail(ConstructorCommand c)
 				: base(c)
@@ -178,6 +187,15 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
 					Dispose(true);
 			}
 		}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+				    m_outResult = new SoImageVizEngineAnalysisOutput<SbCannyEdgeDetectionDetail>(this, "outResult");
+				    m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+				    m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_standardDeviation = new IXLAVIK.Inventor.Fields.SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    base.InitializeManagedFields();
+				}
 
 		protected internal SoCannyEdgeProcessing(ConstructorCommand c)
 			: base(c)

@@ -1,6 +1,6 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
 
     //--------------------------------------------------------------------------
     public partial class SoEigenvaluesToStructurenessProcessing2d :
@@ -116,6 +116,17 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
                 if ( !alreadyCalled )
                     this.Dispose ( true );
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_noiseCutoff = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "noiseCutoff")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_beta = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "beta")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inEigenvaluesImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inEigenvaluesImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_lightness = new IXLAVIK.Inventor.Fields.SoSFEnum<LightnessType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightness")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_structureType = new IXLAVIK.Inventor.Fields.SoSFEnum<StructureTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "structureType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
-using System.Security.Permissions;
-
 namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
 {
-    public partial class SoEigenvaluesToStructurenessProcessing3d : IXLAVIK.ImageViz.SoImageVizEngine
+using System.Security.Permissions;
+
+    public partial class SoEigenvaluesToStructurenessProcessing3d : IXLAVIK.ImageViz.Engines.SoImageVizEngine
     {
         /// <summary>
         /// Numeric values of this enum are stored in the lightness field, so reordering or
@@ -29,7 +29,7 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
         /// throw while it is still false.
         /// </summary>
         private static bool classInitialized = false;
-        private IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
+        private IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
         private IXLAVIK.Inventor.Fields.SoSFEnum<SoEigenvaluesToStructurenessProcessing3d.LightnessType> m_lightness;
         private IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter m_inEigenvaluesImage;
         private IXLAVIK.Inventor.Fields.SoSFFloat m_alpha;
@@ -104,7 +104,7 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
               IXLAVIK.Inventor.Fields.SoSFFloat ret_ = this.m_noiseCutoff; return ret_;
             }
         }
-        public IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
+        public IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
         {
             get
             {
@@ -112,7 +112,7 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
+              IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
             }
         }
         /// <summary>
@@ -159,6 +159,18 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
                   Dispose(true);
               }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_noiseCutoff = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "noiseCutoff")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_beta = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "beta")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_lightness = new IXLAVIK.Inventor.Fields.SoSFEnum<SoEigenvaluesToStructurenessProcessing3d.LightnessType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightness")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inEigenvaluesImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inEigenvaluesImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_alpha = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "alpha")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_structureType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoEigenvaluesToStructurenessProcessing3d.StructureTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "structureType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// Forwards c to the base unchanged and binds no handle; only the static-constructor check

@@ -1,3 +1,4 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
 using System;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
@@ -5,7 +6,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
 	public partial class SoGradientLocalMaximaProcessing2d : SoImageVizEngine {
 		/// <summary>
 		/// Each getter throws ObjectDisposedException after disposal, and otherwise returns the
@@ -88,6 +88,15 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
 					base.Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_inAmplitudeImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inAmplitudeImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inGradientXImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientXImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inGradientYImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientYImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		/// <summary>
 		/// Passes c to the base. It disposes and throws if the static constructor has not set the

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
+{
 using System;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
-{
 	/// <summary>	
 	/// <para>Performs a ridge selection from ridgeness image (typically computed by SoDiffusionProcessing).</para>	
 	/// </summary>	
@@ -98,7 +98,7 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
 				var _nativeResult = new System.IntPtr(_trueParameter_obj);
 				// The handle must be set before InitializeManagedFields builds wrappers over the
 				// native object.
-				SetUnmanagedHandle(_nativeResult, isStandardDll : true);
+				SetUnmanagedHandle(_nativeResult, true);
 					CandidateForStrongReference = true;
 				InitializeManagedFields();
 
@@ -113,6 +113,15 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
 					base.Dispose(disposing: true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+			m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_neighborhood3d = new IXLAVIK.Inventor.Fields.SoSFEnum<Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		protected internal SoRidgeDetectionProcessing(ConstructorCommand c) : base(c)
 		{

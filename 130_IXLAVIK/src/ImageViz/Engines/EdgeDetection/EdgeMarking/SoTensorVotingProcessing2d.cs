@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
-{
     public partial class SoTensorVotingProcessing2d : SoImageVizEngine
     {
         /// <summary>
@@ -175,6 +175,19 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking
                     Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outSaliencyImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outSaliencyImage");
+            m_inVectorImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inVectorImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inFeatureImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFeatureImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outBallnessImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBallnessImage");
+            m_outTensorImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outTensorImage");
+            m_outVectorImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outVectorImage");
+            m_outputSelection = new SoSFBitMask<OutputSelections>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "outputSelection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_scale = new SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "scale")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
 using System;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
   /// <summary>
   /// Wraps a native 2D engine that marks zero crossings of an input image into a binary output.
   /// </summary>
@@ -43,7 +43,7 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
         // Set before managed field initialization, which depends on it.
         this.SetUnmanagedHandle(ptr2, true);
         this.CandidateForStrongReference = true;
-        base.InitializeManagedFields();
+        InitializeManagedFields();
         succeeded = true;
       }
       finally {
@@ -51,6 +51,13 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.EdgeMarking {
           this.Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outBinarylImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, Nodes.Images.SoImageDataAdapter>(this, "outBinarylImage");
+      m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

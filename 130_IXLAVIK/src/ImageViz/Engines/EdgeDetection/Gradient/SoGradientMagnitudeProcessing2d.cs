@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
+{
 using System;
 
 using IXLAVIK.Internal;
@@ -10,12 +12,9 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Errors;
 using IXLAVIK.Inventor.Details;
-using IXLAVIK.Internal.Ranges;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
-{
     /// <summary>
     /// Engine used to perform a gradient magnitude of 2D images.
     /// </summary>
@@ -211,6 +210,16 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
 					Dispose(true);
 			}
 			#endregion
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outAmplitudeImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outAmplitudeImage");
+			m_outOrientationImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outOrientationImage");
+			m_inGradientXImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientXImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inGradientYImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientYImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_gradientMode = new SoSFEnum<GradientModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradientMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
+{
 using System;
 
 using IXLAVIK.Internal;
@@ -10,12 +12,9 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Errors;
 using IXLAVIK.Inventor.Details;
-using IXLAVIK.Internal.Ranges;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
-{
     /// <summary>
     /// Engine used to perform a first order gradient of 3D images.
     /// </summary>
@@ -284,6 +283,21 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
 			}
 			#endregion
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_gradientOperator = new SoSFEnum<GradientOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradientOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_gradientMode = new SoSFEnum<GradientModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradientMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_standardDeviation = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outGradientXImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outGradientXImage");
+			m_outGradientYImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outGradientYImage");
+			m_outGradientZImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outGradientZImage");
+			m_outAmplitudeImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outAmplitudeImage");
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoGradientOperatorProcessing3d() : this(new IntPtr(global::Module1.NewNativeObject("SoGradientOperatorProcessing3d")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
 		/// <summary>
 		/// Created object registration in the IXLAVIK database purpose only.

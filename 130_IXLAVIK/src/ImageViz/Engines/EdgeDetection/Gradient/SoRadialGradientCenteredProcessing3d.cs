@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Base;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Nodes;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
-{
 
 	public partial class SoRadialGradientCenteredProcessing3d : SoImageVizEngine
 	{
@@ -137,6 +137,16 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
 				if(!passed)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inGradientXImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientXImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inGradientYImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientYImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inGradientZImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientZImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_projectionCenter = new IXLAVIK.Inventor.Fields.SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "projectionCenter")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outNormalImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outNormalImage");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,12 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Types.Geometry;
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
-{
     /// <summary>
     /// This class is used to perform the 2D Radial Gradient Estimation of Contour feature engine.
     /// </summary>
@@ -16,7 +15,7 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
     /// rejection is made per particle. Particles are separated one from the other thanks to a marker @B
     /// image @b.</para>
     /// </remarks> 
-    public unsafe partial class SoRadialGradientContourProcessing2d : Nodes.Processors.SoImageVizEngine
+    public unsafe partial class SoRadialGradientContourProcessing2d : SoImageVizEngine
     {
         private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outNormalImage;
         private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outTangentImage;
@@ -119,6 +118,17 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
             {
                 if (onexit == false) this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outNormalImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outNormalImage");
+            m_outTangentImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outTangentImage");
+            m_projectionMode = new SoSFEnum<ProjectionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "projectionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGradientXImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientXImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGradientYImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientYImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inMarkerImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMarkerImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
          /// <summary>

@@ -1,12 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Types.Geometry;
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
-{
     /// <summary>
     /// This class is used to perform the 3D Radial Gradient Contour Process feature engine.
     /// </summary>
@@ -28,7 +27,7 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
     ///</dl>
     ///\endhtmlonly
     /// </remarks> 
-    public unsafe partial class SoRadialGradientContourProcessing3d : Nodes.Processors.SoImageVizEngine
+    public unsafe partial class SoRadialGradientContourProcessing3d : SoImageVizEngine
     {
         private static bool classInitialized = false;
         private SoSFImageDataAdapter m_inGradientXImage;
@@ -122,6 +121,16 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Gradient
             {
                 if (onexit == false) this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inGradientXImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientXImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGradientYImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientYImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGradientZImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGradientZImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inMarkerImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMarkerImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outNormalImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outNormalImage");
+            base.InitializeManagedFields();
         }
 
          /// <summary>

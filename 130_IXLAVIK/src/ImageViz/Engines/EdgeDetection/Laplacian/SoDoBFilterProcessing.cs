@@ -1,6 +1,6 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Laplacian {
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Laplacian {
 
     //--------------------------------------------------------------------------
     public partial class SoDoBFilterProcessing :
@@ -113,6 +113,16 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.Laplacian {
                 if ( !alreadyCalled )
                     this.Dispose ( true );
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_largeBoxSize = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "largeBoxSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_smallBoxSize = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "smallBoxSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

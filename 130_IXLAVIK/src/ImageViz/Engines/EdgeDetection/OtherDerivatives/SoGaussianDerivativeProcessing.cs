@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.EdgeDetection.OtherDerivatives
+{ 
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
@@ -11,11 +13,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.LDM;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Manipulators.ImageFilters;
 
 
-namespace IXLAVIK.ImageViz.Engines.EdgeDetection.OtherDerivatives
-{ 
   /// <summary>
   /// Computes Gaussian derivative of a 2D or 3D image.
   /// The Gaussian derivative filter is a smoothing filter whose smoothing characteristics are defined by the associated derivative of a Gaussian envelope. 
@@ -129,6 +128,16 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.OtherDerivatives
         if (!isInitTaskOK) 
           this.Dispose(true);
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_orderDerivative = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orderDerivative")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+      m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_standardDeviation = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

@@ -4,7 +4,6 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.OtherDerivatives
     using IXLAVIK;
     using IXLAVIK.Inventor;
     using IXLAVIK.Inventor.Fields;
-    using IXLAVIK.Inventor.SbBasics;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Nodes;
     using IXLAVIK.ImageViz;
@@ -104,6 +103,16 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.OtherDerivatives
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_standardDeviation = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outSymmetricMatrixImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outSymmetricMatrixImage");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoHessianMatrixProcessing2d() : this(new IntPtr(global::Module1.NewNativeObject("SoHessianMatrixProcessing2d")), SoNetBase.ConstructorCommand.CreateInstance) { }
         /// <summary>
         /// Forwards the command only. Fields stay null because InitializeManagedFields is not
         /// called here.

@@ -4,7 +4,6 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.OtherDerivatives
     using IXLAVIK;
     using IXLAVIK.Inventor;
     using IXLAVIK.Inventor.Fields;
-    using IXLAVIK.Inventor.SbBasics;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Nodes;
     using IXLAVIK.ImageViz;
@@ -101,6 +100,14 @@ namespace IXLAVIK.ImageViz.Engines.EdgeDetection.OtherDerivatives
                     this.Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_standardDeviation = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outSymmetricMatrixImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outSymmetricMatrixImage");
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// Forwards the command only. Fields remain null because InitializeManagedFields is not

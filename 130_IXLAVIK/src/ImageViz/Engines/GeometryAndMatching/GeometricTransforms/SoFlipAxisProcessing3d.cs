@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
-{
 	/// <summary>
 	/// Wrapper over a native 3D flip engine; axisSelection chooses the flip axis.
 	/// </summary>
@@ -41,14 +41,14 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 				return @this_;
 			}
  		}
-		public SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outImage
+		public SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outImage
 		{
 			
  			get
  			{
 				if(HasDispose)
 				    throw new ObjectDisposedException("Object already disposed.");
-				SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outImage;
+				SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outImage;
 				return @this_;
 			}
 		}
@@ -85,6 +85,14 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 					this.Dispose(true);
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_axisSelection = new SoSFEnum<SoFlipAxisProcessing3d.AxisSelections>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "axisSelection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
 		protected internal SoFlipAxisProcessing3d(SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool _success = false;
@@ -115,7 +123,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 			NativeDerivedClassInit();
 		}
 
-		private SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outImage;
+		private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outImage;
 		private static bool classInitialized = false;
 		private SoSFImageDataAdapter m_inImage;
 		private SoSFEnum<SoFlipAxisProcessing3d.AxisSelections> m_axisSelection;

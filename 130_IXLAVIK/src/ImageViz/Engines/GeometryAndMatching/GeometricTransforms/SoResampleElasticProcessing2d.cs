@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
+{
 using System;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
-{
 	/// <summary>	
 	/// <para>Performs a two-dimensional elastic resampling of an image using a displacement field.</para>	
 	/// </summary>	
@@ -175,7 +175,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 				var _nativeResult = new System.IntPtr(_trueParameter_obj);
 				// The handle must be attached before InitializeManagedFields, which builds the
 				// managed field wrappers over that native object.
-				SetUnmanagedHandle(_nativeResult, isStandardDll : true);
+				SetUnmanagedHandle(_nativeResult, true);
 					CandidateForStrongReference = true;
 				InitializeManagedFields();
 
@@ -190,6 +190,20 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 					base.Dispose(disposing: true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_imageDimensions = new IXLAVIK.Inventor.Fields.SoSFVec2i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imageDimensions")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_voxelSize = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "voxelSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_paddingValue = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "paddingValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+			m_inDisplacementField = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inDisplacementField")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_extrapolationType = new IXLAVIK.Inventor.Fields.SoSFEnum<ExtrapolationTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "extrapolationType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_origin = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "origin")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_interpolationType = new IXLAVIK.Inventor.Fields.SoSFEnum<InterpolationTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolationType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		/// <summary>
 		/// Used by derived or factory paths that pass their own ConstructorCommand to the base. No

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
+{
 using System;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
-{
 	/// <summary>	
 	/// <para>Performs a three-dimensional resampling operation of up to three degrees of freedom.</para>	
 	/// </summary>	
@@ -172,7 +172,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 				var _nativeResult = new System.IntPtr(_trueParameter_obj);
 				// The handle is attached before InitializeManagedFields, because the managed
 				// fields are built over the native object.
-				SetUnmanagedHandle(_nativeResult, isStandardDll : true);
+				SetUnmanagedHandle(_nativeResult, true);
 					CandidateForStrongReference = true;
 				InitializeManagedFields();
 
@@ -187,6 +187,20 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 					base.Dispose(disposing: true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_paddingValue = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "paddingValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_interpolationType = new IXLAVIK.Inventor.Fields.SoSFEnum<InterpolationTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolationType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_transform = new IXLAVIK.Inventor.Fields.SoSFMatrix(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transform")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+			m_subVolume = new IXLAVIK.Inventor.Fields.SoSFBox3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "subVolume")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_subVolumeTransform = new IXLAVIK.Inventor.Fields.SoSFMatrix(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "subVolumeTransform")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_subVolumeDimension = new IXLAVIK.Inventor.Fields.SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "subVolumeDimension")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_samplingMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SamplingModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "samplingMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		/// <summary>
 		/// This constructor attaches no handle; the ConstructorCommand decides what the base does.

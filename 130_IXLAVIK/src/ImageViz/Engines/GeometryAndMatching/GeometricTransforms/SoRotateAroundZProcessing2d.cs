@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
+{
 using System;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
-{
 	/// <summary>	
 	/// <para>Performs a two-dimensional rotation operation of up to one degree of freedom.</para>	
 	/// </summary>	
@@ -99,7 +99,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 							void* _trueParameter_obj = obj.ToPointer();
 				var _nativeResult = new System.IntPtr(_trueParameter_obj);
 				// The handle must be attached before InitializeManagedFields, which builds on it.
-				SetUnmanagedHandle(_nativeResult, isStandardDll : true);
+				SetUnmanagedHandle(_nativeResult, true);
 					CandidateForStrongReference = true;
 				InitializeManagedFields();
 
@@ -114,6 +114,15 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
 					base.Dispose(disposing: true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+			m_precisionMode = new IXLAVIK.Inventor.Fields.SoSFEnum<PrecisionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precisionMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_rotationAngle = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotationAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		protected internal SoRotateAroundZProcessing2d(ConstructorCommand c) : base(c)
 		{

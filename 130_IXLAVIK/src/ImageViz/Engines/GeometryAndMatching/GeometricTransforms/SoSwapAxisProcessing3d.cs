@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
-{
     public partial class SoSwapAxisProcessing3d : SoImageVizEngine
     {
         /// <summary>
@@ -117,6 +117,14 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms
                     Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_transpositionMode = new SoSFEnum<SoSwapAxisProcessing3d.TranspositionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transpositionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms {
 using System;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms {
   /// <summary>
   /// Wraps a native engine that shifts an image by an integer 3D vector. A background mode and
   /// value control what fills the uncovered area.
@@ -67,7 +67,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms {
         // The handle must exist before managed fields are initialized against it.
         this.SetUnmanagedHandle(ptr2, true);
         this.CandidateForStrongReference = true;
-        base.InitializeManagedFields();
+        InitializeManagedFields();
         succeeded = true;
       }
       finally {
@@ -77,6 +77,17 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.GeometricTransforms {
           this.Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_backgroundValue = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "backgroundValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, Nodes.Images.SoImageDataAdapter>(this, "outImage");
+      m_backgroundMode = new SoSFEnum<SoTranslateProcessing.BackgroundModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "backgroundMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_translationVector = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "translationVector")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.PatternRecognition
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Engines.GeometryAndMatching.PatternRecognition;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.PatternRecognition
-{
 	public partial class SoBinaryCorrelationProcessing2d : SoImageVizEngine
 	{
 			/// <summary>
@@ -153,6 +153,16 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.PatternRecognition
 					Dispose(true);
 			}
 		}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+				    m_outMatchingImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outMatchingImage");
+				    m_outResult = new SoImageVizEngineAnalysisOutput<SbCorrelationDetail>(this, "outResult");
+				    m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_inBinaryKernel = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryKernel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_offsetMode = new IXLAVIK.Inventor.Fields.SoSFEnum<OffsetModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offsetMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    base.InitializeManagedFields();
+				}
 
 		protected internal SoBinaryCorrelationProcessing2d(ConstructorCommand c)
 			: base(c)

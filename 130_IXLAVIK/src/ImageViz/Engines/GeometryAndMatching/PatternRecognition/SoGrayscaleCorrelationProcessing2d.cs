@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.PatternRecognition
+{
 using System;
 
 using IXLAVIK.Internal;
@@ -10,12 +12,9 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Errors;
 using IXLAVIK.Inventor.Details;
-using IXLAVIK.Internal.Ranges;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.PatternRecognition
-{
     /// <summary>
     /// Engine for pattern recognition.
     /// </summary>
@@ -318,6 +317,18 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.PatternRecognition
 					Dispose(true);
 			}
 			#endregion
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outMatchingImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMatchingImage");
+			m_correlationMode = new SoSFEnum<CorrelationModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "correlationMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outResult = new SoImageVizEngineAnalysisOutput<SbCorrelationDetail>(this, "outResult");
+			m_inGrayImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_correlationCriterion = new SoSFEnum<CorrelationCriterions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "correlationCriterion")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_offsetMode = new SoSFEnum<OffsetModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "offsetMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inKernelImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inKernelImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,8 +1,8 @@
-using System.Security.Permissions;
-
 namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
 {
-    public partial class SoElasticRegistrationProcessing2d : IXLAVIK.ImageViz.SoImageVizEngine
+using System.Security.Permissions;
+
+    public partial class SoElasticRegistrationProcessing2d : IXLAVIK.ImageViz.Engines.SoImageVizEngine
     {
         /// <summary>
         /// EUCLIDEAN (0) is the only member, so metricType can hold just this one named value.
@@ -13,7 +13,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
         };
         private IXLAVIK.Inventor.Fields.SoSFVec2f m_fluidStandardDeviation;
         private IXLAVIK.Inventor.Fields.SoSFVec2f m_elasticStandardDeviation;
-        private IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
+        private IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
         /// <summary>
         /// False until the static constructor runs; constructors and NativeDerivedClassInit refuse
         /// to proceed before then.
@@ -23,7 +23,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
         /// Second output next to outImage; both are read through accessors that reject use after
         /// disposal.
         /// </summary>
-        private IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outDisplacementField;
+        private IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outDisplacementField;
         private IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter m_inFixedImage;
         private IXLAVIK.Inventor.Fields.SoSFEnum<SoElasticRegistrationProcessing2d.MetricTypes> m_metricType;
         private IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter m_inMovingImage;
@@ -109,7 +109,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
               IXLAVIK.Inventor.Fields.SoSFVec2f ret_ = this.m_fluidStandardDeviation; return ret_;
             }
         }
-        public IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
+        public IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
         {
             get
             {
@@ -117,10 +117,10 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
+              IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
             }
         }
-        public IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outDisplacementField
+        public IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outDisplacementField
         {
             get
             {
@@ -128,7 +128,7 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outDisplacementField; return ret_;
+              IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outDisplacementField; return ret_;
             }
         }
         /// <summary>
@@ -174,6 +174,20 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
                   Dispose(true);
               }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_fluidStandardDeviation = new IXLAVIK.Inventor.Fields.SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "fluidStandardDeviation")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_elasticStandardDeviation = new IXLAVIK.Inventor.Fields.SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elasticStandardDeviation")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_outDisplacementField = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outDisplacementField");
+            m_inFixedImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFixedImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_metricType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoElasticRegistrationProcessing2d.MetricTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "metricType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inMovingImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMovingImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_pyramidLevels = new IXLAVIK.Inventor.Fields.SoSFVec2i32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pyramidLevels")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_tolerance = new IXLAVIK.Inventor.Fields.SoSFDouble(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tolerance")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// Path that does not attach a native handle; c goes straight to the base constructor.

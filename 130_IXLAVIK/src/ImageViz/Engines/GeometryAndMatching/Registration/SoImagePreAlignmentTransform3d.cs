@@ -133,6 +133,15 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outTransform = new SoImageVizEngineFieldContainerOutput<Nodes.Registration.SoRegistrationResult>(this, "outTransform");
+			m_alignmentMode = new SoSFEnum<SoImagePreAlignmentTransform3d.AlignmentModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "alignmentMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inMovingImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMovingImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inFixedImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFixedImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
 		/// <summary>
 		/// Performs no handle setup. It only checks the static flag and disposes on failure.
 		/// </summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Nodes.Registration;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
-{
   /// <summary>
   /// <para>       Estimates the transformation between images, so that a reference volume is registered with another volume.         </para>
   /// <para>        This engine supports translation, rigid, rigid with isotropic or anisotropic scaling and affine transformations.                   </para>
@@ -35,6 +35,46 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
       /// Current estimate of the transform at the time of the event.
       /// </summary>
       private SbMatrix m_transform;
+
+      /// <summary>
+      /// How far the registration is, in percent.
+      /// </summary>
+      public float GetProgress()
+      {
+        return m_progress;
+      }
+
+      /// <summary>
+      /// How well the moving image matches the fixed one under the current transform.
+      /// </summary>
+      public double GetSimilarity()
+      {
+        return m_similarity;
+      }
+
+      public SbMatrix GetTransform()
+      {
+        return m_transform;
+      }
+    }
+
+    /// <summary>
+    /// Raised at each step of a registration started by StartEvaluate.
+    /// </summary>
+    public event EventHandler<RegistrationEvent> OnProgressRegistration
+    {
+      add { onProgressRegistration += value; }
+      remove { onProgressRegistration -= value; }
+    }
+
+    /// <summary>
+    /// The transform that moves the moving image onto the fixed one, as found by the last registration.
+    /// </summary>
+    public unsafe SbMatrix GetOutputTransformation()
+    {
+      SbMatrix result = *(SbMatrix*)global::Module1.SoImageRegistrationTransform_getOutputTransformation(UnmanagedHandle.ToPointer());
+      GC.KeepAlive(this);
+      return result;
     }
 
     /// <summary>
@@ -393,6 +433,28 @@ namespace IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration
         }
       }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_rangeModeReference = new SoSFEnum<RangeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rangeModeReference")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_rangeModeModel = new SoSFEnum<RangeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rangeModeModel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_intensityRangeModel = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeModel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_coarsestResampling = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coarsestResampling")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_metricType = new SoSFEnum<MetricTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "metricType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_outTransform = new SoImageVizEngineFieldContainerOutput<SoRegistrationResult>(this, "outTransform");
+      m_transformType = new SoSFEnum<TransformationTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "transformType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_ignoreFinestLevel = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "ignoreFinestLevel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inMovingImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMovingImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_intensityRangeReference = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeReference")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_autoParameterMode = new SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "autoParameterMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_optimizerStep = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "optimizerStep")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inFixedImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFixedImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_initialTransform = new SoSFMatrix(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "initialTransform")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
+    public unsafe SoImageRegistrationTransform() : this(new IntPtr(global::Module1.NewNativeObject("SoImageRegistrationTransform")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     /// <summary>
     /// The flag is set first because NativeDerivedClassInit checks it. SoNetBase is initialised

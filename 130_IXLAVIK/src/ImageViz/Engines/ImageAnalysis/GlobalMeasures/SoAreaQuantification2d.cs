@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Nodes.Images;
 using System.Runtime.CompilerServices;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
-{
     /// <summary>
     /// Wrapper for a native engine that measures a 2D image and reports area, pixel count and pixel
     /// density.
@@ -84,6 +84,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
                 if (!flag)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoAreaQuantification2d.SbArea2DDetail>(this, "outResult");
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         protected internal SoAreaQuantification2d(ConstructorCommand c)

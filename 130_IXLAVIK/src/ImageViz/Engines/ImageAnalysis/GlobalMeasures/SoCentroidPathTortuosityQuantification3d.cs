@@ -171,6 +171,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoCentroidPathTortuosityQuantification3d.SbCentroidTortuosity3dDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
+
 
         /// <summary>
         /// This constructor has the following behavior :

@@ -1,6 +1,6 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures {
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures {
 
     //--------------------------------------------------------------------------
     public partial class SoDistanceMeanQuantification2d :
@@ -83,6 +83,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures {
                 if ( !alreadyCalled )
                     this.Dispose ( true );
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbDistanceMeanDetail>(this, "outResult");
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures {
 using System;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Analysis;
@@ -5,7 +6,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures {
 	public partial class SoGlobalAnalysisQuantification : SoImageVizEngine {
 		/// <summary>
 		/// The analysis output carries SoLabelAnalysisResult, not an image, unlike the image
@@ -112,6 +112,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures {
 					base.Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_measureAttributes = new SoSFDataMeasureAttributes(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureAttributes")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outAnalysis = new SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult>(this, "outAnalysis");
+			m_measureList = new SoMFDataMeasure(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureList")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inIntensityImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inIntensityImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		/// <summary>
 		/// Forwards c to the base. If classInitialized is false, it disposes and throws.

@@ -100,6 +100,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
             }
 
             /// <summary>
+            /// Binds this detail to the detail of that index of the analysis result.
+            /// </summary>
+            private unsafe void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
+            {
+                this.SetUnmanagedHandle(new System.IntPtr(global::Module1.SoImageAnalysisResult_getDetail((void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(analysis), index)));
+                System.GC.KeepAlive(analysis);
+            }
+
+            /// <summary>
             /// Wraps an existing native detail pointer. This overload calls SetUnmanagedHandle
             /// without a second argument, unlike the engine wrapper constructors, which pass true.
             /// The argument c is ignored.
@@ -348,6 +357,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
                     this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_binSize = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "binSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_intensityRangeInput = new IXLAVIK.Inventor.Fields.SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoIntensityBinHistogramQuantification.SbIntensityBinHistogramDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoIntensityBinHistogramQuantification() : this(new System.IntPtr(global::Module1.NewNativeObject("SoIntensityBinHistogramQuantification")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Derived-class path: the base constructor does the work selected by c. Here only the

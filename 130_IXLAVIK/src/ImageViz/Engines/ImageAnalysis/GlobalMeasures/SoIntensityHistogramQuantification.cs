@@ -137,6 +137,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
             }
 
             /// <summary>
+            /// Binds this detail to the detail of that index of the analysis result.
+            /// </summary>
+            private unsafe void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
+            {
+                this.SetUnmanagedHandle(new System.IntPtr(global::Module1.SoImageAnalysisResult_getDetail((void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(analysis), index)));
+                System.GC.KeepAlive(analysis);
+            }
+
+            /// <summary>
             /// Wraps an existing native detail without an ownership flag. The argument c is not
             /// used.
             /// </summary>
@@ -357,6 +366,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
                     this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_intensityRangeInput = new Inventor.Fields.SoSFVec2i32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rangeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoIntensityHistogramQuantification.RangeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rangeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoIntensityHistogramQuantification.SbIntensityHistogramDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoIntensityHistogramQuantification() : this(new System.IntPtr(global::Module1.NewNativeObject("SoIntensityHistogramQuantification")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Derived-class path: only the static-init guard runs, and the object is disposed if the

@@ -189,6 +189,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoIntensityIntegralQuantification2d.SbIntegralIntensityDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Constructor for subclasses. Apart from the base call, only the static-init guard runs,
         /// and a failure leads to disposal.

@@ -72,6 +72,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
             private float m_intensityIntegral;
 
             private float m_density;
+
+            /// <summary>
+            /// Share of the image that the objects fill.
+            /// </summary>
+            public float Density
+            {
+                get { return m_density; }
+            }
         }
 
         #endregion Public structs
@@ -190,6 +198,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
                     this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoIntensityIntegralQuantification3d.SbVolumeDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoIntensityIntegralQuantification3d() : this(new System.IntPtr(global::Module1.NewNativeObject("SoIntensityIntegralQuantification3d")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Subclass path: the base constructor honours c, and only the guard runs here.

@@ -20,6 +20,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
         {
             
             private uint m_objectNumber;
+
+            /// <summary>
+            /// Number of objects in the image.
+            /// </summary>
+            public uint ObjectNumber
+            {
+                get { return m_objectNumber; }
+            }
         }
         
         private SoImageVizEngineAnalysisOutput<SbObjectCountDetail> m_outResult;
@@ -114,6 +122,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbObjectCountDetail>(this, "outResult");
+            m_inObjectImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outLabelImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outLabelImage");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoObjectCountQuantification() : this(new System.IntPtr(global::Module1.NewNativeObject("SoObjectCountQuantification")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Base-command path: this only checks the flag and binds no handle.

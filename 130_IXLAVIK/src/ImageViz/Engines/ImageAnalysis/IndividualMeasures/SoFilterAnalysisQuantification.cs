@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes.Analysis;
 using IXLAVIK.ImageViz.Fields;
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
-{
 	/// <summary>
 	/// Wrapper over a native engine that filters a label analysis by a filter string and outputs
 	/// the filtered analysis.
@@ -43,14 +43,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
 				return @this_;
 			}
  		}
-		public SoImageVizEngine.SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult> outAnalysis
+		public SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult> outAnalysis
 		{
 			
  			get
  			{
 				if(HasDispose)
 				    throw new ObjectDisposedException("Object already disposed.");
-				SoImageVizEngine.SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult> @this_ = m_outAnalysis;
+				SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult> @this_ = m_outAnalysis;
 				return @this_;
 			}
 		}
@@ -89,6 +89,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
 					this.Dispose(true);
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inAnalysis = new SoSFLabelAnalysisResult(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inAnalysis")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outAnalysis = new SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult>(this, "outAnalysis");
+			m_inFilter = new SoSFString(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFilter")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
 		protected internal SoFilterAnalysisQuantification(SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool _success = false;
@@ -120,7 +129,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
 		}
 
 		private SoSFLabelAnalysisResult m_inAnalysis;
-		private SoImageVizEngine.SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult> m_outAnalysis;
+		private SoImageVizEngineOutput<SoSFLabelAnalysisResult, SoLabelAnalysisResult> m_outAnalysis;
 		private static bool classInitialized = false;
 		private SoSFString m_inFilter;
 		private SoSFEnum<SoImageVizEngine.ComputeModes> m_computeMode;

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
-{
 	/// <summary>
 	/// Wrapper over a native engine that filters by a measure and returns an image;
 	/// numberOfPatterns and measureFilterType choose which values are kept.
@@ -98,14 +98,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
 				return @this_;
 			}
  		}
-		public SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outImage
+		public SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outImage
 		{
 			
  			get
  			{
 				if(HasDispose)
 				    throw new ObjectDisposedException("Object already disposed.");
-				SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outImage;
+				SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outImage;
 				return @this_;
 			}
 		}
@@ -146,6 +146,19 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
 					this.Dispose(true);
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_numberOfPatterns = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numberOfPatterns")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_measureFilterType = new SoSFEnum<SoFilterByMeasureProcessing.MeasureFilterTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureFilterType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_measureAttributes = new SoSFDataMeasureAttributes(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureAttributes")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_measure = new SoSFDataMeasure(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measure")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inIntensityImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inIntensityImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
 		protected internal SoFilterByMeasureProcessing(SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool _success = false;
@@ -178,7 +191,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
 		private SoSFInt32 m_numberOfPatterns;
 		private SoSFEnum<SoFilterByMeasureProcessing.MeasureFilterTypes> m_measureFilterType;
 		private static bool classInitialized = false;
-		private SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outImage;
+		private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outImage;
 		private SoSFDataMeasureAttributes m_measureAttributes;
 		private SoSFImageDataAdapter m_inImage;
 		private SoSFEnum<SoImageVizEngine.ComputeModes> m_computeMode;

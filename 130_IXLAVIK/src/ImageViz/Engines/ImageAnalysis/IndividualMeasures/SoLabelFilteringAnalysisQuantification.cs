@@ -132,6 +132,21 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inLabelImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inLabelImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inIntensityImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inIntensityImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inFilter = new IXLAVIK.Inventor.Fields.SoSFString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFilter")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_measureList = new IXLAVIK.ImageViz.Fields.SoMFDataMeasure(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureList")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_measureAttributes = new IXLAVIK.ImageViz.Fields.SoSFDataMeasureAttributes(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureAttributes")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outLabelImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outLabelImage");
+            m_outAnalysis = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFLabelAnalysisResult, IXLAVIK.ImageViz.Nodes.Analysis.SoLabelAnalysisResult>(this, "outAnalysis");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoLabelFilteringAnalysisQuantification() : this(new System.IntPtr(global::Module1.NewNativeObject("SoLabelFilteringAnalysisQuantification")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         /// <summary>
         /// This constructor sets no unmanaged handle, only the initialization check with disposal
         /// on failure.

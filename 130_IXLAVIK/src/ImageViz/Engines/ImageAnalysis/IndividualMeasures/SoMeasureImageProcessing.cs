@@ -167,6 +167,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.IndividualMeasures
                 if (!auto_dispose_fail) this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inLabelImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inLabelImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inIntensityImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inIntensityImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_measure = new SoSFDataMeasure(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measure")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_measureAttributes = new SoSFDataMeasureAttributes(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureAttributes")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outMeasureImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMeasureImage");
+            base.InitializeManagedFields();
+        }
         /// <summary>
         /// Constructor.
         /// </summary>

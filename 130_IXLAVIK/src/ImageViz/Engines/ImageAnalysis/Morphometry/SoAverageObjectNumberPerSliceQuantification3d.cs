@@ -92,6 +92,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbAverageObjectNumberPerSliceDetail>(this, "outResult");
+            m_inObjectImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inMaskImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// This only checks initialization, and any failure disposes the object.

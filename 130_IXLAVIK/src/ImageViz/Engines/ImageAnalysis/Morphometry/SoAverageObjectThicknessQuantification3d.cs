@@ -104,6 +104,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbAverageObjectThicknessDetail>(this, "outResult");
+            m_model = new IXLAVIK.Inventor.Fields.SoSFEnum<Models>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "model")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inObjectImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inMaskImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// This only checks initialization, and any failure disposes the object.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{ 
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
@@ -11,11 +13,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.LDM;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Manipulators.ImageFilters;
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{ 
   /// <summary>
   /// Computes quantitative descriptors of a 2D or 3D image according to the topology of the image.
   /// Currently, the Fragmentation Index is supported.
@@ -101,6 +100,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
         if (!isInitTaskOK) 
           this.Dispose(true);
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outResult = new SoImageVizEngineAnalysisOutput<SbFragmentationDetail>(this, "outResult");
+      m_elementSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

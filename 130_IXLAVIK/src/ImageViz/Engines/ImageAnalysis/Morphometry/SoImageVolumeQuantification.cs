@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{
   /// <summary>
   /// <para>       This engine is used to compute the volume of a grey level image inside a binary mask.         </para>
   /// <para>        As output the volume of interest (the volume delimited by the binary mask) is returned in mm^3 and the number of pixels (voxels) of the volume of interest are returned.  </para>
@@ -132,6 +132,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
           Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outResult = new SoImageVizEngineAnalysisOutput<SbImageVolumeDetail>(this, "outResult");
+      m_inMaskImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
 
     /// <summary>

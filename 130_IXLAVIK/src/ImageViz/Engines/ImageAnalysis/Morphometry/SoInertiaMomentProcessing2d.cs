@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{
   /// <summary>
   /// <para>       This engine returns the inertia moment of the image.         </para>
   /// <para>        As a morphometric tool this engine also provides the angle of the image's first main inertia axis. </para>
@@ -138,6 +138,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
           Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_rotationAngle = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotationAngle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_outResult = new SoImageVizEngineAnalysisOutput<SbMeanInertiaMomentDetail>(this, "outResult");
+      m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_rotationCenterX = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotationCenterX")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_rotationCenterY = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rotationCenterY")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
 
     /// <summary>

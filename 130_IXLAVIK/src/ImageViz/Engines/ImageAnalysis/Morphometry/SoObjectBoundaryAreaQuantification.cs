@@ -133,6 +133,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbObjectBoundaryAreaDetail>(this, "outResult");
+            m_inMaskImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inBinaryImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// Forwards the command to the base without binding a handle.

@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{
 
 	/// <summary>
 	/// <para>Estimates the objects linear density in a image the mask. </para>
@@ -176,6 +176,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
 					Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outResult = new SoImageVizEngineAnalysisOutput<SoObjectLinearDensityQuantification3d.SbObjectLinearDensityDetail>(this, "outResult");
+			m_model = new SoSFEnum<SoObjectLinearDensityQuantification3d.Models>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "model")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inMaskImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{
 
 	/// <summary>
 	/// <para>Estimates the specific surface of a given phase in a binary image. </para>
@@ -141,6 +141,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
 					Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outResult = new SoImageVizEngineAnalysisOutput<SoObjectSpecificSurfaceQuantification.SbObjectSpecificSurface>(this, "outResult");
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{
 
 	/// <summary>
 	/// <para>Estimates the objects surface density in a image the mask. </para>
@@ -161,6 +161,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
 					Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outResult = new SoImageVizEngineAnalysisOutput<SoObjectSurfaceDensityQuantification.SbObjectSurfaceDensityDetail>(this, "outResult");
+			m_inMaskImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
@@ -9,8 +11,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{
 
 	public partial class SoPorosityPercentageQuantification3d : SoImageVizEngine
 	{	
@@ -115,6 +115,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
 				if(!passed)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inMaskImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outResult = new SoImageVizEngineAnalysisOutput<SoPorosityPercentageQuantification3d.SbPorosityPercentageDetail>(this, "outResult");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

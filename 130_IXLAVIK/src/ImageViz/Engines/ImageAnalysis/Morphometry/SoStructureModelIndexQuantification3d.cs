@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
+{
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
-{
 	public partial class SoStructureModelIndexQuantification3d : SoImageVizEngine
 	{
 		/// <summary>
@@ -98,6 +98,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry
 				if (!initialized)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_kernelSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outResult = new SoImageVizEngineAnalysisOutput<SbStructureModelIndexDetail>(this, "outResult");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

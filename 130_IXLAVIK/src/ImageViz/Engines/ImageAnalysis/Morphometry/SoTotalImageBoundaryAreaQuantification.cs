@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry {
 using System;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry {
   /// <summary>
   /// Wraps a native engine that measures boundary area of a binary image, optionally limited by a
   /// mask. It reports a struct result instead of an image.
@@ -59,7 +59,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry {
         // handle.
         this.SetUnmanagedHandle(ptr2, true);
         this.CandidateForStrongReference = true;
-        base.InitializeManagedFields();
+        InitializeManagedFields();
         succeeded = true;
       }
       finally {
@@ -69,6 +69,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Morphometry {
           this.Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outResult = new SoImageVizEngineAnalysisOutput<SoTotalImageBoundaryAreaQuantification.SbImageBoundaryAreaDetail>(this, "outResult");
+      m_inMaskImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

@@ -47,6 +47,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
                 this.CommonConstructor(analysis, 0);
                 base.InitializeManagedFields();
             }
+
+            /// <summary>
+            /// Binds this detail to the detail of that index of the analysis result.
+            /// </summary>
+            private unsafe void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
+            {
+                this.SetUnmanagedHandle(new System.IntPtr(global::Module1.SoImageAnalysisResult_getDetail((void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(analysis), index)));
+                System.GC.KeepAlive(analysis);
+            }
             
             protected internal SbAutoThresholdingDetail(ConstructorCommand c) : 
                     base(c) {

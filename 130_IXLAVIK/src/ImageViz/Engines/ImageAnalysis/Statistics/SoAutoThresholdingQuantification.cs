@@ -134,6 +134,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_thresholdCriterion = new IXLAVIK.Inventor.Fields.SoSFEnum<ThresholdCriterions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdCriterion")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbAutoThresholdingDetail>(this, "outResult");
+            m_intensityRangeInput = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGrayImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rangeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<RangeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rangeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// This constructor creates no native object itself. It forwards the command to the base

@@ -229,6 +229,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoIntensityExtremaQuantification.SbExtremaDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Constructor for derived classes. Only the static-init check can fail here, and a failure
         /// disposes the object.

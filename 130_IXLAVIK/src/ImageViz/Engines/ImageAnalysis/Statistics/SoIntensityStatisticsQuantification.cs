@@ -285,6 +285,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_intensityRangeInput = new IXLAVIK.Inventor.Fields.SoSFVec2i32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rangeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoIntensityStatisticsQuantification.RangeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rangeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SoIntensityStatisticsQuantification.SbStatisticsDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Subclass constructor: runs only the static-init guard and disposes the object if the
         /// guard throws.

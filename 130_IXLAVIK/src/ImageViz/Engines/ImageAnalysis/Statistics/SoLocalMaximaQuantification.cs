@@ -11,14 +11,12 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
 	using IXLAVIK.Inventor;
 	using IXLAVIK.Inventor.Details;
 	using IXLAVIK.Inventor.Nodes;
-	using IXLAVIK.Inventor.NodeKits;
 	using IXLAVIK.Inventor.Fields;
 	using IXLAVIK.Inventor.Actions;
 	using IXLAVIK.Inventor.Engines;
 	using IXLAVIK.Inventor.Sensors;
 	using IXLAVIK.ImageViz.Nodes.Analysis;
 	using IXLAVIK.ImageViz.Nodes.Images;
-	using IXLAVIK.ImageViz.Enums;
 	using IXLAVIK.ImageViz.Fields;
 
 	/// <summary>
@@ -175,6 +173,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inGrayImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_localWindow = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "localWindow")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_thresholdLevel = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdLevel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_precisionMode = new SoSFEnum<PrecisionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precisionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_numberOfPatterns = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numberOfPatterns")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outResult = new SoImageVizEngineAnalysisOutput<SbLocalMaximaDetail>(this, "outResult");
+			base.InitializeManagedFields();
+		}
+
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[System.Security.Permissions.ReflectionPermissionAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Flags=System.Security.Permissions.ReflectionPermissionFlag.MemberAccess)]
 		protected internal SoLocalMaximaQuantification(ConstructorCommand c) : base(c)
@@ -248,6 +258,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
 				// Builds the native item tied to the given analysis result, with index 0.
 				CommonConstructor(analysis, 0);
 				base.InitializeManagedFields();
+			}
+
+			/// <summary>
+			/// Binds this detail to the detail of that index of the analysis result.
+			/// </summary>
+			private unsafe void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
+			{
+				this.SetUnmanagedHandle(new System.IntPtr(global::Module1.SoImageAnalysisResult_getDetail((void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(analysis), index)));
+				System.GC.KeepAlive(analysis);
 			}
 
 			[EditorBrowsable(EditorBrowsableState.Never)]

@@ -129,6 +129,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
                 if (!auto_dispose_fail) this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbGaussianNoiseDetail>(this, "outResult");
+            base.InitializeManagedFields();
+        }
         /// <summary>
         /// Constructor.
         /// </summary>

@@ -1,8 +1,8 @@
 namespace IXLAVIK.ImageViz.Engines.ImageFiltering.ColorTransforms
 {
-public partial class SoColorAntialiasingProcessing2d : global::IXLAVIK.ImageViz.SoImageVizEngine
+public partial class SoColorAntialiasingProcessing2d : global::IXLAVIK.ImageViz.Engines.SoImageVizEngine
 {
-  private global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outColorImage;
+  private global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outColorImage;
   private static bool classInitialized;
   private static void NativeDerivedClassInit()
   {
@@ -50,7 +50,7 @@ public partial class SoColorAntialiasingProcessing2d : global::IXLAVIK.ImageViz.
       return __mm__result;
     }
   }
-  public global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outColorImage
+  public global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outColorImage
   {
     get
     {
@@ -69,7 +69,7 @@ public partial class SoColorAntialiasingProcessing2d : global::IXLAVIK.ImageViz.
     try
     {
       if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
-      SetUnmanagedHandle (new global::System.IntPtr(((global::SoColorAntialiasingProcessing2d*)(obj).ToPointer())), mustViolateStrongReference:true);
+      SetUnmanagedHandle (new global::System.IntPtr(((global::SoColorAntialiasingProcessing2d*)(obj).ToPointer())), true);
       CandidateForStrongReference = true;
       // Must follow SetUnmanagedHandle, since the managed fields wrap the native object just
       // attached.
@@ -82,9 +82,18 @@ public partial class SoColorAntialiasingProcessing2d : global::IXLAVIK.ImageViz.
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
+  }
+
+  protected new unsafe void InitializeManagedFields()
+  {
+    m_outColorImage = new global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outColorImage");
+    m_iterationNumber = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "iterationNumber")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_inColorImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_kernelSize = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
   }
   /// <summary>
   /// Forwards the construction command to the base unchanged.
@@ -101,7 +110,7 @@ public partial class SoColorAntialiasingProcessing2d : global::IXLAVIK.ImageViz.
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
   }

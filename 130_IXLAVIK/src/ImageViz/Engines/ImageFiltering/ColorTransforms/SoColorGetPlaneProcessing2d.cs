@@ -1,8 +1,8 @@
 namespace IXLAVIK.ImageViz.Engines.ImageFiltering.ColorTransforms
 {
-public partial class SoColorGetPlaneProcessing2d : global::IXLAVIK.ImageViz.SoImageVizEngine
+public partial class SoColorGetPlaneProcessing2d : global::IXLAVIK.ImageViz.Engines.SoImageVizEngine
 {
-  private global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outGrayImage;
+  private global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outGrayImage;
   private static bool classInitialized;
   private static void NativeDerivedClassInit()
   {
@@ -39,7 +39,7 @@ public partial class SoColorGetPlaneProcessing2d : global::IXLAVIK.ImageViz.SoIm
       return __mm__result;
     }
   }
-  public global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outGrayImage
+  public global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outGrayImage
   {
     get
     {
@@ -57,7 +57,7 @@ public partial class SoColorGetPlaneProcessing2d : global::IXLAVIK.ImageViz.SoIm
     try
     {
       if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
-      SetUnmanagedHandle (new global::System.IntPtr(((global::SoColorGetPlaneProcessing2d*)(obj).ToPointer())), mustViolateStrongReference:true);
+      SetUnmanagedHandle (new global::System.IntPtr(((global::SoColorGetPlaneProcessing2d*)(obj).ToPointer())), true);
       CandidateForStrongReference = true;
       InitializeManagedFields();
       // Success marker; if any earlier step throws, the finally block disposes the wrapper.
@@ -67,9 +67,17 @@ public partial class SoColorGetPlaneProcessing2d : global::IXLAVIK.ImageViz.SoIm
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
+  }
+
+  protected new unsafe void InitializeManagedFields()
+  {
+    m_outGrayImage = new global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outGrayImage");
+    m_inColorImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_planeIndex = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "planeIndex")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
   }
   /// <summary>
   /// Passes the command to the base and sets up nothing else.
@@ -86,7 +94,7 @@ public partial class SoColorGetPlaneProcessing2d : global::IXLAVIK.ImageViz.SoIm
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
   }

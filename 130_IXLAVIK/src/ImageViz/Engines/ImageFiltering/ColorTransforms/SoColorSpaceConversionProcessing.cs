@@ -1,6 +1,6 @@
 namespace IXLAVIK.ImageViz.Engines.ImageFiltering.ColorTransforms
 {
-public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz.SoImageVizEngine
+public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz.Engines.SoImageVizEngine
 {
   public enum BaseModes
   {
@@ -10,7 +10,7 @@ public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz
     RGB = 0,
     HLS = 1,
   }
-  private global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outColorImage;
+  private global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outColorImage;
   private static bool classInitialized;
   private static void NativeDerivedClassInit()
   {
@@ -27,9 +27,9 @@ public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz
     NativeDerivedClassInit();
   }
   private global::IXLAVIK.Inventor.Fields.SoSFEnum<SoColorSpaceConversionProcessing.BaseModes> m_baseMode;
-  private global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> m_computeMode;
+  private global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> m_computeMode;
   private global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter m_inColorImage;
-  public global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> computeMode
+  public global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> computeMode
   {
     get
     {
@@ -57,7 +57,7 @@ public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz
       return __mm__result;
     }
   }
-  public global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outColorImage
+  public global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outColorImage
   {
     get
     {
@@ -76,7 +76,7 @@ public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz
     try
     {
       if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
-      SetUnmanagedHandle (new global::System.IntPtr(((global::SoColorSpaceConversionProcessing*)(obj).ToPointer())), mustViolateStrongReference:true);
+      SetUnmanagedHandle (new global::System.IntPtr(((global::SoColorSpaceConversionProcessing*)(obj).ToPointer())), true);
       CandidateForStrongReference = true;
       InitializeManagedFields();
       // Set only after handle and fields are bound; any exception before it leaves it false, and
@@ -87,9 +87,18 @@ public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
+  }
+
+  protected new unsafe void InitializeManagedFields()
+  {
+    m_outColorImage = new global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outColorImage");
+    m_baseMode = new global::IXLAVIK.Inventor.Fields.SoSFEnum<SoColorSpaceConversionProcessing.BaseModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "baseMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_computeMode = new global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_inColorImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
   }
   /// <summary>
   /// Forwards the construction command to the base without binding a handle or fields.
@@ -106,7 +115,7 @@ public partial class SoColorSpaceConversionProcessing : global::IXLAVIK.ImageViz
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
   }

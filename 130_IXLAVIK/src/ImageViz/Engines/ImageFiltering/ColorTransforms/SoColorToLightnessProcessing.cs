@@ -97,6 +97,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.ColorTransforms
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outGrayImage1 = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outGrayImage1");
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inColorImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoColorToLightnessProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoColorToLightnessProcessing")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// The command is forwarded to the base. A failed initialisation check disposes the object
         /// instead of leaving it half built.

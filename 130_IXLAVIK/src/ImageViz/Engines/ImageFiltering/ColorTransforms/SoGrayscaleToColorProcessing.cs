@@ -4,7 +4,6 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.ColorTransforms
     using IXLAVIK;
     using IXLAVIK.Inventor;
     using IXLAVIK.Inventor.Fields;
-    using IXLAVIK.Inventor.SbBasics;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Nodes;
     using IXLAVIK.ImageViz;
@@ -129,6 +128,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.ColorTransforms
                     this.Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inGrayImage3 = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage3")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGrayImage1 = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage1")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            m_inGrayImage2 = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage2")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// Forwards the command to the base and leaves every field null, because

@@ -224,6 +224,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.FrequencyDomain
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inputRealPart = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inputRealPart")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inputImaginaryPart = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inputImaginaryPart")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outModulusImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outModulusImage");
+            m_outPhaseImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outPhaseImage");
+            base.InitializeManagedFields();
+        }
+
 
         /// <summary>
         /// This constructor has the following behavior :

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.FrequencyDomain
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 
 #pragma warning disable 1591, 1573, 0414
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.FrequencyDomain
-{
    public partial class SoPolarToCartesianProcessing2d : SoImageVizEngine
    {
       #region Static constructor to derived class initialization
@@ -129,6 +129,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.FrequencyDomain
             if (!success)
                Dispose(true);
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_outImaginaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImaginaryImage");
+         m_inModulusImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inModulusImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_inPhaseImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inPhaseImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_outRealImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outRealImage");
+         base.InitializeManagedFields();
       }
 
       // Constructor called for derived classes that specify a ConstructorCommand other

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Nodes.Images;
 using System.Runtime.CompilerServices;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
-{
     /// <summary>
     /// Wrapper for a native engine that maps inImage through anamorphosisLut into outImage, with
     /// input and output intensity ranges held as 2D integer vectors.
@@ -122,6 +122,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
                 if (!flag)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_intensityRangeOutput = new IXLAVIK.Inventor.Fields.SoSFVec2i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeOutput")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_intensityRangeInput = new IXLAVIK.Inventor.Fields.SoSFVec2i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_anamorphosisLut = new IXLAVIK.Inventor.Fields.SoMFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "anamorphosisLut")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
+{
 using System;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
-{
 	/// <summary>	
 	/// <para>Performs an intensity rescaling operation that linearly remaps the input image values onto a specified output value range.</para>	
 	/// </summary>	
@@ -146,7 +146,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
 				var _nativeResult = new System.IntPtr(_trueParameter_obj);
 				// The handle must exist before InitializeManagedFields builds the wrappers over
 				// it.
-				SetUnmanagedHandle(_nativeResult, isStandardDll : true);
+				SetUnmanagedHandle(_nativeResult, true);
 					CandidateForStrongReference = true;
 				InitializeManagedFields();
 
@@ -161,6 +161,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
 					base.Dispose(disposing: true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_intensityRangeOutput = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeOutput")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_intensityRangeInput = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+			m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_rangeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<RangeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rangeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outputType = new IXLAVIK.Inventor.Fields.SoSFEnum<OutputTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "outputType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		protected internal SoRescaleIntensityProcessing(ConstructorCommand c) : base(c)
 		{

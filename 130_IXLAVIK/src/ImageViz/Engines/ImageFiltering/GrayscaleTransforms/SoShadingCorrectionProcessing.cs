@@ -1,13 +1,12 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
+{
 using System;
 using System.Runtime.CompilerServices;
-using IXLAVIK.ImageViz.Engines.Images;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
-{
 	public partial class SoShadingCorrectionProcessing : SoImageVizEngine
 	{
 		/// <summary>
@@ -115,6 +114,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.GrayscaleTransforms
 				if (!initialized)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inBlackReferenceImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBlackReferenceImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inWhiteReferenceImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inWhiteReferenceImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_normalizationFactor = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "normalizationFactor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,12 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.Sharpening
+{
 using System;
 using System.Runtime.CompilerServices;
-using IXLAVIK.ImageViz.Engines.Images;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.Sharpening
-{
 	public partial class SoShadeProcessing2d : SoImageVizEngine
 	{
 		/// <summary>
@@ -74,6 +73,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.Sharpening
 				if (!initialized)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -130,6 +130,19 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_filterMode = new IXLAVIK.Inventor.Fields.SoSFEnum<FilterModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "filterMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_similarity = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "similarity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_kernelSize = new IXLAVIK.Inventor.Fields.SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoBilateralFilterProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoBilateralFilterProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// This only checks initialization, and any failure disposes the object.

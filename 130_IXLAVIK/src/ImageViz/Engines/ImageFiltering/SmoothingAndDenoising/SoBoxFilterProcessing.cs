@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
-{
 	public partial class SoBoxFilterProcessing : SoImageVizEngine
 	{
 			/// <summary>
@@ -132,6 +132,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
 					Dispose(true);
 			}
 		}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+				    m_autoScale = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "autoScale")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+				    m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_kernelSize = new IXLAVIK.Inventor.Fields.SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    base.InitializeManagedFields();
+				}
 
 		protected internal SoBoxFilterProcessing(ConstructorCommand c)
 			: base(c)

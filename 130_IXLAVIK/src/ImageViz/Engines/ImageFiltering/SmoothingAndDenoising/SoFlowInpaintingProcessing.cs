@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
+{ 
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
@@ -11,11 +13,8 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.LDM;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Manipulators.ImageFilters;
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
-{ 
   /// <summary>
   /// The inpainting filter fills in the missing pixels, for example noise or defects, in an image according to the set of pixels defined by the input image as mask. The output image is the input image  with the representation of the mask pixels replaced by the correct colors.
   /// </summary>
@@ -104,6 +103,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
         if (!isInitTaskOK) 
           this.Dispose(true);
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_standardDeviation = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+      m_iterationNumber = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "iterationNumber")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inMaskImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

@@ -148,6 +148,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            m_filterMethod = new SoSFEnum<FilterMethods>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "filterMethod")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_filterType = new SoSFEnum<FilterTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "filterType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// Forwards the command to the base and only checks the class flag; no native handle is

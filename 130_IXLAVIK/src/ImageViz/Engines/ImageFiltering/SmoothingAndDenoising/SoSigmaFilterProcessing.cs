@@ -1,13 +1,12 @@
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
+{
 using System;
 using System.Runtime.CompilerServices;
-using IXLAVIK.ImageViz.Engines.Images;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
-{
 	public partial class SoSigmaFilterProcessing : SoImageVizEngine
 	{
 		/// <summary>
@@ -126,6 +125,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising
 				if (!initialized)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_standardDeviation = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviation")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_kernelSize = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_populationThreshold = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "populationThreshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -103,6 +103,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput < IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter >(this, "outImage");
+			m_measureType = new global::IXLAVIK.Inventor.Fields.SoSFEnum<MeasureTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "measureType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_kernelSize = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
 		protected internal SoFirstOrderStatisticsProcessing(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool disposableCtor = false;

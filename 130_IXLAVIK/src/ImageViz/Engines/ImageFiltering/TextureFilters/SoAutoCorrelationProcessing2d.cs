@@ -1,5 +1,5 @@
-using IXLAVIK.ImageViz.Drawer;
-using IXLAVIK.ImageViz.Engines.ImageViz;
+namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
+{
 using IXLAVIK.ImageViz.Engines;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
@@ -9,8 +9,6 @@ using IXLAVIK.Inventor.Nodes;
 using System;
 using System.Security;
 
-namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
-{
     public partial class SoAutoCorrelationProcessing2d : SoImageVizEngine
     {
         #region Constructors / Destructor
@@ -58,6 +56,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
                 if (!finish)
                     this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_kernelSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            base.InitializeManagedFields();
         }
 
         protected internal SoAutoCorrelationProcessing2d(ConstructorCommand c)

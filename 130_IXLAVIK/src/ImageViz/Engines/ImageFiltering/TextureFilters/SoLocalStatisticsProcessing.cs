@@ -10,14 +10,12 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
 	using IXLAVIK.Inventor;
 	using IXLAVIK.Inventor.Details;
 	using IXLAVIK.Inventor.Nodes;
-	using IXLAVIK.Inventor.NodeKits;
 	using IXLAVIK.Inventor.Fields;
 	using IXLAVIK.Inventor.Actions;
 	using IXLAVIK.Inventor.Engines;
 	using IXLAVIK.Inventor.Sensors;
 	using IXLAVIK.ImageViz.Nodes.Analysis;
 	using IXLAVIK.ImageViz.Nodes.Images;
-	using IXLAVIK.ImageViz.Enums;
 	using IXLAVIK.ImageViz.Fields;
 
 	/// <summary>
@@ -197,6 +195,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
 				// released.
 				if (!success) { Dispose(true); }
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_statisticalOperator = new SoSFEnum<StatisticalOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "statisticalOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_kernelSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_kernelShape = new SoSFEnum<KernelShapes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelShape")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			base.InitializeManagedFields();
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]

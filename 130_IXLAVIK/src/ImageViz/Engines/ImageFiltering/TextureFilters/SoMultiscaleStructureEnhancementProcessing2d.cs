@@ -231,6 +231,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
                 if (!auto_dispose_fail) this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_tensorType = new SoSFEnum<SoMultiscaleStructureEnhancementProcessing2d.TensorTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tensorType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_structureType = new SoSFEnum<SoMultiscaleStructureEnhancementProcessing2d.StructureTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "structureType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_lightness = new SoSFEnum<SoMultiscaleStructureEnhancementProcessing2d.LightnessType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_standardDeviationRange = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviationRange")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_standardDeviationStep = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviationStep")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            base.InitializeManagedFields();
+        }
         /// <summary>
         /// Constructor.
         /// </summary>

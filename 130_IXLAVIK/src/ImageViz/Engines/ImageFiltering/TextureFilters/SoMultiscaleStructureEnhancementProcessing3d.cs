@@ -215,6 +215,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageFiltering.TextureFilters
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_structureType = new SoSFEnum<StructureTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "structureType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_lightness = new SoSFEnum<LightnessType>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "lightness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            m_tensorType = new SoSFEnum<TensorTypes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "tensorType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_standardDeviationStep = new SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviationStep")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_standardDeviationRange = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "standardDeviationRange")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
         
         /// <summary>
         /// Passes the command straight to the base and binds no handle here. It only checks that

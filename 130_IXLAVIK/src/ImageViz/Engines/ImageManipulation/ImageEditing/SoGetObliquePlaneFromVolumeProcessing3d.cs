@@ -1,3 +1,4 @@
+namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing {
 using System;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
@@ -5,7 +6,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing {
 	public partial class SoGetObliquePlaneFromVolumeProcessing3d : SoImageVizEngine {
 		/// <summary>
 		/// Member order fixes the underlying values, NEARBY_PIXEL = 0 and INTERPOLATION = 1.
@@ -116,6 +116,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing {
 					base.Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_precisionMode = new SoSFEnum<SoGetObliquePlaneFromVolumeProcessing3d.PrecisionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precisionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_anglePhi = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "anglePhi")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_pointCoordinates = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "pointCoordinates")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_angleTheta = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "angleTheta")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		/// <summary>
 		/// Forwards c to the base. If classInitialized is false, it disposes and throws.

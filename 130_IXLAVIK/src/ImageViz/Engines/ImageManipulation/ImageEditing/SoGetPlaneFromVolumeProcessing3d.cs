@@ -1,3 +1,4 @@
+namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing {
 using System;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
@@ -5,7 +6,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing {
 	public partial class SoGetPlaneFromVolumeProcessing3d : SoImageVizEngine {
 		/// <summary>
 		/// Member order gives X_AXIS = 0, Y_AXIS = 1 and Z_AXIS = 2. Reordering the members changes
@@ -98,6 +98,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing {
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_planeIndex = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "planeIndex")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_axisSelection = new SoSFEnum<SoGetPlaneFromVolumeProcessing3d.AxisSelections>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "axisSelection")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoGetPlaneFromVolumeProcessing3d() : this(new IntPtr(global::Module1.NewNativeObject("SoGetPlaneFromVolumeProcessing3d")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		/// <summary>
 		/// Passes c to the base. It disposes and throws unless classInitialized is set.
 		/// </summary>

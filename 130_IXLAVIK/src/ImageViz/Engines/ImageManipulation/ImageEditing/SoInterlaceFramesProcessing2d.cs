@@ -103,6 +103,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inEvenImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inEvenImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inOddImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inOddImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_splitMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SplitModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "splitMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            base.InitializeManagedFields();
+        }
         /// <summary>
         /// This constructor binds no native pointer. It only checks class initialization, and on
         /// failure it disposes.

@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing
+{
 using System;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing
-{
 	/// <summary>	
 	/// <para>Performs an internal value reset operation by replacing the whole input image content with a single constant intensity value.</para>	
 	/// </summary>	
@@ -96,7 +96,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing
 							void* _trueParameter_obj = obj.ToPointer();
 				var _nativeResult = new System.IntPtr(_trueParameter_obj);
 				// The handle is attached before InitializeManagedFields, which depends on it.
-				SetUnmanagedHandle(_nativeResult, isStandardDll : true);
+				SetUnmanagedHandle(_nativeResult, true);
 					CandidateForStrongReference = true;
 				InitializeManagedFields();
 
@@ -112,6 +112,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.ImageEditing
 				}
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+			m_intensityValue = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityValue")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoResetImageProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoResetImageProcessing")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 		protected internal SoResetImageProcessing(ConstructorCommand c) : base(c)
 		{
 			var constructed = false;

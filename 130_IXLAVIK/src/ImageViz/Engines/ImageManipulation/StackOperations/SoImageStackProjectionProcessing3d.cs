@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageManipulation.StackOperations
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ImageManipulation.StackOperations
-{
   /// <summary>
   /// <para>This engine projects a three-dimensional image into two dimensions.     </para>
   /// <para>The projection is computed according to the projectionMode field: maximum or minimum intensity, maximum gradient, minimum/maximum/mean projection, median, mean, variance, entropy or energy.       </para>
@@ -190,6 +190,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.StackOperations
           Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+      m_outLabelImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outLabelImage");
+      m_gradientOperator = new SoSFEnum<GradientOperators>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "gradientOperator")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_projectionMode = new SoSFEnum<ProjectionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "projectionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_smoothingSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "smoothingSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
 
     /// <summary>

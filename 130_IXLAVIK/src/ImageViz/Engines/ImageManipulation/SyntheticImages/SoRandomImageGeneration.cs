@@ -1,12 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Types.Geometry;
-namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
-{
     /// <summary>
     /// This class is used to generate a randomn 2D or 3D image.
     /// </summary>
@@ -28,7 +27,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
     ///<dd> outImage</dd>
     ///</dl>
     /// </remarks>
-    public unsafe partial class SoRandomImageGeneration : Nodes.Processors.SoImageVizEngine
+    public unsafe partial class SoRandomImageGeneration : SoImageVizEngine
     {
         /// <summary>
         /// Native-bound field wrappers are filled by InitializeManagedFields only in the IntPtr
@@ -205,6 +204,20 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
                 if (onexit == false) this.Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_intensityRangeOutput = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeOutput")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_intensityMean = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityMean")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            m_imageSize = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imageSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_distribution = new SoSFEnum<Distributions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "distribution")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_dataType = new SoSFEnum<DataTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoRandomImageGeneration() : this(new IntPtr(global::Module1.NewNativeObject("SoRandomImageGeneration")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
          /// <summary>
          /// Constructor for subclasses; it checks static initialization only and leaves native

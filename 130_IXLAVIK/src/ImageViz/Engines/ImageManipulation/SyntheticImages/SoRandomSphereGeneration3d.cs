@@ -1,12 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Types.Geometry;
-namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
-{
     /// <summary>
     /// This class is used to generate a randomn 3D binary image containing spheres at random locations.
     /// </summary>
@@ -28,7 +27,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
     /// </dl>
     /// </remarks>
     /// <seealso cref = "SoRandomImageGeneration" />
-    public unsafe partial class SoRandomSphereGeneration3d : Nodes.Processors.SoImageVizEngine
+    public unsafe partial class SoRandomSphereGeneration3d : SoImageVizEngine
     {
         /// <summary>
         /// These field wrappers stay null unless InitializeManagedFields ran in the IntPtr
@@ -175,6 +174,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages
             {
                 if (onexit == false) this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_distance = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "distance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+            m_radiusRange = new SoSFVec2i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radiusRange")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_imageSize = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "imageSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_sphereNumber = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sphereNumber")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_distribution = new SoSFEnum<Distributions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "distribution")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
          /// <summary>

@@ -1,5 +1,5 @@
-using IXLAVIK.ImageViz.Drawer;
-using IXLAVIK.ImageViz.Engines.ImageViz;
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
+{
 using IXLAVIK.ImageViz.Engines;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Analysis;
@@ -10,8 +10,6 @@ using IXLAVIK.Inventor.Nodes;
 using System;
 using System.Security;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
-{
     /// <summary>
     /// Automatic thresholding.
     /// The engine <b>SoAutoThresholdingProcessing</b> automatically transforms a grey level image into a 
@@ -67,6 +65,19 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
                 if (!finish)
                     this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inGrayImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_intensityRangeInput = new IXLAVIK.Inventor.Fields.SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_thresholdCriterion = new IXLAVIK.Inventor.Fields.SoSFEnum<ThresholdCriterions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdCriterion")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_objectLightness = new IXLAVIK.Inventor.Fields.SoSFEnum<ObjectLightnessType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "objectLightness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rangeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<RangeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rangeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outBinaryImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outBinaryImage");
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbAutoThresholdingDetail>(this, "outResult");
+            base.InitializeManagedFields();
         }
 
         protected internal SoAutoThresholdingProcessing(ConstructorCommand c)

@@ -141,6 +141,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
 			}
 		}
 
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_maxLength = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxLength")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_thresholdLevel = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdLevel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoHysteresisThresholdingProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoHysteresisThresholdingProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		/// <summary>
 		/// Checks only the static-init flag. A failed check disposes the instance before the
 		/// exception leaves the constructor.

@@ -10,14 +10,12 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
 	using IXLAVIK.Inventor;
 	using IXLAVIK.Inventor.Details;
 	using IXLAVIK.Inventor.Nodes;
-	using IXLAVIK.Inventor.NodeKits;
 	using IXLAVIK.Inventor.Fields;
 	using IXLAVIK.Inventor.Actions;
 	using IXLAVIK.Inventor.Engines;
 	using IXLAVIK.Inventor.Sensors;
 	using IXLAVIK.ImageViz.Nodes.Analysis;
 	using IXLAVIK.ImageViz.Nodes.Images;
-	using IXLAVIK.ImageViz.Enums;
 	using IXLAVIK.ImageViz.Fields;
 
 	/// <summary>
@@ -197,6 +195,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
 				// handle.
 				if (!success) { Dispose(true); }
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_kernelSize = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "kernelSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_threshold = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "threshold")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_comparisonCriterion = new SoSFEnum<ComparisonCriterions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "comparisonCriterion")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_thresholdMode = new SoSFEnum<ThresholdModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+			base.InitializeManagedFields();
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]

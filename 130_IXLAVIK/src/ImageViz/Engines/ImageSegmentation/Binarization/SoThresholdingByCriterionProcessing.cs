@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
-{
     public partial class SoThresholdingByCriterionProcessing : SoImageVizEngine
     {
         /// <summary>
@@ -129,6 +129,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
                     Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+            m_comparisonValue = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "comparisonValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGrayImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_comparisonCriterion = new SoSFEnum<ComparisonCriterions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "comparisonCriterion")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

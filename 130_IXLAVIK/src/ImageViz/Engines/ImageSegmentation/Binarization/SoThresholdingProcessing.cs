@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
-{
     public partial class SoThresholdingProcessing : SoImageVizEngine
     {
         private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outBinaryImage;
@@ -116,6 +116,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+            m_thresholdLevel = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdLevel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoThresholdingProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoThresholdingProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Derived-class path; setup is done by the base constructor.

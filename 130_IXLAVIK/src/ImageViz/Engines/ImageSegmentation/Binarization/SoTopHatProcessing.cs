@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization {
 using System;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization {
   /// <summary>
   /// Wraps a native top-hat binarization engine. It takes a gray image, morphology settings and a
   /// threshold pair, and exposes one binary output image.
@@ -92,7 +92,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization {
         this.SetUnmanagedHandle(ptr2, true);
         // Marks this wrapper as eligible to be held strongly while it is bound to native memory.
         this.CandidateForStrongReference = true;
-        base.InitializeManagedFields();
+        InitializeManagedFields();
         succeeded = true;
       }
       finally {
@@ -102,6 +102,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization {
           this.Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_thresholdLevel = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdLevel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_objectLightness = new SoSFEnum<SoTopHatProcessing.ObjectLightnessType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "objectLightness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_outBinaryImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, Nodes.Images.SoImageDataAdapter>(this, "outBinaryImage");
+      m_elementShape = new SoSFEnum<SoTopHatProcessing.ElementShapes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementShape")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_elementSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_inGrayImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

@@ -1,5 +1,5 @@
-using IXLAVIK.ImageViz.Drawer;
-using IXLAVIK.ImageViz.Engines.ImageViz;
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Classification
+{
 using IXLAVIK.ImageViz.Engines;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.Inventor;
@@ -10,8 +10,6 @@ using IXLAVIK.ImageViz.Nodes.Analysis;
 using System;
 using System.Security;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Classification
-{
     public partial class SoAutoIntensityClassificationProcessing : SoImageVizEngine
     {
         #region Constructors / Destructor
@@ -59,6 +57,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Classification
                 if (!finish)
                     this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_classNumber = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "classNumber")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_dataPercentage = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dataPercentage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outLabelImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outLabelImage");
+            base.InitializeManagedFields();
         }
 
         /// <summary>

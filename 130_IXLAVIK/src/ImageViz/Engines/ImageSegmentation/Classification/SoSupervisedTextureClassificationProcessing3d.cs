@@ -1,13 +1,10 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Classification
+{
 using System;
 using System.Runtime.InteropServices;
-using Debug = IXLAVIK.Inventor.Debug;
-using EngineConsts = IXLAVIK.ImageViz.Inventor.Engines.EngineConsts;
-using IXLAVIK.ImageViz.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Classification
-{
     /// <summary>
     /// This engine performs a supervised classification of a 3D image with a large number of classes using texton features.
     /// </summary>
@@ -87,6 +84,23 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Classification
                     this.Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inTrainingImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inTrainingImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_featureGroup = new IXLAVIK.Inventor.Fields.SoSFBitMask<SoSupervisedTextureClassificationProcessing3d.FeatureGroups>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "featureGroup")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_radiusRange = new IXLAVIK.Inventor.Fields.SoSFVec2i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radiusRange")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_radiusStep = new IXLAVIK.Inventor.Fields.SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "radiusStep")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_coocRadius = new IXLAVIK.Inventor.Fields.SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coocRadius")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_coocTextonShape = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSupervisedTextureClassificationProcessing3d.CoocTextonShapes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coocTextonShape")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_coocTextonSize = new IXLAVIK.Inventor.Fields.SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "coocTextonSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_minSeparationPercentage = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minSeparationPercentage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outLabelImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outLabelImage");
+            m_outMapType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSupervisedTextureClassificationProcessing3d.OutMapTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "outMapType")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outMapImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outMapImage");
+            base.InitializeManagedFields();
         }
 
         /// <exclude/>

@@ -534,6 +534,19 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inLabelImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inLabelImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_autoMode = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "autoMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_numberOfBranches = new IXLAVIK.Inventor.Fields.SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numberOfBranches")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_newBranchSensibility = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "newBranchSensibility")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_distanceMapSmoothing = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "distanceMapSmoothing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_smoothingIteration = new IXLAVIK.Inventor.Fields.SoSFUInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "smoothingIteration")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+            m_outLineSet = new SoImageVizEngineFieldContainerOutput<SoIndexedLineSet>(this, "outLineSet");
+            base.InitializeManagedFields();
+        }
+
 
         /// <summary>
         /// This constructor has the following behavior :

@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Geometries;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
-{
 
 	/// <summary>
 	/// <para>Approximates the contours of the objects of an image with chains of segments</para>
@@ -172,6 +172,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
 					Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_maxDistance = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inObjectImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_minArea = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "minArea")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_maxPointNumber = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "maxPointNumber")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outSegment = new SoImageVizEngineOutput<SoSFSegmentChain, SoSegmentChain>(this, "outSegment");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 
 #pragma warning disable 1591, 1573, 0414
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
-{
    public partial class SoPolylineExtrusionApproximation3d : SoImageVizEngine
    {
       #region Static constructor to derived class initialization
@@ -150,6 +150,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
             if (!success)
                Dispose(true);
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_backwardLength = new SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "backwardLength")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_inPolyline = new SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inPolyline")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_direction = new SoSFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "direction")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_forwardLength = new SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "forwardLength")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_nodeCount = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "nodeCount")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_outSurface = new SoImageVizEngineOutput<ImageViz.Fields.SoSFStructuredQuadrilateralMesh, SbStructuredQuadrilateralMesh>(this, "outSurface");
+         base.InitializeManagedFields();
       }
 
       // Constructor called for derived classes that specify a ConstructorCommand other

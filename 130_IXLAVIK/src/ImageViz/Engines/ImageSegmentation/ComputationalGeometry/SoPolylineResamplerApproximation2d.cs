@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
 
 #pragma warning disable 1591, 1573, 0414
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
-{
    public partial class SoPolylineResamplerApproximation2d : SoImageVizEngine
    {
       #region Static constructor to derived class initialization
@@ -137,6 +137,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
             if (!success)
                Dispose(true);
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_outPolyline = new SoImageVizEngineMFieldOutput<SoMFVec2f, SbVec2f>(this, "outPolyline");
+         m_spacing = new SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "spacing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_inPolyline = new SoMFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inPolyline")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_interpolationMode = new SoSFEnum<InterpolationModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolationMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         base.InitializeManagedFields();
       }
 
       // Constructor called for derived classes that specify a ConstructorCommand other

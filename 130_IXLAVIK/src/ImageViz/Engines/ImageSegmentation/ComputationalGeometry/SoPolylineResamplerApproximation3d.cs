@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Base;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Nodes;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
-{
 
 	public partial class SoPolylineResamplerApproximation3d : SoImageVizEngine
 	{
@@ -126,6 +126,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
 				if(!passed)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inPolyline = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inPolyline")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_interpolationMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoPolylineResamplerApproximation3d.InterpolationModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolationMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_spacing = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "spacing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outPolyline = new SoImageVizEngineMFieldOutput<IXLAVIK.Inventor.Fields.SoMFVec3f, IXLAVIK.Inventor.SbVec3f>(this, "outPolyline");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Base;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Nodes;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
-{
 
 	public partial class SoQuadrilateralMeshSlicerApproximation3d : SoImageVizEngine
 	{
@@ -102,6 +102,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
 				if(!passed)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inSurface = new IXLAVIK.ImageViz.Fields.SoSFStructuredQuadrilateralMesh(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inSurface")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_plane = new IXLAVIK.Inventor.Fields.SoSFPlane(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "plane")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outPolyline = new SoImageVizEngineFieldContainerOutput<IXLAVIK.Inventor.Nodes.SoIndexedLineSet>(this, "outPolyline");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -1,15 +1,12 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
+{
 using System;
 using System.Runtime.InteropServices;
-using Debug = IXLAVIK.Inventor.Debug;
-using EngineConsts = IXLAVIK.ImageViz.Inventor.Engines.EngineConsts;
-using IXLAVIK.ImageViz.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.ImageViz.Fields;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
-{
     /// <summary>
     /// This engine deforms an input structured surface to fit the contours of a feature image.
     /// </summary>
@@ -151,6 +148,26 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
                     this.Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inSurface = new IXLAVIK.ImageViz.Fields.SoSFStructuredQuadrilateralMesh(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inSurface")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inFeatureImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inFeatureImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_distance = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "distance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_thresholdLevel = new IXLAVIK.Inventor.Fields.SoSFVec2d(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdLevel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_smoothing = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "smoothing")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_directions = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "directions")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_detectionType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSurfaceFittingApproximation3d.DetectionTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "detectionType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_leftBoundaryCondition = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSurfaceFittingApproximation3d.BoundaryConditions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "leftBoundaryCondition")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_rightBoundaryCondition = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSurfaceFittingApproximation3d.BoundaryConditions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "rightBoundaryCondition")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_topBoundaryCondition = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSurfaceFittingApproximation3d.BoundaryConditions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "topBoundaryCondition")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_bottomBoundaryCondition = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSurfaceFittingApproximation3d.BoundaryConditions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "bottomBoundaryCondition")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_regularizationType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSurfaceFittingApproximation3d.RegularizationTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "regularizationType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_dirichletValues = new IXLAVIK.Inventor.Fields.SoMFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "dirichletValues")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outSurface = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFStructuredQuadrilateralMesh, SbStructuredQuadrilateralMesh>(this, "outSurface");
+            m_outDirections = new SoImageVizEngineMFieldOutput<IXLAVIK.Inventor.Fields.SoMFVec3f, IXLAVIK.Inventor.SbVec3f>(this, "outDirections");
+            base.InitializeManagedFields();
         }
 
         /// <exclude/>

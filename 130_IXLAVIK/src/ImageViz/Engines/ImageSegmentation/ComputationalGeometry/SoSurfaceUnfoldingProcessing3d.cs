@@ -1,14 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
+{
 using System;
-using Debug = IXLAVIK.Inventor.Debug;
-using EngineConsts = IXLAVIK.ImageViz.Inventor.Engines.EngineConsts;
-using IXLAVIK.ImageViz.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.ImageViz.Fields;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
-{
     /// <summary>
     /// This engine unfolds a 3D image considering an initial surface that captures the central 
     /// deformation of a feature.
@@ -124,6 +121,21 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.ComputationalGeometry
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inSurface = new IXLAVIK.ImageViz.Fields.SoSFStructuredQuadrilateralMesh(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inSurface")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_thickness = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thickness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_size = new IXLAVIK.Inventor.Fields.SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "size")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_directions = new IXLAVIK.Inventor.Fields.SoMFVec3f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "directions")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_paddingValue = new IXLAVIK.Inventor.Fields.SoSFDouble(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "paddingValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_interpolationType = new IXLAVIK.Inventor.Fields.SoSFEnum<SoSurfaceUnfoldingProcessing3d.InterpolationTypes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interpolationType")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoSurfaceUnfoldingProcessing3d() : this(new IntPtr(global::Module1.NewNativeObject("SoSurfaceUnfoldingProcessing3d")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <exclude/>
         protected internal SoSurfaceUnfoldingProcessing3d(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.FeatureSelection
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Engines.ImageSegmentation.FeatureSelection;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.FeatureSelection
-{
 	public partial class SoBorderKillProcessing : SoImageVizEngine
 	{
 
@@ -113,6 +113,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.FeatureSelection
 					Dispose(true);
 			}
 		}
+
+				protected new unsafe void InitializeManagedFields()
+				{
+				    m_outObjectImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outObjectImage");
+				    m_inObjectImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    m_neighborhood3d = new IXLAVIK.Inventor.Fields.SoSFEnum<Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), SoNetBase.ConstructorCommand.CreateFromInstance);
+				    base.InitializeManagedFields();
+				}
+
+				public unsafe SoBorderKillProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoBorderKillProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
 		protected internal SoBorderKillProcessing(ConstructorCommand c)
 			: base(c)

@@ -108,6 +108,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.FeatureSelection
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outObjectImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outObjectImage");
+            m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inObjectImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoObjectBoundariesProcessing() : this(new System.IntPtr(global::Module1.NewNativeObject("SoObjectBoundariesProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Forwards the command to the base and binds no native handle.

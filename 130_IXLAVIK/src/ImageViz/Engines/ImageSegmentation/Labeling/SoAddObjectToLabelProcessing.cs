@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Nodes.Images;
 using System.Runtime.CompilerServices;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
-{
     /// <summary>
     /// Managed wrapper over a native engine that takes a binary image and a label image and
     /// produces an output label image, with labelValue as an integer field.
@@ -98,6 +98,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
                     Dispose(true);
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outLabelImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outLabelImage");
+            m_labelValue = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "labelValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inLabelImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inLabelImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoAddObjectToLabelProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoAddObjectToLabelProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// This constructor passes the command on to the base and does no native binding of its

@@ -1,5 +1,5 @@
-using IXLAVIK.ImageViz.Drawer;
-using IXLAVIK.ImageViz.Engines.ImageViz;
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
+{
 using IXLAVIK.ImageViz.Engines;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.Inventor;
@@ -10,8 +10,6 @@ using IXLAVIK.ImageViz.Nodes.Analysis;
 using System;
 using System.Security;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
-{
     public partial class SoAssignLabelProcessing : SoImageVizEngine
     {
         #region Constructors / Destructor
@@ -61,6 +59,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
                 if (!finish)
                     this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_labelValue = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "labelValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outLabelImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outLabelImage");
+            base.InitializeManagedFields();
         }
 
         /// <summary>

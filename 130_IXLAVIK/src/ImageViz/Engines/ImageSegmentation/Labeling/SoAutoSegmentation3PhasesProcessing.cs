@@ -1,5 +1,5 @@
-using IXLAVIK.ImageViz.Drawer;
-using IXLAVIK.ImageViz.Engines.ImageViz;
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
+{
 using IXLAVIK.ImageViz.Engines;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
@@ -13,8 +13,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Security;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
-{
     public partial class SoAutoSegmentation3PhasesProcessing : SoImageVizEngine
     {
         #region Constructors / Destructor
@@ -62,6 +60,17 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
                 if (!finish)
                     this.Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inGrayImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_thresholdCriterion = new IXLAVIK.Inventor.Fields.SoSFEnum<ThresholdCriterions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdCriterion")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_intensityRangeInput = new IXLAVIK.Inventor.Fields.SoSFVec2i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "intensityRangeInput")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outLabelImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outLabelImage");
+            m_outResult = new SoImageVizEngineAnalysisOutput<SbAutoSegmentation3PhasesDetail>(this, "outResult");
+            base.InitializeManagedFields();
         }
 
         protected internal SoAutoSegmentation3PhasesProcessing(ConstructorCommand c)
@@ -130,6 +139,15 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
             {
                 CommonConstructor(analysis, 0);
                 base.InitializeManagedFields();
+            }
+
+            /// <summary>
+            /// Binds this detail to the detail of that index of the analysis result.
+            /// </summary>
+            private unsafe void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
+            {
+                this.SetUnmanagedHandle(new System.IntPtr(global::Module1.SoImageAnalysisResult_getDetail((void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(analysis), index)));
+                System.GC.KeepAlive(analysis);
             }
 
             /// <summary>

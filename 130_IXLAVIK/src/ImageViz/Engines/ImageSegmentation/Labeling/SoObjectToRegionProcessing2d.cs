@@ -1,10 +1,10 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
-{
 
 	/// <summary>
 	/// <para>Converts an object image to a region image. </para>
@@ -110,6 +110,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.Labeling
 					Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outRegionImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outRegionImage");
+			m_inObjectImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

@@ -76,6 +76,13 @@ public partial class SoRegionToObjectProcessing2d : IXLAVIK.ImageViz.Engines.SoI
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_outObjectImage = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outObjectImage");
+        m_inRegionImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inRegionImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
     /// <summary>
     /// Set the flag, initialise the base class, then register the native class, in that order.
     /// </summary>

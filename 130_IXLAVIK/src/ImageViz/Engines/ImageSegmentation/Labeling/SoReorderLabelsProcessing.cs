@@ -92,6 +92,14 @@ public partial class SoReorderLabelsProcessing : IXLAVIK.ImageViz.Engines.SoImag
             }
         }
     }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+        m_outLabelImage = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outLabelImage");
+        m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        m_inLabelImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inLabelImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+        base.InitializeManagedFields();
+    }
     /// <summary>
     /// The flag is set first because the native init checks it, and the base class is forced to
     /// initialise before registration.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.RegionGrowing
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.RegionGrowing
-{
 	/// <summary>
 	/// Wrapper over a native engine that flood-fills from a seed point within a threshold range and
 	/// outputs a binary image.
@@ -59,14 +59,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.RegionGrowing
 				return @this_;
 			}
  		}
-		public SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outBinaryImage
+		public SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outBinaryImage
 		{
 			
  			get
  			{
 				if(HasDispose)
 				    throw new ObjectDisposedException("Object already disposed.");
-				SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outBinaryImage;
+				SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outBinaryImage;
 				return @this_;
 			}
 		}
@@ -106,6 +106,18 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.RegionGrowing
 					this.Dispose(true);
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_thresholdLevel = new SoSFVec2f(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thresholdLevel")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_seedPoint = new SoSFVec3i32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "seedPoint")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
+
+		public unsafe SoFloodFillThresholdProcessing() : this(new IntPtr(global::Module1.NewNativeObject("SoFloodFillThresholdProcessing")), SoNetBase.ConstructorCommand.CreateInstance) { }
 		protected internal SoFloodFillThresholdProcessing(SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool _success = false;
@@ -136,7 +148,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.RegionGrowing
 			NativeDerivedClassInit();
 		}
 		private SoSFVec2f m_thresholdLevel;
-		private SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outBinaryImage;
+		private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outBinaryImage;
 		private static bool classInitialized = false;
 		private SoSFEnum<SoImageVizEngine.ComputeModes> m_computeMode;
 		private SoSFImageDataAdapter m_inImage;

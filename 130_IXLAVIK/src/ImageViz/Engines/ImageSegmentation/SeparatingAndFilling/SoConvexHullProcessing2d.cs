@@ -89,6 +89,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+            m_inBinaryImage = new SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         protected internal SoConvexHullProcessing2d(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
             bool flag=false;

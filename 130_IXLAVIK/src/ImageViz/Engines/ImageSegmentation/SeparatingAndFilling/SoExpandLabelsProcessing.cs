@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
+{
 using System;
 using System.Linq;
 
@@ -7,22 +9,15 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
-using IXLAVIK.Inventor.MathTools;
-using IXLAVIK.Inventor.PLOT3D;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes;
-using IXLAVIK.ImageViz.Nodes.Layouts;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Nodes.Cameras;
 using IXLAVIK.ImageViz.Engines;
-using IXLAVIK.ImageViz.Engines.Puzzle;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
-{
 	/// <summary>
     /// SoExpandLabelsProcessing is a class for expanding the regions of a labeled image until a background region stops each of the regions.
     /// </summary>
@@ -186,6 +181,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
                 if (!b)
                     base.Dispose(true);       
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inLabelImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inLabelImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outLabelImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outLabelImage");
+            m_computeMode = new SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_neighborhood3d = new SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_expandMode = new SoSFEnum<SoExpandLabelsProcessing.ExpandModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "expandMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

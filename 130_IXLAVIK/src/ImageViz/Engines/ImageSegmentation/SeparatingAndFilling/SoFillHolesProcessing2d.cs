@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
+{
 using System;
 using System.Linq;
 
@@ -7,22 +9,15 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
-using IXLAVIK.Inventor.MathTools;
-using IXLAVIK.Inventor.PLOT3D;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes;
-using IXLAVIK.ImageViz.Nodes.Layouts;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Nodes.Cameras;
 using IXLAVIK.ImageViz.Engines;
-using IXLAVIK.ImageViz.Engines.Puzzle;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
-{
 	/// <summary>
     /// SoFillHolesProcessing2d is a class for removing objects having holes in a 2D image.
     /// </summary>
@@ -151,6 +146,16 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
                     base.Dispose(true);       
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outObjectImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outObjectImage");
+            m_inObjectImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_neighborhoodConnectivity = new SoSFEnum<SoFillHolesProcessing2d.NeighborhoodConnectivities>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhoodConnectivity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoFillHolesProcessing2d() : this(new IntPtr(global::Module1.NewNativeObject("SoFillHolesProcessing2d")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="SoFillHolesProcessing2d"/> class.

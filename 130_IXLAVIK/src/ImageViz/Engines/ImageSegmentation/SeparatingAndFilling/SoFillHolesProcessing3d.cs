@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
-{
 	/// <summary>
 	/// Managed wrapper over a native 3D hole-filling engine; inputs and the output are exposed as
 	/// fields read from private members.
@@ -35,13 +35,13 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
 				return @this_;
 			}
  		}
-		public SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outObjectImage
+		public SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outObjectImage
 		{
 			get
 			{
 				if(HasDispose)
 				    throw new ObjectDisposedException("Object already disposed.");
-				SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outObjectImage;
+				SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outObjectImage;
 				return @this_;
 			}
  		}
@@ -84,6 +84,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
 					this.Dispose(true);
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_neighborhood3d = new SoSFEnum<SoImageVizEngine.Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inObjectImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inObjectImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outObjectImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outObjectImage");
+			base.InitializeManagedFields();
+		}
 		protected internal SoFillHolesProcessing3d(SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool _success = false;
@@ -117,7 +125,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
 		}
 		private SoSFEnum<SoImageVizEngine.Neighborhood3ds> m_neighborhood3d;
 		private SoSFImageDataAdapter m_inObjectImage;
-		private SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outObjectImage;
+		private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outObjectImage;
 		private static bool classInitialized = false;
 	}
 }

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
-namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
-{
 	/// <summary>
 	/// Wrapper over a native 3D engine that fills image borders; connectivity picks the neighbour
 	/// rule.
@@ -41,14 +41,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
 				return @this_;
 			}
  		}
-		public SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outImage
+		public SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> outImage
 		{
 			
  			get
  			{
 				if(HasDispose)
 				    throw new ObjectDisposedException("Object already disposed.");
-				SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outImage;
+				SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> @this_ = m_outImage;
 				return @this_;
 			}
 		}
@@ -88,6 +88,14 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
 					this.Dispose(true);
 			}
 		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_neighborhoodConnectivity = new SoSFEnum<SoFillImageBorderProcessing3d.NeighborhoodConnectivities>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhoodConnectivity")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
+		}
 		protected internal SoFillImageBorderProcessing3d(SoNetBase.ConstructorCommand c) : base(c)
 		{
 			bool _success = false;
@@ -118,7 +126,7 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
 			NativeDerivedClassInit();
 		}
 
-		private SoImageVizEngine.SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outImage;
+		private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outImage;
 		private static bool classInitialized = false;
 		private SoSFImageDataAdapter m_inImage;
 		private SoSFEnum<SoFillImageBorderProcessing3d.NeighborhoodConnectivities> m_neighborhoodConnectivity;

@@ -4,7 +4,6 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
     using IXLAVIK;
     using IXLAVIK.Inventor;
     using IXLAVIK.Inventor.Fields;
-    using IXLAVIK.Inventor.SbBasics;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Nodes;
     using IXLAVIK.ImageViz;
@@ -193,6 +192,19 @@ namespace IXLAVIK.ImageViz.Engines.ImageSegmentation.SeparatingAndFilling
                     this.Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_contrastValue = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "contrastValue")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_algorithmMode = new SoSFEnum<AlgorithmModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "algorithmMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outSeparationImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outSeparationImage");
+            m_separationMode = new SoSFEnum<SeparationModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "separationMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_neighborhood3d = new SoSFEnum<Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_objectLightness = new SoSFEnum<ObjectLightnessType>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "objectLightness")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inGrayImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inGrayImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// Forwards the command only. All eight fields stay null because InitializeManagedFields is

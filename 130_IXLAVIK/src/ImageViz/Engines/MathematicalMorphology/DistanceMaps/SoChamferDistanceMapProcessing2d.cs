@@ -140,6 +140,13 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outMapImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMapImage");
+            base.InitializeManagedFields();
+        }
+
 
         /// <summary>
         /// This constructor has the following behavior :

@@ -238,6 +238,16 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_faceDistance = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "faceDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_edgeDistance = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_cornerDistance = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "cornerDistance")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outMapImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMapImage");
+            base.InitializeManagedFields();
+        }
+
 
         /// <summary>
         /// This constructor has the following behavior :

@@ -204,6 +204,14 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outMapImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMapImage");
+            base.InitializeManagedFields();
+        }
+
 
         /// <summary>
         /// This constructor has the following behavior :

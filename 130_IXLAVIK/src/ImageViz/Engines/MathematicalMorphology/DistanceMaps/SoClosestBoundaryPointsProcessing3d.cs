@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
-{
     /// <summary><para/>
     /// The engine computes the closest border points along the three axes X,Y,Z.<para/>
     /// It provides three images, which are the maps of each of these three sets of points.<para/>
@@ -76,6 +76,16 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
                 if (!success)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outGrayImageY = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outGrayImageY");
+            m_outGrayImageZ = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outGrayImageZ");
+            m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outMapImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMapImage");
+            m_outGrayImageX = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outGrayImageX");
+            base.InitializeManagedFields();
         }
 
         /// <summary>

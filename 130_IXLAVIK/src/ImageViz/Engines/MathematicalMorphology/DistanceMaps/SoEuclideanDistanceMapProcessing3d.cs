@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
+{
 using System;
 using System.Linq;
 
@@ -7,22 +9,15 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
-using IXLAVIK.Inventor.MathTools;
-using IXLAVIK.Inventor.PLOT3D;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes;
-using IXLAVIK.ImageViz.Nodes.Layouts;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Nodes.Cameras;
 using IXLAVIK.ImageViz.Engines;
-using IXLAVIK.ImageViz.Engines.Puzzle;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
-{
 	/// <summary>
     /// SoEuclideanDistanceMapProcessing3d is a class for computing the Euclidean distance transform of an image.
     /// </summary>
@@ -169,6 +164,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
                 if (!b)
                     base.Dispose(true);       
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outMapImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMapImage");
+            m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_mappingMode = new SoSFEnum<SoEuclideanDistanceMapProcessing3d.MappingModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mappingMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_borderCondition = new SoSFEnum<SoEuclideanDistanceMapProcessing3d.BorderConditions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "borderCondition")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps {
 using System;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
@@ -5,7 +6,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps {
 	public partial class SoGeodesicDistanceMapProcessing : SoImageVizEngine {
 		/// <summary>
 		/// Every getter in this class throws ObjectDisposedException once the engine is disposed,
@@ -85,6 +85,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps {
 					base.Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outMapImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMapImage");
+			m_inMaskImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		/// <summary>
 		/// Forwards c to the base. It succeeds only when classInitialized is set, and any other

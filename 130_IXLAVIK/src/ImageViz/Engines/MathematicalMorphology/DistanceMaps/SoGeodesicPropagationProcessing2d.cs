@@ -1,3 +1,4 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps {
 using System;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
@@ -5,7 +6,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps {
 	public partial class SoGeodesicPropagationProcessing2d : SoImageVizEngine {
 		/// <summary>
 		/// Each getter throws ObjectDisposedException after disposal, and otherwise returns the
@@ -65,6 +65,13 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps {
 					base.Dispose(true);
 				}
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+			m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 		/// <summary>
 		/// Passes c through to the base. It returns normally only when the static constructor has

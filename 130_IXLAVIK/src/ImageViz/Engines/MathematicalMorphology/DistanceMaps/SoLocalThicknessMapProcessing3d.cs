@@ -10,14 +10,12 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
 	using IXLAVIK.Inventor;
 	using IXLAVIK.Inventor.Details;
 	using IXLAVIK.Inventor.Nodes;
-	using IXLAVIK.Inventor.NodeKits;
 	using IXLAVIK.Inventor.Fields;
 	using IXLAVIK.Inventor.Actions;
 	using IXLAVIK.Inventor.Engines;
 	using IXLAVIK.Inventor.Sensors;
 	using IXLAVIK.ImageViz.Nodes.Analysis;
 	using IXLAVIK.ImageViz.Nodes.Images;
-	using IXLAVIK.ImageViz.Enums;
 	using IXLAVIK.ImageViz.Fields;
 
 	/// <summary>
@@ -126,6 +124,14 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
 				// On failure the partial wrapper is disposed to release the adopted handle.
 				if (!success) { Dispose(true); }
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outMapImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outMapImage");
+			m_precisionMode = new SoSFEnum<PrecisionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precisionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]

@@ -1,11 +1,11 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
-{
     public partial class SoTimeMapProcessing : SoImageVizEngine
     {
         private SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter> m_outIntensityImage;
@@ -116,6 +116,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.DistanceMaps
                     Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outIntensityImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outIntensityImage");
+            m_inIntensityImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inIntensityImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation {
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation {
 
     //--------------------------------------------------------------------------
     public partial class SoDilationSquareColorProcessing2d :
@@ -100,6 +100,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation {
                 if ( !alreadyCalled )
                     this.Dispose ( true );
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outColorImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter >(this, "outColorImage");
+            m_criterionPlane = new IXLAVIK.Inventor.Fields.SoSFEnum<CriterionPlanes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "criterionPlane")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inColorImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_elementSize = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

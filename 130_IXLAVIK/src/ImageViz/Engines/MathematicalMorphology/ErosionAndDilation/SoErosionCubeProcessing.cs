@@ -1,14 +1,14 @@
-using System.Security.Permissions;
-
 namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
 {
-    public partial class SoErosionCubeProcessing : IXLAVIK.ImageViz.SoImageVizEngine
+using System.Security.Permissions;
+
+    public partial class SoErosionCubeProcessing : IXLAVIK.ImageViz.Engines.SoImageVizEngine
     {
         /// <summary>
         /// Int32 size field; only the disposal check guards access, with no range check here.
         /// </summary>
         private IXLAVIK.Inventor.Fields.SoSFInt32 m_elementSize;
-        private IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
+        private IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
         /// <summary>
         /// Read by both constructors and NativeDerivedClassInit; set only in the static
         /// constructor.
@@ -18,10 +18,10 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
         /// Uses the shared ComputeModes and Neighborhood3ds enums from SoImageVizEngine, as the 3D
         /// end-point engine does.
         /// </summary>
-        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> m_computeMode;
-        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.Neighborhood3ds> m_neighborhood3d;
+        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> m_computeMode;
+        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds> m_neighborhood3d;
         private IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter m_inImage;
-        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> computeMode
+        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> computeMode
         {
             get
             {
@@ -29,10 +29,10 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> ret_ = this.m_computeMode; return ret_;
+              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> ret_ = this.m_computeMode; return ret_;
             }
         }
-        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.Neighborhood3ds> neighborhood3d
+        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds> neighborhood3d
         {
             get
             {
@@ -40,7 +40,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.Neighborhood3ds> ret_ = this.m_neighborhood3d; return ret_;
+              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds> ret_ = this.m_neighborhood3d; return ret_;
             }
         }
         public IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter inImage
@@ -65,7 +65,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
               IXLAVIK.Inventor.Fields.SoSFInt32 ret_ = this.m_elementSize; return ret_;
             }
         }
-        public IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
+        public IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
         {
             get
             {
@@ -73,7 +73,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
+              IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
             }
         }
         /// <summary>
@@ -118,6 +118,18 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
               }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_elementSize = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_neighborhood3d = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
+        public unsafe SoErosionCubeProcessing() : this(new System.IntPtr(global::Module1.NewNativeObject("SoErosionCubeProcessing")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
         protected internal SoErosionCubeProcessing(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
           bool bInitOK = false;

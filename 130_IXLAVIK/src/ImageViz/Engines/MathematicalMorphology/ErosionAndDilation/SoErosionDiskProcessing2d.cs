@@ -1,8 +1,8 @@
-using System.Security.Permissions;
-
 namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
 {
-    public partial class SoErosionDiskProcessing2d : IXLAVIK.ImageViz.SoImageVizEngine
+using System.Security.Permissions;
+
+    public partial class SoErosionDiskProcessing2d : IXLAVIK.ImageViz.Engines.SoImageVizEngine
     {
         /// <summary>
         /// Numbers match the values stored in precisionMode; do not renumber.
@@ -12,7 +12,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
             FASTER = 0,
             PRECISE = 1
         };
-        private IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
+        private IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
         /// <summary>
         /// Guard read by all constructors; true only after the static constructor starts.
         /// </summary>
@@ -53,7 +53,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
               IXLAVIK.Inventor.Fields.SoSFEnum<SoErosionDiskProcessing2d.PrecisionModes> ret_ = this.m_precisionMode; return ret_;
             }
         }
-        public IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
+        public IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
         {
             get
             {
@@ -61,7 +61,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
+              IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outImage; return ret_;
             }
         }
         /// <summary>
@@ -103,6 +103,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
                   Dispose(true);
               }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_precisionMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoErosionDiskProcessing2d.PrecisionModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precisionMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_elementSize = new IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         protected internal SoErosionDiskProcessing2d(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {

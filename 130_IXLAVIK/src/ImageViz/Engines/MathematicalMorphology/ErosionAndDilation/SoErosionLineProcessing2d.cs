@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
+{
 using System;
 using System.Linq;
 
@@ -7,22 +9,15 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
-using IXLAVIK.Inventor.MathTools;
-using IXLAVIK.Inventor.PLOT3D;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes;
-using IXLAVIK.ImageViz.Nodes.Layouts;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Nodes.Cameras;
 using IXLAVIK.ImageViz.Engines;
-using IXLAVIK.ImageViz.Engines.Puzzle;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
-{
 	/// <summary>
     /// SoErosionLineProcessing2d is a class for computing the eroded image of a 2D binary or
     /// gray-shade image about a specified line defined by its width and its angle.
@@ -164,6 +159,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
                 if (!b)
                     base.Dispose(true);       
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            m_elementSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_orientationAngle = new SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "orientationAngle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
+{
 using System;
 using System.Linq;
 
@@ -7,22 +9,15 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Engines;
-using IXLAVIK.Inventor.MathTools;
-using IXLAVIK.Inventor.PLOT3D;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes;
-using IXLAVIK.ImageViz.Nodes.Layouts;
 using IXLAVIK.ImageViz.Nodes.Images;
-using IXLAVIK.ImageViz.Nodes.Cameras;
 using IXLAVIK.ImageViz.Engines;
-using IXLAVIK.ImageViz.Engines.Puzzle;
 
 
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
-{
 	/// <summary>
     /// SoErosionSquareColorProcessing2d is a class for computing color morphology on a color image using a square structuring element.
     /// </summary>
@@ -158,6 +153,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.ErosionAndDilation
                 if (!b)
                     base.Dispose(true);       
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outColorImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outColorImage");
+            m_criterionPlane = new SoSFEnum<SoErosionSquareColorProcessing2d.CriterionPlanes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "criterionPlane")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inColorImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_elementSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.GeodesicTransformation
     using IXLAVIK;
     using IXLAVIK.Inventor;
     using IXLAVIK.Inventor.Fields;
-    using IXLAVIK.Inventor.SbBasics;
     using IXLAVIK.Inventor.SbLinear;
     using IXLAVIK.Inventor.Nodes;
     using IXLAVIK.ImageViz;
@@ -153,6 +152,17 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.GeodesicTransformation
                     this.Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inMaskImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMaskImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_neighborhood3d = new SoSFEnum<Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_reconstructMode = new SoSFEnum<ReconstructModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "reconstructMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inMarkerImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inMarkerImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// Passes the command on to the base and does not call InitializeManagedFields. The field

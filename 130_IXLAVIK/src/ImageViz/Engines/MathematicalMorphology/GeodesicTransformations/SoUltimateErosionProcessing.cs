@@ -1,9 +1,9 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.GeodesicTransformations {
 using System;
 using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.GeodesicTransformations {
   /// <summary>
   /// Wraps a native ultimate-erosion engine on a binary image. Its neighborhood3d setting selects
   /// the 3D connectivity used.
@@ -52,7 +52,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.GeodesicTransformation
         // native memory.
         this.SetUnmanagedHandle(ptr2, true);
         this.CandidateForStrongReference = true;
-        base.InitializeManagedFields();
+        InitializeManagedFields();
         succeeded = true;
       }
       finally {
@@ -61,6 +61,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.GeodesicTransformation
           this.Dispose(true);
         }
       }
+    }
+
+    protected new unsafe void InitializeManagedFields()
+    {
+      m_outBinaryImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, Nodes.Images.SoImageDataAdapter>(this, "outBinaryImage");
+      m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_computeMode = new SoSFEnum<SoImageVizEngine.ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_neighborhood3d = new SoSFEnum<SoImageVizEngine.Neighborhood3ds>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
     }
     
     /// <summary>

@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.ImageViz.Nodes.Images;
 using System.Runtime.CompilerServices;
 using System;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
-{
     /// <summary>
     /// Wrapper for a native 3D engine that applies a morphological lookup table to a binary image,
     /// giving a binary output image and a count-style analysis result.
@@ -133,6 +133,17 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
                 if (!flag)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outBinaryImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outBinaryImage");
+            m_outModifiedVoxels = new SoImageVizEngineAnalysisOutput<SbApplyMorphLutDetail>(this, "outModifiedVoxels");
+            m_noMatchingFlag = new IXLAVIK.Inventor.Fields.SoSFEnum<MatchingActions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "noMatchingFlag")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_morphologicalLut = new IXLAVIK.ImageViz.Fields.SoSFMorphoLut3D(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "morphologicalLut")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_matchingFlag = new IXLAVIK.Inventor.Fields.SoSFEnum<MatchingActions>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "matchingFlag")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

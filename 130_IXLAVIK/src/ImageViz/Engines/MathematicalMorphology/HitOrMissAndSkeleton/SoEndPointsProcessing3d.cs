@@ -1,18 +1,18 @@
-using System.Security.Permissions;
-
 namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
 {
-    public partial class SoEndPointsProcessing3d : IXLAVIK.ImageViz.SoImageVizEngine
+using System.Security.Permissions;
+
+    public partial class SoEndPointsProcessing3d : IXLAVIK.ImageViz.Engines.SoImageVizEngine
     {
-        private IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outBinaryImage;
+        private IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outBinaryImage;
         private static bool classInitialized = false;
         private IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter m_inBinaryImage;
         /// <summary>
         /// Typed with enums declared on SoImageVizEngine, not on this class.
         /// </summary>
-        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> m_computeMode;
-        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.Neighborhood3ds> m_neighborhood3d;
-        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> computeMode
+        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> m_computeMode;
+        private IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds> m_neighborhood3d;
+        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> computeMode
         {
             get
             {
@@ -20,10 +20,10 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> ret_ = this.m_computeMode; return ret_;
+              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> ret_ = this.m_computeMode; return ret_;
             }
         }
-        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.Neighborhood3ds> neighborhood3d
+        public IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds> neighborhood3d
         {
             get
             {
@@ -31,7 +31,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.Neighborhood3ds> ret_ = this.m_neighborhood3d; return ret_;
+              IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds> ret_ = this.m_neighborhood3d; return ret_;
             }
         }
         public IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter inBinaryImage
@@ -45,7 +45,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
               IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter ret_ = this.m_inBinaryImage; return ret_;
             }
         }
-        public IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outBinaryImage
+        public IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outBinaryImage
         {
             get
             {
@@ -53,7 +53,7 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
               {
                   throw new System.ObjectDisposedException("Object already disposed.");
               }
-              IXLAVIK.ImageViz.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outBinaryImage; return ret_;
+              IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> ret_ = this.m_outBinaryImage; return ret_;
             }
         }
         /// <summary>
@@ -95,6 +95,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
                   Dispose(true);
               }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outBinaryImage = new IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outBinaryImage");
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_computeMode = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_neighborhood3d = new IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.Neighborhood3ds>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
         /// <summary>
         /// No native handle is bound here; only the static-initialization check can throw.

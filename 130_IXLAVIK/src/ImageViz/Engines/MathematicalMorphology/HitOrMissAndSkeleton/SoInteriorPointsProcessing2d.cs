@@ -191,6 +191,13 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outBinaryImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outBinaryImage");
+            base.InitializeManagedFields();
+        }
+
         /// <summary>
         /// Derived-class path: the base constructor follows c, and this body only checks static
         /// initialisation, disposing on failure.

@@ -72,6 +72,14 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton {
                 }
             }
         }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_neighborhood3d = new IXLAVIK.Inventor.Fields.SoSFEnum<Neighborhood3ds>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "neighborhood3d")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inBinaryImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_outBinaryImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outBinaryImage");
+            base.InitializeManagedFields();
+        }
         /// <summary>
         /// This constructor binds no handle and only performs the initialization check.
         /// </summary>

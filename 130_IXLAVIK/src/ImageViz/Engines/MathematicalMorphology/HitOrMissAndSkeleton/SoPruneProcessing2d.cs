@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Base;
@@ -9,8 +11,6 @@ using IXLAVIK.ImageViz.Nodes;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.ImageViz.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
-{
 
 	public partial class SoPruneProcessing2d : SoImageVizEngine
 	{
@@ -86,6 +86,13 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
 				if(!passed)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

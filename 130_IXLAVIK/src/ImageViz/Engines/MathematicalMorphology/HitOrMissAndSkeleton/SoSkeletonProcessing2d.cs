@@ -1,13 +1,12 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
+{
 using System;
 using System.Runtime.CompilerServices;
-using IXLAVIK.ImageViz.Engines.Images;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
-{
 	public partial class SoSkeletonProcessing2d : SoImageVizEngine
 	{
 		/// <summary>
@@ -91,6 +90,14 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.HitOrMissAndSkeleton
 				if (!initialized)
 					Dispose(true);
 			}
+		}
+
+		protected new unsafe void InitializeManagedFields()
+		{
+			m_computeMode = new SoSFEnum<ComputeModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			m_outBinaryImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outBinaryImage");
+			m_inBinaryImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inBinaryImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+			base.InitializeManagedFields();
 		}
 
 		/// <summary>

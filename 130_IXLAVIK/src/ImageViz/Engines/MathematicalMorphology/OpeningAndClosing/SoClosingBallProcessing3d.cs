@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
-{
     /// <summary><para/>
     /// Computes the closing with an isotropic spherical structuring element.<para/>
     /// The definition is:<para/>
@@ -84,6 +84,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
                 if (!success)
                     Dispose(true);
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, SoImageDataAdapter>(this, "outImage");
+            m_precisionMode = new SoSFEnum<PrecisionModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "precisionMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_elementSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
         /// <summary>

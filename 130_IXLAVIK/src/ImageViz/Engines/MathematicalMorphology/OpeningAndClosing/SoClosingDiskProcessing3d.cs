@@ -1,9 +1,9 @@
 namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
 {
-public partial class SoClosingDiskProcessing3d : global::IXLAVIK.ImageViz.SoImageVizEngine
+public partial class SoClosingDiskProcessing3d : global::IXLAVIK.ImageViz.Engines.SoImageVizEngine
 {
   private global::IXLAVIK.Inventor.Fields.SoSFInt32 m_elementSize;
-  private global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
+  private global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
   private static bool classInitialized;
   private static void NativeDerivedClassInit()
   {
@@ -63,7 +63,7 @@ public partial class SoClosingDiskProcessing3d : global::IXLAVIK.ImageViz.SoImag
       return __mm__result;
     }
   }
-  public global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
+  public global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
   {
     get
     {
@@ -82,7 +82,7 @@ public partial class SoClosingDiskProcessing3d : global::IXLAVIK.ImageViz.SoImag
     try
     {
       if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
-      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingDiskProcessing3d*)(obj).ToPointer())), mustViolateStrongReference:true);
+      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingDiskProcessing3d*)(obj).ToPointer())), true);
       CandidateForStrongReference = true;
       InitializeManagedFields();
       // Set only after every step succeeded; if anything above throws, the finally block disposes
@@ -93,9 +93,19 @@ public partial class SoClosingDiskProcessing3d : global::IXLAVIK.ImageViz.SoImag
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
+  }
+
+  protected new unsafe void InitializeManagedFields()
+  {
+    m_elementSize = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_outImage = new global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+    m_inImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_thetaAngle = new global::IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thetaAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_phiAngle = new global::IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "phiAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
   }
   /// <summary>
   /// Forwards the construction command to the base unchanged; no handle or managed fields are set
@@ -113,7 +123,7 @@ public partial class SoClosingDiskProcessing3d : global::IXLAVIK.ImageViz.SoImag
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
   }

@@ -1,9 +1,9 @@
 namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
 {
-public partial class SoClosingLineMinimumProcessing : global::IXLAVIK.ImageViz.SoImageVizEngine
+public partial class SoClosingLineMinimumProcessing : global::IXLAVIK.ImageViz.Engines.SoImageVizEngine
 {
   private global::IXLAVIK.Inventor.Fields.SoSFInt32 m_directionNumber;
-  private global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
+  private global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
   private static bool classInitialized;
   private static void NativeDerivedClassInit()
   {
@@ -21,10 +21,10 @@ public partial class SoClosingLineMinimumProcessing : global::IXLAVIK.ImageViz.S
     global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IXLAVIK.Inventor.SoNetBase).TypeHandle);
     NativeDerivedClassInit();
   }
-  private global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> m_computeMode;
+  private global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> m_computeMode;
   private global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter m_inImage;
   private global::IXLAVIK.Inventor.Fields.SoSFInt32 m_elementSize;
-  public global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.SoImageVizEngine.ComputeModes> computeMode
+  public global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes> computeMode
   {
     get
     {
@@ -62,7 +62,7 @@ public partial class SoClosingLineMinimumProcessing : global::IXLAVIK.ImageViz.S
       return __mm__result;
     }
   }
-  public global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
+  public global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
   {
     get
     {
@@ -81,7 +81,7 @@ public partial class SoClosingLineMinimumProcessing : global::IXLAVIK.ImageViz.S
     try
     {
       if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
-      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingLineMinimumProcessing*)(obj).ToPointer())), mustViolateStrongReference:true);
+      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingLineMinimumProcessing*)(obj).ToPointer())), true);
       // The managed fields are bound only after the handle is attached, since they wrap the native
       // object's fields.
       CandidateForStrongReference = true;
@@ -94,9 +94,19 @@ public partial class SoClosingLineMinimumProcessing : global::IXLAVIK.ImageViz.S
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
+  }
+
+  protected new unsafe void InitializeManagedFields()
+  {
+    m_directionNumber = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "directionNumber")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_outImage = new global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+    m_computeMode = new global::IXLAVIK.Inventor.Fields.SoSFEnum<IXLAVIK.ImageViz.Engines.SoImageVizEngine.ComputeModes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "computeMode")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_inImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_elementSize = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
   }
   /// <summary>
   /// Passes the command straight to the base and does no handle or field setup of its own.
@@ -113,7 +123,7 @@ public partial class SoClosingLineMinimumProcessing : global::IXLAVIK.ImageViz.S
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
   }

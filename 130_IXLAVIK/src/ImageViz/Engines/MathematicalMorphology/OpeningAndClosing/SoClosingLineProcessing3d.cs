@@ -1,9 +1,9 @@
 namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
 {
-public partial class SoClosingLineProcessing3d : global::IXLAVIK.ImageViz.SoImageVizEngine
+public partial class SoClosingLineProcessing3d : global::IXLAVIK.ImageViz.Engines.SoImageVizEngine
 {
   private global::IXLAVIK.Inventor.Fields.SoSFInt32 m_elementSize;
-  private global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
+  private global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outImage;
   private static bool classInitialized;
   private static void NativeDerivedClassInit()
   {
@@ -61,7 +61,7 @@ public partial class SoClosingLineProcessing3d : global::IXLAVIK.ImageViz.SoImag
       return __mm__result;
     }
   }
-  public global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
+  public global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outImage
   {
     get
     {
@@ -80,7 +80,7 @@ public partial class SoClosingLineProcessing3d : global::IXLAVIK.ImageViz.SoImag
     try
     {
       if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
-      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingLineProcessing3d*)(obj).ToPointer())), mustViolateStrongReference:true);
+      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingLineProcessing3d*)(obj).ToPointer())), true);
       // Marked as a candidate for a strong reference, since the handle was attached without one.
       CandidateForStrongReference = true;
       InitializeManagedFields();
@@ -92,9 +92,19 @@ public partial class SoClosingLineProcessing3d : global::IXLAVIK.ImageViz.SoImag
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
+  }
+
+  protected new unsafe void InitializeManagedFields()
+  {
+    m_elementSize = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_outImage = new global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+    m_inImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_thetaAngle = new global::IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thetaAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_phiAngle = new global::IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "phiAngle")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
   }
   /// <summary>
   /// Hands the construction command to the base without attaching a handle or fields.
@@ -111,7 +121,7 @@ public partial class SoClosingLineProcessing3d : global::IXLAVIK.ImageViz.SoImag
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
   }

@@ -1,6 +1,6 @@
 namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
 {
-public partial class SoClosingSquareColorProcessing2d : global::IXLAVIK.ImageViz.SoImageVizEngine
+public partial class SoClosingSquareColorProcessing2d : global::IXLAVIK.ImageViz.Engines.SoImageVizEngine
 {
   public enum CriterionPlanes
   {
@@ -11,7 +11,7 @@ public partial class SoClosingSquareColorProcessing2d : global::IXLAVIK.ImageViz
     LUMINANCE = 0,
     SATURATION = 1,
   }
-  private global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outColorImage;
+  private global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> m_outColorImage;
   private static bool classInitialized;
   private static void NativeDerivedClassInit()
   {
@@ -58,7 +58,7 @@ public partial class SoClosingSquareColorProcessing2d : global::IXLAVIK.ImageViz
       return __mm__result;
     }
   }
-  public global::IXLAVIK.ImageViz.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outColorImage
+  public global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter> outColorImage
   {
     get
     {
@@ -76,7 +76,7 @@ public partial class SoClosingSquareColorProcessing2d : global::IXLAVIK.ImageViz
     try
     {
       if (!classInitialized) throw new global::System.Exception("Unexpected behavior of static constructors.");
-      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingSquareColorProcessing2d*)(obj).ToPointer())), mustViolateStrongReference:true);
+      SetUnmanagedHandle (new global::System.IntPtr(((global::SoClosingSquareColorProcessing2d*)(obj).ToPointer())), true);
       CandidateForStrongReference = true;
       InitializeManagedFields();
       // Reached only on full success; any earlier exception leaves it false, and the finally block
@@ -87,9 +87,18 @@ public partial class SoClosingSquareColorProcessing2d : global::IXLAVIK.ImageViz
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
+  }
+
+  protected new unsafe void InitializeManagedFields()
+  {
+    m_outColorImage = new global::IXLAVIK.ImageViz.Engines.SoImageVizEngineOutput<global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, global::IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outColorImage");
+    m_criterionPlane = new global::IXLAVIK.Inventor.Fields.SoSFEnum<SoClosingSquareColorProcessing2d.CriterionPlanes>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "criterionPlane")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_inColorImage = new global::IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    m_elementSize = new global::IXLAVIK.Inventor.Fields.SoSFInt32(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);
+    base.InitializeManagedFields();
   }
   /// <summary>
   /// Only forwards the command to the base.
@@ -106,7 +115,7 @@ public partial class SoClosingSquareColorProcessing2d : global::IXLAVIK.ImageViz
     {
       if (!mustDispose) 
       {
-        Dispose (mustDisposeManagedResources:true);
+        Dispose (true);
       }
     }
   }

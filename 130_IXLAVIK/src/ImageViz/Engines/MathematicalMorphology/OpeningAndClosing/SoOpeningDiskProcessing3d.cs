@@ -1,7 +1,8 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
-using IXLAVIK.Inventor.Specialized;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Engines;
 using IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing;
@@ -9,8 +10,6 @@ using IXLAVIK.ImageViz.Fields;
 using IXLAVIK.ImageViz.Nodes;
 using IXLAVIK.ImageViz.Nodes.Images;
 
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
-{
     //----------------------------------------------------------------------------
     /// <summary>
     /// <para>Computes the opening of a 3D image.</para>
@@ -79,6 +78,16 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
                     Dispose(true);
                 }
             }
+        }
+
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_outImage = new SoImageVizEngineOutput<IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outImage");
+            m_elementSize = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_inImage = new IXLAVIK.ImageViz.Fields.SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_thetaAngle = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "thetaAngle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_phiAngle = new IXLAVIK.Inventor.Fields.SoSFFloat(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "phiAngle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
         }
 
 		/// <exclude />

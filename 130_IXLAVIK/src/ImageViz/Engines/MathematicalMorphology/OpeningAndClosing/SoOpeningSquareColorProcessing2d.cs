@@ -1,3 +1,5 @@
+namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
+{
 using System;
 using System.Runtime.CompilerServices;
 using IXLAVIK.Inventor;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.ImageViz.Fields;
 
 #pragma warning disable 1591, 1573, 0414
-namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
-{
    public partial class SoOpeningSquareColorProcessing2d : SoImageVizEngine
    {
       #region Static constructor to derived class initialization
@@ -134,6 +134,15 @@ namespace IXLAVIK.ImageViz.Engines.MathematicalMorphology.OpeningAndClosing
             if (!success)
                Dispose(true);
          }
+      }
+
+      protected new unsafe void InitializeManagedFields()
+      {
+         m_criterionPlane = new SoSFEnum<CriterionPlanes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "criterionPlane")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_inColorImage = new SoSFImageDataAdapter(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "inColorImage")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_elementSize = new SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "elementSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+         m_outColorImage = new SoImageVizEngineOutput<SoSFImageDataAdapter, IXLAVIK.ImageViz.Nodes.Images.SoImageDataAdapter>(this, "outColorImage");
+         base.InitializeManagedFields();
       }
 
       // Constructor called for derived classes that specify a ConstructorCommand other

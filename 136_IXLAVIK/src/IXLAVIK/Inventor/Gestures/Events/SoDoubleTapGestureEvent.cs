@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Gestures.Events
+{
 using IXLAVIK;
 using System;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.Gestures.Events
-{
     /// <summary>
     /// Double-tap gesture. It adds no members beyond the gesture state.
     /// </summary>

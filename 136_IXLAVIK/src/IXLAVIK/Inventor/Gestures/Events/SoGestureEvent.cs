@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Gestures.Events
+{
 using IXLAVIK;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Gestures.Events
-{
     /// <summary>
     /// Base for touch gesture events. It exposes which phase of a gesture this event reports.
     /// </summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Gestures.Events
+{
 using IXLAVIK;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Gestures.Events
-{
     /// <summary>
     /// Rotate gesture. It exposes the total rotation and the change since the previous event.
     /// </summary>

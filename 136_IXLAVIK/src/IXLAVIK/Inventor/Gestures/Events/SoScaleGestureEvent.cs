@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Gestures.Events
+{
 using IXLAVIK;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace IXLAVIK.Inventor.Gestures.Events
-{
     /// <summary>
     /// Pinch gesture. It exposes the total scale factor and the per-event change.
     /// </summary>

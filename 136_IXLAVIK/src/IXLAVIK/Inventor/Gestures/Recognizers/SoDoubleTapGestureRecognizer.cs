@@ -16,6 +16,13 @@ namespace IXLAVIK.Inventor.Gestures.Recognizers
         /// <summary>
         /// Adopts the given native pointer; the command argument is ignored.
         /// </summary>
+        /// <summary>
+        /// Creates a new recognizer, to be added to a touch manager.
+        /// </summary>
+        public unsafe SoDoubleTapGestureRecognizer() : this(new System.IntPtr(global::Module1.NewNativeObject("SoDoubleTapGestureRecognizer")), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+        }
+
         protected internal unsafe SoDoubleTapGestureRecognizer(System.IntPtr obj, SoNetBase.ConstructorCommand c) : 
                 base(SoNetBase.ConstructorCommand.NOTALLOCATE)
         {

@@ -15,6 +15,13 @@ namespace IXLAVIK.Inventor.Gestures.Recognizers
         /// <summary>
         /// Adopts the given native pointer; the command argument is ignored.
         /// </summary>
+        /// <summary>
+        /// Creates a new recognizer, to be added to a touch manager.
+        /// </summary>
+        public unsafe SoLongTapGestureRecognizer() : this(new System.IntPtr(global::Module1.NewNativeObject("SoLongTapGestureRecognizer")), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+        }
+
         protected internal unsafe SoLongTapGestureRecognizer(System.IntPtr obj, SoNetBase.ConstructorCommand c) : 
                 base(SoNetBase.ConstructorCommand.NOTALLOCATE)
         {

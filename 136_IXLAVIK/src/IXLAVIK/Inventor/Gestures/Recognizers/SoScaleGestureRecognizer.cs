@@ -15,6 +15,13 @@ namespace IXLAVIK.Inventor.Gestures.Recognizers
         /// <summary>
         /// Adopts an existing native pointer; the command argument is ignored.
         /// </summary>
+        /// <summary>
+        /// Creates a new recognizer, to be added to a touch manager.
+        /// </summary>
+        public unsafe SoScaleGestureRecognizer() : this(new System.IntPtr(global::Module1.NewNativeObject("SoScaleGestureRecognizer")), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+        }
+
         protected internal unsafe SoScaleGestureRecognizer(System.IntPtr obj, SoNetBase.ConstructorCommand c) : 
                 base(SoNetBase.ConstructorCommand.NOTALLOCATE)
         {

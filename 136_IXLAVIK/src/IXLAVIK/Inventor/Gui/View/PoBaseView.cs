@@ -24,7 +24,6 @@ using IXLAVIK.Inventor.GL;
 
 using IXLAVIK.Inventor.Elements;
 
-using IXLAVIK.Inventor.Elements.GL;
 
 
 
@@ -34,23 +33,17 @@ using IXLAVIK.Inventor.Elements.GL;
 using IXLAVIK.Inventor;
 
 
-using IXLAVIK.Inventor.Gui.Basic;
-
-using IXLAVIK.Inventor.Gui.Components;
-
-using IXLAVIK.Inventor.Gui.ExtComponents;
-
-using IXLAVIK.Inventor.Gui.Viewers;
 
 
-using IXLAVIK.Inventor.Gui.Editors;
+
+
+
 using IXLAVIK.Inventor.Win.Viewers;
 using IXLAVIK.Inventor.Win;
 
 
 
 
-using IXLAVIK.Inventor.View;
   /// <summary>
   /// Managed wrapper over a native view node kit; it keeps the native handle and, after SetCamera,
   /// a GC handle on the viewer it was given.

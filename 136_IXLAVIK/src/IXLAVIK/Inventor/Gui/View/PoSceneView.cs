@@ -20,7 +20,6 @@ using IXLAVIK.Inventor.GL;
 
 using IXLAVIK.Inventor.Elements;
 
-using IXLAVIK.Inventor.Elements.GL;
 
 
 
@@ -30,23 +29,17 @@ using IXLAVIK.Inventor.Elements.GL;
 using IXLAVIK.Inventor;
 
 
-using IXLAVIK.Inventor.Gui.Basic;
-
-using IXLAVIK.Inventor.Gui.Components;
-
-using IXLAVIK.Inventor.Gui.ExtComponents;
-
-using IXLAVIK.Inventor.Gui.Viewers;
 
 
-using IXLAVIK.Inventor.Gui.Editors;
+
+
+
 using IXLAVIK.Inventor.Win.Viewers;
 using IXLAVIK.Inventor.Win;
 
 
 
 
-using IXLAVIK.Inventor.View;
   /// <summary>
   /// Scene view node kit; adds background and border visibility fields on top of the viewport
   /// fields it inherits from PoBaseView.

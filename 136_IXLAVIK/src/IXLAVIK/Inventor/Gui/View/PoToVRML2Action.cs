@@ -24,10 +24,8 @@ using IXLAVIK.Inventor.Nodekits;
 
 
 
-using IXLAVIK.Inventor.Tools.Basic;
 
 
-using IXLAVIK.Inventor.Gui.Viewers;
 
 
 

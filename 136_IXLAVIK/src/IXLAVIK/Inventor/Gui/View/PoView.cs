@@ -19,7 +19,6 @@ using IXLAVIK.Inventor.GL;
 
 using IXLAVIK.Inventor.Elements;
 
-using IXLAVIK.Inventor.Elements.GL;
 
 
 
@@ -29,23 +28,17 @@ using IXLAVIK.Inventor.Elements.GL;
 using IXLAVIK.Inventor;
 
 
-using IXLAVIK.Inventor.Gui.Basic;
-
-using IXLAVIK.Inventor.Gui.Components;
-
-using IXLAVIK.Inventor.Gui.ExtComponents;
-
-using IXLAVIK.Inventor.Gui.Viewers;
 
 
-using IXLAVIK.Inventor.Gui.Editors;
+
+
+
 using IXLAVIK.Inventor.Win.Viewers;
 using IXLAVIK.Inventor.Win;
 
 
 
 
-using IXLAVIK.Inventor.View;
   /// <summary>
   /// Plain view node kit; it adds no fields to PoBaseView, only its own class setup and catalog.
   /// </summary>

@@ -1,7 +1,7 @@
-using System;
-
 namespace IXLAVIK.Inventor.Touch.Devices
 {
+using System;
+
     /// <summary>
     /// Managed type for C++ class SoWinTouchScreen
     /// </summary>
@@ -17,8 +17,8 @@ namespace IXLAVIK.Inventor.Touch.Devices
 		    // Set first so the instance constructors' guard holds once this static constructor has
 		    // begun.
 		    classInitialized = true;
-		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
-		    IXLAVIK.Inventor.Win.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
+		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+		    IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace IXLAVIK.Inventor.Touch.Devices
         /// <summary>
         /// Internal constructor for instantiation of native objects with SoNetBase constructor
         /// </summary>
-        protected internal unsafe SoWinTouchScreen (IntPtr obj, IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+        protected internal unsafe SoWinTouchScreen (IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
 			if (!classInitialized)
 			{
@@ -43,12 +43,27 @@ namespace IXLAVIK.Inventor.Touch.Devices
         /// Passes the command on to the base and binds no handle; this type declares no public
         /// constructor.
         /// </summary>
-        protected internal SoWinTouchScreen(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(c)
+        protected internal SoWinTouchScreen(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
 			if (!classInitialized)
 			{
 				throw new Exception("Unexpected behavior of static constructors.");
 			}
+        }
+
+        /// <summary>
+        /// Creates a touch screen device for the touch input of window; register it in a render
+        /// area to get its events.
+        /// </summary>
+        public unsafe SoWinTouchScreen(System.Windows.Forms.Control window) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
+        {
+			if (!classInitialized)
+			{
+				throw new Exception("Unexpected behavior of static constructors.");
+			}
+            IntPtr windowHandle = (window != null) ? window.Handle : IntPtr.Zero;
+            SetUnmanagedHandle(new IntPtr(global::Module1.SoWinTouchScreen_new((global::HWND__*)windowHandle.ToPointer())), true);
+            InitializeManagedFields();
         }
 
         /// <summary>

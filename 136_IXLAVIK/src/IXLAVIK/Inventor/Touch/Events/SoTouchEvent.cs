@@ -169,6 +169,18 @@ namespace IXLAVIK.Inventor.Touch.Events
             System.GC.KeepAlive( this );
         }
         /// <summary>
+        /// Returns the displacement of the finger since the previous event, in pixels.
+        /// </summary>
+        public unsafe SbVec2f GetDisplacement()
+        {
+            System.IntPtr tmpUnmanaged = this.UnmanagedHandle;
+            SbVec2f returnValue = *(SbVec2f*)SoTouchEventAPI.getDisplacement((global::SoTouchEvent*)(tmpUnmanaged.ToPointer()));
+
+            System.GC.KeepAlive( this );
+
+            return returnValue;
+        }
+        /// <summary>
         /// this methods return the finger id.
         /// </summary>
         public unsafe uint GetFingerId()

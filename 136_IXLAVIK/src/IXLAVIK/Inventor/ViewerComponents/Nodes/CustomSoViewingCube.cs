@@ -1,8 +1,8 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes
+{
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes
-{
 	/// <summary>
 	/// Size fixes the struct at 4024 bytes although only 8 are declared. The rest is opaque padding
 	/// that must match the native size.

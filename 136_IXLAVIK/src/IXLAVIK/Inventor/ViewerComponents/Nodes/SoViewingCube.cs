@@ -1,7 +1,6 @@
 namespace IXLAVIK.Inventor.ViewerComponents.Nodes
 {
     using IXLAVIK.Inventor;
-    using IXLAVIK.Inventor.Conversion;
     using System;
     
     

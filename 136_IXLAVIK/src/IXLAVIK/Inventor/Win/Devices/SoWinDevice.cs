@@ -1,7 +1,7 @@
-using System.ComponentModel;
-using System.Runtime.InteropServices;
 namespace IXLAVIK.Inventor.Win.Devices
 {
+using System.ComponentModel;
+using System.Runtime.InteropServices;
     /// <summary>Base class for handling events from special devices.
     ///
     /// </summary>

@@ -1,7 +1,7 @@
-using System;
-
 namespace IXLAVIK.Inventor.Win.Devices
 {
+using System;
+
     /// <summary>
     /// Managed type for C++ class SoWinKeyboard
     /// </summary>
@@ -16,8 +16,8 @@ namespace IXLAVIK.Inventor.Win.Devices
 		    // Set before the base type's initializer runs, so the constructor guard below cannot
 		    // fail once this has started.
 		    classInitialized = true;
-		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
-		    IXLAVIK.Inventor.Win.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
+		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+		    IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace IXLAVIK.Inventor.Win.Devices
         /// <summary>
         /// Internal constructor for instantiation of native objects with SoNetBase constructor
         /// </summary>
-        protected internal unsafe SoWinKeyboard (IntPtr obj, IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+        protected internal unsafe SoWinKeyboard (IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
 			// Unlike the viewer, a throw here disposes nothing, because no handle has been set
 			// yet.
@@ -40,7 +40,7 @@ namespace IXLAVIK.Inventor.Win.Devices
             InitializeManagedFields();
         }
 
-        protected internal SoWinKeyboard(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(c)
+        protected internal SoWinKeyboard(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
 			if (!classInitialized)
 			{

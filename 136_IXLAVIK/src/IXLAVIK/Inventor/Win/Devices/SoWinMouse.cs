@@ -1,7 +1,7 @@
-using System;
-
 namespace IXLAVIK.Inventor.Win.Devices
 {
+using System;
+
     /// <summary>
     /// Managed type for C++ class SoWinMouse
     /// </summary>
@@ -16,8 +16,8 @@ namespace IXLAVIK.Inventor.Win.Devices
 		    // Set first so the instance constructors' guard holds even if a later static step
 		    // throws.
 		    classInitialized = true;
-		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
-		    IXLAVIK.Inventor.Win.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
+		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+		    IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace IXLAVIK.Inventor.Win.Devices
         /// <summary>
         /// Internal constructor for instantiation of native objects with SoNetBase constructor
         /// </summary>
-        protected internal unsafe SoWinMouse (IntPtr obj, IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+        protected internal unsafe SoWinMouse (IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
 			// Throws before any handle is set, so there is nothing to dispose on this path.
 			if (!classInitialized)
@@ -39,7 +39,7 @@ namespace IXLAVIK.Inventor.Win.Devices
             InitializeManagedFields();
         }
 
-        protected internal SoWinMouse(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(c)
+        protected internal SoWinMouse(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
 			if (!classInitialized)
 			{

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Win.Devices
+{
 using System;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor.Win.Devices;
 
 #pragma warning disable 1591
 
-namespace IXLAVIK.Inventor.Win.Devices
-{
     // Class
     public class SoWinSpaceball : global::IXLAVIK.Inventor.Win.Devices.SoWinDevice
     {
@@ -47,7 +47,7 @@ namespace IXLAVIK.Inventor.Win.Devices
                 throw new Exception("Unexpected behavior of static constructors.");
             }
             System.IntPtr hndl;
-            Module1.SoWinSpaceball* cast_obj = (Module1.SoWinSpaceball*)obj.ToPointer();
+            global::SoWinSpaceball* cast_obj = (global::SoWinSpaceball*)obj.ToPointer();
             hndl = new System.IntPtr((void*)cast_obj);
             base.SetUnmanagedHandle(hndl);
             base.InitializeManagedFields();
@@ -65,16 +65,16 @@ namespace IXLAVIK.Inventor.Win.Devices
         }
 
         // Methods
-        public unsafe float GetTranslationScaleFactor() { float result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.eqmf((Module1.SoWinSpaceball*)tempUnmanagedHandle.ToPointer()); return result; }
-        public unsafe void SetTranslationScaleFactor(float f) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.eqme((Module1.SoWinSpaceball*)tempUnmanagedHandle.ToPointer(), f); }
+        public unsafe float GetTranslationScaleFactor() { float result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.eqmf((global::SoWinSpaceball*)tempUnmanagedHandle.ToPointer()); return result; }
+        public unsafe void SetTranslationScaleFactor(float f) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.eqme((global::SoWinSpaceball*)tempUnmanagedHandle.ToPointer(), f); }
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe bool IsFocusToWindow() { bool result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (Module1.eqmh((Module1.SoWinSpaceball*)tempUnmanagedHandle.ToPointer()) != 0); return result; }
-        public unsafe float GetRotationScaleFactor() { float result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.eqmd((Module1.SoWinSpaceball*)tempUnmanagedHandle.ToPointer()); return result; }
+        public unsafe bool IsFocusToWindow() { bool result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = (Module1.eqmh((global::SoWinSpaceball*)tempUnmanagedHandle.ToPointer()) != 0); return result; }
+        public unsafe float GetRotationScaleFactor() { float result; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; result = Module1.eqmd((global::SoWinSpaceball*)tempUnmanagedHandle.ToPointer()); return result; }
         /// <summary>
         /// The managed bool is turned into 0 or 1 because the native setter takes an int flag.
         /// </summary>
-        public unsafe void SetFocusToWindow([MarshalAs(UnmanagedType.U1)] bool flag) { int __flag_tmp; if (!flag) { __flag_tmp = 0; } else { __flag_tmp = 1; } int flag2 = __flag_tmp; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.eqmg((Module1.SoWinSpaceball*)tempUnmanagedHandle.ToPointer(), flag2); }
-        public unsafe void SetRotationScaleFactor(float f) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.eqmc((Module1.SoWinSpaceball*)tempUnmanagedHandle.ToPointer(), f); }
+        public unsafe void SetFocusToWindow([MarshalAs(UnmanagedType.U1)] bool flag) { int __flag_tmp; if (!flag) { __flag_tmp = 0; } else { __flag_tmp = 1; } int flag2 = __flag_tmp; System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.eqmg((global::SoWinSpaceball*)tempUnmanagedHandle.ToPointer(), flag2); }
+        public unsafe void SetRotationScaleFactor(float f) { System.IntPtr tempUnmanagedHandle = this.UnmanagedHandle; Module1.eqmc((global::SoWinSpaceball*)tempUnmanagedHandle.ToPointer(), f); }
         /// <summary>
         /// Static and instance-free, yet it still requires the static constructor to have run
         /// before it touches native code.

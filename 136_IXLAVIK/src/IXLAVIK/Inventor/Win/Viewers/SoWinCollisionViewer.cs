@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.Win.Viewers
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Collections;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.Inventor.Win.Viewers
-{
 	#region class SoWinCollisionViewer
 	unsafe public partial class SoWinCollisionViewer : SoNetBase 
 	{
@@ -32,6 +32,12 @@ namespace IXLAVIK.Inventor.Win.Viewers
 
 		#region Internal Members
 		internal CollisionCB collision = null;
+		/// <summary>Raised when the camera collides with the scene.</summary>
+		public event CollisionCB Collision
+		{
+			add { collision += value; }
+			remove { collision -= value; }
+		}
 		#endregion
 
 		#region Protected Members

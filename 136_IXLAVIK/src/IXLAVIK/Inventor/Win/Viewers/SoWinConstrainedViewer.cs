@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Win.Viewers {
 using System.Diagnostics.CodeAnalysis;
 
 using System;
@@ -10,7 +11,6 @@ using IXLAVIK.Inventor.Win;
 
 
 
-namespace IXLAVIK.Inventor.Win.Viewers {
   /// <summary>
   /// Base for the fly and walk viewers; it only wraps handles, and the public constructors live in
   /// the subclasses.

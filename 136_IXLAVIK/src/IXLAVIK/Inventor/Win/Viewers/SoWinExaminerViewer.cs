@@ -1,10 +1,9 @@
+namespace IXLAVIK.Inventor.Win.Viewers
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ov;
-namespace IXLAVIK.Inventor.Win.Viewers
-{
 	public partial class SoWinExaminerViewer : SoWinFullViewer
 	{
     /// <summary>
@@ -1295,6 +1294,36 @@ namespace IXLAVIK.Inventor.Win.Viewers
           buildInsideParent,
           flag,
           SoWinViewer.Types.BROWSER);
+        InitializeManagedFields();
+      }
+      catch(Exception)
+      {
+        base.Dispose(true);
+        throw;
+      }
+    }
+
+    /// <summary>
+    /// Every part chosen by the caller: where it is built, what is built, and the viewer type.
+    /// </summary>
+    public SoWinExaminerViewer(
+      Control parent,
+      String name,
+      [MarshalAs(UnmanagedType.U1)] bool buildInsideParent,
+      SoWinFullViewer.BuildFlags flag,
+      SoWinViewer.Types type) :
+    base(global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.FromManagedUnmanagedSignatureDisambiguation)
+    {
+      if (classInitialized == false)
+        throw new System.Exception("Unexpected behavior of static constructors.");
+      try
+      {
+        CommonConstructor(
+          parent,
+          name,
+          buildInsideParent,
+          flag,
+          type);
         InitializeManagedFields();
       }
       catch(Exception)

@@ -1,7 +1,6 @@
-using IXLAVIK.Inventor.Gui.Viewers;
+namespace IXLAVIK.Inventor.Win.Viewers {
 
 
-using IXLAVIK.Inventor.Gui.Editors;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
 
@@ -10,7 +9,6 @@ using System;
 
 
 
-using IXLAVIK.Inventor.Viewers;
 
 using IXLAVIK.Inventor.Fields;
 
@@ -21,7 +19,6 @@ using IXLAVIK.Inventor.Win;
 
 
 
-namespace IXLAVIK.Inventor.Win.Viewers {
   /// <summary>
   /// Fly viewer; every public constructor builds a BROWSER type viewer, varying only parent, name,
   /// build-inside flag and build flags.

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Win.Viewers
+{
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
-namespace IXLAVIK.Inventor.Win.Viewers
-{
     public partial class SoWinFullViewer : SoWinViewer {
         /// <summary>
         /// Set only by the static constructor and checked by each instance constructor.
@@ -176,7 +176,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
             // In .Net we have to ensure that our lib is initialized but
             // with this we may alter global static constructors order and
             // it could lead to undefined (bad) behavior!!!
-            Inventor.Win.InventorWinModulePrivateInitializer.CheckInit();
+            IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit();
         }
 
         /// <summary>Returns whether the decoration is shown.

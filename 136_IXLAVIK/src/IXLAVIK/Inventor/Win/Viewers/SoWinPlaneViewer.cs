@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.Win.Viewers
+{
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace IXLAVIK.Inventor.Win.Viewers
-{
     /// <summary>
     /// Managed type for C++ class SoWinPlaneViewer
     /// </summary>
@@ -20,10 +20,10 @@ namespace IXLAVIK.Inventor.Win.Viewers
 		    classInitialized = true;
 		    // Forces the SoNetBase static constructor to run before any instance of this wrapper
 		    // can bind to native memory.
-		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.Base.SoNetBase).TypeHandle);
+		    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
 		    // Throws or fails here if the module initializer did not run, so no viewer is built
 		    // against an uninitialized native module.
-		    IXLAVIK.Inventor.Win.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
+		    IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run 
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
         /// <summary>
         /// Internal constructor for instantiation of native objects with SoNetBase constructor
         /// </summary>
-        protected internal unsafe SoWinPlaneViewer (IntPtr obj, IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+        protected internal unsafe SoWinPlaneViewer (IntPtr obj, IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
             // Cleared until the last step succeeds, so the finally block can tell a failed
             // construction from a good one.
@@ -65,7 +65,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
         /// Passes the command on to the base without binding a handle; derived classes use this
         /// path to build their own native object.
         /// </summary>
-        protected internal SoWinPlaneViewer(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand c) : base(c)
+        protected internal SoWinPlaneViewer(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
             bool success = false;
 
@@ -92,7 +92,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
         /// if you want the viewer to be resized to fit the parent area if it is being resized.
         /// </remarks>
         public SoWinPlaneViewer( )
-            : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+            : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
             bool success = false;
 			
@@ -126,7 +126,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
         public SoWinPlaneViewer( System.Windows.Forms.Control parent, string name,
             [MarshalAs(UnmanagedType.U1)] bool buildInsideParent,
             IXLAVIK.Inventor.Win.Viewers.SoWinFullViewer.BuildFlags flag )
-            : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+            : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
             bool success = false;
 			
@@ -157,7 +157,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
             IXLAVIK.Inventor.Win.Viewers.SoWinFullViewer.BuildFlags flag,
             IXLAVIK.Inventor.Win.Viewers.SoWinViewer.Types type,
             [MarshalAs(UnmanagedType.U1)] bool buildNow )
-            : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+            : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
             bool success = false;
 			
@@ -184,7 +184,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
         /// </summary>
         public SoWinPlaneViewer( System.Windows.Forms.Control parent, string name,
             [MarshalAs(UnmanagedType.U1)] bool buildInsideParent )
-            : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+            : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
             bool success = false;
 			
@@ -214,7 +214,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
         /// if you want the viewer to be resized to fit the parent area if it is being resized.
         /// </remarks>
         public SoWinPlaneViewer( System.Windows.Forms.Control parent )
-            : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+            : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
             bool success = false;
 			
@@ -240,7 +240,7 @@ namespace IXLAVIK.Inventor.Win.Viewers
         /// Constructor. 
         /// </summary>
         public SoWinPlaneViewer( System.Windows.Forms.Control parent, string name )
-            : base(IXLAVIK.Inventor.Base.SoNetBase.ConstructorCommand.DONT_INVOKE)
+            : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.DONT_INVOKE)
         {
             bool success = false;
 			

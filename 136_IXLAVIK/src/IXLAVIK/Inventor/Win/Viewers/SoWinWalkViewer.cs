@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.Win.Viewers {
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
 
@@ -12,7 +13,6 @@ using IXLAVIK.Inventor.Win;
 
 
 
-namespace IXLAVIK.Inventor.Win.Viewers {
   /// <summary>
   /// Walk viewer; like the fly viewer, every public constructor builds a BROWSER type viewer and
   /// only the inputs vary.

@@ -1,0 +1,123 @@
+// Stand-in for the toolkit's native core: the children of group nodes. A group keeps its children's native
+// handles in order (NativeStandIn.Children); adding a child takes a reference on it and removing one drops it,
+// in the same "RefCount" slot that SoRefCounter_GetRefCount reads.
+using System;
+using System.Collections.Generic;
+
+internal unsafe partial class Module1
+{
+    static void RefChild(IntPtr child, int delta)
+    {
+        *(int*)NativeStandIn.Slot(child.ToPointer(), "RefCount") += delta;
+    }
+
+    /// <summary>SoGroup::addChild</summary>
+    internal static void SoGroup_addChild(global::SoGroup* group, global::SoNode* child)
+    {
+        if (child == null) return;
+        lock (NativeStandIn.Gate)
+        {
+            NativeStandIn.Children(group).Add(new IntPtr(child));
+            RefChild(new IntPtr(child), 1);
+        }
+    }
+
+    /// <summary>SoGroup::insertChild: the child takes index newChildIndex (0 to the number of children).</summary>
+    internal static void SoGroup_insertChild(global::SoGroup* group, global::SoNode* child, int newChildIndex)
+    {
+        if (child == null) return;
+        lock (NativeStandIn.Gate)
+        {
+            var children = NativeStandIn.Children(group);
+            if (newChildIndex < 0 || newChildIndex > children.Count) return;
+            children.Insert(newChildIndex, new IntPtr(child));
+            RefChild(new IntPtr(child), 1);
+        }
+    }
+
+    /// <summary>SoGroup::getChild, wrapped: the child's wrapper, or null when the index is out of range.</summary>
+    internal static global::IXLAVIK.Inventor.Nodes.SoNode SoGroup_getChild(global::SoGroup* group, int index, Type managedType)
+    {
+        IntPtr child;
+        lock (NativeStandIn.Gate)
+        {
+            var children = NativeStandIn.Children(group);
+            if (index < 0 || index >= children.Count) return null;
+            child = children[index];
+        }
+        return (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.WrapAs(child, managedType);
+    }
+
+    internal static int SoGroup_getNumChildren(global::SoGroup* group)
+    {
+        lock (NativeStandIn.Gate) return NativeStandIn.Children(group).Count;
+    }
+
+    internal static int SoGroup_findChild(global::SoGroup* group, global::SoNode* child)
+    {
+        lock (NativeStandIn.Gate) return NativeStandIn.Children(group).IndexOf(new IntPtr(child));
+    }
+
+    internal static void SoGroup_removeChild(global::SoGroup* group, int index)
+    {
+        lock (NativeStandIn.Gate)
+        {
+            var children = NativeStandIn.Children(group);
+            if (index < 0 || index >= children.Count) return;
+            var child = children[index];
+            children.RemoveAt(index);
+            RefChild(child, -1);
+        }
+    }
+
+    internal static void SoGroup_removeAllChildren(global::SoGroup* group)
+    {
+        lock (NativeStandIn.Gate)
+        {
+            var children = NativeStandIn.Children(group);
+            foreach (var child in children) RefChild(child, -1);
+            children.Clear();
+        }
+    }
+
+    internal static void SoGroup_replaceChild(global::SoGroup* group, int index, global::SoNode* newChild)
+    {
+        if (newChild == null) return;
+        lock (NativeStandIn.Gate)
+        {
+            var children = NativeStandIn.Children(group);
+            if (index < 0 || index >= children.Count) return;
+            RefChild(new IntPtr(newChild), 1);
+            RefChild(children[index], -1);
+            children[index] = new IntPtr(newChild);
+        }
+    }
+}
+
+internal static unsafe partial class NativeStandIn
+{
+    static readonly Dictionary<string, Type> managedTypes = new Dictionary<string, Type>();
+
+    /// <summary>
+    /// The wrapper of a native object as managedType: the one already made for it, else a new wrapper of
+    /// the managed class named like the native class it was made as (managedType may be abstract).
+    /// </summary>
+    internal static object WrapAs(IntPtr handle, Type managedType)
+    {
+        var wrapper = Wrap(handle, managedType);
+        if (wrapper != null || handle == IntPtr.Zero) return wrapper;
+        var name = ClassName(handle.ToPointer());
+        if (name == null) return null;
+        Type concrete;
+        lock (gate)
+        {
+            if (!managedTypes.TryGetValue(name, out concrete))
+            {
+                foreach (var t in managedType.Assembly.GetTypes())
+                    if (t.Name == name && !t.IsAbstract && managedType.IsAssignableFrom(t)) { concrete = t; break; }
+                managedTypes[name] = concrete;
+            }
+        }
+        return concrete == null ? null : Wrap(handle, concrete);
+    }
+}

@@ -1,0 +1,103 @@
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Nodes;
+using Xunit;
+
+public class NodesTests
+{
+    [Fact]
+    public void SceneKeepsItsChildrenInOrderAndFindsReplacesAndRemovesThem()
+    {
+        // As the programs build a scene: a separator holding a transform, a material and a shape.
+        var root = new SoSeparator();
+        var transform = new SoTransform();
+        var material = new SoMaterial();
+        var cube = new SoCube();
+        root.AddChild(transform);
+        root.AddChild(material);
+        root.AddChild(cube);
+
+        Assert.Equal(3, root.GetNumChildren());
+        Assert.Same(transform, root.GetChild(0));
+        Assert.Same(material, root.GetChild(1));
+        Assert.Same(cube, root.GetChild(2));
+        Assert.Equal(2, root.FindChild(cube));
+        Assert.Equal(-1, root.FindChild(new SoSphere()));
+
+        var sphere = new SoSphere();
+        root.ReplaceChild(2, sphere);
+        Assert.Same(sphere, root.GetChild(2));
+        Assert.Equal(-1, root.FindChild(cube));
+
+        var color = new SoBaseColor();
+        root.InsertChild(color, 0);
+        Assert.Same(color, root.GetChild(0));
+        Assert.Same(transform, root.GetChild(1));
+
+        root.RemoveChild(material);
+        root.RemoveChild(0);
+        Assert.Equal(2, root.GetNumChildren());
+        Assert.Same(transform, root.GetChild(0));
+        Assert.Same(sphere, root.GetChild(1));
+
+        root.RemoveAllChildren();
+        Assert.Equal(0, root.GetNumChildren());
+        Assert.Null(root.GetChild(0));
+    }
+
+    [Fact]
+    public void DisposingAGroupDisposesOnlyTheChildrenNothingElseHolds()
+    {
+        var shared = new SoCube();
+        var own = new SoCone();
+        var group = new SoGroup();
+        var other = new SoSeparator();
+        group.AddChild(shared);
+        group.AddChild(own);
+        other.AddChild(shared);
+
+        group.Dispose();
+
+        Assert.Throws<System.ObjectDisposedException>(() => own.height);
+        Assert.Same(shared, other.GetChild(0));
+        Assert.NotNull(shared.width);
+    }
+
+    [Fact]
+    public void SwitchKeepsWhichChild()
+    {
+        var sw = new SoSwitch();
+        sw.AddChild(new SoCube());
+        sw.AddChild(new SoSphere());
+
+        sw.whichChild.Value = 1;
+        Assert.Equal(1, sw.whichChild.Value);
+
+        sw.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
+        Assert.Equal(SoSwitch.WhichChild.SO_SWITCH_ALL, sw.whichChild.Value);
+        Assert.Equal(2, sw.GetNumChildren());
+    }
+
+    [Fact]
+    public void NodeFieldsExistAndKeepWhatIsSet()
+    {
+        var cube = new SoCube();
+        cube.width.Value = 2.5f;
+        cube.depth.Value = 0.5f;
+        Assert.Equal(2.5f, cube.width.Value);
+        Assert.Equal(0.5f, cube.depth.Value);
+        // A field of a base class (SoShape) is made for the derived node as well.
+        Assert.NotNull(cube.boundingBoxIgnoring);
+
+        var transform = new SoTransform();
+        transform.translation.SetValue(1f, 2f, 3f);
+        Assert.Equal(new SbVec3f(1f, 2f, 3f), transform.translation.Value);
+
+        // Two nodes of one class keep their own values.
+        var red = new SoMaterial();
+        var blue = new SoMaterial();
+        red.diffuseColor.SetValue(1f, 0f, 0f);
+        blue.diffuseColor.SetValue(0f, 0f, 1f);
+        Assert.Equal(new SbColor(1f, 0f, 0f), red.diffuseColor[0]);
+        Assert.Equal(new SbColor(0f, 0f, 1f), blue.diffuseColor[0]);
+    }
+}
