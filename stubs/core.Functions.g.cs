@@ -268,7 +268,7 @@ internal unsafe partial class SoLDMLib {
 }
 namespace IXLAVIK.Inventor {
 internal unsafe partial class Module1 {
-  // SoCpuBufferUniform.Memset, SoCpuBufferUniform.Map, SoCpuBufferFromVolumeReader.Map
+  // SoCpuBufferFromVolumeReader.Map, SoCpuBufferUniform.Map, SoCpuBufferUniform.Memset
   internal static object GetBufferSizeAll() { return default(object); }
   // SoDataCompositorElement.GetClassStackIndex
   internal static int GetDataCompositorElementClassStackIndex() { return default(int); }
@@ -850,17 +850,17 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "PositionZ");
     return *(float*)s;
   }
-  // SoHighlightRenderAction.GetPreTraversalNode, SoHighlightRenderAction.GetPostTraversalNode, SoHandleEventAction.GetGrabber
+  // SoHandleEventAction.GetPickRoot, SoHandleEventAction.GetGrabber, SoHighlightRenderAction.GetPostTraversalNode
   internal static global::IXLAVIK.Inventor.Nodes.SoNode bnyk(global::SoNode* p0, global::System.Type p1) { return global::Module1.bnyk(p0, p1); }
-  // SoFullPath.GetTail, SoFullPath.GetNodeFromTail
+  // SoFullPath.GetNodeFromTail, SoFullPath.GetTail
   internal static global::IXLAVIK.Inventor.SoNetBase bnyk(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
-  // SoSelection.GetPath, SoSelection.this[], SoCollisionManager.GetObject
+  // SoSearchAction.GetPath, SoCollisionManager.GetObject, SoMFPath.this[]
   internal static global::IXLAVIK.Inventor.SoPath bogk(global::SoPath* p0, global::System.Type p1) { return global::Module1.bogk(p0, p1); }
-  // SoPickedPoint.GetDetail, SoPrimitiveVertex.PointDetail, SoPrimitiveVertex.Detail
+  // SoPickedPoint.GetDetail, SoPrimitiveVertex.Detail, SoPrimitiveVertex.PointDetail
   internal static global::IXLAVIK.Inventor.Details.SoPointDetail bogq(global::SoDetail* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Details.SoPointDetail)NativeStandIn.Wrap(p0, p1); }
   // SoDetailList.CopyFrom
   internal static global::IXLAVIK.Inventor.Details.SoDetail bogq(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Details.SoDetail)NativeStandIn.Wrap(p0, p1); }
-  // SoSFEngine.GetValue, SoSFEngine.Value, SoEngineOutput.GetContainer
+  // SoEngine.Copy, SoEngineOutput.GetContainer, SoSFEngine.Value
   internal static global::IXLAVIK.Inventor.Engines.SoEngine bogr(global::SoEngine* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Engines.SoEngine)NativeStandIn.Wrap(p0, p1); }
   // SoEngineList.CopyFrom
   internal static global::IXLAVIK.Inventor.Engines.SoEngine bogr(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Engines.SoEngine)NativeStandIn.Wrap(p0, p1); }
@@ -868,9 +868,9 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.Inventor.Engines.SoEngineOutput bogs(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Engines.SoEngineOutput)NativeStandIn.Wrap(p0, p1); }
   // SoFieldList.CopyFrom
   internal static global::IXLAVIK.Inventor.Fields.SoField bogt(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Fields.SoField)NativeStandIn.Wrap(p0, p1); }
-  // SoSFMaterial.GetValue, SoSFMaterial.Value
+  // SoSFMaterial.Value, SoSFMaterial.GetValue
   internal static global::IXLAVIK.Inventor.SoNetBase bomb(global::SoMaterial* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
-  // SoSFImage3.GetBufferObject, SoSFBufferObject.GetValue, SoSFBufferObject.Value
+  // SoMFBufferObject.this[], SoSFBufferObject.Value, SoSFBufferObject.GetValue
   internal static global::IXLAVIK.Inventor.SoNetBase bomw(global::SoBufferObject* p0, global::System.Type p1) { return global::Module1.bomw(p0, p1); }
   // SoEventCallback.GetAction
   internal static global::IXLAVIK.Inventor.SoNetBase bowl(global::SoHandleEventAction* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
@@ -932,7 +932,7 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.Inventor.Draggers.SoDragger brxb(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Draggers.SoDragger)NativeStandIn.Wrap(p0, p1); }
   // SoClipPlane.NativeDerivedClassInit
   internal static void bsbo() { }
-  // SoCpuDevice.GetDevice, SoCpuDevice.FindFirstAvailableDevice
+  // SoCpuDevice.FindFirstAvailableDevice, SoCpuDevice.GetDevice
   internal static global::IXLAVIK.Inventor.Devices.SoCpuDevice bse(global::SoCpuDevice* p0, global::System.Type p1) { return global::Module1.bse(p0, p1); }
   // SoClipPlaneManip.NativeDerivedClassInit
   internal static void bsfi() { }
@@ -1004,7 +1004,7 @@ internal unsafe partial class Module1 {
   internal static void bvvs() { }
   // SoFaceDetail.NativeDerivedClassInit
   internal static void bwgi() { }
-  // SoSFFieldContainer.GetValue, SoSFFieldContainer.Value
+  // SoSFFieldContainer.Value, SoSFFieldContainer.GetValue
   internal static global::IXLAVIK.Inventor.SoNetBase bwku(global::SoFieldContainer* p0, global::System.Type p1) { return global::Module1.bwku(p0, p1); }
   // SoFile.NativeDerivedClassInit
   internal static void bwnb() { }
@@ -1022,7 +1022,7 @@ internal unsafe partial class Module1 {
   internal static void bxfr() { }
   // SoGLLazyElement.NativeDerivedClassInit
   internal static void bxje() { }
-  // SoLicenseProperty.GetProductVersion, SoLicenseProperty.GetExpirationDate, SoLicenseProperty.GetNumUsers
+  // SoLicenseProperty.GetHostID, SoLicenseProperty.GetInfo, SoLicenseProperty.GetCheckSum
   internal static sbyte* bxo(void* p0) { return global::Module1.bxo(p0); }
   // SbDataType..ctor
   internal static void bxr() { global::Module1.bxr(); }
@@ -1156,7 +1156,7 @@ internal unsafe partial class Module1 {
   internal static void ccv() { global::Module1.ccv(); }
   // SoLocateHighlight.NativeDerivedClassInit
   internal static void ccwi() { }
-  // SoMFUniformShaderParameter.GetShaderParameter, SoMFUniformShaderParameter.this[]
+  // SoMFUniformShaderParameter.this[], SoMFUniformShaderParameter.GetShaderParameter
   internal static global::IXLAVIK.Inventor.SoNetBase cdba(global::SoUniformShaderParameter* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoMarkerSet.NativeDerivedClassInit
   internal static void cdgl() { }
@@ -1280,11 +1280,11 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.Inventor.Nodes.SoMaterial clcw(global::SoMaterial* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoMaterial)NativeStandIn.Wrap(p0, p1); }
   // SoShuttle.NativeDerivedClassInit
   internal static void clgu() { }
-  // SoWinRenderArea.GetSceneManager, SoWinRenderArea.GetOverlaySceneManager
+  // SoWinRenderArea.GetOverlaySceneManager, SoWinRenderArea.GetSceneManager
   internal static global::IXLAVIK.Inventor.SoSceneManager cllb(global::SoSceneManager* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoSceneManager)NativeStandIn.Wrap(p0, p1); }
   // SoSplitGeometryAction.NativeDerivedClassInit
   internal static void clmm() { }
-  // SoWinRenderArea.GetGLRenderAction, SoWinRenderArea.GetOverlayGLRenderAction
+  // SoWinRenderArea.GetOverlayGLRenderAction, SoWinRenderArea.GetGLRenderAction
   internal static global::IXLAVIK.Inventor.Actions.SoGLRenderAction cloq(global::SoGLRenderAction* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Actions.SoGLRenderAction)NativeStandIn.Wrap(p0, p1); }
   // SoOffscreenRenderer.GetGLRenderAction
   internal static global::IXLAVIK.Inventor.Actions.SoGLRenderAction cloq(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Actions.SoGLRenderAction)NativeStandIn.Wrap(p0, p1); }
@@ -1414,9 +1414,9 @@ internal unsafe partial class Module1 {
   internal static void csus() { }
   // SoWriteAction.NativeDerivedClassInit
   internal static void csxh() { }
-  // InventorModuleInitializer.NativeModuleInit, InventorModuleInitializer.StaticConstructor
+  // InventorModuleInitializer.StaticConstructor, InventorModuleInitializer.NativeModuleInit
   internal static void ctaj() { }
-  // SoSFName.Value, SoSFName.GetValue, SoCallbackAction.GetTextureFileName
+  // SoCallbackAction.GetTextureFileName, SoSearchAction.GetName, SoNodeKitDetail.GetPartName
   internal static sbyte* ctbb(void* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Name");
     return (sbyte*)s;
@@ -1448,13 +1448,13 @@ internal unsafe partial class Module1 {
   internal static int ctcs(global::SoMFEnum* p0, int p1, int p2) { return (int)NativeStandIn.MFFind<int>(p0, p1, p2 != 0); }
   // SoMFEnum.Equals
   internal static int ctcw(global::SoMFEnum* p0, global::SoMFEnum* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMField.GetNum, SoMField.Count
+  // SoMField.Count, SoMField.GetNum
   internal static int ctda(global::SoMField* p0) { return (int)NativeStandIn.MFNum(p0); }
   // SoNodeList.CopyFrom
   internal static void* ctdd(global::SoNodeList* p0, int p1) { return null; }
   // SoPickedPointList.CopyFrom
   internal static void* ctdn(global::SoPickedPointList* p0, int p1) { return null; }
-  // SoSFMaterial.GetValue, SoSFMaterial.DisposeInternal, SoSFMaterial.Value
+  // SoSFMaterial.Value, SoSFMaterial.DisposeInternal, SoSFMaterial.GetValue
   internal static global::SoMaterial* ctef(global::SoSFMaterial* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoMaterial*)*(void**)s;
@@ -2289,7 +2289,7 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "InstanceIndexFromTail");
     return *(int*)s;
   }
-  // SoFullPath.GetLength, SoFullPath.Length
+  // SoFullPath.Length, SoFullPath.GetLength
   internal static int cwyh(global::SoFullPath* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Length");
     return *(int*)s;
@@ -2661,13 +2661,13 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "EventSource");
     *(global::SoLocation2Event.EventSource*)s = p1; s += sizeof(global::SoLocation2Event.EventSource);
   }
-  // SoMFBufferObject.this[], SoMFBufferObject.DisposeInternal
-  internal static global::SoBufferObject* cykx(global::SoMFBufferObject* p0, int p1) { return (global::SoBufferObject*)NativeStandIn.MFGet<System.IntPtr>(p0, p1).ToPointer(); }
+  // SoMFBufferObject.DisposeInternal, SoMFBufferObject.this[]
+  internal static global::SoBufferObject* cykx(global::SoMFBufferObject* p0, int p1) { return null; }
   // SoMFBufferObject.CopyFrom
   internal static void cyla(global::SoMFBufferObject* p0, global::SoMFBufferObject* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFBufferObject.Find
   internal static int cylb(global::SoMFBufferObject* p0, global::SoBufferObject* p1, int p2) { return default(int); }
-  // SoMFBufferObject.this[], SoMFBufferObject.Set1Value
+  // SoMFBufferObject.Set1Value, SoMFBufferObject.this[]
   internal static void cyld(global::SoMFBufferObject* p0, int p1, global::SoBufferObject* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFBufferObject.SetValue
   internal static void cyle(global::SoMFBufferObject* p0, global::SoBufferObject* p1) {
@@ -2680,13 +2680,13 @@ internal unsafe partial class Module1 {
   internal static void cyoc(global::SoMFFilePathString* p0, global::SoMFFilePathString* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFPath.FinishEditing
   internal static void cyrr(global::SoMFPath* p0) { }
-  // SoMFPath.DisposeInternal, SoMFPath.this[]
-  internal static global::SoPath* cyrs(global::SoMFPath* p0, int p1) { return null; }
+  // SoMFPath.this[], SoMFPath.DisposeInternal
+  internal static global::SoPath* cyrs(global::SoMFPath* p0, int p1) { return (global::SoPath*)NativeStandIn.MFGet<System.IntPtr>(p0, p1).ToPointer(); }
   // SoMFPath.CopyFrom
   internal static void cyrv(global::SoMFPath* p0, global::SoMFPath* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFPath.Find
   internal static int cyrw(global::SoMFPath* p0, global::SoPath* p1, int p2) { return default(int); }
-  // SoMFPath.Set1Value, SoMFPath.this[]
+  // SoMFPath.this[], SoMFPath.Set1Value
   internal static void cyry(global::SoMFPath* p0, int p1, global::SoPath* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFPath.SetValue
   internal static void cyrz(global::SoMFPath* p0, global::SoPath* p1) {
@@ -2717,7 +2717,7 @@ internal unsafe partial class Module1 {
   internal static void cytg(global::SoMFShort* p0, global::SoMFShort* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFShort.Find
   internal static int cyth(global::SoMFShort* p0, short p1, int p2) { return (int)NativeStandIn.MFFind<short>(p0, p1, p2 != 0); }
-  // SoMFShort.Set1Value, SoMFShort.this[]
+  // SoMFShort.this[], SoMFShort.Set1Value
   internal static void cytj(global::SoMFShort* p0, int p1, short p2) { NativeStandIn.MFSet1<short>(p0, (int)p1, p2); }
   // SoMFShort.SetValue
   internal static void cytk(global::SoMFShort* p0, short p1) {
@@ -2754,7 +2754,7 @@ internal unsafe partial class Module1 {
   internal static void cyut(global::SoMFUByte* p0, global::SoMFUByte* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFUByte.Find
   internal static int cyuu(global::SoMFUByte* p0, byte p1, int p2) { return (int)NativeStandIn.MFFind<byte>(p0, p1, p2 != 0); }
-  // SoMFUByte.Set1Value, SoMFUByte.this[]
+  // SoMFUByte.this[], SoMFUByte.Set1Value
   internal static void cyuw(global::SoMFUByte* p0, int p1, byte p2) { NativeStandIn.MFSet1<byte>(p0, (int)p1, p2); }
   // SoMFUByte.SetValue
   internal static void cyux(global::SoMFUByte* p0, byte p1) {
@@ -2771,7 +2771,7 @@ internal unsafe partial class Module1 {
   internal static void cyvf(global::SoMFUInt32* p0, global::SoMFUInt32* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFUInt32.Find
   internal static int cyvg(global::SoMFUInt32* p0, uint p1, int p2) { return (int)NativeStandIn.MFFind<uint>(p0, p1, p2 != 0); }
-  // SoMFUInt32.Set1Value, SoMFUInt32.this[]
+  // SoMFUInt32.this[], SoMFUInt32.Set1Value
   internal static void cyvi(global::SoMFUInt32* p0, int p1, uint p2) { NativeStandIn.MFSet1<uint>(p0, (int)p1, p2); }
   // SoMFUInt32.SetValue
   internal static void cyvj(global::SoMFUInt32* p0, uint p1) {
@@ -2788,7 +2788,7 @@ internal unsafe partial class Module1 {
   internal static void cyvr(global::SoMFUShort* p0, global::SoMFUShort* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFUShort.Find
   internal static int cyvs(global::SoMFUShort* p0, ushort p1, int p2) { return (int)NativeStandIn.MFFind<ushort>(p0, p1, p2 != 0); }
-  // SoMFUShort.Set1Value, SoMFUShort.this[]
+  // SoMFUShort.this[], SoMFUShort.Set1Value
   internal static void cyvu(global::SoMFUShort* p0, int p1, ushort p2) { NativeStandIn.MFSet1<ushort>(p0, (int)p1, p2); }
   // SoMFUShort.SetValue
   internal static void cyvv(global::SoMFUShort* p0, ushort p1) {
@@ -2797,10 +2797,8 @@ internal unsafe partial class Module1 {
   }
   // SoMFUShort.Equals
   internal static int cyvw(global::SoMFUShort* p0, global::SoMFUShort* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMFUniformShaderParameter.this[], SoMFUniformShaderParameter.DisposeInternal
-  internal static global::SoUniformShaderParameter* cyvy(global::SoMFUniformShaderParameter* p0, int p1) {
-    return (global::SoUniformShaderParameter*)NativeStandIn.MFGet<System.IntPtr>(p0, p1).ToPointer();
-  }
+  // SoMFUniformShaderParameter.DisposeInternal, SoMFUniformShaderParameter.this[]
+  internal static global::SoUniformShaderParameter* cyvy(global::SoMFUniformShaderParameter* p0, int p1) { return null; }
   // SoMFUniformShaderParameter.RemoveShaderParameter
   internal static void cywa(global::SoMFUniformShaderParameter* p0, global::SoUniformShaderParameter* p1) { }
   // SoMFUniformShaderParameter.RemoveShaderParameter
@@ -2813,7 +2811,7 @@ internal unsafe partial class Module1 {
   internal static void cywd(global::SoMFUniformShaderParameter* p0, global::SoMFUniformShaderParameter* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFUniformShaderParameter.Find
   internal static int cywe(global::SoMFUniformShaderParameter* p0, global::SoUniformShaderParameter* p1, int p2) { return default(int); }
-  // SoMFUniformShaderParameter.Set1Value, SoMFUniformShaderParameter.this[]
+  // SoMFUniformShaderParameter.this[], SoMFUniformShaderParameter.Set1Value
   internal static void cywg(global::SoMFUniformShaderParameter* p0, int p1, global::SoUniformShaderParameter* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFUniformShaderParameter.SetValue
   internal static void cywh(global::SoMFUniformShaderParameter* p0, global::SoUniformShaderParameter* p1) {
@@ -2884,7 +2882,7 @@ internal unsafe partial class Module1 {
   internal static void czcu(global::SoMFVec4ub* p0, global::SoMFVec4ub* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFVec4ub.Equals
   internal static int czcz(global::SoMFVec4ub* p0, global::SoMFVec4ub* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMField.SetNum, SoMField.Count
+  // SoMField.Count, SoMField.SetNum
   internal static void czdz(global::SoMField* p0, int p1) { NativeStandIn.MFSetNum(p0, (int)p1, 0); }
   // SoMarkerSet.GetNumDefinedMarkers
   internal static int czfq() { return default(int); }
@@ -3727,12 +3725,12 @@ internal unsafe partial class Module1 {
   internal static int dben(global::SoSFBox4i32* p0, global::SoSFBox4i32* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
   // SoSFBufferObject.CopyFrom
   internal static void dbep(global::SoSFBufferObject* p0, global::SoSFBufferObject* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFBufferObject.GetValue, SoSFBufferObject.DisposeInternal, SoSFBufferObject.Value
+  // SoSFBufferObject.Value, SoSFBufferObject.DisposeInternal, SoSFBufferObject.GetValue
   internal static global::SoBufferObject* dbeq(global::SoSFBufferObject* p0, int p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoBufferObject*)*(void**)s;
   }
-  // SoSFBufferObject.SetValue, SoSFBufferObject.Value
+  // SoSFBufferObject.Value, SoSFBufferObject.SetValue
   internal static void dber(global::SoSFBufferObject* p0, global::SoBufferObject* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(void**)s = p1; s += sizeof(void*);
@@ -3762,56 +3760,53 @@ internal unsafe partial class Module1 {
   }
   // SoSFColorRGBA.Equals
   internal static int dbfd(global::SoSFColorRGBA* p0, global::SoSFColorRGBA* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFDouble.GetValue, SoSFDouble.Value
+  // SoSFDouble.Value, SoSFDouble.GetValue
   internal static double dbff(global::SoSFDouble* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return *(double*)s;
   }
   // SoSFDouble.CopyFrom
   internal static void dbfh(global::SoSFDouble* p0, global::SoSFDouble* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFDouble.SetValue, SoSFDouble.Value
+  // SoSFDouble.Value, SoSFDouble.SetValue
   internal static void dbfi(global::SoSFDouble* p0, double p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(double*)s = p1; s += sizeof(double);
   }
   // SoSFDouble.Equals
   internal static int dbfj(global::SoSFDouble* p0, global::SoSFDouble* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFEngine.GetValue, SoSFEngine.Value, SoSFEngine.DisposeInternal
-  internal static global::SoEngine* dbfk(global::SoSFEngine* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Value");
-    return (global::SoEngine*)*(void**)s;
-  }
+  // SoSFEngine.DisposeInternal, SoSFEngine.Value, SoSFEngine.GetValue
+  internal static global::SoEngine* dbfk(global::SoSFEngine* p0) { return null; }
   // SoSFEngine.CopyFrom
   internal static void dbfm(global::SoSFEngine* p0, global::SoSFEngine* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFEngine.SetValue, SoSFEngine.Value
+  // SoSFEngine.Value, SoSFEngine.SetValue
   internal static void dbfn(global::SoSFEngine* p0, global::SoEngine* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(void**)s = p1; s += sizeof(void*);
   }
   // SoSFEngine.Equals
   internal static int dbfo(global::SoSFEngine* p0, global::SoSFEngine* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFFieldContainer.GetValue, SoSFFieldContainer.DisposeInternal, SoSFFieldContainer.Value
+  // SoSFFieldContainer.Value, SoSFFieldContainer.DisposeInternal, SoSFFieldContainer.GetValue
   internal static global::SoFieldContainer* dbfp(global::SoSFFieldContainer* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoFieldContainer*)*(void**)s;
   }
   // SoSFFieldContainer.CopyFrom
   internal static void dbfr(global::SoSFFieldContainer* p0, global::SoSFFieldContainer* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFFieldContainer.SetValue, SoSFFieldContainer.Value
+  // SoSFFieldContainer.Value, SoSFFieldContainer.SetValue
   internal static void dbfs(global::SoSFFieldContainer* p0, global::SoFieldContainer* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(void**)s = p1; s += sizeof(void*);
   }
   // SoSFFieldContainer.Equals
   internal static int dbft(global::SoSFFieldContainer* p0, global::SoSFFieldContainer* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFFloat.GetValue, SoSFFloat.Value
+  // SoSFFloat.Value, SoSFFloat.GetValue
   internal static float dbfx(global::SoSFFloat* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return *(float*)s;
   }
   // SoSFFloat.CopyFrom
   internal static void dbfz(global::SoSFFloat* p0, global::SoSFFloat* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFFloat.SetValue, SoSFFloat.Value
+  // SoSFFloat.Value, SoSFFloat.SetValue
   internal static void dbga(global::SoSFFloat* p0, float p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(float*)s = p1; s += sizeof(float);
@@ -3849,28 +3844,28 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "NeverWrite");
     *(int*)s = p1; s += sizeof(int);
   }
-  // SoSFInt32.GetValue, SoSFInt32.Value
+  // SoSFInt32.Value, SoSFInt32.GetValue
   internal static int dbhd(global::SoSFInt32* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return *(int*)s;
   }
   // SoSFInt32.CopyFrom
   internal static void dbhf(global::SoSFInt32* p0, global::SoSFInt32* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFInt32.SetValue, SoSFInt32.Value
+  // SoSFInt32.Value, SoSFInt32.SetValue
   internal static void dbhg(global::SoSFInt32* p0, int p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(int*)s = p1; s += sizeof(int);
   }
   // SoSFInt32.Equals
   internal static int dbhh(global::SoSFInt32* p0, global::SoSFInt32* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFInt64.GetValue, SoSFInt64.Value
+  // SoSFInt64.Value, SoSFInt64.GetValue
   internal static long dbhi(global::SoSFInt64* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return *(long*)s;
   }
   // SoSFInt64.CopyFrom
   internal static void dbhk(global::SoSFInt64* p0, global::SoSFInt64* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFInt64.SetValue, SoSFInt64.Value
+  // SoSFInt64.Value, SoSFInt64.SetValue
   internal static void dbhl(global::SoSFInt64* p0, long p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(long*)s = p1; s += sizeof(long);
@@ -3924,7 +3919,7 @@ internal unsafe partial class Module1 {
   internal static void dbia(global::SoSFMemObj* p0, global::SoSFMemObj* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoSFMemObj.Equals
   internal static int dbib(global::SoSFMemObj* p0, global::SoSFMemObj* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFName.Value, SoSFName.GetValue
+  // SoSFName.GetValue, SoSFName.Value
   internal static void* dbic(global::SoSFName* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (void*)*(void**)s;
@@ -3935,26 +3930,20 @@ internal unsafe partial class Module1 {
   internal static int dbig(global::SoSFName* p0, global::SoSFName* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
   // SoSFNode.CopyFrom
   internal static void dbii(global::SoSFNode* p0, global::SoSFNode* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFNode.Value, SoSFNode.GetValue, SoSFNode.DisposeInternal
-  internal static global::SoNode* dbij(global::SoSFNode* p0, int p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Value");
-    return (global::SoNode*)*(void**)s;
-  }
-  // SoSFNode.Value, SoSFNode.SetValue
+  // SoSFNode.DisposeInternal, SoSFNode.GetValue, SoSFNode.Value
+  internal static global::SoNode* dbij(global::SoSFNode* p0, int p1) { return null; }
+  // SoSFNode.SetValue, SoSFNode.Value
   internal static void dbik(global::SoSFNode* p0, global::SoNode* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(void**)s = p1; s += sizeof(void*);
   }
   // SoSFNode.Equals
   internal static int dbil(global::SoSFNode* p0, global::SoSFNode* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFPath.Value, SoSFPath.GetValue, SoSFPath.DisposeInternal
-  internal static global::SoPath* dbim(global::SoSFPath* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Value");
-    return (global::SoPath*)*(void**)s;
-  }
+  // SoSFPath.DisposeInternal, SoSFPath.GetValue, SoSFPath.Value
+  internal static global::SoPath* dbim(global::SoSFPath* p0) { return null; }
   // SoSFPath.CopyFrom
   internal static void dbio(global::SoSFPath* p0, global::SoSFPath* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFPath.Value, SoSFPath.SetValue
+  // SoSFPath.SetValue, SoSFPath.Value
   internal static void dbip(global::SoSFPath* p0, global::SoPath* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(void**)s = p1; s += sizeof(void*);
@@ -3977,14 +3966,14 @@ internal unsafe partial class Module1 {
   }
   // SoSFRotation.Equals
   internal static int dbja(global::SoSFRotation* p0, global::SoSFRotation* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFShort.Value, SoSFShort.GetValue
+  // SoSFShort.GetValue, SoSFShort.Value
   internal static short dbjb(global::SoSFShort* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return *(short*)s;
   }
   // SoSFShort.CopyFrom
   internal static void dbjd(global::SoSFShort* p0, global::SoSFShort* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFShort.Value, SoSFShort.SetValue
+  // SoSFShort.SetValue, SoSFShort.Value
   internal static void dbje(global::SoSFShort* p0, short p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(short*)s = p1; s += sizeof(short);
@@ -4724,15 +4713,15 @@ internal unsafe partial class Module1 {
   internal static void delete(void* p0, int p1) { global::Module1.delete(p0, p1); }
   // SoSearchDepthOffsetAction.NativeDerivedClassInit
   internal static void dkbq() { }
-  // SoEventCallback.GetEvent, SoHandleEventAction.GetEvent
+  // SoHandleEventAction.GetEvent, SoEventCallback.GetEvent
   internal static global::IXLAVIK.Inventor.SoNetBase dnvd(global::SoEvent* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
-  // SoCache.GetCachedInvalidElement, SoCache.GetInvalidElement
+  // SoCache.GetInvalidElement, SoCache.GetCachedInvalidElement
   internal static global::IXLAVIK.Inventor.SoNetBase dnve(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoCallbackAction.GetTextureTransformNode, SoTextureTransformElement.Get
   internal static global::IXLAVIK.Inventor.Nodes.SoTexture2Transform dnvi(global::SoTexture2Transform* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoTexture2Transform)NativeStandIn.Wrap(p0, p1); }
-  // SoFaceDetail.GetPoint, SoFaceDetail.GetPoints
+  // SoFaceDetail.GetPoints, SoFaceDetail.GetPoint
   internal static global::IXLAVIK.Inventor.Details.SoPointDetail dnvn(global::SoPointDetail* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Details.SoPointDetail)NativeStandIn.Wrap(p0, p1); }
-  // SoLineDetail.GetPoint, SoLineDetail.GetPoint1, SoLineDetail.GetPoint0
+  // SoLineDetail.GetPoints, SoLineDetail.GetPoint0, SoLineDetail.GetPoint1
   internal static global::IXLAVIK.Inventor.SoNetBase dnvn(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoTextureCoordinate3Element.GetInstance
   internal static global::IXLAVIK.Inventor.Elements.SoTextureCoordinate3Element dnws(global::SoTextureCoordinate3Element* p0, global::System.Type p1) {
@@ -4846,14 +4835,14 @@ internal unsafe partial class Module1 {
   internal static void ebbe() { }
   // SoWinCollisionViewer.GetViewer
   internal static object ecpg(global::SoWinViewer* p0, global::System.Type p1) { return (object)NativeStandIn.Wrap(p0, p1); }
-  // SoVRMLPROTOFieldList.CopyFrom, SoRenderObjectList.CopyFrom
+  // SoRenderObjectList.CopyFrom, SoVRMLPROTOFieldList.CopyFrom
   internal static int ecux(global::SbPList* p0) { return global::Module1.ecux(p0); }
-  // SoWinRenderArea.RegisterDevice, SoWinRenderArea.EventFunction
+  // SoWinRenderArea.EventFunction, SoWinRenderArea.RegisterDevice
   internal static void ecvn(global::SoWinRenderArea* p0, global::SoWinDevice* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "EventFunction");
     *(void**)s = p1; s += sizeof(void*);
   }
-  // SoWinRenderArea.UnregisterDevice, SoWinRenderArea.EventFunction
+  // SoWinRenderArea.EventFunction, SoWinRenderArea.UnregisterDevice
   internal static void ecvo(global::SoWinRenderArea* p0, global::SoWinDevice* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "EventFunction");
     *(void**)s = p1; s += sizeof(void*);
@@ -5140,9 +5129,9 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "Buffer");
     return *(global::System.IntPtr*)s;
   }
-  // SoOffscreenRenderer.GetBufferSize, SoOffscreenRenderer.GetLongBufferSize
+  // SoOffscreenRenderer.GetLongBufferSize, SoOffscreenRenderer.GetBufferSize
   internal static ulong ekwp(global::SoOffscreenRenderer* p0, global::SoOffscreenRenderer.BufferType p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "BufferSize");
+    var s = (byte*)NativeStandIn.Slot(p0, "LongBufferSize");
     return *(ulong*)s;
   }
   // SoOffscreenRenderer.SetTileObserver
@@ -5607,9 +5596,9 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "Decoration");
     return *(int*)s;
   }
-  // SoWinFullViewer.IsPopupMenuEnabled, SoWinFullViewer.IsDefaultContextMenuEnabled
+  // SoWinFullViewer.IsDefaultContextMenuEnabled, SoWinFullViewer.IsPopupMenuEnabled
   internal static int eqhx(global::SoWinFullViewer* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "PopupMenuEnabled");
+    var s = (byte*)NativeStandIn.Slot(p0, "IsDefaultContextMenuEnabled");
     return *(int*)s;
   }
   // SoWinFullViewer.IsClientPopupMenuInstalled
@@ -5626,9 +5615,9 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "Decoration");
     *(int*)s = p1; s += sizeof(int);
   }
-  // SoWinFullViewer.SetPopupMenuEnabled, SoWinFullViewer.IsDefaultContextMenuEnabled
+  // SoWinFullViewer.IsDefaultContextMenuEnabled, SoWinFullViewer.SetPopupMenuEnabled
   internal static void eqid(global::SoWinFullViewer* p0, int p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "PopupMenuEnabled");
+    var s = (byte*)NativeStandIn.Slot(p0, "IsDefaultContextMenuEnabled");
     *(int*)s = p1; s += sizeof(int);
   }
   // SoWinFullViewer.AddAppPushButton
@@ -5988,9 +5977,9 @@ internal unsafe partial class Module1 {
   internal static void jwp() { }
   // SoLDMGeomElement.GetROI
   internal static global::IXLAVIK.LDM.Nodes.SoROI klb(global::SoROI* p0, global::System.Type p1) { return (global::IXLAVIK.LDM.Nodes.SoROI)NativeStandIn.Wrap(p0, p1); }
-  // SoSFLDMResourceParameters.ValueAsResParam, SoSFLDMResourceParameters.DisposeInternal, SoSFLDMResourceParameters.Value
+  // SoSFLDMResourceParameters.Value, SoSFLDMResourceParameters.DisposeInternal, SoSFLDMResourceParameters.ValueAsResParam
   internal static global::SoLDMResourceParameters* koj(global::SoSFLDMResourceParameters* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "ValueAsResParam");
+    var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoLDMResourceParameters*)*(void**)s;
   }
   // SoLdmValuationAction.NativeDerivedClassInit
@@ -6258,10 +6247,10 @@ internal unsafe partial class Module1 {
   }
   // SoLDMTileVisitor.ValuationChangeNotify
   internal static void nde(global::SoLDMTileVisitor* p0) { }
-  // SoViewingTranslation..ctor, SoViewingSphericalRotation..ctor, SoViewingSeek..ctor
-  internal static global::fxk* @new(int p0) { return (global::fxk*)NativeStandIn.New(); }
-  // SoWinCollisionViewer..ctor, SoRasterReaderSet..ctor, SoLightPath..ctor
-  internal static global::SoWinCollisionViewer* @new(ulong p0) { return (global::SoWinCollisionViewer*)NativeStandIn.New(); }
+  // SoProgressIndicator.InitializeManagedFields, SoViewingDolly..ctor, SoViewingEmpty..ctor
+  internal static global::fxj* @new(int p0) { return (global::fxj*)NativeStandIn.New(); }
+  // SoRasterReaderSet..ctor, SoLightPath..ctor, SoOffscreenRenderer..ctor
+  internal static global::SoRasterReaderSet* @new(ulong p0) { return (global::SoRasterReaderSet*)NativeStandIn.New(); }
   // PoDataMapping.NativeDerivedClassInit
   internal static void nff() { }
   // SoTimeHints.SetNextTimeStep
@@ -6812,7 +6801,7 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.Inventor.SoNetBase vub(global::PbDomain* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // PoMesh.GetMesh, PoMeshElement.GetMesh
   internal static global::IXLAVIK.MeshViz.Data.PbMesh vue(global::PbMesh* p0, global::System.Type p1) { return (global::IXLAVIK.MeshViz.Data.PbMesh)NativeStandIn.Wrap(p0, p1); }
-  // PoMesh.GetDataMapping, PoMesh.GetModuleDataMapping, PoHistogram.GetDataMapping
+  // PoMesh.GetModuleDataMapping, PoMesh.GetDataMapping, PoHistogram.GetDataMapping
   internal static global::IXLAVIK.Inventor.SoNetBase vug(global::PbDataMapping* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // PoTimeAxis.GetDateFormatMapping
   internal static global::IXLAVIK.MeshViz.Graph.PbDateFormatMapping vuh(void* p0, global::System.Type p1) { return (global::IXLAVIK.MeshViz.Graph.PbDateFormatMapping)NativeStandIn.Wrap(p0, p1); }
@@ -6822,13 +6811,13 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.MeshViz.Graph.PbNumericDisplayFormat vui(void* p0, global::System.Type p1) { return (global::IXLAVIK.MeshViz.Graph.PbNumericDisplayFormat)NativeStandIn.Wrap(p0, p1); }
   // PoMesh.GetIsovaluesList
   internal static global::IXLAVIK.Inventor.SoNetBase vuj(global::PbIsovaluesList* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
-  // PoMesh1DFilterElement.GetDefault, PoMesh1DFilterElement.Get
+  // PoMesh1DFilterElement.Get, PoMesh1DFilterElement.GetDefault
   internal static global::IXLAVIK.MeshViz.Nodes.PoMesh1DFilter vuk(global::PoMesh1DFilter* p0, global::System.Type p1) { return (global::IXLAVIK.MeshViz.Nodes.PoMesh1DFilter)NativeStandIn.Wrap(p0, p1); }
   // PoMeshElement.GetMesh3D
   internal static global::IXLAVIK.MeshViz.Data.PbMesh3D vul(global::PbMesh3D* p0, global::System.Type p1) { return (global::IXLAVIK.MeshViz.Data.PbMesh3D)NativeStandIn.Wrap(p0, p1); }
   // PoMeshElement.GetMesh1D
   internal static global::IXLAVIK.MeshViz.Data.PbMesh1D vum(global::PbMesh1D* p0, global::System.Type p1) { return (global::IXLAVIK.MeshViz.Data.PbMesh1D)NativeStandIn.Wrap(p0, p1); }
-  // PoProfileElement.Get, PoProfileElement.GetDefault
+  // PoProfileElement.GetDefault, PoProfileElement.Get
   internal static global::IXLAVIK.MeshViz.Nodes.PoProfile vun(global::PoProfile* p0, global::System.Type p1) { return (global::IXLAVIK.MeshViz.Nodes.PoProfile)NativeStandIn.Wrap(p0, p1); }
 }
 }
@@ -7453,7 +7442,7 @@ internal unsafe partial class Module1 {
   internal static void GeoRenderElement_set(global::SoState* p0, global::SbProj4Projection.Projection p1) { }
   // SoGeoRenderElement.Set
   internal static void GeoRenderElement_set(global::SoState* p0, global::SoNode* p1, global::SbProj4Projection.Projection p2) { }
-  // PoItemLegend.GetClassNodekitCatalog, PoAutoValueLegend.GetClassNodekitCatalog, PoNonLinearValueLegend1.GetClassNodekitCatalog
+  // PoAutoValueLegend.GetClassNodekitCatalog, PoItemLegend.GetClassNodekitCatalog, PoLegend.GetClassNodekitCatalog
   internal static void* GetClassNodekitCatalog_0() { return null; }
   // PoValueLegend.GetDataMapping
   internal static void* GetDataMapping_7(void* p0) {
@@ -7494,7 +7483,7 @@ internal unsafe partial class Module1 {
   internal static void IXLAVIK_LDM_Tiles_SoCpuBufferAsyncBasicProperty_initClass() { }
   // SoCpuBufferBasicProperty.NativeDerivedClassInit
   internal static void IXLAVIK_LDM_Tiles_SoCpuBufferBasicProperty_initClass() { }
-  // SoCpuBufferBitSet.Memcpy, SoCpuBufferBitSet.Memset, SoCpuBufferBitSet.Map
+  // SoCpuBufferBitSet.Map, SoCpuBufferBitSet.Memset, SoCpuBufferBitSet.Memcpy
   internal static object IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_SoCpuBufferBitSet__NPOS() { return default(object); }
   // SoCpuBufferBitSet.NativeDerivedClassInit
   internal static void IXLAVIK_LDM_Tiles_SoCpuBufferBitSet_initClass() { }
@@ -7866,7 +7855,7 @@ internal unsafe partial class Module1 {
   }
   // SoMRCImageRW.Read
   internal static int SoMRCImageRW_read(global::SoMRCImageRW* p0, global::SbRasterImage* p1, ulong p2, int p3) { return default(int); }
-  // SoMarkerSet.AddMarker, SoIndexedMarkerSet.AddMarker
+  // SoIndexedMarkerSet.AddMarker, SoMarkerSet.AddMarker
   internal static void SoMarkerSet_addMarker(int p0, global::IXLAVIK.Inventor.SbVec2s* p1, byte* p2, uint* p3, bool p4, bool p5) { }
   // SoModelMatrixElement.MakeEltIdentity
   internal static void SoModelMatrixElement_makeEltIdentity(global::SoModelMatrixElement* p0) { }
@@ -8414,9 +8403,9 @@ internal unsafe partial class Module1 {
   }
   // SoDataMeasurePredefined.GetName
   internal static void* bbns(global::SoDataMeasurePredefined.PredefinedMeasure p0) { return null; }
-  // SoMPEGRenderer.GetSceneGraph, SoPath.GetNodeFromTail, SoPath.GetTail
+  // SoMPEGRenderer.GetSceneGraph, SoOffscreenRenderArea.GetSceneGraph, SoPath.GetHead
   internal static global::IXLAVIK.Inventor.Nodes.SoNode bnyk(global::SoNode* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.Wrap(p0, p1); }
-  // SoMFNode.GetNode, SoMFNode.this[]
+  // SoMFNode.this[], SoMFNode.GetNode
   internal static global::IXLAVIK.Inventor.Nodes.SoNode bnyk(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.Wrap(p0, p1); }
   // SoBaseList.CopyFrom
   internal static global::IXLAVIK.Inventor.Misc.SoBase bogf(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Misc.SoBase)NativeStandIn.Wrap(p0, p1); }
@@ -8470,7 +8459,7 @@ internal unsafe partial class Module1 {
   internal static void bvmr() { }
   // SoExtTexture2.NativeDerivedClassInit
   internal static void bwcn() { }
-  // SoMFFieldContainer.this[], SoMFFieldContainer.GetFieldContainer, SoField.GetContainer
+  // SoField.GetContainer, SoMFFieldContainer.GetFieldContainer, SoMFFieldContainer.this[]
   internal static global::IXLAVIK.Inventor.SoNetBase bwku(global::SoFieldContainer* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoFragmentShader.NativeDerivedClassInit
   internal static void bxce() { }
@@ -8538,7 +8527,7 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.Inventor.Nodes.SoNode ckne(global::SoNode* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.Wrap(p0, p1); }
   // SoShape.NativeDerivedClassInit
   internal static void ckxf() { }
-  // SoVRMLInterpolator.Copy, SoVRMLInterpOutput.GetContainer
+  // SoVRMLInterpOutput.GetContainer, SoVRMLInterpolator.Copy
   internal static global::IXLAVIK.Inventor.VRMLnodes.SoVRMLInterpolator clcd(global::SoVRMLInterpolator* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.VRMLnodes.SoVRMLInterpolator)NativeStandIn.Wrap(p0, p1); }
   // SoVRMLInterpList.CopyFrom
   internal static global::IXLAVIK.Inventor.VRMLnodes.SoVRMLInterpolator clcd(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.VRMLnodes.SoVRMLInterpolator)NativeStandIn.Wrap(p0, p1); }
@@ -8610,11 +8599,8 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "StackIndex");
     return *(int*)s;
   }
-  // SoFontNameElement.GetDefault, SoFontNameElement.Get
-  internal static sbyte* ctbv(void* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Default");
-    return (sbyte*)s;
-  }
+  // SoFontNameElement.Get, SoFontNameElement.GetDefault
+  internal static sbyte* ctbv(void* p0) { return null; }
   // SbCylinderProjector.IsOrientToEye
   internal static int cueu(global::SbCylinderProjector* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "OrientToEye");
@@ -9362,8 +9348,8 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "SpatialRestriction");
     *(int*)s = p1; s += sizeof(int);
   }
-  // SoMFFieldContainer.this[], SoMFFieldContainer.DisposeInternal
-  internal static global::SoFieldContainer* cynh(global::SoMFFieldContainer* p0, int p1) { return (global::SoFieldContainer*)NativeStandIn.MFGet<System.IntPtr>(p0, p1).ToPointer(); }
+  // SoMFFieldContainer.DisposeInternal, SoMFFieldContainer.this[]
+  internal static global::SoFieldContainer* cynh(global::SoMFFieldContainer* p0, int p1) { return null; }
   // SoMFFieldContainer.RemoveFieldContainer
   internal static void cynj(global::SoMFFieldContainer* p0, global::SoFieldContainer* p1) { }
   // SoMFFieldContainer.RemoveFieldContainer
@@ -9376,7 +9362,7 @@ internal unsafe partial class Module1 {
   internal static void cynm(global::SoMFFieldContainer* p0, global::SoMFFieldContainer* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFFieldContainer.Find
   internal static int cynn(global::SoMFFieldContainer* p0, global::SoFieldContainer* p1, int p2) { return default(int); }
-  // SoMFFieldContainer.this[], SoMFFieldContainer.Set1Value
+  // SoMFFieldContainer.Set1Value, SoMFFieldContainer.this[]
   internal static void cynp(global::SoMFFieldContainer* p0, int p1, global::SoFieldContainer* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFFieldContainer.SetValue
   internal static void cynq(global::SoMFFieldContainer* p0, global::SoFieldContainer* p1) {
@@ -9411,7 +9397,7 @@ internal unsafe partial class Module1 {
   internal static void cyoi(global::SoMFFloat* p0, global::SoMFFloat* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFFloat.Find
   internal static int cyoj(global::SoMFFloat* p0, float p1, int p2) { return (int)NativeStandIn.MFFind<float>(p0, p1, p2 != 0); }
-  // SoMFFloat.this[], SoMFFloat.Set1Value
+  // SoMFFloat.Set1Value, SoMFFloat.this[]
   internal static void cyol(global::SoMFFloat* p0, int p1, float p2) { NativeStandIn.MFSet1<float>(p0, (int)p1, p2); }
   // SoMFFloat.SetValue
   internal static void cyom(global::SoMFFloat* p0, float p1) {
@@ -9420,15 +9406,13 @@ internal unsafe partial class Module1 {
   }
   // SoMFFloat.Equals
   internal static int cyon(global::SoMFFloat* p0, global::SoMFFloat* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMFInstanceParameter.this[], SoMFInstanceParameter.DisposeInternal
-  internal static global::SoInstanceParameter* cyop(global::SoMFInstanceParameter* p0, int p1) {
-    return (global::SoInstanceParameter*)NativeStandIn.MFGet<System.IntPtr>(p0, p1).ToPointer();
-  }
+  // SoMFInstanceParameter.DisposeInternal, SoMFInstanceParameter.this[]
+  internal static global::SoInstanceParameter* cyop(global::SoMFInstanceParameter* p0, int p1) { return null; }
   // SoMFInstanceParameter.CopyFrom
   internal static void cyos(global::SoMFInstanceParameter* p0, global::SoMFInstanceParameter* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFInstanceParameter.Find
   internal static int cyot(global::SoMFInstanceParameter* p0, global::SoInstanceParameter* p1, int p2) { return default(int); }
-  // SoMFInstanceParameter.this[], SoMFInstanceParameter.Set1Value
+  // SoMFInstanceParameter.Set1Value, SoMFInstanceParameter.this[]
   internal static void cyov(global::SoMFInstanceParameter* p0, int p1, global::SoInstanceParameter* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFInstanceParameter.SetValue
   internal static void cyow(global::SoMFInstanceParameter* p0, global::SoInstanceParameter* p1) {
@@ -9447,7 +9431,7 @@ internal unsafe partial class Module1 {
   internal static void cypi(global::SoMFInt32* p0, global::SoMFInt32* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFInt32.Find
   internal static int cypj(global::SoMFInt32* p0, int p1, int p2) { return (int)NativeStandIn.MFFind<int>(p0, p1, p2 != 0); }
-  // SoMFInt32.Set1Value, SoMFInt32.this[]
+  // SoMFInt32.this[], SoMFInt32.Set1Value
   internal static void cypl(global::SoMFInt32* p0, int p1, int p2) { NativeStandIn.MFSet1<int>(p0, (int)p1, p2); }
   // SoMFInt32.SetValue
   internal static void cypm(global::SoMFInt32* p0, int p1) {
@@ -9464,7 +9448,7 @@ internal unsafe partial class Module1 {
   internal static void cypu(global::SoMFInt64* p0, global::SoMFInt64* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFInt64.Find
   internal static int cypv(global::SoMFInt64* p0, long p1, int p2) { return (int)NativeStandIn.MFFind<long>(p0, p1, p2 != 0); }
-  // SoMFInt64.Set1Value, SoMFInt64.this[]
+  // SoMFInt64.this[], SoMFInt64.Set1Value
   internal static void cypx(global::SoMFInt64* p0, int p1, long p2) { NativeStandIn.MFSet1<long>(p0, (int)p1, p2); }
   // SoMFInt64.SetValue
   internal static void cypy(global::SoMFInt64* p0, long p1) {
@@ -9479,8 +9463,8 @@ internal unsafe partial class Module1 {
   internal static void cyqg(global::SoMFMatrix* p0, global::SoMFMatrix* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFMatrix.Equals
   internal static int cyql(global::SoMFMatrix* p0, global::SoMFMatrix* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMFNode.DisposeInternal, SoMFNode.this[]
-  internal static void* cyqw(global::SoMFNode* p0, int p1) { return null; }
+  // SoMFNode.this[], SoMFNode.DisposeInternal
+  internal static void* cyqw(global::SoMFNode* p0, int p1) { return (void*)NativeStandIn.MFGet<System.IntPtr>(p0, p1).ToPointer(); }
   // SoMFNode.RemoveNode
   internal static void cyqy(global::SoMFNode* p0, global::SoNode* p1) { }
   // SoMFNode.RemoveNode
@@ -9493,7 +9477,7 @@ internal unsafe partial class Module1 {
   internal static void cyrb(global::SoMFNode* p0, global::SoMFNode* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoMFNode.Find
   internal static int cyrc(global::SoMFNode* p0, global::SoNode* p1, int p2) { return default(int); }
-  // SoMFNode.Set1Value, SoMFNode.this[]
+  // SoMFNode.this[], SoMFNode.Set1Value
   internal static void cyre(global::SoMFNode* p0, int p1, global::SoNode* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFNode.SetValue
   internal static void cyrf(global::SoMFNode* p0, global::SoNode* p1) {
@@ -9827,7 +9811,7 @@ internal unsafe partial class Module1 {
   internal static void delete(global::ftt* p0, int p1) { }
   // SoLightPath..ctor
   internal static void delete(global::SoLightPath* p0, ulong p1) { }
-  // SoProgressIndicator.InitializeManagedFields, SoProgressIndicator.DisposeInternal
+  // SoProgressIndicator.DisposeInternal, SoProgressIndicator.InitializeManagedFields
   internal static void delete(void* p0, int p1) { }
   // SoOffscreenRenderer..ctor
   internal static void delete(void* p0, ulong p1) { }
@@ -9885,7 +9869,7 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.Inventor.Win.SoConsole ecpc(global::SoConsole* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Win.SoConsole)NativeStandIn.Wrap(p0, p1); }
   // SoWinComponent.GetComponent
   internal static global::IXLAVIK.Inventor.Win.SoWinComponent ecpj(global::SoWinComponent* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Win.SoWinComponent)NativeStandIn.Wrap(p0, p1); }
-  // SoVRMLInterpOutputList.CopyFrom, SoVRMLInterpList.CopyFrom
+  // SoVRMLInterpList.CopyFrom, SoVRMLInterpOutputList.CopyFrom
   internal static int ecux(global::SbPList* p0) { return default(int); }
   // SoBaseStereo.GetStereoViewer
   internal static global::SoStereoViewer* ecvm(global::SoBaseStereo* p0) {
@@ -10286,7 +10270,7 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.LDM.Nodes.SoDataRange hnr(global::SoDataRange* p0, global::System.Type p1) { return (global::IXLAVIK.LDM.Nodes.SoDataRange)NativeStandIn.Wrap(p0, p1); }
   // SoConverterParameters.GetInputVolume, SoLDMDataAccess.GetDataSet
   internal static global::IXLAVIK.LDM.Nodes.SoDataSet hpd(global::SoDataSet* p0, global::System.Type p1) { return (global::IXLAVIK.LDM.Nodes.SoDataSet)NativeStandIn.Wrap(p0, p1); }
-  // SoSFLDMDataTransform.ValueAsDataTransform, SoSFLDMDataTransform.Value
+  // SoSFLDMDataTransform.Value, SoSFLDMDataTransform.ValueAsDataTransform
   internal static global::IXLAVIK.LDM.Nodes.SoLDMDataTransform hrp(global::SoLDMDataTransform* p0, global::System.Type p1) { return (global::IXLAVIK.LDM.Nodes.SoLDMDataTransform)NativeStandIn.Wrap(p0, p1); }
   // SoDataRange.NativeDerivedClassInit
   internal static void ihu() { }
@@ -10298,9 +10282,9 @@ internal unsafe partial class Module1 {
   internal static void jyg() { }
   // SoDataRangeElement.Get
   internal static global::SoDataRange* knt(global::SoState* p0, short p1) { return null; }
-  // SoSFLDMDataTransform.ValueAsDataTransform, SoSFLDMDataTransform.DisposeInternal, SoSFLDMDataTransform.Value
+  // SoSFLDMDataTransform.Value, SoSFLDMDataTransform.DisposeInternal, SoSFLDMDataTransform.ValueAsDataTransform
   internal static global::SoLDMDataTransform* koi(global::SoSFLDMDataTransform* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "ValueAsDataTransform");
+    var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoLDMDataTransform*)*(void**)s;
   }
   // SoConverterParameters.IsVerbose
@@ -10538,12 +10522,12 @@ internal unsafe partial class Module1 {
   internal static void loj() { }
   // SoHeightFieldDetail.NativeDerivedClassInit
   internal static void lpa() { }
-  // SoVolumeHistogram.UndefinedValue, SoVolumeHistogram.SetUndefinedValue
+  // SoVolumeHistogram.SetUndefinedValue, SoVolumeHistogram.UndefinedValue
   internal static void lpb(global::SoVolumeHistogram* p0, double p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "UndefinedValue");
     *(double*)s = p1; s += sizeof(double);
   }
-  // SoVolumeHistogram.UndefinedValue, SoVolumeHistogram.GetUndefinedValue
+  // SoVolumeHistogram.GetUndefinedValue, SoVolumeHistogram.UndefinedValue
   internal static double lpc(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "UndefinedValue");
     return *(double*)s;
@@ -10556,7 +10540,7 @@ internal unsafe partial class Module1 {
     *(double*)s = p1; s += sizeof(double);
     *(double*)s = p2; s += sizeof(double);
   }
-  // SoVolumeHistogram.HistoSize, SoVolumeHistogram.GetHistoSize
+  // SoVolumeHistogram.GetHistoSize, SoVolumeHistogram.HistoSize
   internal static ulong lpi(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "HistoSize");
     return *(ulong*)s;
@@ -10581,37 +10565,37 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "ValueD");
     return *(double*)s;
   }
-  // SoVolumeHistogram.MinValue, SoVolumeHistogram.GetMinValue
+  // SoVolumeHistogram.GetMinValue, SoVolumeHistogram.MinValue
   internal static long lpn(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "MinValue");
     return *(long*)s;
   }
-  // SoVolumeHistogram.MaxValue, SoVolumeHistogram.GetMaxValue
+  // SoVolumeHistogram.GetMaxValue, SoVolumeHistogram.MaxValue
   internal static long lpo(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "MaxValue");
     return *(long*)s;
   }
-  // SoVolumeHistogram.MinValueD, SoVolumeHistogram.GetMinValueD
+  // SoVolumeHistogram.GetMinValueD, SoVolumeHistogram.MinValueD
   internal static double lpp(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "MinValueD");
     return *(double*)s;
   }
-  // SoVolumeHistogram.MaxValueD, SoVolumeHistogram.GetMaxValueD
+  // SoVolumeHistogram.GetMaxValueD, SoVolumeHistogram.MaxValueD
   internal static double lpq(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "MaxValueD");
     return *(double*)s;
   }
-  // SoVolumeHistogram.Max, SoVolumeHistogram.GetMax
+  // SoVolumeHistogram.GetMax, SoVolumeHistogram.Max
   internal static double lpr(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Max");
     return *(double*)s;
   }
-  // SoVolumeHistogram.Min, SoVolumeHistogram.GetMin
+  // SoVolumeHistogram.GetMin, SoVolumeHistogram.Min
   internal static double lps(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Min");
     return *(double*)s;
   }
-  // SoVolumeHistogram.NumSignificantBits, SoVolumeHistogram.GetNumSignificantBits
+  // SoVolumeHistogram.GetNumSignificantBits, SoVolumeHistogram.NumSignificantBits
   internal static int lpt(global::SoVolumeHistogram* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "NumSignificantBits");
     return *(int*)s;
@@ -11131,7 +11115,7 @@ internal unsafe partial class NativeApi {
   internal static int SoMFBool_GetValueAt(void* p0, int p1) { return NativeStandIn.MFGet<int>(p0, p1); }
   // SoMFBool.GetValues
   internal static void* SoMFBool_GetValues(void* p0, int p1) { return (void*)NativeStandIn.MFAddr(p0, (int)p1, 0); }
-  // SoMFBool.Set1Value, SoMFBool.this[]
+  // SoMFBool.this[], SoMFBool.Set1Value
   internal static void SoMFBool_Set1Value(void* p0, int p1, int p2) { NativeStandIn.MFSet1<int>(p0, (int)p1, p2); }
   // SoMFBool.SetValue
   internal static void SoMFBool_SetValue(void* p0, int p1) {
@@ -11158,7 +11142,7 @@ internal unsafe partial class NativeApi {
   internal static void* SoMFName_GetValues(void* p0, int p1) { return (void*)NativeStandIn.MFAddr(p0, (int)p1, 0); }
   // SoMFName.StartEditing
   internal static void* SoMFName_StartEditing(void* p0) { return (void*)NativeStandIn.MFAddr(p0, 0, 0); }
-  // SoMFName.StartEditing, SoMFName.GetValues
+  // SoMFName.GetValues, SoMFName.StartEditing
   internal static int SoMField_GetNum(void* p0) { return default(int); }
 }
 internal unsafe partial class NativeClassAccess {
@@ -11398,7 +11382,7 @@ internal unsafe partial class NativeMethods {
   internal static global::IXLAVIK.Inventor.Gui.View.PoBaseView GetManagedObject(global::PoBaseView* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Gui.View.PoBaseView)NativeStandIn.Wrap(p0, p1); }
   // SoMFEngine.this[]
   internal static global::IXLAVIK.Inventor.Engines.SoEngine GetManagedObject(global::SoEngine* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Engines.SoEngine)NativeStandIn.Wrap(p0, p1); }
-  // SoDataSet.GetReader, SoDataSet.Reader
+  // SoDataSet.Reader, SoDataSet.GetReader
   internal static global::IXLAVIK.LDM.Readers.SoVolumeReader GetManagedVolumeReader(global::System.IntPtr p0, global::System.Type p1) { return (global::IXLAVIK.LDM.Readers.SoVolumeReader)NativeStandIn.Wrap(p0, p1); }
   // SoLDMGlobalResourceParameters.GetMax2DTexMemory
   internal static ulong GetMax2DTexMemory() { return default(ulong); }
@@ -11418,13 +11402,13 @@ internal unsafe partial class NativeMethods {
   internal static global::IXLAVIK.Inventor.SoNetBase GetSoEventInstance(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoDragger.GetHandleEventAction
   internal static global::IXLAVIK.Inventor.SoNetBase GetSoHandleEventActionInstance(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
-  // SoDragger.GetPickPath, SoDragger.GetSurrogatePartPickedOwner, SoDragger.CreatePathToThis
+  // SoDragger.GetSurrogatePartPickedPath, SoDragger.CreatePathToThis, SoDragger.GetSurrogatePartPickedOwner
   internal static global::IXLAVIK.Inventor.SoNetBase GetSoPathInstance(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoLDMGlobalResourceParameters.GetTex2LoadRate
   internal static int GetTex2LoadRate() { return default(int); }
   // SoLDMGlobalResourceParameters.GetTex3LoadRate
   internal static int GetTex3LoadRate() { return default(int); }
-  // SoSFStructuredQuadrilateralMesh.GetValue, SoSFStructuredQuadrilateralMesh.Value
+  // SoSFStructuredQuadrilateralMesh.Value, SoSFStructuredQuadrilateralMesh.GetValue
   internal static global::IXLAVIK.ImageViz.SbStructuredQuadrilateralMesh GetUnTypedObjectFromUnmanagedPtr(global::SbStructuredQuadrilateralMesh* p0, global::System.Type p1) {
     return (global::IXLAVIK.ImageViz.SbStructuredQuadrilateralMesh)NativeStandIn.Wrap(p0, p1);
   }
@@ -11897,7 +11881,7 @@ internal unsafe partial class NativeMethods {
   internal static double SoMFDouble_GetItem(global::SoMFDouble* p0, int p1) { return NativeStandIn.MFGet<double>(p0, p1); }
   // SoMFDouble.Equals
   internal static int SoMFDouble_IsEqual(global::SoMFDouble* p0, global::SoMFDouble* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMFDouble.Set1Value, SoMFDouble.this[]
+  // SoMFDouble.this[], SoMFDouble.Set1Value
   internal static void SoMFDouble_Set1Value(global::SoMFDouble* p0, int p1, double p2) { NativeStandIn.MFSet1<double>(p0, (int)p1, p2); }
   // SoMFDouble.SetValue
   internal static void SoMFDouble_SetValue(global::SoMFDouble* p0, double p1) {
@@ -11910,11 +11894,11 @@ internal unsafe partial class NativeMethods {
   internal static int SoMFEngine_Find(global::SoMFEngine* p0, global::SoEngine* p1, int p2) { return default(int); }
   // SoMFEngine.FinishEditing
   internal static void SoMFEngine_FinishEditing(global::SoMFEngine* p0) { }
-  // SoMFEngine.DisposeInternal, SoMFEngine.this[]
-  internal static global::System.IntPtr SoMFEngine_GetItem(global::SoMFEngine* p0, int p1) { return default(global::System.IntPtr); }
+  // SoMFEngine.this[], SoMFEngine.DisposeInternal
+  internal static global::System.IntPtr SoMFEngine_GetItem(global::SoMFEngine* p0, int p1) { return NativeStandIn.MFGet<global::System.IntPtr>(p0, p1); }
   // SoMFEngine.Equals
   internal static int SoMFEngine_IsEqual(global::SoMFEngine* p0, global::SoMFEngine* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMFEngine.Set1Value, SoMFEngine.this[]
+  // SoMFEngine.this[], SoMFEngine.Set1Value
   internal static void SoMFEngine_Set1Value(global::SoMFEngine* p0, int p1, global::SoEngine* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFEngine.SetValue
   internal static void SoMFEngine_SetValue(global::SoMFEngine* p0, global::SoEngine* p1) {
@@ -12056,12 +12040,12 @@ internal unsafe partial class NativeMethods {
   internal static int SoROIManip_ReplaceNode(global::System.IntPtr p0, global::System.IntPtr p1) { return default(int); }
   // SoSFStructuredQuadrilateralMesh.Equals
   internal static byte SoSFStructuredQuadrilateralMesh_EqualitySign_SoSFStructuredQuadrilateralMesh(global::SoSFStructuredQuadrilateralMesh* p0, global::SoSFStructuredQuadrilateralMesh* p1) { return (byte)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFStructuredQuadrilateralMesh.GetValue, SoSFStructuredQuadrilateralMesh.DisposeInternal, SoSFStructuredQuadrilateralMesh.Value
+  // SoSFStructuredQuadrilateralMesh.Value, SoSFStructuredQuadrilateralMesh.DisposeInternal, SoSFStructuredQuadrilateralMesh.GetValue
   internal static global::SbStructuredQuadrilateralMesh* SoSFStructuredQuadrilateralMesh_GetValue(global::SoSFStructuredQuadrilateralMesh* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SbStructuredQuadrilateralMesh*)*(void**)s;
   }
-  // SoSFStructuredQuadrilateralMesh.SetValue, SoSFStructuredQuadrilateralMesh.Value
+  // SoSFStructuredQuadrilateralMesh.Value, SoSFStructuredQuadrilateralMesh.SetValue
   internal static void SoSFStructuredQuadrilateralMesh_SetValue(global::SoSFStructuredQuadrilateralMesh* p0, global::SbStructuredQuadrilateralMesh* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(void**)s = p1; s += sizeof(void*);
@@ -12135,8 +12119,11 @@ internal unsafe partial class NativeMethods {
     var s = (byte*)NativeStandIn.Slot(p0, "SpeedMultiplier");
     *(float*)s = p1; s += sizeof(float);
   }
-  // PoBaseView.SetCamera, PoBaseView.GetView
-  internal static void* SoWinViewer_getNativeViewer(global::SoWinViewer* p0) { return null; }
+  // PoBaseView.GetView, PoBaseView.SetCamera
+  internal static void* SoWinViewer_getNativeViewer(global::SoWinViewer* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "View");
+    return (void*)*(void**)s;
+  }
   // SoWinWalkViewer.GetViewerSpeed
   internal static float SoWinWalkViewer_getViewerSpeed(global::SoWinWalkViewer* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "ViewerSpeed");
@@ -12159,7 +12146,7 @@ internal unsafe partial class NativeMethods {
   }
   // SoOffscreenRenderArea.GetSceneManager
   internal static global::IXLAVIK.Inventor.SoNetBase WrapSoSceneManager(global::SoSceneManager* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
-  // SoImageRegistrationTransform3d.DisposeInternal, SoOffscreenRenderArea.InitializeManagedFields, SoOffscreenRenderArea.DisposeInternal
+  // SoImageRegistrationTransform3d.DisposeInternal, SoOffscreenRenderArea.DisposeInternal, SoOffscreenRenderArea.InitializeManagedFields
   internal static void delete(void* p0, ulong p1) { }
   // SoMFKernel3i32.CopyFrom
   internal static void ivWin_SoMFKernel3i32__copyFrom(global::SoMFKernel3i32* p0, global::SoMFKernel3i32* p1) { NativeStandIn.CopyAll(p0, p1); }
@@ -12175,7 +12162,7 @@ internal unsafe partial class NativeMethods {
   }
   // SoMFKernel3i32.this[]
   internal static void* ivWin_SoMFKernel3i32__operator_brackets(global::SoMFKernel3i32* p0, int p1) { return (void*)NativeStandIn.MFGet<System.IntPtr>(p0, p1).ToPointer(); }
-  // SoMFKernel3i32.Set1Value, SoMFKernel3i32.this[]
+  // SoMFKernel3i32.this[], SoMFKernel3i32.Set1Value
   internal static void ivWin_SoMFKernel3i32__operator_parenthesisequal(global::SoMFKernel3i32* p0, int p1, global::SbKernel3i32* p2) { NativeStandIn.MFSet1<System.IntPtr>(p0, (int)p1, new System.IntPtr(p2)); }
   // SoMFKernel3i32.SetValue
   internal static void ivWin_SoMFKernel3i32__setValue(global::SoMFKernel3i32* p0, global::SbKernel3i32* p1) {
@@ -12186,14 +12173,14 @@ internal unsafe partial class NativeMethods {
   internal static global::SbKernel3i32* ivWin_SoMFKernel3i32__startEditing(global::SoMFKernel3i32* p0) { return (global::SbKernel3i32*)NativeStandIn.MFAddr(p0, 0, sizeof(global::SbKernel3i32)); }
   // SoSFDataMeasureAttributes.CopyFrom
   internal static void ivWin_SoSFDataMeasureAttributes__copyFrom(global::SoSFDataMeasureAttributes* p0, global::SoSFDataMeasureAttributes* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFDataMeasureAttributes.GetValue, SoSFDataMeasureAttributes.DisposeInternal, SoSFDataMeasureAttributes.Value
+  // SoSFDataMeasureAttributes.Value, SoSFDataMeasureAttributes.DisposeInternal, SoSFDataMeasureAttributes.GetValue
   internal static global::SoDataMeasureAttributes* ivWin_SoSFDataMeasureAttributes__getValue__0033(global::SoSFDataMeasureAttributes* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoDataMeasureAttributes*)*(void**)s;
   }
   // SoSFDataMeasure.CopyFrom
   internal static void ivWin_SoSFDataMeasure__copyFrom(global::SoSFDataMeasure* p0, global::SoSFDataMeasure* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFDataMeasure.GetValue, SoSFDataMeasure.DisposeInternal, SoSFDataMeasure.Value
+  // SoSFDataMeasure.Value, SoSFDataMeasure.DisposeInternal, SoSFDataMeasure.GetValue
   internal static global::SoDataMeasure* ivWin_SoSFDataMeasure__getValue__0033(global::SoSFDataMeasure* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoDataMeasure*)*(void**)s;
@@ -12208,20 +12195,20 @@ internal unsafe partial class NativeMethods {
   internal static int ivWin_SoSFKernel3i32__equal_equal(global::SoSFKernel3i32* p0, global::SoSFKernel3i32* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
   // SoSFMorphoLut2D.CopyFrom
   internal static void ivWin_SoSFMorphoLut2D__copyFrom(global::SoSFMorphoLut2D* p0, global::SoSFMorphoLut2D* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFMorphoLut2D.GetValue, SoSFMorphoLut2D.DisposeInternal, SoSFMorphoLut2D.Value
+  // SoSFMorphoLut2D.Value, SoSFMorphoLut2D.DisposeInternal, SoSFMorphoLut2D.GetValue
   internal static global::SoMorphoLut2D* ivWin_SoSFMorphoLut2D__getValue__0033(global::SoSFMorphoLut2D* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoMorphoLut2D*)*(void**)s;
   }
   // SoSFMorphoLut3D.CopyFrom
   internal static void ivWin_SoSFMorphoLut3D__copyFrom(global::SoSFMorphoLut3D* p0, global::SoSFMorphoLut3D* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFMorphoLut3D.GetValue, SoSFMorphoLut3D.DisposeInternal, SoSFMorphoLut3D.Value
+  // SoSFMorphoLut3D.Value, SoSFMorphoLut3D.DisposeInternal, SoSFMorphoLut3D.GetValue
   internal static global::SoMorphoLut3D* ivWin_SoSFMorphoLut3D__getValue__0033(global::SoSFMorphoLut3D* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoMorphoLut3D*)*(void**)s;
   }
   // SoOffscreenRenderArea.InitializeManagedFields
-  internal static global::StartRenderCbWrapper* @new(ulong p0) { return (global::StartRenderCbWrapper*)NativeStandIn.New(); }
+  internal static global::OnTileRenderedCbWrapper* @new(ulong p0) { return (global::OnTileRenderedCbWrapper*)NativeStandIn.New(); }
 }
 internal unsafe partial class NativeModule {
   // SoAddObjectToLabelProcessing.NativeDerivedClassInit
@@ -12332,7 +12319,7 @@ internal unsafe partial class NodeFieldWrappingStaticMembers {
   internal static global::IXLAVIK.Inventor.Nodes.SoGroup ConstructNodeFromPointer(global::System.IntPtr p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoGroup)NativeStandIn.Wrap(p0, p1); }
 }
 internal unsafe partial class OIVNET_MODULE {
-  // SoPointLightManip.GetDragger, SoDirectionalLightManip.GetDragger
+  // SoDirectionalLightManip.GetDragger, SoPointLightManip.GetDragger
   internal static global::IXLAVIK.Inventor.Draggers.SoDragger GetManagedObject(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Draggers.SoDragger)NativeStandIn.Wrap(p0, p1); }
   // SoDirectionalLightManip.GetDragger
   internal static void* SoDirectionalLightManip_GetDragger(global::SoDirectionalLightManip* p0) {
@@ -12601,7 +12588,7 @@ internal unsafe partial class ShadowSoFloodFillThresholdProcessing {
 internal unsafe partial class ShadowSoSFLabelAnalysisResult {
   // SoSFLabelAnalysisResult.CopyFrom
   internal static void CopyFrom(global::SoSFLabelAnalysisResult* p0, global::SoSFLabelAnalysisResult* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFLabelAnalysisResult.GetValue, SoSFLabelAnalysisResult.DisposeInternal, SoSFLabelAnalysisResult.Value
+  // SoSFLabelAnalysisResult.Value, SoSFLabelAnalysisResult.DisposeInternal, SoSFLabelAnalysisResult.GetValue
   internal static global::SoLabelAnalysisResult* GetValue(global::SoSFLabelAnalysisResult* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return (global::SoLabelAnalysisResult*)*(void**)s;
@@ -12755,14 +12742,14 @@ internal unsafe partial class SoSFArrayWrapper {
 internal unsafe partial class SoSFBoolWrapper {
   // SoSFBool.CopyFrom
   internal static void CopyFrom(global::SoSFBool* p0, global::SoSFBool* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFBool.GetValue, SoSFBool.Value
+  // SoSFBool.Value, SoSFBool.GetValue
   internal static int GetValue(global::SoSFBool* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     return *(int*)s;
   }
   // SoSFBool.Equals
   internal static bool IsEqual(global::SoSFBool* p0, global::SoSFBool* p1) { return NativeStandIn.Same(p0, p1); }
-  // SoSFBool.SetValue, SoSFBool.Value
+  // SoSFBool.Value, SoSFBool.SetValue
   internal static void SetValue(global::SoSFBool* p0, int p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
     *(int*)s = p1; s += sizeof(int);
@@ -13085,7 +13072,7 @@ internal unsafe partial class UnmanagedManager {
   }
   // SbProjection.GetProjectionNode
   internal static global::IXLAVIK.Inventor.SoNetBase GetManagedProjectionNode(global::SoProjection* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
-  // SoTouchManager.GetEventbyIndex, SoTouchManager.GetEventById
+  // SoTouchManager.GetEventById, SoTouchManager.GetEventbyIndex
   internal static global::IXLAVIK.Inventor.SoNetBase GetManagedTouchEvent(global::SoTouchEvent* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SbProj4Projection.GetCoordinateSystem
   internal static global::SbProj4Projection.CoordinateSystem SbProj4Projection_GetCoordinateSystem(global::SbProj4Projection* p0) {
