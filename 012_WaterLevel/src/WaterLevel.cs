@@ -227,7 +227,7 @@ namespace WaterLevel
 
             // With the arrow hidden, the axis keeps only the cylinder and its default arrow part
             // is left untouched.
-            if (axis.arrowVisibility.Value == PoAxis.Visibilities.OFF)
+            if (axis.arrowVisibility.Value == PoAxis.Visibilities.VISIBILITY_OFF)
                 return;
 
             // Arrow cone
@@ -477,7 +477,7 @@ namespace WaterLevel
             currCurve.point.SetValues(0, curvePts);
 
             currCurve.isCurveFilled.Value = true;
-            currCurve.markerFilterType.Value = PoCurve.FilterTypes.INCREASING_X;
+            currCurve.markerFilterType.Value = PoCurve.FilterTypes.ALL_POINTS;
 
             currCurve.Set("markerApp.material", "diffuseColor 0.8 0.8 0.8");
             currCurve.Set("markerApp.drawStyle", "pointSize 5.0");
@@ -510,8 +510,8 @@ namespace WaterLevel
             levelZAxe.end.Value = 10.0f;
 
             levelZAxe.type.Value = PoCartesianAxis.Types.ZX;
-            levelZAxe.gradPath.Value = PoAxis.TextPaths.UP;
-            levelZAxe.gradPosition.Value = PoAxis.GradPositions.BELOW;
+            levelZAxe.gradPath.Value = PoAxis.TextPaths.PATH_UP;
+            levelZAxe.gradPosition.Value = PoAxis.GradPositions.GRAD_BELOW;
 
 	        SoTranslation ltransform = new SoTranslation();
             ltransform.translation.SetValue(0, -0.1f*domainSize[1], 0.25f*domainSize[2]);

@@ -7,8 +7,8 @@ namespace CartesianGrid3DVec
 	using System.ComponentModel;
 	using IXLAVIK.Inventor.Fields;
 	using IXLAVIK.Inventor.Nodes;
-	using IXLAVIK.MeshViz.Data.PoMesh3D;
-	using IXLAVIK.MeshViz.Data.PoMesh3DVec;
+	using static IXLAVIK.MeshViz.Data.PoMesh3D;
+	using static IXLAVIK.MeshViz.Data.PoMesh3DVec;
 
 	/// <summary>
 	/// Summary description for Parameters.
@@ -977,86 +977,86 @@ namespace CartesianGrid3DVec
 
 		/// <summary>
 		/// The order of each item array fixes what Initialize selects by index. With this order,
-		/// index 0 gives DENSITY; in the body-type array, index 1 gives LPM. Reordering an array
+		/// index 0 gives TOO_SMALL; in the body-type array, index 1 gives LINE. Reordering an array
 		/// silently changes the initial setting. The handlers cast SelectedItem back to the enum,
 		/// so every item must be of the array's type.
 		/// </summary>
 		private EliminationStatusType[] comboTypeOfEliminationItems = new EliminationStatusType[] 
-																		{ EliminationStatusType.DENSITY,
-																		    EliminationStatusType.LENGTH,
-																		    EliminationStatusType.BOTH,
+																		{ EliminationStatusType.TOO_SMALL,
+																		    EliminationStatusType.TOO_LONG,
+																		    EliminationStatusType.TOO_SMALL_OR_LONG,
 																		    EliminationStatusType.NONE
 																		};
 
 		private BodyShapes[] comboBodyTypeItems = new BodyShapes[] 
-														{ BodyShapes.LPPPM,
-														    BodyShapes.LPM,
-														    BodyShapes.LP
+														{ BodyShapes.NO_BODY,
+														    BodyShapes.LINE,
+														    BodyShapes.CYLINDER
 														};
 
 		private BodyLengthTypes[] comboBodyLenTypeItems = new BodyLengthTypes[] 
-														    { BodyLengthTypes.CONSTANT,
-														        BodyLengthTypes.UNIT
+														    { BodyLengthTypes.CONSTANT_LENGTH,
+														        BodyLengthTypes.RELATIVE_LENGTH
 														    };
 
 		private BodyRadiusTypes[] comboBodyRadiusTypeItems = new BodyRadiusTypes[] 
-														    { BodyRadiusTypes.CONSTANT,
-														      BodyRadiusTypes.MINMAXCOLORMAPVALUE
+														    { BodyRadiusTypes.CONSTANT_RADIUS,
+														      BodyRadiusTypes.RELATIVE_RADIUS
 														    };
 
 		private ArrowColoringTypes[] comboBodyColorTypeItems = new ArrowColoringTypes[] 
-														     { ArrowColoringTypes.ORIENTATION,
-														       ArrowColoringTypes.INTENSITY,
-														       ArrowColoringTypes.MINMAXCOLORMAPVALUE
+														     { ArrowColoringTypes.CONSTANT_COLOR,
+														       ArrowColoringTypes.MODULE_MAPPING_COLOR,
+														       ArrowColoringTypes.SCALAR_MAPPING_COLOR
 														     };
 
 		private ArrowShapes[] comboStartArrowTypeItems = new ArrowShapes[] 
-														  { ArrowShapes.LPLLMP,
-														    ArrowShapes.LPLMP,
-														    ArrowShapes.LLMP,
-														    ArrowShapes.LPMP,
-														    ArrowShapes.LLP,
-														    ArrowShapes.LMP,
-														    ArrowShapes.PLLP,
-														    ArrowShapes.PLMP,
-														    ArrowShapes.LP,
-														    ArrowShapes.M,
-														    ArrowShapes.P
+														  { ArrowShapes.NO_SHAPE,
+														    ArrowShapes.POINT,
+														    ArrowShapes.CHEVRON,
+														    ArrowShapes.TRIANGLE,
+														    ArrowShapes.RECTANGLE,
+														    ArrowShapes.CONE,
+														    ArrowShapes.BOX,
+														    ArrowShapes.SPHERE,
+														    ArrowShapes.INDIRECT_CHEVRON,
+														    ArrowShapes.INDIRECT_TRIANGLE,
+														    ArrowShapes.INDIRECT_CONE
 														  };
 
 		private ArrowHeightTypes[] comboStartArrowHeightItems = new ArrowHeightTypes[] 
-														  { ArrowHeightTypes.DIAMETER,
-														    ArrowHeightTypes.CONSTANT
+														  { ArrowHeightTypes.RELATIVE_HEIGHT,
+														    ArrowHeightTypes.CONSTANT_HEIGHT
 														  };
 
 		private ArrowColoringTypes[] comboStartArrowColorItems = new ArrowColoringTypes[] 
-														  { ArrowColoringTypes.ORIENTATION,
-														    ArrowColoringTypes.INTENSITY,
-														    ArrowColoringTypes.MINMAXCOLORMAPVALUE
+														  { ArrowColoringTypes.CONSTANT_COLOR,
+														    ArrowColoringTypes.MODULE_MAPPING_COLOR,
+														    ArrowColoringTypes.SCALAR_MAPPING_COLOR
 														  };
 		private ArrowShapes[] comboEndArrowTypeItems = new ArrowShapes[] 
-														  { ArrowShapes.LPLLMP,
-														    ArrowShapes.LPLMP,
-														    ArrowShapes.LLMP,
-														    ArrowShapes.LPMP,
-														    ArrowShapes.LLP,
-														    ArrowShapes.LMP,
-														    ArrowShapes.PLLP,
-														    ArrowShapes.PLMP,
-														    ArrowShapes.LP,
-														    ArrowShapes.M,
-														    ArrowShapes.P
+														  { ArrowShapes.NO_SHAPE,
+														    ArrowShapes.POINT,
+														    ArrowShapes.CHEVRON,
+														    ArrowShapes.TRIANGLE,
+														    ArrowShapes.RECTANGLE,
+														    ArrowShapes.CONE,
+														    ArrowShapes.BOX,
+														    ArrowShapes.SPHERE,
+														    ArrowShapes.INDIRECT_CHEVRON,
+														    ArrowShapes.INDIRECT_TRIANGLE,
+														    ArrowShapes.INDIRECT_CONE
 														  };
 
 		private ArrowHeightTypes[] comboEndArrowHeightItems = new ArrowHeightTypes[] 
-														  { ArrowHeightTypes.DIAMETER,
-														    ArrowHeightTypes.CONSTANT
+														  { ArrowHeightTypes.RELATIVE_HEIGHT,
+														    ArrowHeightTypes.CONSTANT_HEIGHT
 														  };
 
 		private ArrowColoringTypes[] comboEndArrowColorItems = new ArrowColoringTypes[] 
-														  { ArrowColoringTypes.ORIENTATION,
-														    ArrowColoringTypes.INTENSITY,
-														    ArrowColoringTypes.MINMAXCOLORMAPVALUE
+														  { ArrowColoringTypes.CONSTANT_COLOR,
+														    ArrowColoringTypes.MODULE_MAPPING_COLOR,
+														    ArrowColoringTypes.SCALAR_MAPPING_COLOR
 														  };
 
 
@@ -1134,7 +1134,7 @@ namespace CartesianGrid3DVec
 
 			foreach (ArrowShapes ctr9 in comboEndArrowTypeItems)
 				comboBoxEndArrowType.Items.Add(ctr9);
-			// Index 2 selects LLMP for the end arrow, while the start arrow gets index 0, LPLLMP.
+			// Index 2 selects CHEVRON for the end arrow, while the start arrow gets index 0, NO_SHAPE.
 			comboBoxEndArrowType.SelectedIndex = 2;
 
 			foreach (ArrowColoringTypes ctlr5 in comboEndArrowColorItems)

@@ -147,7 +147,7 @@ namespace MeshContouring
             {
                 // With isDataDuplicated true, the values are edited through value set 0 held by
                 // pbmesh, and pbmesh is assigned to the mesh field again afterwards.
-                SbNativeFloatArray vmt = (SbNativeFloatArray)pbmesh.GetValuesSet(0);
+                IXLAVIK.Inventor.Generic.SbNativeArray<float> vmt = pbmesh.GetValuesSet(0);
                 for (int i = 0; i < num_nodes; ++i)
                 {
                     float val = (float)vmt[i];
@@ -199,7 +199,7 @@ namespace MeshContouring
             
             meshContouring = new PoMeshContouring();
 		    meshContouring.valuesIndex.Value = 0;
-		    meshContouring.coloringType.Value = PoMesh.ColoringTypes.COLOR_INTERPOLATE;
+		    meshContouring.coloringType.Value = PoMesh.ColoringTypes.COLOR_MAPPING;
 		    
 		    PoMeshLimit limit = new PoMeshLimit();
 		    

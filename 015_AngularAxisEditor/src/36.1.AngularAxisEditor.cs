@@ -125,7 +125,7 @@ namespace AngularAxisEditor
             // Creates editor
             PoXtAngularAxisEditor editor = new PoXtAngularAxisEditor(_parent, "angularAxis",
                                               false);
-            editor.SetPresentation(PoXtAxisEditor.Presentations.DIALOG);
+            editor.SetPresentation(PoXtAxisEditor.Presentations.LABEL_UNFOLD);
             editor.Attach(angularAxis);
 
             // Scene graph and viewer settings

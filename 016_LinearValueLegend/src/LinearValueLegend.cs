@@ -168,7 +168,7 @@ public class LinearValueLegend : System.Windows.Forms.Form {
      this.legend = new PoLinearValueLegend(
                     new SbVec2f(0, 0),
                     new SbVec2f(0.3f, 1),
-                    PoLinearValueLegend.ValueDistributions.REGULAR);
+                    PoLinearValueLegend.ValueDistributions.LINEAR_VALUES);
 
       // Set title
       this.legend.titleString.Value = "Pressure";
@@ -179,7 +179,7 @@ public class LinearValueLegend : System.Windows.Forms.Form {
                        PoLegend.Visibilities.VISIBILITY_ON;
       this.legend.boxRatio.Value = 2;
       this.legend.incrementType.Value =
-                     PoLegend.IncrementTypes.REGULAR;
+                     PoLegend.IncrementTypes.VERTICAL_INCREMENT;
 
       // Set background color through the SoBaseKit.Set method.
       legend.Set("backgroundApp.material", "diffuseColor 0 0 0");
@@ -193,7 +193,7 @@ public class LinearValueLegend : System.Windows.Forms.Form {
       editor = new PoXtLinearValueLegendEditor(_parent,
                 "Legend Editor", false);
 
-      editor.SetPresentation(PoXtLegendEditor.Presentations.COMPACT);
+      editor.SetPresentation(PoXtLegendEditor.Presentations.TOGGLE_FOLD);
 
       // Attaching binds the editor to this legend, so its settings act on this legend.
       editor.Attach(this.legend);

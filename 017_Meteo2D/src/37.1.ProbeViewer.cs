@@ -288,12 +288,12 @@ namespace Meteo2D
 			if(index != -1)
 			{
                
-				SbNativeFloatArray  nativeValues = (SbNativeFloatArray)mesh.GetValuesSet(index);//on prend le jeu d'indice designe par la sonde
+				IXLAVIK.Inventor.Generic.SbNativeArray<float>  nativeValues = mesh.GetValuesSet(index);//on prend le jeu d'indice designe par la sonde
 				string texte = "";
 				float[] values = new float[nativeValues.Length];
 				// Copies every value into a managed array so the cell can interpolate at the probe
 				// position.
-				nativeValues.CopyTo(values,nativeValues.Length);
+				Array.Copy(nativeValues.ToArray(), values, nativeValues.Length);
 				if (nativeValues.Length > 0)
 				{
 					// locate the point in the cell and get the value

@@ -16,13 +16,13 @@ namespace Meteo2D
     {
 
         public PoMeshContouring.AnnotPaths[] annoPathItems = new PoMeshContouring.AnnotPaths[]{
-                                                                              PoMeshContouring.AnnotPaths.NO_PATH, 
-                                                                              PoMeshContouring.AnnotPaths.ISOLINE_PATH, 
-                                                                              PoMeshContouring.AnnotPaths.BORDER_PATH};
+                                                                              PoMeshContouring.AnnotPaths.TANGENTIAL_PATH, 
+                                                                              PoMeshContouring.AnnotPaths.HORIZONTAL_PATH, 
+                                                                              PoMeshContouring.AnnotPaths.VERTICAL_PATH};
         public PoMeshContouring.AnnotCrossStatusType[] annoCrossItems = new PoMeshContouring.AnnotCrossStatusType[]{
-                                                                          PoMeshContouring.AnnotCrossStatusType.ALLOW_ALL_CROSSING, 
-                                                                          PoMeshContouring.AnnotCrossStatusType.FORBID_CROSSING_ALL, 
-                                                                          PoMeshContouring.AnnotCrossStatusType.FORBID_CROSSING_NEARBY};
+                                                                          PoMeshContouring.AnnotCrossStatusType.CROSS_CONTOUR, 
+                                                                          PoMeshContouring.AnnotCrossStatusType.DONT_CROSS_CONTOUR, 
+                                                                          PoMeshContouring.AnnotCrossStatusType.CROSS_MINOR_CONTOUR};
 
         private PoMeshFilled _MeshFilled;
         private PoMeshLimit _MeshLimit;
@@ -125,7 +125,7 @@ namespace Meteo2D
 
             //option de coupe
 			_MeshSides = new PoMeshSides();
-			_MeshSides.thresholdType.Value= PoMeshSides.ThresholdTypes.ABOVE_VALUE;
+			_MeshSides.thresholdType.Value= PoMeshSides.ThresholdTypes.THRESHOLD_VALUE;
 			_MeshSides.zValuesIndex.ConnectFrom(_MeshFilled.zValuesIndex);
 
             //seuil de gicumpagbe des facet par rapport a l'axe
@@ -299,7 +299,7 @@ namespace Meteo2D
 				_MeshFilled.zValuesIndex.Value = -1;
 				// Side thresholding is turned off with altitude and is not turned back on in this
 				// file.
-				_MeshSides.thresholdType.Value = PoMeshSides.ThresholdTypes.NO_THRESHOLD;
+				_MeshSides.thresholdType.Value = PoMeshSides.ThresholdTypes.THRESHOLD_ZMIN;
 			}
 		}
 
@@ -322,7 +322,7 @@ namespace Meteo2D
 					SbVec3f max = (SbVec3f)_domain.max.Value;
 					// Sets the domain to its own bounds again with AS_MESH, so the domain box is
 					// refitted to the mesh after its z changes.
-					_domain.SetValues(min, max,PoDomain.BoundingBoxTypes.AS_MESH);
+					_domain.SetValues(min, max,PoDomain.BoundingBoxTypes.AS_IS);
 
 				}
 			}

@@ -34,14 +34,14 @@ namespace Meteo2D
 		/// The annotation handlers pass SelectedIndex, not the enum item, so the viewer sees only
 		/// the position in this array and the two must stay in the same order.
 		/// </summary>
-		private PoMeshContouring.AnnotPaths[] annoPathItems = new PoMeshContouring.AnnotPaths[] { PoMeshContouring.AnnotPaths.FROM_TOP_LEFT, PoMeshContouring.AnnotPaths.FROM_BOT_RIGHT, PoMeshContouring.AnnotPaths.PARALLEL };
-		private PoMeshContouring.AnnotCrossStatusType[] annoCrossItems = new PoMeshContouring.AnnotCrossStatusType[] { PoMeshContouring.AnnotCrossStatusType.CROSS_NOW, PoMeshContouring.AnnotCrossStatusType.CROSS_NEVER, PoMeshContouring.AnnotCrossStatusType.CROSS_MULTIPLE };
-        private PoMesh2DVec.BodyLengthTypes[] comboBodyLenTypeItems = new PoMesh2DVec.BodyLengthTypes[] { PoMesh2DVec.BodyLengthTypes.CARRLEY_BODY, PoMesh2DVec.BodyLengthTypes.ELLIPTIC_BODY };
+		private PoMeshContouring.AnnotPaths[] annoPathItems = new PoMeshContouring.AnnotPaths[] { PoMeshContouring.AnnotPaths.TANGENTIAL_PATH, PoMeshContouring.AnnotPaths.HORIZONTAL_PATH, PoMeshContouring.AnnotPaths.VERTICAL_PATH };
+		private PoMeshContouring.AnnotCrossStatusType[] annoCrossItems = new PoMeshContouring.AnnotCrossStatusType[] { PoMeshContouring.AnnotCrossStatusType.CROSS_CONTOUR, PoMeshContouring.AnnotCrossStatusType.DONT_CROSS_CONTOUR, PoMeshContouring.AnnotCrossStatusType.CROSS_MINOR_CONTOUR };
+        private PoMesh2DVec.BodyLengthTypes[] comboBodyLenTypeItems = new PoMesh2DVec.BodyLengthTypes[] { PoMesh2DVec.BodyLengthTypes.CONSTANT_LENGTH, PoMesh2DVec.BodyLengthTypes.RELATIVE_LENGTH };
         /// <summary>
         /// The end arrow type handler passes the selected position in this list. Initialize
-        /// preselects index 2, ARROW_SHAPE_ELLIPSE.
+        /// preselects index 2, CHEVRON.
         /// </summary>
-        private PoMesh2DVec.ArrowShapes[] comboStartArrowTypeItems = new PoMesh2DVec.ArrowShapes[] { PoMesh2DVec.ArrowShapes.ARROW_SHAPE_NONE, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_DISK, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_ELLIPSE, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_ELLIPTIC_CONE, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_LINE, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_SPHERE, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_DIABOLO_BASIC, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_DIABOLO_FLAT, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_QUIVER, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_SIMPLE_TRIANGLE, PoMesh2DVec.ArrowShapes.ARROW_SHAPE_TRIANGLE };
+        private PoMesh2DVec.ArrowShapes[] comboStartArrowTypeItems = new PoMesh2DVec.ArrowShapes[] { PoMesh2DVec.ArrowShapes.NO_SHAPE, PoMesh2DVec.ArrowShapes.POINT, PoMesh2DVec.ArrowShapes.CHEVRON, PoMesh2DVec.ArrowShapes.TRIANGLE, PoMesh2DVec.ArrowShapes.RECTANGLE, PoMesh2DVec.ArrowShapes.CONE, PoMesh2DVec.ArrowShapes.BOX, PoMesh2DVec.ArrowShapes.SPHERE, PoMesh2DVec.ArrowShapes.INDIRECT_CHEVRON, PoMesh2DVec.ArrowShapes.INDIRECT_TRIANGLE, PoMesh2DVec.ArrowShapes.INDIRECT_CONE };
 		private System.Windows.Forms.TabControl tabControlParameters;
 		private System.Windows.Forms.TabPage tabPageScalar;
 		private System.Windows.Forms.TabPage tabPageVector;

@@ -162,13 +162,13 @@ public class StreamViewer
       _MeshStreamLines = new PoStreamLine();
       // Every representation reads vector set 0, the same set that val above was measured on.
       _MeshStreamLines.vecsIndex.Value = 0;
-      _MeshStreamLines.coloringType.Value = PoMesh.ColoringTypes.BY_ID;
+      _MeshStreamLines.coloringType.Value = PoMesh.ColoringTypes.COLOR_INHERITED;
       _MeshStreamLines.integrationMaxStepNumber.Value = DEF_MAX_STEP_NUM;
       _MeshStreamLines.colors.SetValues(0,colors);
 
       _MeshStreamPoint = new PoStreamPointMotion();
       _MeshStreamPoint.vecsIndex.Value = 0;
-      _MeshStreamPoint.coloringType.Value = PoMesh.ColoringTypes.BY_ID;
+      _MeshStreamPoint.coloringType.Value = PoMesh.ColoringTypes.COLOR_INHERITED;
       // Motion nodes share the stream-line start points, so MoveStreamSource only needs to write
       // _MeshStreamLines.
       _MeshStreamPoint.startPoints.ConnectFrom(_MeshStreamLines.startPoints);
@@ -181,7 +181,7 @@ public class StreamViewer
 
       _MeshStreamSphere = new PoStreamSphereMotion();
       _MeshStreamSphere.vecsIndex.Value = 0;
-      _MeshStreamSphere.coloringType.Value = PoMesh.ColoringTypes.BY_ID;
+      _MeshStreamSphere.coloringType.Value = PoMesh.ColoringTypes.COLOR_INHERITED;
       _MeshStreamSphere.startPoints.ConnectFrom(_MeshStreamLines.startPoints);
       _MeshStreamSphere.pulseFrequency.ConnectFrom(_MeshStreamPoint.pulseFrequency);
       _MeshStreamSphere.timeStep.ConnectFrom(_MeshStreamPoint.timeStep);
@@ -192,7 +192,7 @@ public class StreamViewer
 
       _MeshStreamLineParticle = new PoStreamLineMotion();
       _MeshStreamLineParticle.vecsIndex.Value = 0;
-      _MeshStreamLineParticle.coloringType.Value = PoMesh.ColoringTypes.BY_ID;
+      _MeshStreamLineParticle.coloringType.Value = PoMesh.ColoringTypes.COLOR_INHERITED;
       _MeshStreamLineParticle.startPoints.ConnectFrom(_MeshStreamLines.startPoints);
       _MeshStreamLineParticle.pulseFrequency.ConnectFrom(_MeshStreamPoint.pulseFrequency);
       _MeshStreamLineParticle.timeStep.ConnectFrom(_MeshStreamPoint.timeStep);
@@ -200,7 +200,7 @@ public class StreamViewer
 
       _MeshStreamTadpole = new PoStreamTadpoleMotion();
       _MeshStreamTadpole.vecsIndex.Value = 0;
-      _MeshStreamTadpole.coloringType.Value = PoMesh.ColoringTypes.BY_ID;
+      _MeshStreamTadpole.coloringType.Value = PoMesh.ColoringTypes.COLOR_INHERITED;
       _MeshStreamTadpole.startPoints.ConnectFrom(_MeshStreamLines.startPoints);
       _MeshStreamTadpole.pulseFrequency.ConnectFrom(_MeshStreamPoint.pulseFrequency);
       _MeshStreamTadpole.timeStep.ConnectFrom(_MeshStreamPoint.timeStep);
@@ -209,7 +209,7 @@ public class StreamViewer
 
       _MeshStreamSurfaces = new PoStreamSurface();
       _MeshStreamSurfaces.vecsIndex.Value = 0;
-      _MeshStreamSurfaces.coloringType.Value = PoMesh.ColoringTypes.BY_ID;
+      _MeshStreamSurfaces.coloringType.Value = PoMesh.ColoringTypes.COLOR_INHERITED;
       // The surface rake is seeded once at the box center and does not follow the dragger-driven
       // start points.
       _MeshStreamSurfaces.startPoints.Set1Value(0, centerPt);

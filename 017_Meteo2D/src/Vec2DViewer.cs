@@ -43,18 +43,18 @@ namespace Meteo2D
 
     // Arrows :
 
-    PoMesh2DVec.ArrowShapes[] comboStartArrowTypeItems = { PoMesh2DVec.ArrowShapes.NO_ARROW, PoMesh2DVec.ArrowShapes.OPEN_ARROW_BULLET,
-                                                 PoMesh2DVec.ArrowShapes.BULLET, PoMesh2DVec.ArrowShapes.OPEN_ARROW,
-                                                 PoMesh2DVec.ArrowShapes.FILLED_CONE, PoMesh2DVec.ArrowShapes.OPEN_CONE,
-                                                 PoMesh2DVec.ArrowShapes.CUBE, PoMesh2DVec.ArrowShapes.SPHERE,
-                                                 PoMesh2DVec.ArrowShapes.REVERSE_OPEN_ARROW, PoMesh2DVec.ArrowShapes.REVERSE_OPEN_ARROW_BULLET,
-                                                 PoMesh2DVec.ArrowShapes.REVERSE_BULLET
+    PoMesh2DVec.ArrowShapes[] comboStartArrowTypeItems = { PoMesh2DVec.ArrowShapes.NO_SHAPE, PoMesh2DVec.ArrowShapes.POINT,
+                                                 PoMesh2DVec.ArrowShapes.CHEVRON, PoMesh2DVec.ArrowShapes.TRIANGLE,
+                                                 PoMesh2DVec.ArrowShapes.RECTANGLE, PoMesh2DVec.ArrowShapes.CONE,
+                                                 PoMesh2DVec.ArrowShapes.BOX, PoMesh2DVec.ArrowShapes.SPHERE,
+                                                 PoMesh2DVec.ArrowShapes.INDIRECT_CHEVRON, PoMesh2DVec.ArrowShapes.INDIRECT_TRIANGLE,
+                                                 PoMesh2DVec.ArrowShapes.INDIRECT_CONE
         };
 
     /// <summary>
     /// The index passed to SetArrowHeightType selects from this array: 0 by radius, 1 by vector.
     /// </summary>
-    PoMesh2DVec.ArrowHeightTypes[] comboBodyLenTypeItems = { PoMesh2DVec.ArrowHeightTypes.BY_RADIUS, PoMesh2DVec.ArrowHeightTypes.BY_VECTOR };
+    PoMesh2DVec.ArrowHeightTypes[] comboBodyLenTypeItems = { PoMesh2DVec.ArrowHeightTypes.CONSTANT_HEIGHT, PoMesh2DVec.ArrowHeightTypes.RELATIVE_HEIGHT };
 
     public Vec2DViewer()
     {
@@ -107,11 +107,11 @@ namespace Meteo2D
         _MeshVecField = new PoMesh2DVec();
         _MeshVecField.vecsIndex.Value = 0;
         _MeshVecField.bodyLengthFactor.Value = _VecLengthFactor;
-        // BY_VECTOR scales each arrow by its vector, so the factor above sets the length relative
+        // RELATIVE_LENGTH scales each arrow by its vector, so the factor above sets the length relative
         // to the vector magnitude.
-        _MeshVecField.bodyLengthType.Value = PoMesh2DVec.BodyLengthTypes.BY_VECTOR;
+        _MeshVecField.bodyLengthType.Value = PoMesh2DVec.BodyLengthTypes.RELATIVE_LENGTH;
         _MeshVecField.endArrowHeightFactor.Value = 0.25f;
-        _MeshVecField.bodyColoringType.Value = PoMesh2DVec.ArrowColoringTypes.BY_NODE;
+        _MeshVecField.bodyColoringType.Value = PoMesh2DVec.ArrowColoringTypes.SCALAR_MAPPING_COLOR;
         _MeshVecFieldSwitch = new SoSwitch();
         _MeshVecFieldSwitch.AddChild( _MeshVecField );
         // Hidden at build time; SetVectorFieldEnabled shows it.

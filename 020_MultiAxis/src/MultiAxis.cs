@@ -63,7 +63,7 @@ namespace MultiAxis
             viewer = new IXLAVIK.Inventor.Win.Viewers.SoWinExaminerViewer(this);
 
             viewer.SetAntialiasing(3.0f,
-                             IXLAVIK.Inventor.SoSceneManager.AntialiasingModes.AUTO_INCREASING_QUALITY_LEVEL);
+                             IXLAVIK.Inventor.SoSceneManager.AntialiasingModes.AUTO);
 
             viewer.SetTitle("Axis");
 
@@ -103,7 +103,7 @@ namespace MultiAxis
                 // axis and curves use the same base
                 x.start.Value = new SbVec3f(0, -1, 0);
                 x.end.Value = 13;
-                x.type.Value = PoLinearAxis.Types.ABOVE;
+                x.type.Value = PoLinearAxis.Types.XY;
 
                 IXLAVIK.MeshViz.Graph.PoLinearAxis y = new IXLAVIK.MeshViz.Graph.PoLinearAxis();
 
@@ -113,7 +113,7 @@ namespace MultiAxis
                 y.Set("appearance.material", "diffuseColor 0 0 0");
 
                 y.end.Value = 1;
-                y.type.Value = PoLinearAxis.Types.RIGHT;
+                y.type.Value = PoLinearAxis.Types.YX;
 
                 // Simple curve (sinus)
                 PoCurve curve = new PoCurve();
@@ -181,7 +181,7 @@ namespace MultiAxis
 
                 y.Set("appearance.material", "diffuseColor 0 0 0");
                 y.end.Value = 20;
-                y.type.Value = PoLinearAxis.Types.RIGHT;
+                y.type.Value = PoLinearAxis.Types.YX;
 
                 PoDomain domain = new PoDomain();
 

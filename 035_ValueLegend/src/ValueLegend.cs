@@ -70,7 +70,7 @@ namespace ValueLegend
             PoLinearValueLegend legend = new PoLinearValueLegend(
                                           new SbVec2f(0.0f, 0.0f),
                                           new SbVec2f(0.3f, 1.0f),
-                                          PoLinearValueLegend.ValueDistributions.REGULAR);
+                                          PoLinearValueLegend.ValueDistributions.LINEAR_VALUES);
 
             legend.Set("backgroundApp.material", "diffuseColor .4 .4 .4");
 

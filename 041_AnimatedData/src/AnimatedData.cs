@@ -55,7 +55,7 @@ namespace AnimatedData{
                                               SoWinFullViewer.BuildFlags.BUILD_ALL,
                                               SoWinViewer.Types.BROWSER );
 
-            viewer.SetAntialiasing(3, SoSceneManager.AntialiasingModes.QUAD_BUFFER);
+            viewer.SetAntialiasing(3, SoSceneManager.AntialiasingModes.AUTO);
             viewer.SetTitle( "AnimatedData" );
 
             SoAnnotation myRoot = new SoAnnotation();

@@ -44,7 +44,7 @@ namespace MeshThreshold
             InitializeComponent();
             // Create the viewer
             this.viewer = new SoWinExaminerViewer(this);
-            this.viewer.SetAntialiasing(3, SoSceneManager.AntialiasingModes.SMOOTHING);
+            this.viewer.SetAntialiasing(3, SoSceneManager.AntialiasingModes.FXAA);
             // Set the title
             this.viewer.SetTitle("Axis");
             SoSeparator root = this.sample();

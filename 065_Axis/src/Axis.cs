@@ -63,7 +63,7 @@ public class Axis : System.Windows.Forms.Form
 			 SoWinFullViewer.BuildFlags.BUILD_ALL,
 			 SoWinViewer.Types.BROWSER);
 
-      viewer.SetAntialiasing(3.0f,IXLAVIK.Inventor.SoSceneManager.AntialiasingModes.EDGE_AND_TEXTURE);
+      viewer.SetAntialiasing(3.0f,IXLAVIK.Inventor.SoSceneManager.AntialiasingModes.SUPERSAMPLING);
       viewer.SetTitle("Axis");
       // sample5 is the chart shown at startup; return another sample method here to show a
       // different variant.
@@ -145,7 +145,7 @@ public class Axis : System.Windows.Forms.Form
           axis.gridVisibility.Value = PoAxis.Visibilities.VISIBILITY_ON;
           // Grid lines from the x axis extend 12 units, the full height from -6 to 6.
           axis.gridLengthGradOtherSide.Value = 12;
-          axis.tickSubDef.Value = PoAxis.TickSubDefs.N_PERIOD;
+          axis.tickSubDef.Value = PoAxis.TickSubDefs.PERIOD_MAIN_TICK;
  
 
           PoLinearAxis axis2 = new PoLinearAxis();
@@ -156,7 +156,7 @@ public class Axis : System.Windows.Forms.Form
           axis2.gridVisibility.Value = PoAxis.Visibilities.VISIBILITY_ON;
           // Grid lines from the y axis extend 4π, the full width of the domain.
           axis2.gridLengthGradOtherSide.Value = (float)(4 * Math.PI);
-          axis2.tickSubDef.Value = PoAxis.TickSubDefs.N_TICK; 
+          axis2.tickSubDef.Value = PoAxis.TickSubDefs.NUM_SUB_TICK; 
           // With N_TICK this value is read as a tick count rather than a period.
           axis2.tickNumOrPeriod.Value = 2;
 
@@ -199,7 +199,7 @@ public class Axis : System.Windows.Forms.Form
           PoLinearAxis axis1 = (PoLinearAxis)axis.GetPart("xAxis", true);
           PoLinearAxis axis2 = (PoLinearAxis)axis.GetPart("yAxis", true);
           axis1.step.Value = 1;
-          axis2.tickSubDef.Value = PoAxis.TickSubDefs.N_TICK; 
+          axis2.tickSubDef.Value = PoAxis.TickSubDefs.NUM_SUB_TICK; 
 
           PoDomain domain = new PoDomain();
           domain.min.Value = new SbVec3f(0, -6, 0);

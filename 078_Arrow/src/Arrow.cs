@@ -27,7 +27,7 @@ namespace Arrow
          arrow.point.SetValues(0, new SbVec2f[]{new SbVec2f(0, 0),
                     new SbVec2f(10, 10),
                     new SbVec2f(20, 10)});
-          arrow.endPatternType.Value = PoArrow.PatternTypes.OPEN_ARROW;
+          arrow.endPatternType.Value = PoArrow.PatternTypes.DIRECT_TRIANGLE;
           arrow.Set("endApp.material","diffuseColor 0 1 0 ");
           arrow.Set("appearance.material","diffuseColor 0 0 0");
           arrow.patternWidth.Value = 0.1F;

@@ -925,83 +925,83 @@ namespace CartesianGrid2DVec
 		/// </summary>
 		EliminationStatusType[] comboTypeOfEliminationItems=
 			{
-				EliminationStatusType.ARROW_ELIM_OVERLAP,
-				EliminationStatusType.ARROW_ELIM_RANDOM,
-				EliminationStatusType.ARROW_ELIM_SCALED_LEN,
-				EliminationStatusType.ARROW_NO_ELIM
+				EliminationStatusType.TOO_SMALL,
+				EliminationStatusType.TOO_LONG,
+				EliminationStatusType.TOO_SMALL_OR_LONG,
+				EliminationStatusType.NONE
 			};
 		BodyShapes[] comboBodyTypeItems=
 			{
-				BodyShapes.ARROW_BODY_HEXAGONAL,
-				BodyShapes.ARROW_BODY_PPPMP,
-				BodyShapes.ARROW_BODY_PPP
+				BodyShapes.NO_BODY,
+				BodyShapes.LINE,
+				BodyShapes.CYLINDER
 			};
 		BodyLengthTypes[] comboBodyLenTypeItems=
 			{
-				BodyLengthTypes.ARROW_DEFAULT_LENGTH,
-				BodyLengthTypes.ARROW_DEFAULT_MAG
+				BodyLengthTypes.CONSTANT_LENGTH,
+				BodyLengthTypes.RELATIVE_LENGTH
 			};
 		BodyRadiusTypes[] comboBodyRadiusTypeItems=
 			{
-				BodyRadiusTypes.ARROW_RADIUS_MAGNITUDE,
-				BodyRadiusTypes.ARROW_RADIUS_VALUE
+				BodyRadiusTypes.RELATIVE_RADIUS,
+				BodyRadiusTypes.CONSTANT_RADIUS
 			};
 		ArrowColoringTypes[] comboBodyColorTypeItems=
 			{
-				ArrowColoringTypes.ARROW_COLOR_ARROW,
-				ArrowColoringTypes.ARROW_COLOR_MAGNITUDE,
-				ArrowColoringTypes.ARROW_COLOR_MESH
+				ArrowColoringTypes.CONSTANT_COLOR,
+				ArrowColoringTypes.MODULE_MAPPING_COLOR,
+				ArrowColoringTypes.SCALAR_MAPPING_COLOR
 			};
 		ArrowShapes[] comboStartArrowTypeItems=
 			{
-				ArrowShapes.ARROW_NONE,
-				ArrowShapes.ARROW_TETRAHEDRON,
-				ArrowShapes.ARROW_PRISM,
-				ArrowShapes.ARROW_PYRAMID,
-				ArrowShapes.ARROW_DISCRETE,
-				ArrowShapes.ARROW_DISCRETE_PRISM,
-				ArrowShapes.ARROW_DISCRETE_POINT_PRISM,
-				ArrowShapes.ARROW_DISCRETE_PRISM_POINT,
-				ArrowShapes.ARROW_DISCRETE_POINT_PRISM_POINT,
-				ArrowShapes.ARROW_PLANE,
-				ArrowShapes.ARROW_PLANE_TUBE
+				ArrowShapes.NO_SHAPE,
+				ArrowShapes.POINT,
+				ArrowShapes.CHEVRON,
+				ArrowShapes.TRIANGLE,
+				ArrowShapes.RECTANGLE,
+				ArrowShapes.CONE,
+				ArrowShapes.BOX,
+				ArrowShapes.SPHERE,
+				ArrowShapes.INDIRECT_CHEVRON,
+				ArrowShapes.INDIRECT_TRIANGLE,
+				ArrowShapes.INDIRECT_CONE
 			};
 		ArrowHeightTypes[] comboStartArrowHeightItems=
 			{
-				ArrowHeightTypes.ARROW_HEIGHT_MAGNITUDE,
-				ArrowHeightTypes.ARROW_HEIGHT_VALUE
+				ArrowHeightTypes.RELATIVE_HEIGHT,
+				ArrowHeightTypes.CONSTANT_HEIGHT
 			};
 		ArrowColoringTypes[] comboStartArrowColorItems=
 			{
-				ArrowColoringTypes.ARROW_COLOR_ARROW,
-				ArrowColoringTypes.ARROW_COLOR_MAGNITUDE,
-				ArrowColoringTypes.ARROW_COLOR_MESH
+				ArrowColoringTypes.CONSTANT_COLOR,
+				ArrowColoringTypes.MODULE_MAPPING_COLOR,
+				ArrowColoringTypes.SCALAR_MAPPING_COLOR
 			};
 		ArrowShapes[] comboEndArrowTypeItems=
 			{	
-				ArrowShapes.ARROW_NONE,
-				ArrowShapes.ARROW_TETRAHEDRON,
-				ArrowShapes.ARROW_PRISM,
-				ArrowShapes.ARROW_PYRAMID,
-				ArrowShapes.ARROW_DISCRETE,
-				ArrowShapes.ARROW_DISCRETE_PRISM,
-				ArrowShapes.ARROW_DISCRETE_POINT_PRISM,
-				ArrowShapes.ARROW_DISCRETE_PRISM_POINT,
-				ArrowShapes.ARROW_DISCRETE_POINT_PRISM_POINT,
-				ArrowShapes.ARROW_PLANE,
-				ArrowShapes.ARROW_PLANE_TUBE
+				ArrowShapes.NO_SHAPE,
+				ArrowShapes.POINT,
+				ArrowShapes.CHEVRON,
+				ArrowShapes.TRIANGLE,
+				ArrowShapes.RECTANGLE,
+				ArrowShapes.CONE,
+				ArrowShapes.BOX,
+				ArrowShapes.SPHERE,
+				ArrowShapes.INDIRECT_CHEVRON,
+				ArrowShapes.INDIRECT_TRIANGLE,
+				ArrowShapes.INDIRECT_CONE
 			};
 
 		ArrowHeightTypes[] comboEndArrowHeightItems=
 			{
-				ArrowHeightTypes.ARROW_HEIGHT_MAGNITUDE,
-				ArrowHeightTypes.ARROW_HEIGHT_VALUE
+				ArrowHeightTypes.RELATIVE_HEIGHT,
+				ArrowHeightTypes.CONSTANT_HEIGHT
 			};
 		ArrowColoringTypes[] comboEndArrowColorItems=
 			{
-				ArrowColoringTypes.ARROW_COLOR_ARROW,
-				ArrowColoringTypes.ARROW_COLOR_MAGNITUDE,
-				ArrowColoringTypes.ARROW_COLOR_MESH
+				ArrowColoringTypes.CONSTANT_COLOR,
+				ArrowColoringTypes.MODULE_MAPPING_COLOR,
+				ArrowColoringTypes.SCALAR_MAPPING_COLOR
 			};
 
 		/// <summary>
@@ -1136,11 +1136,11 @@ namespace CartesianGrid2DVec
 			{
 				// SO_SWITCH_ALL draws all children of the switch and SO_SWITCH_NONE draws none, so
 				// the mesh lines are hidden without being removed from the scene.
-				_cartesianGrid2DVec.MeshLineSwitch.whichChild.Value=IXLAVIK.Inventor.Inventor.SO_SWITCH_ALL;    
+				_cartesianGrid2DVec.MeshLineSwitch.whichChild.Value=IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;    
 			}
 			else
 			{
-				_cartesianGrid2DVec.MeshLineSwitch.whichChild.Value=IXLAVIK.Inventor.Inventor.SO_SWITCH_NONE;    
+				_cartesianGrid2DVec.MeshLineSwitch.whichChild.Value=IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;    
 			}
 		}
 
@@ -1148,11 +1148,11 @@ namespace CartesianGrid2DVec
 		{
 			if(checkBoxVecFields.Checked)
 			{
-				_cartesianGrid2DVec.MeshFieldSwitch.whichChild.Value=IXLAVIK.Inventor.Inventor.SO_SWITCH_ALL;
+				_cartesianGrid2DVec.MeshFieldSwitch.whichChild.Value=IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;
 			}
 			else
 			{
-				_cartesianGrid2DVec.MeshFieldSwitch.whichChild.Value=IXLAVIK.Inventor.Inventor.SO_SWITCH_NONE;
+				_cartesianGrid2DVec.MeshFieldSwitch.whichChild.Value=IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;
 			}
 		}
 

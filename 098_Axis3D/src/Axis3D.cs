@@ -42,7 +42,7 @@ namespace Axis3D
             InitializeComponent();
 
             viewer = new SoWinExaminerViewer(this, "", true);
-            viewer.SetAntialiasing(3.0f, SoSceneManager.AntialiasingModes.SMOOTHING);
+            viewer.SetAntialiasing(3.0f, SoSceneManager.AntialiasingModes.FXAA);
             viewer.SetTitle("Axis");
 
             SoSeparator root;
@@ -98,7 +98,7 @@ namespace Axis3D
 
             PoGroup6Axis3 axis = new PoGroup6Axis3(
                 boundingBoxMin,
-                boundingBoxMax, PoGroup6Axis3.AxisTypes.SHOW_LINE, PoGroup6Axis3.AxisTypes.SHOW_LINE, PoGroup6Axis3.AxisTypes.SHOW_LINE, "", "", "");
+                boundingBoxMax, PoGroup6Axis3.AxisTypes.LINEAR, PoGroup6Axis3.AxisTypes.LINEAR, PoGroup6Axis3.AxisTypes.LINEAR, "", "", "");
 
             axis.Set("appearance.material", "diffuseColor 0 0 0");
 

@@ -144,7 +144,7 @@ namespace MultiHistogram
 
 			histo.start.Value = new SbVec2f(-3.0f, 0.0f);
 			histo.end.Value = 13.0f;
-			histo.type.Value = PoHistogram.Types.HORIZONTAL;
+			histo.type.Value = PoHistogram.Types.X;
 			histo.numRows.Value = (ushort)numRows;
 			histo.numColumns.Value = (ushort)numColumns;
 
@@ -159,7 +159,7 @@ namespace MultiHistogram
 			
 
 			// the values are displayed besides the histogram
-			histo.valuePath.Value = PoHistogram.TextPaths.AWAY_X;
+			histo.valuePath.Value = PoHistogram.TextPaths.PATH_RIGHT;
 
 			histo.color.SetValues(0, hcolors);
 			histo.valueFontSize.Value = 0.05f;

@@ -51,7 +51,7 @@ namespace Furnace
 		/// This order fixes the combo positions; see the casts in Initialize and
 		/// comboBoxColorType_SelectedIndexChanged.
 		/// </summary>
-		PoMesh.ColoringTypes[] comboColorItems ={PoMesh.ColoringTypes.COLOR_INVARIANT,
+		PoMesh.ColoringTypes[] comboColorItems ={PoMesh.ColoringTypes.COLOR_INHERITED,
 												  PoMesh.ColoringTypes.COLOR_AVERAGE,
 												  PoMesh.ColoringTypes.COLOR_MAPPING,
 												  PoMesh.ColoringTypes.COLOR_CONTOURING,
@@ -263,7 +263,7 @@ namespace Furnace
 			PbNonLinearDataMapping2 dataMapping = new PbNonLinearDataMapping2();
 			// There are five colours for five thresholds, so the two arrays must stay the same
 			// length.
-			dataMapping.SetValues(PbNonLinearDataMapping2.Types.CONSTANT_PER_LEVEL,
+			dataMapping.SetValues(PbNonLinearDataMapping2.Types.NON_LINEAR_PER_LEVEL,
 								  data_values,
 				                  data_color_array);
 
@@ -355,7 +355,7 @@ namespace Furnace
 			meshContouring.annotFontSize.Value = 0.08f;
 
 			meshContouring.annotIsContourClip.Value = true;
-			meshContouring.annotCrossStatus.Value = PoMeshContouring.AnnotCrossStatusType.ANNOT_CROSS_TOP;
+			meshContouring.annotCrossStatus.Value = PoMeshContouring.AnnotCrossStatusType.CROSS_CONTOUR;
 			
 			meshContouring.coloringType.Value = PoMesh.ColoringTypes.COLOR_MAPPING;
 

@@ -139,7 +139,7 @@ namespace MeshLevelSurf
                 valueArray[i] = valueArray[i-1] + (maxValue-minValue)/4.0f;
             }
             PoNonLinearDataMapping2 nldMapping2 = new PoNonLinearDataMapping2();
-            nldMapping2.type.Value = PoNonLinearDataMapping2.Types.CONSTANT_PER_LEVEL;
+            nldMapping2.type.Value = PoNonLinearDataMapping2.Types.NON_LINEAR_PER_LEVEL;
             nldMapping2.color.SetValues(0, colorArray);
             nldMapping2.value.SetValues(0, valueArray);
 

@@ -448,7 +448,7 @@ namespace Surfacer
 			// Update fields with values computed dynamic.
 			podomain.min.Value = new SbVec3f(xmin,ymin,zmin);
 			podomain.max.Value = new SbVec3f(xmax,ymax,zmax);
-			podomain.transformType.Value = PoDomain.TransformTypes.MOVE_ON_AXIS;
+			podomain.transformType.Value = PoDomain.TransformTypes.TRANSFORM_01;
 			
 			sceneRoot.AddChild(podomain);
 			sceneRoot.AddChild(BuildAxis(xmin, ymin, zmin, xmax, ymax, zmax));

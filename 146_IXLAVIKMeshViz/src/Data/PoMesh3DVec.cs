@@ -15,6 +15,7 @@ using IXLAVIK.Inventor.Nodekits;
       /// Chains up without touching native memory, so a derived wrapper can bind its own handle in
       /// its own constructor.
       /// </summary>
+      public unsafe PoMesh3DVec() : this(new global::System.IntPtr(global::Module1.NewNativeObject("PoMesh3DVec")), ConstructorCommand.CreateInstance) { }
       protected internal PoMesh3DVec(ConstructorCommand c) : base(c)
       {
       }

@@ -30,6 +30,7 @@ using IXLAVIK.Inventor.Nodekits;
             }
          }
       }
+      public unsafe PoMeshSkin() : this(new global::System.IntPtr(global::Module1.NewNativeObject("PoMeshSkin")), ConstructorCommand.CreateInstance) { }
       /// <summary>
       /// Chains up without allocating any native object.
       /// </summary>

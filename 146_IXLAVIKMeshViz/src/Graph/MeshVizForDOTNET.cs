@@ -886,6 +886,15 @@ namespace IXLAVIK.MeshViz.Data
     }
     public class PbIrregularMesh1D : PbMesh1D
     {
+        /// <summary>
+        /// A mesh of numX nodes at the abscissas x (the mesh keeps its own copy of them).
+        /// </summary>
+        public PbIrregularMesh1D(int numX, float[] x) : base(IXLAVIK.Inventor.SoNetBase.ConstructorCommand.Ignore)
+        {
+            CreateNativeMesh("PbIrregularMesh1D", true);
+            SetGeometryData(new int[] { numX }, x, null, null, 0, null);
+            InitializeManagedFields();
+        }
         protected internal PbIrregularMesh1D(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {
         }

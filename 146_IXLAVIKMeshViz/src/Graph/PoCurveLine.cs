@@ -64,6 +64,8 @@ using System.Runtime.CompilerServices;
 				return m_thicknessFactor;
 			}
 		}
+		public unsafe PoCurveLine() : this(new IntPtr(global::Module1.NewNativeObject("PoCurveLine")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		///<summary>
 		///Internal constructor for global C functions who already have an instance  allocated
 		///on C++ side and want return an allocated C# object.

@@ -61,6 +61,8 @@ using System.Runtime.CompilerServices;
 				return m_scaleFactor;
 			}
 		}
+		public unsafe PoGeneralizedScatter() : this(new IntPtr(global::Module1.NewNativeObject("PoGeneralizedScatter")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		///<summary>
 		///Internal constructor for global C functions who already have an instance  allocated
 		///on C++ side and want return an allocated C# object.

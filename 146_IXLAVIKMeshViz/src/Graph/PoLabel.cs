@@ -136,6 +136,8 @@ using System.Runtime.CompilerServices;
 				return m_fontSize;
 			}
 		}
+		public unsafe PoLabel() : this(new IntPtr(global::Module1.NewNativeObject("PoLabel")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		///<summary>
 		///Internal constructor for global C functions who already have an instance  allocated
 		///on C++ side and want return an allocated C# object.

@@ -49,6 +49,8 @@ using System.Runtime.CompilerServices;
 				return m_zValuesIndex;
 			}
 		}
+		public unsafe PoScatter() : this(new IntPtr(global::Module1.NewNativeObject("PoScatter")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
 		///<summary>
 		///Internal constructor for global C functions who already have an instance  allocated
 		///on C++ side and want return an allocated C# object.

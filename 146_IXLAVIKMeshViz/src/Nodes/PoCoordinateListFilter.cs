@@ -61,6 +61,8 @@ using IXLAVIK.Inventor.Fields;
             NativeMethods.PoCoordinateListFilter__nativeInitClass();
         }
 
+        public unsafe PoCoordinateListFilter() : this(new IntPtr(global::Module1.NewNativeObject("PoCoordinateListFilter")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Wraps an existing native node; the handle is set before the axis and coord wrappers are
         /// created, and the object is disposed on failure.

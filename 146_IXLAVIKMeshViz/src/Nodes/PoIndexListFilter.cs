@@ -38,6 +38,8 @@ using IXLAVIK.Inventor.Fields;
             NativeMethods.PoIndexListFilter__nativeInitClass();
         }
 
+        public unsafe PoIndexListFilter() : this(new IntPtr(global::Module1.NewNativeObject("PoIndexListFilter")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Wraps an existing native node; the handle is set before the index wrapper is created,
         /// and the object is disposed on failure.

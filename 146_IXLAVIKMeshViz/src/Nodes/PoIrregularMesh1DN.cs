@@ -77,6 +77,8 @@ using static System.Console;
 
     private static bool classInitialized = false;
 
+    public unsafe PoIrregularMesh1D() : this(new System.IntPtr(global::Module1.NewNativeObject("PoIrregularMesh1D")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
     protected internal unsafe PoIrregularMesh1D(System.IntPtr obj, SoNetBase.ConstructorCommand c)
       : base(SoNetBase.ConstructorCommand.Disable)
     {

@@ -95,6 +95,8 @@ using IXLAVIK.Inventor.Fields;
             NativeMethods.PoLabelHints__nativeInitClass();
         }
 
+        public unsafe PoLabelHints() : this(new IntPtr(global::Module1.NewNativeObject("PoLabelHints")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Wraps an existing native node; the handle must be set before the field wrappers are
         /// created, and the object is disposed if either step throws.

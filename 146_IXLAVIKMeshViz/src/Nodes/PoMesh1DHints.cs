@@ -52,6 +52,8 @@ using IXLAVIK.Inventor.Fields;
             NativeMethods.PoMesh1DHints__nativeInitClass();
         }
 
+        public unsafe PoMesh1DHints() : this(new IntPtr(global::Module1.NewNativeObject("PoMesh1DHints")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
         /// <summary>
         /// Wraps an existing native node; the handle is set before the geomInterpretation wrapper
         /// is created, and the object is disposed on failure.

@@ -103,6 +103,14 @@ using IXLAVIK.Inventor.Win;
       }
     }
 
+    public unsafe PoSceneView() : this(new System.IntPtr(global::Module1.NewNativeObject("PoSceneView")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
+    protected new unsafe void InitializeManagedFields() {
+      m_isBackgroundVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isBackgroundVisible")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_isBorderVisible = new SoSFBool(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "isBorderVisible")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// Necessary for backward compatibility with IXLAVIK.NET 8.4.
     /// </summary>
