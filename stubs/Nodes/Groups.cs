@@ -104,10 +104,11 @@ internal static unsafe partial class NativeStandIn
     /// </summary>
     internal static object WrapAs(IntPtr handle, Type managedType)
     {
-        var wrapper = Wrap(handle, managedType);
-        if (wrapper != null || handle == IntPtr.Zero) return wrapper;
+        if (handle == IntPtr.Zero) return null;
+        var wrapper = IXLAVIK.Inventor.PanObjectManager.GetManagedObjectFor(handle, managedType, false);
+        if (wrapper != null) return wrapper;
         var name = ClassName(handle.ToPointer());
-        if (name == null) return null;
+        if (name == null) return Wrap(handle, managedType);
         Type concrete;
         lock (gate)
         {
@@ -118,6 +119,6 @@ internal static unsafe partial class NativeStandIn
                 managedTypes[name] = concrete;
             }
         }
-        return concrete == null ? null : Wrap(handle, concrete);
+        return Wrap(handle, concrete ?? managedType);
     }
 }

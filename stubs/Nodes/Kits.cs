@@ -1,6 +1,6 @@
 // Stand-in for the toolkit's native core: the parts of node kits, kept by part name. A part set with
-// SetPart is given back by GetPart (the kit takes a reference on it); the parts a kit's catalog would make
-// on demand are not made here, so GetPart gives null for a part never set.
+// SetPart is given back by GetPart (the kit takes a reference on it); of the parts a kit's catalog would make
+// on demand, those whose class NativeStandIn.KitPartClass knows are made empty when asked for, else GetPart gives null.
 using System;
 
 internal unsafe partial class Module1
@@ -24,6 +24,9 @@ internal unsafe partial class Module1
     {
         if (partName == null) return null;
         var part = NativeStandIn.GetObject<object>(kit, "part:" + partName);
+        var partClass = part == null && makeIfNeeded ? NativeStandIn.KitPartClass(kit, partName) : null;
+        if (partClass != null) SoBaseKit_setPart(kit, partName, (global::SoNode*)NativeStandIn.New(partClass));
+        if (partClass != null) part = NativeStandIn.GetObject<object>(kit, "part:" + partName);
         return part is IntPtr ? (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.WrapAs((IntPtr)part, managedType) : null;
     }
 }
