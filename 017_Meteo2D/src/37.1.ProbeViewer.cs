@@ -293,7 +293,7 @@ namespace Meteo2D
 				float[] values = new float[nativeValues.Length];
 				// Copies every value into a managed array so the cell can interpolate at the probe
 				// position.
-				Array.Copy(nativeValues.ToArray(), values, nativeValues.Length);
+				nativeValues.ReadBlock(values, 0, values.Length);
 				if (nativeValues.Length > 0)
 				{
 					// locate the point in the cell and get the value

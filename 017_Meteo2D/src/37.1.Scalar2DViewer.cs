@@ -320,8 +320,8 @@ namespace Meteo2D
 					// to adjust the display of the domain
 					SbVec3f min = (SbVec3f)_domain.min.Value;
 					SbVec3f max = (SbVec3f)_domain.max.Value;
-					// Sets the domain to its own bounds again with AS_MESH, so the domain box is
-					// refitted to the mesh after its z changes.
+					// Sets the domain to its own bounds again (AS_IS: the box as given) after the mesh z
+					// changes.
 					_domain.SetValues(min, max,PoDomain.BoundingBoxTypes.AS_IS);
 
 				}

@@ -157,7 +157,7 @@ public class Axis : System.Windows.Forms.Form
           // Grid lines from the y axis extend 4π, the full width of the domain.
           axis2.gridLengthGradOtherSide.Value = (float)(4 * Math.PI);
           axis2.tickSubDef.Value = PoAxis.TickSubDefs.NUM_SUB_TICK; 
-          // With N_TICK this value is read as a tick count rather than a period.
+          // With NUM_SUB_TICK this value is read as a tick count rather than a period.
           axis2.tickNumOrPeriod.Value = 2;
 
           PoDomain domain = new PoDomain();

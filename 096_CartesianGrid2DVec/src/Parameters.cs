@@ -1064,21 +1064,21 @@ namespace CartesianGrid2DVec
 			{
 				comboBoxBodyType.Items.Add (bodyShapes);
 			}
-			// Index 1 picks ARROW_BODY_PPPMP from comboBodyTypeItems.
+			// Index 1 picks LINE from comboBodyTypeItems.
 			comboBoxBodyType.SelectedIndex=1;
 			//3
 			foreach (BodyLengthTypes bodyLengthTypes in comboBodyLenTypeItems)
 			{
 				comboBoxBodyLenType.Items.Add (bodyLengthTypes);
 			}
-			// Index 1 picks ARROW_DEFAULT_MAG.
+			// Index 1 picks RELATIVE_LENGTH.
 			comboBoxBodyLenType.SelectedIndex=1;
 			//4
 			foreach (BodyRadiusTypes bodyRadiusTypes in comboBodyRadiusTypeItems)
 			{
 				comboBoxBodyRadiusType.Items.Add (bodyRadiusTypes);
 			}
-			// Index 1 picks ARROW_RADIUS_VALUE.
+			// Index 1 picks CONSTANT_RADIUS.
 			comboBoxBodyRadiusType.SelectedIndex=1;
 			//5
 			foreach (ArrowColoringTypes bodyColorTypes in comboBodyColorTypeItems)
@@ -1091,7 +1091,7 @@ namespace CartesianGrid2DVec
 			{
 				comboBoxStartArrowType.Items.Add (arrowShapes);
 			}
-			// Index 0 picks ARROW_NONE, so vectors start with no start arrow.
+			// Index 0 picks NO_SHAPE, so vectors start with no start arrow.
 			comboBoxStartArrowType.SelectedIndex=0;
 			//7
 			foreach (ArrowHeightTypes arrowHeightTypes in comboStartArrowHeightItems)
@@ -1110,7 +1110,7 @@ namespace CartesianGrid2DVec
 			{
 				comboBoxEndArrowType.Items.Add (arrowShapes);
 			}
-			// Index 2 picks ARROW_PRISM from comboEndArrowTypeItems.
+			// Index 2 picks CHEVRON from comboEndArrowTypeItems.
 			comboBoxEndArrowType.SelectedIndex=2;
 			//10
 			foreach (ArrowColoringTypes arrowColoringTypes in comboEndArrowColorItems)
