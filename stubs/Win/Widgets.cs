@@ -33,6 +33,7 @@ internal static unsafe class NativeWin
         }
         NativeStandIn.SetObject(native, "Widget", panel);
         Listen(native, panel);
+        SensorPump.Start();
         return native;
     }
 
