@@ -103,7 +103,7 @@ namespace RotateROI
       SbVec3i32 size = node5.data.GetSize();
       SbVec3i32 sbVec3i32 = new SbVec3i32(0, 0, 0);
       SbVec3i32 val2 = size - new SbVec3i32(1, 1, 1);
-      SbBox3i32 extent = node5.extent.Value;
+      SbBox3f extent = node5.extent.Value;
       // The region of interest spans the middle fifth of the volume along X and the full extent in
       // Y and Z. For a width of 256 voxels: num2 = 51, num3 = 102, so X runs from voxel 102 to
       // 153.

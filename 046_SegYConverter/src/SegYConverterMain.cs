@@ -43,8 +43,8 @@ namespace SegYConverter
         /// </summary>
         private int[] SEGY_TraceToRead = { 1, 2, 3, 68, 69, 135 };
         public bool DEFINED_SEGY_SX_BYTE_FORMAT = true;
-        public SoVRSegyTraceHeaderBytePosition.TraceByteFormats SEGY_SX_BYTE_FORMAT = SoVRSegyTraceHeaderBytePosition.TraceByteFormats.INT32_FORMAT;
-        public SoVRSegyTraceHeaderBytePosition.TraceByteFormats SEGY_SY_BYTE_FORMAT = SoVRSegyTraceHeaderBytePosition.TraceByteFormats.INT32_FORMAT;
+        public SoVRSegyTraceHeaderBytePosition.TraceByteFormats SEGY_SX_BYTE_FORMAT = SoVRSegyTraceHeaderBytePosition.TraceByteFormats.SEGY_INTEGER32_FORMAT;
+        public SoVRSegyTraceHeaderBytePosition.TraceByteFormats SEGY_SY_BYTE_FORMAT = SoVRSegyTraceHeaderBytePosition.TraceByteFormats.SEGY_INTEGER32_FORMAT;
 
         public SegYConverterMain()
         {

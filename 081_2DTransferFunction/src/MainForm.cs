@@ -559,7 +559,7 @@ namespace _2DTransferFunction
                                                   new SbVec3i32( dataSetSize[0] - 1,
                                                                  dataSetSize[1] - 1,
                                                                  dataSetSize[2] - 1 ) );
-            SbBox3i32 tileExtent = ((SoDataSet) volData).extent.Value;
+            SbBox3f tileExtent = ((SoDataSet) volData).extent.Value;
 
             SoLDMDataAccess.DataInfoBox sliceInfoBox;
             SoBufferObject temp = null;

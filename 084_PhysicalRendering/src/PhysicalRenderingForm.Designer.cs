@@ -865,11 +865,11 @@ namespace PhysicalRendering
             SoVolumeRenderingPhysicalQuality.ShadingStyles style;
             Enum.TryParse<SoVolumeRenderingPhysicalQuality.ShadingStyles>(this.shading_style.SelectedValue.ToString(), out style);
             _physicalvrq.shadingStyle.Value = style;
-            bool physicalShading = style == SoVolumeRenderingPhysicalQuality.ShadingStyles.PHYSICAL;
+            bool physicalShading = style == SoVolumeRenderingPhysicalQuality.ShadingStyles.PHYSICALLY_BASED;
             this.lighting_material.Enabled= physicalShading;
             SoVolumeRenderingPhysicalQuality.PredefinedMaterials material;
             Enum.TryParse<SoVolumeRenderingPhysicalQuality.PredefinedMaterials>(this.lighting_material.SelectedValue.ToString(), out material);
-            bool predefinedMaterial = material == SoVolumeRenderingPhysicalQuality.PredefinedMaterials.PREDEFINED_MATERIAL;
+            bool predefinedMaterial = material == SoVolumeRenderingPhysicalQuality.PredefinedMaterials.CUSTOM_MATERIAL;
             this.material_editor_button.Enabled = predefinedMaterial || (!physicalShading);
             this.lighting_envmap.Enabled= physicalShading && predefinedMaterial;
             this.lighting_tonemapping.Enabled = physicalShading && predefinedMaterial;
@@ -880,7 +880,7 @@ namespace PhysicalRendering
             SoVolumeRenderingPhysicalQuality.PredefinedMaterials material;
             Enum.TryParse<SoVolumeRenderingPhysicalQuality.PredefinedMaterials>(this.lighting_material.SelectedValue.ToString(), out material);
             _physicalvrq.predefinedMaterial.Value = material;
-            bool predefinedMaterial = material == SoVolumeRenderingPhysicalQuality.PredefinedMaterials.PREDEFINED_MATERIAL;
+            bool predefinedMaterial = material == SoVolumeRenderingPhysicalQuality.PredefinedMaterials.CUSTOM_MATERIAL;
             this.material_editor_button.Enabled = predefinedMaterial;
             this.lighting_envmap.Enabled = predefinedMaterial;
             this.lighting_tonemapping.Enabled = predefinedMaterial;

@@ -1446,6 +1446,7 @@ namespace IXLAVIK.VolumeViz.Nodes
             /// <para>Choose Z axis to apply SoUniformGridClipping</para>
             /// </summary>
             Z = 2,
+            XAxis = X, YAxis = Y, ZAxis = Z,
         }
 
         private static bool classInitialized = false;
