@@ -90,7 +90,7 @@ namespace VolRend
             volData.data.GetSize().GetValue(out dx, out dy, out dz);
 
             // compute volume size in MBytes
-            SoDataSet.DataTypes dataType = volData.data.GetDataType();
+            SoDataSet.DataTypes dataType = (SoDataSet.DataTypes)volData.data.GetDataType();
 
             // GetDataSize gives bytes per voxel, so this is kilobytes; for 256x256x256 one-byte
             // voxels it is 16384 KB.
