@@ -32,6 +32,7 @@ namespace VolRend
 
         private GridsClippingControl()
         {
+            enable.Name = "enable";
             enable.Text = "Enable";
             enable.CheckedChanged += enable_CheckedChanged;
             numGrids.Minimum = 1;

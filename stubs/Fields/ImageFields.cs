@@ -115,5 +115,5 @@ internal unsafe partial class Module1
 internal unsafe partial class SoSFArrayWrapper
 {
     /// <summary>Where the array's size is kept; the wrapper copies it out with SbUtils.Marshall.</summary>
-    internal static IntPtr GetSize(void* field) { return new IntPtr(NativeStandIn.Slot(field, "Size")); }
+    internal static IntPtr GetSize(void* field) { return new IntPtr(NativeStandIn.ArraySize(field)); }
 }
