@@ -60,7 +60,7 @@ namespace CreatingImage3D
             var memoryImageDataAdapter = SoMemoryDataAdapter.CreateMemoryDataAdapter(
                 size,
                 new SbImageDataType(1, new SbDataType(SbDataType.DataTypes.UNSIGNED_BYTE)),
-                SoMemoryDataAdapter.LayerOrganizations.INTERLACED,
+                SoMemoryDataAdapter.LayerOrganizations.CONTIGUOUS_PER_PIXEL,
                 buffer);
 
             // Create an image data reader.
