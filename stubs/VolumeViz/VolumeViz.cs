@@ -295,6 +295,16 @@ internal unsafe partial class NativeMethods
     internal static void SoDataSetSetReader(IntPtr dataSet, IntPtr reader, int takeOwnership) { SoDataSetSetReader(dataSet, reader); }
     internal static IntPtr SoDataSetGetReader(IntPtr dataSet) { return NativeStandIn.GetObject<IntPtr>(dataSet.ToPointer(), "reader"); }
     internal static void SoDataSetResetReader(IntPtr dataSet) { NativeStandIn.SetObject(dataSet.ToPointer(), "reader", IntPtr.Zero); }
+    // SoDataSet.GetLdmDataAccess: the data set's data access, made on first use and kept with it.
+    internal static IntPtr SoDataSetGetLdmDataAccess(IntPtr dataSet)
+    {
+        lock (NativeStandIn.Gate)
+        {
+            var access = NativeStandIn.GetObject<IntPtr>(dataSet.ToPointer(), "LdmDataAccess");
+            if (access == IntPtr.Zero) NativeStandIn.SetObject(dataSet.ToPointer(), "LdmDataAccess", access = new IntPtr(NativeStandIn.New("SoLDMDataAccess")));
+            return access;
+        }
+    }
     internal static IntPtr SoDataSetGetDimension(IntPtr dataSet)
     {
         var dim = (IXLAVIK.Inventor.SbVec3i32*)NativeStandIn.Slot(dataSet.ToPointer(), "Dimension");
