@@ -11663,8 +11663,6 @@ internal unsafe partial class NativeMethods {
   internal static global::System.IntPtr SoDataSetGetLDMReader(global::System.IntPtr p0) { return default(global::System.IntPtr); }
   // SoDataSet.GetLDMTopoOctree
   internal static global::System.IntPtr SoDataSetGetLDMTopoOctree(global::System.IntPtr p0) { return default(global::System.IntPtr); }
-  // SoDataSet.GetLdmDataAccess
-  internal static global::System.IntPtr SoDataSetGetLdmDataAccess(global::System.IntPtr p0) { return default(global::System.IntPtr); }
   // SoDataSet.GetMaxNumDataSets
   internal static int SoDataSetGetMaxNumDataSets() { return default(int); }
   // SoDataSet.GetOverlapping
@@ -12030,14 +12028,8 @@ internal unsafe partial class NativeMethods {
   }
   // SoOnOff.NativeDerivedClassInit
   internal static void SoOnOff_InitClass() { }
-  // SoROIManip.GetDragger
-  internal static global::System.IntPtr SoROIManip_GetDragger(global::System.IntPtr p0) { return default(global::System.IntPtr); }
   // SoROIManip.NativeDerivedClassInit
   internal static void SoROIManip_InitClass() { }
-  // SoROIManip.ReplaceManip
-  internal static int SoROIManip_ReplaceManip(global::System.IntPtr p0, global::System.IntPtr p1, global::System.IntPtr p2) { return default(int); }
-  // SoROIManip.ReplaceNode
-  internal static int SoROIManip_ReplaceNode(global::System.IntPtr p0, global::System.IntPtr p1) { return default(int); }
   // SoSFStructuredQuadrilateralMesh.Equals
   internal static byte SoSFStructuredQuadrilateralMesh_EqualitySign_SoSFStructuredQuadrilateralMesh(global::SoSFStructuredQuadrilateralMesh* p0, global::SoSFStructuredQuadrilateralMesh* p1) { return (byte)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
   // SoSFStructuredQuadrilateralMesh.Value, SoSFStructuredQuadrilateralMesh.DisposeInternal, SoSFStructuredQuadrilateralMesh.GetValue

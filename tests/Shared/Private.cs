@@ -4,14 +4,15 @@ using System.Reflection;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Win.Viewers;
 
-/// <summary>Reads what a program keeps in its private members, and runs its private handlers.</summary>
+/// <summary>Reads what a program keeps in its private members (an object's, or a type's statics), and runs its private handlers.</summary>
 static class Private
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
     public static T Get<T>(object o, string name)
     {
-        return (T)o.GetType().GetField(name, Any).GetValue(o);
+        var type = o as Type ?? o.GetType();
+        return (T)type.GetField(name, Any).GetValue(o is Type ? null : o);
     }
 
     public static void Call(object o, string name, params object[] args)
