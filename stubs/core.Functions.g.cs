@@ -309,7 +309,7 @@ internal unsafe partial class Module1 {
     return *(float*)s;
   }
   // SbGraphicsCapabilities.SbGraphicsCapabilitiesDelete
-  internal static void SbGraphicsCapabilities_delete(global::SbGraphicsCapabilities* p0) { global::Module1.SbGraphicsCapabilities_delete(p0); }
+  internal static void SbGraphicsCapabilities_delete(global::SbGraphicsCapabilities* p0) { }
   // SubVolumeRegion.GetExtent
   internal static global::IXLAVIK.Inventor.SbBox4i32* SbImageDataAccessor_SubVolumeRegion_getExtent(void* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Extent");
@@ -332,7 +332,7 @@ internal unsafe partial class Module1 {
   // SbImageDataAdapterHelper.GetAppropriateAdapter
   internal static void* SbImageDataAdapterHelper_getAppropriateAdapter(string p0, ulong p1) { return global::Module1.SbImageDataAdapterHelper_getAppropriateAdapter(p0, p1); }
   // SbVertexAttributeBinding.SbVertexAttributeBindingDelete
-  internal static void SbVertexAttributeBinding_delete(global::SbVertexAttributeBinding* p0) { global::Module1.SbVertexAttributeBinding_delete(p0); }
+  internal static void SbVertexAttributeBinding_delete(global::SbVertexAttributeBinding* p0) { }
   // SoDataCompositorElement.Set
   internal static void SetDataCompositorElement(global::SoState* p0, global::SoNode* p1, global::SoDataCompositor* p2) { }
   // SoDataSetIdElement.Set
@@ -413,7 +413,7 @@ internal unsafe partial class Module1 {
   // EnabledElementsList.EnableElement
   internal static void SoEnabledElementsList_enable(global::SoEnabledElementsList* p0, global::System.Type p1, int p2) { }
   // SoError.SoErrorDelete
-  internal static void SoError_delete(global::SoError* p0) { global::Module1.SoError_delete(p0); }
+  internal static void SoError_delete(global::SoError* p0) { }
   // SoExtSelection.PointFilterCallback
   internal static void SoExtSelection_setPointFilterCallback(global::SoExtSelection* p0, void* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "PointFilterCallback");
@@ -451,7 +451,7 @@ internal unsafe partial class Module1 {
   // SoLabelAnalysisResult.GetValueAsString
   internal static sbyte* SoLabelAnalysisResult_getValueAsString(global::SoLabelAnalysisResult* p0, int p1, int p2, int p3) { return global::Module1.SoLabelAnalysisResult_getValueAsString(p0, p1, p2, p3); }
   // SoModuleCheck.SoModuleCheckDelete
-  internal static void SoModuleCheck_delete(global::SoModuleCheck* p0) { global::Module1.SoModuleCheck_delete(p0); }
+  internal static void SoModuleCheck_delete(global::SoModuleCheck* p0) { }
   // SoOffscreenRenderer.SetBackgroundColor
   internal static void SoOffscreenRenderer_setBackgroundColor(global::SoOffscreenRenderer* p0, global::SbColor* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "BackgroundColor");
@@ -889,7 +889,9 @@ internal unsafe partial class Module1 {
   // SoAntiSquish.NativeDerivedClassInit
   internal static void bpuv() { }
   // SoBaseContextObject.GetContextSharedGroup
-  internal static global::IXLAVIK.Inventor.Devices.SoDeviceContextSharedGroup bpx(global::SoDeviceContextSharedGroup* p0, global::System.Type p1) { return global::Module1.bpx(p0, p1); }
+  internal static global::IXLAVIK.Inventor.Devices.SoDeviceContextSharedGroup bpx(global::SoDeviceContextSharedGroup* p0, global::System.Type p1) {
+    return (global::IXLAVIK.Inventor.Devices.SoDeviceContextSharedGroup)NativeStandIn.Wrap(p0, p1);
+  }
   // SoArray.NativeDerivedClassInit
   internal static void bpxc() { }
   // SoBBoxCacheElement.NativeDerivedClassInit
@@ -933,7 +935,7 @@ internal unsafe partial class Module1 {
   // SoClipPlane.NativeDerivedClassInit
   internal static void bsbo() { }
   // SoCpuDevice.FindFirstAvailableDevice, SoCpuDevice.GetDevice
-  internal static global::IXLAVIK.Inventor.Devices.SoCpuDevice bse(global::SoCpuDevice* p0, global::System.Type p1) { return global::Module1.bse(p0, p1); }
+  internal static global::IXLAVIK.Inventor.Devices.SoCpuDevice bse(global::SoCpuDevice* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Devices.SoCpuDevice)NativeStandIn.Wrap(p0, p1); }
   // SoClipPlaneManip.NativeDerivedClassInit
   internal static void bsfi() { }
   // SoDevice.GetDevice
@@ -1013,7 +1015,7 @@ internal unsafe partial class Module1 {
   // SoFont.NativeDerivedClassInit
   internal static void bwue() { }
   // SoDebugError.Post
-  internal static void bww(sbyte* p0, sbyte* p1) { global::Module1.bww(p0, p1); }
+  internal static void bww(sbyte* p0, sbyte* p1) { }
   // SoFontStyle.NativeDerivedClassInit
   internal static void bxaf() { }
   // SoFullSceneAntialiasing.NativeDerivedClassInit
@@ -1022,10 +1024,13 @@ internal unsafe partial class Module1 {
   internal static void bxfr() { }
   // SoGLLazyElement.NativeDerivedClassInit
   internal static void bxje() { }
-  // SoLicenseProperty.GetHostID, SoLicenseProperty.GetInfo, SoLicenseProperty.GetCheckSum
-  internal static sbyte* bxo(void* p0) { return global::Module1.bxo(p0); }
+  // SoError.GetDebugString, SbGPUCapabilities.GetRenderer, SoLicenseProperty.GetHostID
+  internal static sbyte* bxo(void* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "DebugString");
+    return (sbyte*)s;
+  }
   // SbDataType..ctor
-  internal static void bxr() { global::Module1.bxr(); }
+  internal static void bxr() { }
   // SoGeoLOD.NativeDerivedClassInit
   internal static void bxtr() { }
   // SoGeoLocation.NativeDerivedClassInit
@@ -1037,15 +1042,15 @@ internal unsafe partial class Module1 {
   // SoGeoRender.NativeDerivedClassInit
   internal static void bycx() { }
   // SbCPUID.SseSupported
-  internal static bool bym() { return global::Module1.bym(); }
+  internal static bool bym() { return default(bool); }
   // SbCPUID.Sse2Supported
-  internal static bool byn() { return global::Module1.byn(); }
+  internal static bool byn() { return default(bool); }
   // SbCPUID.Sse3Supported
-  internal static bool byo() { return global::Module1.byo(); }
+  internal static bool byo() { return default(bool); }
   // SoGradientBackground.NativeDerivedClassInit
   internal static void byof() { }
   // SbCPUID.MmxSupported
-  internal static bool byp() { return global::Module1.byp(); }
+  internal static bool byp() { return default(bool); }
   // SoHandleBoxManip.NativeDerivedClassInit
   internal static void byuc() { }
   // SoHandleEventAction.NativeDerivedClassInit
@@ -1053,45 +1058,102 @@ internal unsafe partial class Module1 {
   // SoImageBackground.NativeDerivedClassInit
   internal static void bzbo() { }
   // SbGPUCapabilities.GetVersion
-  internal static int bzl(global::SbGPUCapabilities* p0) { return global::Module1.bzl(p0); }
+  internal static int bzl(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Version");
+    return *(int*)s;
+  }
   // SbGPUCapabilities.GetProfile
-  internal static global::IXLAVIK.Inventor.Helpers.SbGPUCapabilities.Profiles bzm(global::SbGPUCapabilities* p0) { return global::Module1.bzm(p0); }
+  internal static global::IXLAVIK.Inventor.Helpers.SbGPUCapabilities.Profiles bzm(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Profile");
+    return *(global::IXLAVIK.Inventor.Helpers.SbGPUCapabilities.Profiles*)s;
+  }
   // SbGPUCapabilities.GetGpuVendor
-  internal static global::IXLAVIK.Inventor.Helpers.SbGPUCapabilities.GpuVendors bzn(global::SbGPUCapabilities* p0) { return global::Module1.bzn(p0); }
+  internal static global::IXLAVIK.Inventor.Helpers.SbGPUCapabilities.GpuVendors bzn(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "GpuVendor");
+    return *(global::IXLAVIK.Inventor.Helpers.SbGPUCapabilities.GpuVendors*)s;
+  }
   // SoMarkerSet.GetMarker
   internal static object bznz(void* p0, global::System.Type p1) { return (object)NativeStandIn.Wrap(p0, p1); }
   // SbGPUCapabilities.GetRenderer
-  internal static void* bzo(global::SbGPUCapabilities* p0) { return global::Module1.bzo(p0); }
+  internal static void* bzo(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Renderer");
+    return (void*)*(void**)s;
+  }
   // SbGPUCapabilities.GetMaxViewportSize
-  internal static void* bzp(global::SbGPUCapabilities* p0) { return global::Module1.bzp(p0); }
+  internal static void* bzp(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxViewportSize");
+    return (void*)*(void**)s;
+  }
   // SbGPUCapabilities.GetMaxTextureSize
-  internal static int bzq(global::SbGPUCapabilities* p0) { return global::Module1.bzq(p0); }
+  internal static int bzq(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxTextureSize");
+    return *(int*)s;
+  }
   // SbGPUCapabilities.GetMax3DTextureSize
-  internal static int bzr(global::SbGPUCapabilities* p0) { return global::Module1.bzr(p0); }
+  internal static int bzr(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Max3DTextureSize");
+    return *(int*)s;
+  }
   // SbGPUCapabilities.GetMaxVertexAttribs
-  internal static int bzs(global::SbGPUCapabilities* p0) { return global::Module1.bzs(p0); }
+  internal static int bzs(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxVertexAttribs");
+    return *(int*)s;
+  }
   // SbGPUCapabilities.GetMaxFixedPipelineTextureUnits
-  internal static int bzt(global::SbGPUCapabilities* p0) { return global::Module1.bzt(p0); }
+  internal static int bzt(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxFixedPipelineTextureUnits");
+    return *(int*)s;
+  }
   // SbGPUCapabilities.GetMaxSamples
-  internal static int bzu(global::SbGPUCapabilities* p0) { return global::Module1.bzu(p0); }
+  internal static int bzu(global::SbGPUCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxSamples");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMaxTextureUnits
-  internal static int bzw(global::SbGraphicsCapabilities* p0) { return global::Module1.bzw(p0); }
+  internal static int bzw(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxTextureUnits");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMaxImageUnits
-  internal static int bzx(global::SbGraphicsCapabilities* p0) { return global::Module1.bzx(p0); }
+  internal static int bzx(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxImageUnits");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMaxTextureCoords
-  internal static int bzy(global::SbGraphicsCapabilities* p0) { return global::Module1.bzy(p0); }
+  internal static int bzy(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxTextureCoords");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMaxColorTargets
-  internal static int bzz(global::SbGraphicsCapabilities* p0) { return global::Module1.bzz(p0); }
+  internal static int bzz(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxColorTargets");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMaxDrawBuffers
-  internal static int caa(global::SbGraphicsCapabilities* p0) { return global::Module1.caa(p0); }
+  internal static int caa(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxDrawBuffers");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMaxHardwareLights
-  internal static int cab(global::SbGraphicsCapabilities* p0) { return global::Module1.cab(p0); }
+  internal static int cab(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxHardwareLights");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMaxClipPlanes
-  internal static int cac(global::SbGraphicsCapabilities* p0) { return global::Module1.cac(p0); }
+  internal static int cac(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MaxClipPlanes");
+    return *(int*)s;
+  }
   // SbGraphicsCapabilities.GetMinGLSLVersion
-  internal static int cad(global::SbGraphicsCapabilities* p0) { return global::Module1.cad(p0); }
+  internal static int cad(global::SbGraphicsCapabilities* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MinGLSLVersion");
+    return *(int*)s;
+  }
   // SoBaseContextObject.GetContextSharedGroup
-  internal static global::SoDeviceContextSharedGroup* cag(global::SoBaseContextObject* p0) { return global::Module1.cag(p0); }
+  internal static global::SoDeviceContextSharedGroup* cag(global::SoBaseContextObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ContextSharedGroup");
+    return (global::SoDeviceContextSharedGroup*)*(void**)s;
+  }
   // SoInput.GetInputParameters
   internal static global::IXLAVIK.Inventor.SoNetBase caxx(global::SoInputParameters* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoInt32Element.NativeDerivedClassInit
@@ -1099,45 +1161,66 @@ internal unsafe partial class Module1 {
   // SoInteractionElement.NativeDerivedClassInit
   internal static void cbbr() { }
   // SoCpuDevice.GetArchitecture
-  internal static global::IXLAVIK.Inventor.Devices.SoCpuDevice.ProcessorArchitectures cbk(global::SoCpuDevice* p0) { return global::Module1.cbk(p0); }
+  internal static global::IXLAVIK.Inventor.Devices.SoCpuDevice.ProcessorArchitectures cbk(global::SoCpuDevice* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Architecture");
+    return *(global::IXLAVIK.Inventor.Devices.SoCpuDevice.ProcessorArchitectures*)s;
+  }
   // SoCpuDevice.IsActive
-  internal static bool cbl(global::SoCpuDevice* p0) { return global::Module1.cbl(p0); }
+  internal static bool cbl(global::SoCpuDevice* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Active");
+    return *(bool*)s;
+  }
   // SoIntersectionDetectionAction.NativeDerivedClassInit
   internal static void cbls() { }
   // SoCpuDevice.HasSSE
-  internal static bool cbm(global::SoCpuDevice* p0) { return global::Module1.cbm(p0); }
+  internal static bool cbm(global::SoCpuDevice* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "SSE");
+    return *(bool*)s;
+  }
   // SoCpuDevice.GetSSELevel
-  internal static int cbn(global::SoCpuDevice* p0) { return global::Module1.cbn(p0); }
+  internal static int cbn(global::SoCpuDevice* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "SSELevel");
+    return *(int*)s;
+  }
   // SoJackManip.NativeDerivedClassInit
   internal static void cbny() { }
   // SoCpuDevice.HasMMX
-  internal static bool cbo(global::SoCpuDevice* p0) { return global::Module1.cbo(p0); }
+  internal static bool cbo(global::SoCpuDevice* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MMX");
+    return *(bool*)s;
+  }
   // SoCpuDevice.GetCacheSize
-  internal static uint cbq(global::SoCpuDevice* p0, int p1) { return global::Module1.cbq(p0, p1); }
+  internal static uint cbq(global::SoCpuDevice* p0, int p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "CacheSize");
+    return *(uint*)s;
+  }
   // SoLOD.NativeDerivedClassInit
   internal static void cbqf() { }
   // SoCpuDevice.GetDevice
-  internal static global::SoCpuDevice* cbr(int p0) { return global::Module1.cbr(p0); }
+  internal static global::SoCpuDevice* cbr(int p0) { return null; }
   // SoCpuDevice.GetDevicesCount
-  internal static uint cbs() { return global::Module1.cbs(); }
+  internal static uint cbs() { return default(uint); }
   // SoCpuDevice.FindFirstAvailableDevice
-  internal static global::SoCpuDevice* cbt() { return global::Module1.cbt(); }
+  internal static global::SoCpuDevice* cbt() { return null; }
   // SoDebugError.GetSeverity
-  internal static global::IXLAVIK.Inventor.Errors.SoDebugError.Severities cbu(global::SoDebugError* p0) { return global::Module1.cbu(p0); }
+  internal static global::IXLAVIK.Inventor.Errors.SoDebugError.Severities cbu(global::SoDebugError* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Severity");
+    return *(global::IXLAVIK.Inventor.Errors.SoDebugError.Severities*)s;
+  }
   // SoLazyElement.NativeDerivedClassInit
   internal static void cbwi() { }
   // SoDebugError.PostWarning
-  internal static void cbx(sbyte* p0, sbyte* p1) { global::Module1.cbx(p0, p1); }
+  internal static void cbx(sbyte* p0, sbyte* p1) { }
   // SoDebugError.PostInfo
-  internal static void cby(sbyte* p0, sbyte* p1) { global::Module1.cby(p0, p1); }
+  internal static void cby(sbyte* p0, sbyte* p1) { }
   // SoLevelOfDetail.NativeDerivedClassInit
   internal static void cbyl() { }
   // SoDevice.GetDevicesCount
-  internal static uint cca() { return global::Module1.cca(); }
+  internal static uint cca() { return default(uint); }
   // SoLevelOfSimplification.NativeDerivedClassInit
   internal static void ccav() { }
   // SoDevice.GetDevice
-  internal static global::SoDevice* ccb(int p0) { return global::Module1.ccb(p0); }
+  internal static global::SoDevice* ccb(int p0) { return null; }
   // SoLightModel.NativeDerivedClassInit
   internal static void cciu() { }
   // SoLightModelElement.NativeDerivedClassInit
@@ -1145,15 +1228,18 @@ internal unsafe partial class Module1 {
   // SoLineDetail.NativeDerivedClassInit
   internal static void cckz() { }
   // SoError.GetDebugString
-  internal static void* ccn(global::SoError* p0) { return global::Module1.ccn(p0); }
+  internal static void* ccn(global::SoError* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "DebugString");
+    return (void*)*(void**)s;
+  }
   // SoError.Post
-  internal static void ccq(sbyte* p0) { global::Module1.ccq(p0); }
+  internal static void ccq(sbyte* p0) { }
   // SoLineSet.NativeDerivedClassInit
   internal static void ccqu() { }
   // SoLocalBBoxMatrixElement.NativeDerivedClassInit
   internal static void ccuj() { }
   // SoErrorStack.Post
-  internal static void ccv() { global::Module1.ccv(); }
+  internal static void ccv() { }
   // SoLocateHighlight.NativeDerivedClassInit
   internal static void ccwi() { }
   // SoMFUniformShaderParameter.this[], SoMFUniformShaderParameter.GetShaderParameter
@@ -1171,25 +1257,25 @@ internal unsafe partial class Module1 {
   // SoMultiSwitch.NativeDerivedClassInit
   internal static void cebe() { }
   // SoMemoryError.Post
-  internal static void cee(sbyte* p0) { global::Module1.cee(p0); }
+  internal static void cee(sbyte* p0) { }
   // SoMultipleCopy.NativeDerivedClassInit
   internal static void ceew() { }
   // SoModuleCheck.GetCompilerString
-  internal static sbyte* ceg() { return global::Module1.ceg(); }
+  internal static sbyte* ceg() { return null; }
   // SoModuleCheck.GetPlatformString
-  internal static sbyte* ceh() { return global::Module1.ceh(); }
+  internal static sbyte* ceh() { return null; }
   // SoMultipleInstance.NativeDerivedClassInit
   internal static void cehe() { }
   // SoModuleCheck.GetInternalBuildString
-  internal static sbyte* cei() { return global::Module1.cei(); }
+  internal static sbyte* cei() { return null; }
   // SoModuleCheck.IsDebug
-  internal static bool cej() { return global::Module1.cej(); }
+  internal static bool cej() { return default(bool); }
   // SoMultipleInstanceBase.NativeDerivedClassInit
   internal static void cejl() { }
   // SoModuleCheck.IsSCLFlag
-  internal static bool cek() { return global::Module1.cek(); }
+  internal static bool cek() { return default(bool); }
   // SoModuleCheck.GetProductVersion
-  internal static int cel() { return global::Module1.cel(); }
+  internal static int cel() { return default(int); }
   // SoNodeKitDetail.NativeDerivedClassInit
   internal static void cepd() { }
   // SoNormalBindingElement.NativeDerivedClassInit
@@ -8439,6 +8525,8 @@ internal unsafe partial class Module1 {
   internal static global::IXLAVIK.Inventor.SoNetBase brva(global::SoCamera* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoClipPlaneElement.NativeDerivedClassInit
   internal static void bsdd() { }
+  // Module1.SoDeviceSoDevice
+  internal static global::IXLAVIK.Inventor.Devices.SoDevice bsg(global::SoDevice* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Devices.SoDevice)NativeStandIn.Wrap(p0, p1); }
   // SoColorHighlightRenderAction.NativeDerivedClassInit
   internal static void bsgo() { }
   // SoComputeShader.NativeDerivedClassInit
@@ -8495,6 +8583,61 @@ internal unsafe partial class Module1 {
   internal static void ccyc() { }
   // SoLogicalViewportElement.NativeDerivedClassInit
   internal static void cczk() { }
+  // SoLicenseProperty.GetProductName
+  internal static void* cdb(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ProductName");
+    return (void*)*(void**)s;
+  }
+  // SoLicenseProperty.GetProductVersion
+  internal static void* cdc(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ProductVersion");
+    return (void*)*(void**)s;
+  }
+  // SoLicenseProperty.GetExpirationDate
+  internal static void* cdd(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ExpirationDate");
+    return (void*)*(void**)s;
+  }
+  // SoLicenseProperty.GetNumUsers
+  internal static void* cde(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "NumUsers");
+    return (void*)*(void**)s;
+  }
+  // SoLicenseProperty.GetCheckSum
+  internal static void* cdf(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "CheckSum");
+    return (void*)*(void**)s;
+  }
+  // SoLicenseProperty.GetInfo
+  internal static void* cdg(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Info");
+    return (void*)*(void**)s;
+  }
+  // SoLicenseProperty.GetHostID
+  internal static void* cdh(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "HostID");
+    return (void*)*(void**)s;
+  }
+  // SoLicenseProperty.GetLicenseType
+  internal static global::IXLAVIK.Inventor.Lock.SoLicenseProperty.SbLicenseTypes cdi(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "LicenseType");
+    return *(global::IXLAVIK.Inventor.Lock.SoLicenseProperty.SbLicenseTypes*)s;
+  }
+  // SoLicenseProperty.IsExpired
+  internal static bool cdj(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Expired");
+    return *(bool*)s;
+  }
+  // SoLicenseProperty.GetDaysToExpire
+  internal static int cdk(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "DaysToExpire");
+    return *(int*)s;
+  }
+  // SoLicenseProperty.IsMasterPassword
+  internal static bool cdl(global::SoLicenseProperty* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MasterPassword");
+    return *(bool*)s;
+  }
   // SoMaterialBindingElement.NativeDerivedClassInit
   internal static void cdml() { }
   // SoModelMatrixElement.NativeDerivedClassInit
@@ -9746,8 +9889,14 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "AllowPrequalifyFile");
     return *(int*)s;
   }
+  // Module1.FindManagedError
+  internal static global::IXLAVIK.Inventor.SoNetBase dcw(global::SoError* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
+  // Module1.FindManagedLicenseProperty
+  internal static global::IXLAVIK.Inventor.SoNetBase dcy(global::SoLicenseProperty* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoTextureMatrixElement.GetClassStackIndex
   internal static int dcyy() { return default(int); }
+  // Module1.FindManagedLicensedProduct
+  internal static global::IXLAVIK.Inventor.SoNetBase dcz(global::SoLicensedProduct* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoNetBase)NativeStandIn.Wrap(p0, p1); }
   // SoTextureMatrixElement.MakeIdentity
   internal static void dcza(global::SoState* p0, global::SoNode* p1) { }
   // SoTrackballDragger.IsAnimationEnabled
@@ -11098,6 +11247,12 @@ internal unsafe partial class Module1 {
   // SoState.Push
   internal static void soStatePush(global::SoState* p0) { }
 }
+namespace Native {
+internal unsafe partial class Methods {
+  // SbNativeArray.DisposeCoreStructure
+  internal static void StdMem_shed(void* p0) { }
+}
+}
 internal unsafe partial class NativeApi {
   // SoMFName.this[]
   internal static sbyte* SbName_GetString(void* p0) { return null; }
@@ -11364,6 +11519,8 @@ internal unsafe partial class NativeIvSoSceneManager {
   internal static void updateRealTimeSensor(global::IXLAVIK.Inventor.SoSceneManager* p0) { }
 }
 internal unsafe partial class NativeMethods {
+  // SoDeviceContextSharedGroup.GetPrimaryContext
+  internal static object CreateProxy(void* p0, global::System.Type p1) { return (object)NativeStandIn.Wrap(p0, p1); }
   // SoImageRegistrationTransform3d.DisposeInternal
   internal static void DestroyRegistrationCallback(void* p0) { }
   // SoLDMGlobalResourceParameters.GetDefaultMaxMainMem
@@ -11690,6 +11847,27 @@ internal unsafe partial class NativeMethods {
   internal static void SoDelayQueueSensor_SetPriority(global::SoDelayQueueSensor* p0, uint p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Priority");
     *(uint*)s = p1; s += sizeof(uint);
+  }
+  // SoDeviceContextSharedGroup.Add
+  internal static void SoDeviceContextSharedGroup_Add(void* p0, void* p1) { }
+  // SoDeviceContextSharedGroup.Contains
+  internal static bool SoDeviceContextSharedGroup_Contains(void* p0, void* p1) { return default(bool); }
+  // SoDeviceContextSharedGroup.GetId
+  internal static int SoDeviceContextSharedGroup_GetId(void* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Id");
+    return *(int*)s;
+  }
+  // SoDeviceContextSharedGroup.GetPrimaryContext
+  internal static void* SoDeviceContextSharedGroup_GetPrimaryContext(void* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "PrimaryContext");
+    return (void*)*(void**)s;
+  }
+  // SoDeviceContextSharedGroup.Remove
+  internal static void SoDeviceContextSharedGroup_Remove(void* p0, void* p1) { }
+  // SoDeviceContextSharedGroup.SetId
+  internal static void SoDeviceContextSharedGroup_SetId(void* p0, int p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Id");
+    *(int*)s = p1; s += sizeof(int);
   }
   // SoDirectionalLightDragger.GetClassNodekitCatalog
   internal static void* SoDirectionalLightDragger_getClassNodekitCatalog_1() { return null; }
@@ -12203,6 +12381,51 @@ internal unsafe partial class NativeMethods {
   internal static global::OnTileRenderedCbWrapper* @new(ulong p0) { return (global::OnTileRenderedCbWrapper*)NativeStandIn.New(); }
 }
 internal unsafe partial class NativeModule {
+  // SoGLContext.AssertContext
+  internal static void AssertGLContext(global::SoGLContext* p0) { }
+  // SoGLBufferObject.Bind
+  internal static void BindGLBufferObject(global::SoGLBufferObject* p0) { }
+  // SoGLBufferObject.Memcpy, SoGLBufferObject.Map
+  internal static object GetBufferSizeAll() { return default(object); }
+  // SoGLContext.GetCurrent
+  internal static global::SoGLContext* GetCurrentGLContext(bool p0) { return null; }
+  // SoGLBufferObject.GetId
+  internal static uint GetGLBufferObjectId(global::SoGLBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Id");
+    return *(uint*)s;
+  }
+  // SoGLBufferObject.GetTarget
+  internal static global::IXLAVIK.Inventor.Devices.SoGLBufferObject.BufferObjectTargets GetGLBufferObjectTarget(global::SoGLBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Target");
+    return *(global::IXLAVIK.Inventor.Devices.SoGLBufferObject.BufferObjectTargets*)s;
+  }
+  // SoGLContext.GetFormat
+  internal static global::SoGLFormat* GetGLContextFormat(global::SoGLContext* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Format");
+    return (global::SoGLFormat*)*(void**)s;
+  }
+  // SoGLContext.GetContextFromId
+  internal static global::SoGLContext* GetGLContextFromId(int p0) { return null; }
+  // SoGLContext.GetContextFromSharedId
+  internal static global::SoGLContext* GetGLContextFromSharedId(int p0) { return null; }
+  // SoGLContext.GetContextGraphicsCapabilities
+  internal static global::SbGPUCapabilities* GetGLContextGraphicsCapabilities(global::SoGLContext* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ContextGraphicsCapabilities");
+    return (global::SbGPUCapabilities*)*(void**)s;
+  }
+  // SoGLContext.GetId
+  internal static int GetGLContextId(global::SoGLContext* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Id");
+    return *(int*)s;
+  }
+  // SoGLContext.GetSharedGroupPolicy
+  internal static global::IXLAVIK.Inventor.Devices.SoGLContext.SharedGroupPolicies GetGLContextSharedGroupPolicy() { return default(global::IXLAVIK.Inventor.Devices.SoGLContext.SharedGroupPolicies); }
+  // SoGLContext.GetGraphicsCapabilities
+  internal static global::SbGPUCapabilities* GetGraphicsCapabilities() { return null; }
+  // SoGLContext.GetCurrent, SoGLContext.GetContextFromId, SoGLContext.GetContextFromSharedId
+  internal static object GetManagedGLContext(global::SoGLContext* p0, global::System.Type p1) { return (object)NativeStandIn.Wrap(p0, p1); }
+  // SoGLContext.GetFormat
+  internal static object GetManagedGLFormat(global::SoGLFormat* p0, global::System.Type p1) { return (object)NativeStandIn.Wrap(p0, p1); }
   // SoAddObjectToLabelProcessing.NativeDerivedClassInit
   internal static void InitAddObjectToLabelProcessingClass() { }
   // SoApplyGrayscaleLutProcessing.NativeDerivedClassInit
@@ -12245,6 +12468,8 @@ internal unsafe partial class NativeModule {
   internal static void InitErosionCubeProcessingClass() { }
   // SoErosionDiskProcessing2d.NativeDerivedClassInit
   internal static void InitErosionDiskProcessing2dClass() { }
+  // SoGLBufferObject.NativeDerivedClassInit
+  internal static void InitGLBufferObjectClass() { }
   // SoGeodesicDistanceMapProcessing.NativeDerivedClassInit
   internal static void InitGeodesicDistanceMapProcessingClass() { }
   // SoGeodesicPropagationProcessing2d.NativeDerivedClassInit
@@ -12303,6 +12528,33 @@ internal unsafe partial class NativeModule {
   internal static void InitSoSkeletonProcessing2dClass() { }
   // SoStructureModelIndexQuantification3d.NativeDerivedClassInit
   internal static void InitSoStructureModelIndexQuantification3dClass() { }
+  // SoGLContext.Invalidate
+  internal static void InvalidateGLContext(global::SoGLContext* p0) { }
+  // SoGLBufferObject.IsAvailable
+  internal static bool IsGLBufferObjectAvailable() { return default(bool); }
+  // SoGLBufferObject.IsValid
+  internal static bool IsGLBufferObjectValid(global::SoGLBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Valid");
+    return *(bool*)s;
+  }
+  // SoGLContext.IsValidForCurrent
+  internal static bool IsGLContextValidForCurrent(global::SoGLContext* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ValidForCurrent");
+    return *(bool*)s;
+  }
+  // SoGLError.Post
+  internal static void PostGLError(int p0, sbyte* p1, sbyte* p2) { }
+  // SoGLBufferObject.SetTarget
+  internal static void SetGLBufferObjectTarget(global::SoGLBufferObject* p0, global::SoGLBufferObject.BufferObjectTarget p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Target");
+    *(global::SoGLBufferObject.BufferObjectTarget*)s = p1; s += sizeof(global::SoGLBufferObject.BufferObjectTarget);
+  }
+  // SoGLContext.SetNoGLContextDelete
+  internal static void SetNoGLContextDelete(global::SoGLContext* p0) { var s = (byte*)NativeStandIn.Slot(p0, "NoGLContextDelete"); }
+  // SoGLContext.SwapBuffers
+  internal static bool SwapGLContextBuffers(global::SoGLContext* p0) { return default(bool); }
+  // SoGLBufferObject.Unbind
+  internal static void UnbindGLBufferObject(global::SoGLBufferObject* p0) { }
 }
 internal unsafe partial class NodeFieldWrappingStaticMembers {
   // SoVRMLPROTOInstance.GetFieldByIndex
@@ -12586,6 +12838,10 @@ internal unsafe partial class ShadowSoSFLabelAnalysisResult {
     return (global::SoLabelAnalysisResult*)*(void**)s;
   }
 }
+internal unsafe partial class SoBufferObjectExternals {
+  // SoBufferObject..ctor
+  internal static global::CustomSoBufferObject* CustomSoBufferObject_Init_0(global::CustomSoBufferObject* p0, global::IXLAVIK.Inventor.Devices.SoBufferObject p1) { return (global::CustomSoBufferObject*)NativeStandIn.New(); }
+}
 internal unsafe partial class SoImageVizEngine_Wrap {
   // SoPolylineResamplerApproximation3d.NativeDerivedClassInit
   internal static void New_SoPolylineResamplerApproximation3d() { }
@@ -12603,6 +12859,10 @@ internal unsafe partial class SoImageVizEngine_Wrap {
   internal static void New_SoRadialGradientCenteredProcessing2d() { }
   // SoRadialGradientCenteredProcessing3d.NativeDerivedClassInit
   internal static void New_SoRadialGradientCenteredProcessing3d() { }
+}
+internal unsafe partial class SoInteropBufferObjectExternals {
+  // SoInteropBufferObject..ctor
+  internal static global::CustomSoInteropBufferObject* CustomSoInteropBufferObject_Init_0(global::CustomSoInteropBufferObject* p0, global::IXLAVIK.Inventor.Devices.SoInteropBufferObject p1) { return (global::CustomSoInteropBufferObject*)NativeStandIn.New(); }
 }
 internal unsafe partial class SoMFVec4ui32Wrapper {
   // SoMFVec4ui32.CopyFrom
@@ -12658,6 +12918,26 @@ internal unsafe partial class SoNative {
   internal static void SoVRMLParent_initClass() { }
   // SoVRMLTexture.NativeDerivedClassInit
   internal static void SoVRMLTexture_initClass() { }
+}
+internal unsafe partial class SoNetBaseExternals {
+  // SoBufferObject.GetMappedBufferObject
+  internal static global::IXLAVIK.Inventor.Devices.SoBufferObject SmartCreateObj(global::SoBufferObject* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Devices.SoBufferObject)NativeStandIn.Wrap(p0, p1); }
+  // SoCpuContext.GetCurrent
+  internal static global::IXLAVIK.Inventor.Devices.SoCpuContext SmartCreateObj(global::SoCpuContext* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Devices.SoCpuContext)NativeStandIn.Wrap(p0, p1); }
+  // SoBufferObject.GetContext
+  internal static global::IXLAVIK.Inventor.Devices.SoDeviceContext SmartCreateObj(global::SoDeviceContext* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Devices.SoDeviceContext)NativeStandIn.Wrap(p0, p1); }
+  // SoDeviceContext.GetSharedGroup
+  internal static global::IXLAVIK.Inventor.Devices.SoDeviceContextSharedGroup SmartCreateObj(global::SoDeviceContextSharedGroup* p0, global::System.Type p1) {
+    return (global::IXLAVIK.Inventor.Devices.SoDeviceContextSharedGroup)NativeStandIn.Wrap(p0, p1);
+  }
+  // SoLicensedProduct.GetLicenseByIndex
+  internal static global::IXLAVIK.Inventor.Lock.SoLicenseProperty SmartCreateObj(global::SoLicenseProperty* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Lock.SoLicenseProperty)NativeStandIn.Wrap(p0, p1); }
+  // SoBufferObject..ctor
+  internal static void delete(global::CustomSoBufferObject* p0, ulong p1) { }
+  // SoInteropBufferObject..ctor
+  internal static void delete(global::CustomSoInteropBufferObject* p0, ulong p1) { }
+  // SoBufferObject..ctor, SoInteropBufferObject..ctor
+  internal static global::CustomSoBufferObject* @new(ulong p0) { return (global::CustomSoBufferObject*)NativeStandIn.New(); }
 }
 internal unsafe partial class SoObjectAllocator {
   // SoWindowElement.GetAction
@@ -13251,6 +13531,133 @@ internal unsafe partial class __glueLib {
   internal static void NativeDerivedClassInit_SoMorphologicalLaplacianProcessing() { }
   // SoMultiscaleStructureEnhancementProcessing2d.NativeDerivedClassInit
   internal static void NativeDerivedClassInit_SoMultiscaleStructureEnhancementProcessing2d() { }
+}
+internal unsafe partial class externals {
+  // SoBaseContextCache.IsContextDependent
+  internal static int SoBaseContextCache_isContextDependent(global::SoBaseContextCache* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ContextDependent");
+    return *(int*)s;
+  }
+  // SoBaseContextCache.SetContextDependent
+  internal static void SoBaseContextCache_setContextDependent(global::SoBaseContextCache* p0, bool p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "ContextDependent");
+    *(bool*)s = p1; s += sizeof(bool);
+  }
+  // SoBufferObject.NativeDerivedClassInit
+  internal static void SoBufferObject_InitNativeCB() { }
+  // SoBufferObject.GetContext
+  internal static global::SoDeviceContext* SoBufferObject_getContext(global::SoBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Context");
+    return (global::SoDeviceContext*)*(void**)s;
+  }
+  // SoBufferObject.GetMappedBufferObject
+  internal static global::SoBufferObject* SoBufferObject_getMappedBufferObject(global::SoBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MappedBufferObject");
+    return (global::SoBufferObject*)*(void**)s;
+  }
+  // SoBufferObject.GetMappedBufferObjectAccessMode
+  internal static global::IXLAVIK.Inventor.Devices.SoBufferObject.AccessModes SoBufferObject_getMappedBufferObjectAccessMode(global::SoBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MappedBufferObjectAccessMode");
+    return *(global::IXLAVIK.Inventor.Devices.SoBufferObject.AccessModes*)s;
+  }
+  // SoBufferObject.GetMappedBufferObjectPosition
+  internal static ulong SoBufferObject_getMappedBufferObjectPosition(global::SoBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MappedBufferObjectPosition");
+    return *(ulong*)s;
+  }
+  // SoBufferObject.GetMappedBufferObjectSize
+  internal static ulong SoBufferObject_getMappedBufferObjectSize(global::SoBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "MappedBufferObjectSize");
+    return *(ulong*)s;
+  }
+  // SoBufferObject.GetSize
+  internal static ulong SoBufferObject_getSize(global::SoBufferObject* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Size");
+    return *(ulong*)s;
+  }
+  // SoBufferObject.LockBuffer
+  internal static void SoBufferObject_lockBuffer(global::SoBufferObject* p0) { }
+  // SoBufferObject.Map
+  internal static void* SoBufferObject_map(global::SoBufferObject* p0, int p1, ulong p2, ulong p3) { return null; }
+  // SoBufferObject.Map
+  internal static void SoBufferObject_mapToBuffer(global::SoBufferObject* p0, global::SoBufferObject* p1, int p2, ulong p3, ulong p4) { }
+  // SoBufferObject.Memcpy
+  internal static void SoBufferObject_memcpy(global::SoBufferObject* p0, global::SoBufferObject* p1, ulong p2, ulong p3, ulong p4) { }
+  // SoBufferObject.Memset
+  internal static void SoBufferObject_memset(global::SoBufferObject* p0, void* p1, ulong p2, ulong p3, ulong p4) { }
+  // SoBufferObject.SetSize
+  internal static int SoBufferObject_setSize(global::SoBufferObject* p0, ulong p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Size");
+    *(ulong*)s = p1; s += sizeof(ulong);
+    return default(int);
+  }
+  // SoBufferObject.UnlockBuffer
+  internal static void SoBufferObject_unlockBuffer(global::SoBufferObject* p0) { }
+  // SoBufferObject.Unmap
+  internal static void SoBufferObject_unmap(global::SoBufferObject* p0) { }
+  // SoCpuBufferObject.NativeDerivedClassInit
+  internal static void SoCpuBufferObject_InitNativeCB() { }
+  // SoCpuBufferObject..ctor
+  internal static global::SoCpuBufferObject* SoCpuBufferObject_new() { return (global::SoCpuBufferObject*)NativeStandIn.New(); }
+  // SoCpuBufferObject..ctor
+  internal static global::SoCpuBufferObject* SoCpuBufferObject_new_1(void* p0, ulong p1) { return (global::SoCpuBufferObject*)NativeStandIn.New(); }
+  // SoCpuBufferObject.Buffer
+  internal static void SoCpuBufferObject_setBuffer(global::SoCpuBufferObject* p0, void* p1, ulong p2) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Buffer");
+    *(void**)s = p1; s += sizeof(void*);
+    *(ulong*)s = p2; s += sizeof(ulong);
+  }
+  // SoCpuContext.GetCurrent
+  internal static global::SoCpuContext* SoCpuContext_getCurrent() { return null; }
+  // SoCpuContext.CommonConstructor
+  internal static global::SoCpuContext* SoCpuContext_new() { return null; }
+  // SoDeviceContext.GetSharedGroup
+  internal static global::SoDeviceContextSharedGroup* SoDeviceContext_getSharedGroup(global::SoDeviceContext* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "SharedGroup");
+    return (global::SoDeviceContextSharedGroup*)*(void**)s;
+  }
+  // SoDeviceContext.IsSharable
+  internal static int SoDeviceContext_isSharable(global::SoDeviceContext* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Sharable");
+    return *(int*)s;
+  }
+  // SoDeviceContext.SetSharable
+  internal static void SoDeviceContext_setSharable(global::SoDeviceContext* p0, bool p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Sharable");
+    *(bool*)s = p1; s += sizeof(bool);
+  }
+  // SoDeviceContext.SetSharedGroup
+  internal static int SoDeviceContext_setSharedGroup(global::SoDeviceContext* p0, global::SoDeviceContextSharedGroup* p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "SharedGroup");
+    *(void**)s = p1; s += sizeof(void*);
+    return default(int);
+  }
+  // SoInteropBufferObject.NativeDerivedClassInit
+  internal static void SoInteropBufferObject_InitNativeCB() { }
+  // SoLicensedProduct.GetLicenseByIndex
+  internal static global::SoLicenseProperty* SoLicensedProduct_GetLicenseByIndex(global::SoLicensedProduct* p0, uint p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "LicenseByIndex");
+    return (global::SoLicenseProperty*)*(void**)s;
+  }
+  // SoLicensedProduct.GetLicenseCount
+  internal static uint SoLicensedProduct_GetLicenseCount(global::SoLicensedProduct* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "LicenseCount");
+    return *(uint*)s;
+  }
+  // SoLicensedProduct.GetProduct
+  internal static global::IXLAVIK.Inventor.Lock.SoLicensedProduct.SbProducts SoLicensedProduct_GetProduct(global::SoLicensedProduct* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Product");
+    return *(global::IXLAVIK.Inventor.Lock.SoLicensedProduct.SbProducts*)s;
+  }
+  // SoDisposable.RefCount
+  internal static int SoRefCounter_GetRefCount(global::SoRefCounter* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "RefCount");
+    return *(int*)s;
+  }
+  // SoDisposable.RegisterNativeRefCountCB, SoDisposable.UnregisterNativeRefCounfCB
+  internal static void SoRefCounter_SetNotifyChange(void* p0) { }
+  // SoDisposable.RegisterNativeRefCountCBData, SoDisposable.UnregisterNativeRefCountCBData, SoDisposable.DisposeInternal
+  internal static void SoRefCounter_SetUserData(global::SoRefCounter* p0, void* p1) { }
 }
 internal unsafe partial struct InvFunc {
   // SoChildList.OnInsertComplete
