@@ -75,6 +75,31 @@ namespace InventorTools
 			bbSep.AddChild(lineSet);
 			return bbSep;
 		}
+
+		/// <summary>
+		/// First node of type T (or derived) below root, or null.
+		/// </summary>
+		public static T SearchNode<T>(SoNode root) where T : SoNode
+		{
+			SoSearchAction searchAction = new SoSearchAction();
+			searchAction.SetType(typeof(T));
+			searchAction.Apply(root);
+			SoPath path = searchAction.GetPath();
+			return path == null ? null : path.GetTail() as T;
+		}
+
+		/// <summary>
+		/// First node of type T (or derived) named name below root, or null.
+		/// </summary>
+		public static T SearchName<T>(SoNode root, string name) where T : SoNode
+		{
+			SoSearchAction searchAction = new SoSearchAction();
+			searchAction.SetName(name);
+			searchAction.SetType(typeof(T));
+			searchAction.Apply(root);
+			SoPath path = searchAction.GetPath();
+			return path == null ? null : path.GetTail() as T;
+		}
 	};
 
 }
