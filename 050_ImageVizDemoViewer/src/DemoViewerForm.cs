@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IXLAVIK.Inventor;
 using IXLAVIK.LDM;
-using IXLAVIK.Inventor.SbLinear;
 
 namespace ImageVizDemoViewer
 {

@@ -52,6 +52,8 @@ namespace ImageVizCommon
          Label,
          Color,
          Binary,
+         GRAY = Grey,
+         LABEL = Label,
          
       }
 

@@ -124,8 +124,8 @@ namespace ImageVizCommon
                         case SoDataMeasure.ResultFormats.STRING:
                             s = $"\"{anl.GetValueAsString(nL, nCol, 0)}\"";
                             break;
-                        case SoDataMeasure.ResultFormats.INT32:
-                        case SoDataMeasure.ResultFormats.REAL:
+                        case SoDataMeasure.ResultFormats.INT:
+                        case SoDataMeasure.ResultFormats.DOUBLE:
                             s = anl.GetValueAsString(nL, nCol, 0);
                             break;
                     }

@@ -153,4 +153,14 @@ public class SoCpuDevice : SoDevice
         GC.KeepAlive(this);
         return result;
     }
+
+    /// <summary>
+    /// The number of logical processing units (cores and hardware threads) of this CPU.
+    /// </summary>
+    public unsafe uint GetLogicalUnits()
+    {
+        uint result = global::Module1.SoCpuDevice_getLogicalUnits((global::SoCpuDevice*)(void*)UnmanagedHandle);
+        GC.KeepAlive(this);
+        return result;
+    }
 }
