@@ -48,7 +48,7 @@ namespace CreatingImage2D
 			}
 			pBuffer.Unmap();
 
-			var pMemoryAdapter = SoMemoryDataAdapter.CreateMemoryDataAdapter(dataDims, new SbImageDataType(1, new SbDataType(SbDataType.DataTypes.UNSIGNED_BYTE)), SoMemoryDataAdapter.LayerOrganizations.SEPARATE_LAYERS, pBuffer);
+			var pMemoryAdapter = SoMemoryDataAdapter.CreateMemoryDataAdapter(dataDims, new SbImageDataType(1, new SbDataType(SbDataType.DataTypes.UNSIGNED_BYTE)), SoMemoryDataAdapter.LayerOrganizations.CONTIGUOUS_PER_LAYER, pBuffer);
 
 			// Add the image from memory.
 			var pImageReader = new SoVRImageDataReader();

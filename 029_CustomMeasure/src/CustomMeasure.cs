@@ -89,7 +89,7 @@ namespace CustomMeasure
                 {
                     Value =
                         "1.0/Sqrt(" +
-                        SoDataMeasurePredefined.GetName(SoDataMeasurePredefined.PredefinedMeasures.FORM_FACTOR) +
+                        SoDataMeasurePredefined.GetName(SoDataMeasurePredefined.PredefinedMeasures.SHAPE_FACTOR_AP_2D) +
                         ")"
                 }
             };

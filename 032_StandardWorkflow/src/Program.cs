@@ -72,7 +72,7 @@ namespace StandardWorkflow
             LabelAnalysis = new SoLabelFilteringAnalysisQuantification();
             // Slot 0 holds the only measure, and the filter expression above depends on it.
             LabelAnalysis.measureList[0] =
-                new SoDataMeasurePredefined(SoDataMeasurePredefined.PredefinedMeasures.VOLUME);
+                new SoDataMeasurePredefined(SoDataMeasurePredefined.PredefinedMeasures.VOLUME_3D);
             LabelAnalysis.inLabelImage.ConnectFrom(LabelingProcess.outLabelImage);
             // The intensity input reuses the threshold's input field, so measures are taken on the
             // original loaded dataset rather than a binary stage output.
@@ -80,22 +80,22 @@ namespace StandardWorkflow
             // The filter text is built from the measure's own name so it always matches the
             // measure set in slot 0; change both together.
             LabelAnalysis.inFilter.Value =
-                SoDataMeasurePredefined.GetName(SoDataMeasurePredefined.PredefinedMeasures.VOLUME) + "< 50";
+                SoDataMeasurePredefined.GetName(SoDataMeasurePredefined.PredefinedMeasures.VOLUME_3D) + "< 50";
 
             // --- Viewer ---
             _demoViewer.SetPrimaryInput(ThresholdProcess.inImage);
             _demoViewer.AddImageView("Input dataset - use Ctrl+left/Ctrl+right arrow key to move to other views",
-                ImageVizDemoViewer.RenderViewType.InXZ, ThresholdProcess.inImage);
+                ImageVizDemoViewer.RenderViewType.Grey, ThresholdProcess.inImage);
             _demoViewer.AddImageView("Threshold result",
-                ImageVizDemoViewer.RenderViewType.InXYZ, ThresholdProcess.outBinaryImage);
+                ImageVizDemoViewer.RenderViewType.Binary, ThresholdProcess.outBinaryImage);
             _demoViewer.AddImageView("Separate result",
-                ImageVizDemoViewer.RenderViewType.InXYZ, SeparateProcess.outSeparationImage);
+                ImageVizDemoViewer.RenderViewType.Binary, SeparateProcess.outSeparationImage);
             _demoViewer.AddImageView("Border Kill result",
-                ImageVizDemoViewer.RenderViewType.InXYZ, BorderKillProcess.outObjectImage);
+                ImageVizDemoViewer.RenderViewType.Binary, BorderKillProcess.outObjectImage);
             _demoViewer.AddImageView("Labelling result",
-                ImageVizDemoViewer.RenderViewType.InXYZ, LabelingProcess.outLabelImage);
+                ImageVizDemoViewer.RenderViewType.Label, LabelingProcess.outLabelImage);
             _demoViewer.AddImageView("Filtering label result",
-                ImageVizDemoViewer.RenderViewType.InXYZ, LabelAnalysis.outLabelImage);
+                ImageVizDemoViewer.RenderViewType.Label, LabelAnalysis.outLabelImage);
 
             // Pinned to the top-left corner of the screen.
             _engineControl = new EngineControl { DesktopLocation = new System.Drawing.Point(0, 0) };

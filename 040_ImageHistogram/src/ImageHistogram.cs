@@ -99,7 +99,7 @@ namespace ImageHistogram
 
                 histoQuantif.inImage.Value = m_inputImage;
 
-                histoQuantif.rangeMode.Value = SoIntensityHistogramQuantification.RangeModes.MANUAL;
+                histoQuantif.rangeMode.Value = SoIntensityHistogramQuantification.RangeModes.OTHER;
 
                 histoQuantif.intensityRangeInput.SetValue((int)m_minHist, (int)m_maxHist);
                 // Seeding from detail 0 assumes the result has at least one bin.
@@ -312,7 +312,7 @@ namespace ImageHistogram
             xAxis.gradFontSize.Value = (float)HistogramParameters.GradValueSize / xScaleFactor;
             xAxis.titleString.Value = "Intensity";
             xAxis.titleFontSize.Value = (float)HistogramParameters.TitleAxisSize / xScaleFactor;
-            xAxis.titleVisibility.Value = PoAxis.Visibilities.ON;
+            xAxis.titleVisibility.Value = PoAxis.Visibilities.VISIBILITY_ON;
             xAxis.Set("appearance.material", "diffuseColor 1 1 1");
             xAxis.Set("bodyApp.material", "diffuseColor 1 1 1");
             xAxis.Set("bodyApp.drawStyle", "lineWidth 2.0");
@@ -340,7 +340,7 @@ namespace ImageHistogram
             yAxis.titleFontSize.Value = (float)HistogramParameters.TitleAxisSize / yScaleFactor;
             yAxis.titlePath.Value = PoAxis.TextPaths.PATH_DEPEND;
             yAxis.titlePosition.Value = PoAxis.TitlePositions.TITLE_MIDDLE;
-            yAxis.titleVisibility.Value = PoAxis.Visibilities.ON;
+            yAxis.titleVisibility.Value = PoAxis.Visibilities.VISIBILITY_ON;
             yAxis.Set("appearance.material", "diffuseColor 1 1 1");
             yAxis.Set("bodyApp.material", "diffuseColor 1 1 1");
             yAxis.Set("bodyApp.drawStyle", "lineWidth 2.0");
@@ -366,7 +366,7 @@ namespace ImageHistogram
             // The bars span 0 to 176 in local units, matching the shifted X axis.
             histo.end.Value = ScaleX;
             histo.color.SetValue(0.0f, 0.48f, 0.8f);
-            histo.valueVisibility.Value = PoHistogram.Visibilities.OFF;
+            histo.valueVisibility.Value = PoHistogram.Visibilities.VISIBILITY_OFF;
             // No gap between bars, so adjacent bins read as a continuous distribution.
             histo.barSpaceValue.Value = 0.0f;
 

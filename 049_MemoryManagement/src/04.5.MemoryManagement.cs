@@ -4,7 +4,7 @@ using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Engines.ImageFiltering.SmoothingAndDenoising;
 using IXLAVIK.ImageViz.Engines.ImageManipulation.SyntheticImages;
 using IXLAVIK.ImageViz.Engines.ImageSegmentation.Binarization;
-using IXLAVIK.ImageViz.Engines.SoImageVizEngine;
+using static IXLAVIK.ImageViz.Engines.SoImageVizEngine;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor;
 
@@ -28,7 +28,7 @@ namespace MemoryManagement
                 randomGeneration.imageSize.Value = new SbVec3i32(512, 512, 256); // x,y,z
                 // Generation is forced onto the CPU, while the filter below lets the engine
                 // choose.
-                randomGeneration.computeMode.Value = ComputeModes.CPU;
+                randomGeneration.computeMode.Value = ComputeModes.MODE_3D;
                 inputImage = randomGeneration.outImage.Value;
             }
 
@@ -37,7 +37,7 @@ namespace MemoryManagement
             using (SoMedianFilterProcessing medianFilterProcess = new SoMedianFilterProcessing())
             {
                 medianFilterProcess.inImage.Value = inputImage;
-                medianFilterProcess.computeMode.Value = ComputeModes.AUTO;
+                medianFilterProcess.computeMode.Value = ComputeModes.MODE_AUTO;
                 medianFilterProcess.elementSize.Value = 5; // element size: 5x5x5
                 medianFilteredImage = medianFilterProcess.outImage.Value;
                 medianFilterProcess.inImage.Value = null; // important to break the link in order to dispose "inputImage"
@@ -67,13 +67,13 @@ namespace MemoryManagement
             SoImageDataAdapter inputImage = new SoRandomImageGeneration()
             {
                 imageSize = { Value = new SbVec3i32(512, 512, 256) }, // x,y,z
-                computeMode = { Value = ComputeModes.CPU }
+                computeMode = { Value = ComputeModes.MODE_3D }
             }.outImage.Value; // ".outImage.Value" => this value contains a strong pointer to the image generated at this step
 
             // median filtering
             SoMedianFilterProcessing medianFilterProcess = new SoMedianFilterProcessing();
             medianFilterProcess.inImage.Value = inputImage;
-            medianFilterProcess.computeMode.Value = ComputeModes.AUTO;
+            medianFilterProcess.computeMode.Value = ComputeModes.MODE_AUTO;
             medianFilterProcess.elementSize.Value = 5; // element size: 5x5x5
             SoImageDataAdapter medianFilteredImage = medianFilterProcess.outImage.Value; // ".outImage.Value" => this value contains a strong pointer to the image generated at this step
 

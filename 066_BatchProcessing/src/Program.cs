@@ -39,7 +39,7 @@ namespace BatchProcessing
             // converter: gradient output floating-point image -> numeric UINT8 image
             SoConvertImageProcessing convert = new SoConvertImageProcessing();
             // The gradient amplitude is floating point; it is converted to 8-bit before saving.
-            convert.dataType.Value = SoConvertImageProcessing.DataTypes.UNSIGNED_INTEGER_8;
+            convert.dataType.Value = SoConvertImageProcessing.DataTypes.UNSIGNED_CHAR;
             // Connected once, outside the loop, so each new input set on the gradient engine flows
             // through the same converter.
             convert.inImage.ConnectFrom(gradientEngine.outAmplitudeImage);

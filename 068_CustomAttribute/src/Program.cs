@@ -75,9 +75,9 @@ namespace CustomAttribute
 
             // measure: feret maximum diameter
             anaDefault.measureList[0] = new SoDataMeasurePredefined(
-                SoDataMeasurePredefined.PredefinedMeasures.FERET_MAX_DIAMETER);
+                SoDataMeasurePredefined.PredefinedMeasures.FERET_DIAMETER_2D);
             anaCustom.measureList[0] = new SoDataMeasurePredefined(
-                SoDataMeasurePredefined.PredefinedMeasures.FERET_MAX_DIAMETER);
+                SoDataMeasurePredefined.PredefinedMeasures.FERET_DIAMETER_2D);
 
             // inputs
             anaDefault.inLabelImage.ConnectFrom(labeling.outLabelImage);

@@ -110,6 +110,7 @@ namespace PoreAnalysis
             this.similarityValueSlider.Tracking = false;
             this.similarityValueSlider.TrackingVisibility = false;
             this.similarityValueSlider.Value = 20F;
+            this.similarityValueSlider.ValueChanged += new System.EventHandler(this.similarityValueSlider_ValueChanged);
             // 
             // thresholdingProcessing
             // 

@@ -113,7 +113,7 @@ namespace PoreAnalysis
             ConvertLab.inImage.ConnectFrom(ErodedMarker.outImage);
             // With an 8-bit label type, the pore markers keep their binary value, and the matrix
             // can be added under a second label.
-            ConvertLab.dataType.Value = SoConvertImageProcessing.DataTypes.UNSIGNED_INT_8;
+            ConvertLab.dataType.Value = SoConvertImageProcessing.DataTypes.UNSIGNED_CHAR;
 
             // Combining pore and matrix markers
             Markers = new SoAddObjectToLabelProcessing();
@@ -129,7 +129,7 @@ namespace PoreAnalysis
             GradientImage = new SoGradientOperatorProcessing3d();
             GradientImage.inImage.ConnectFrom(BilateralFilter.outImage);
             GradientImage.gradientOperator.Value =
-                SoGradientOperatorProcessing3d.GradientOperators.FIVE_POINTS;
+                SoGradientOperatorProcessing3d.GradientOperators.PREWITT;
 
             #endregion
 
@@ -141,7 +141,7 @@ namespace PoreAnalysis
             Watershed.inGrayImage.ConnectFrom(GradientImage.outAmplitudeImage);
             Watershed.inMarkerImage.ConnectFrom(Markers.outLabelImage);
             Watershed.computeMode.Value = SoImageVizEngine.ComputeModes.MODE_3D;
-            Watershed.outputMode.Value = SoMarkerBasedWatershedProcessing.OutputModes.OBJECTS;
+            Watershed.outputMode.Value = SoMarkerBasedWatershedProcessing.OutputModes.SEPARATED_BASINS;
 
             // Fill pore holes with objects
             WatershedPores = new SoFillHolesProcessing2d();
@@ -180,9 +180,9 @@ namespace PoreAnalysis
             // Each measureList entry adds one per-pore column to outAnalysis, which the
             // spreadsheet dialog displays.
             LabelAnalysis.measureList[0] = new SoDataMeasurePredefined(
-                SoDataMeasurePredefined.PredefinedMeasures.SPHERICITY);
+                SoDataMeasurePredefined.PredefinedMeasures.SHAPE_FACTOR_VA_3D);
             LabelAnalysis.measureList[1] = new SoDataMeasurePredefined(
-                SoDataMeasurePredefined.PredefinedMeasures.ROUGHNESS);
+                SoDataMeasurePredefined.PredefinedMeasures.RUGOSITY_2D);
             LabelAnalysis.inLabelImage.ConnectFrom(LabelPores.outLabelImage);
             LabelAnalysis.inIntensityImage.ConnectFrom(LabelPores.outLabelImage);
             LabelAnalysis.computeMode.Value = SoImageVizEngine.ComputeModes.MODE_3D;

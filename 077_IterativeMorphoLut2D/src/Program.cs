@@ -33,7 +33,7 @@ namespace IterativeMorphoLut2D
             reader.fileName.SetValue(ImageToLoad);
 
             // define the interpretation of the image
-            reader.interpretation.SetValue(SoImageDataAdapter.Interpretations.Binary);
+            reader.interpretation.SetValue(SoImageDataAdapter.Interpretations.BINARY);
 
             // create the engine used for the step by step application of the morphological operation on iterative mode (i.e step by step)
             // define the lut used by the engine in this example a thinning lut is used
@@ -99,7 +99,7 @@ namespace IterativeMorphoLut2D
             orthoSliceOriginal.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
 
             var transFctOriginal = new SoTransferFunction();
-            transFctOriginal.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.Standard);
+            transFctOriginal.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.STANDARD);
             // A minimum and maximum of 1 map the single object value to the colour map, so only
             // object voxels get colour and AlphaBinary hides the rest.
             transFctOriginal.minValue.SetValue(1);
@@ -116,7 +116,7 @@ namespace IterativeMorphoLut2D
             orthoSliceMorpho.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
 
             var transFctMorpho = new SoTransferFunction();
-            transFctMorpho.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.Grey);
+            transFctMorpho.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.GREY);
             // The original picture keeps a grey range of 128 to 255, unlike the 1 to 1 range of
             // the two result layers.
             transFctMorpho.minValue.SetValue(128);
@@ -133,7 +133,7 @@ namespace IterativeMorphoLut2D
             orthoSliceMorpho2.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
 
             var transFctMorpho2 = new SoTransferFunction();
-            transFctMorpho2.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.BlueRed);
+            transFctMorpho2.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.BLUE_RED);
             transFctMorpho2.minValue.SetValue(1);
             transFctMorpho2.maxValue.SetValue(1);
 

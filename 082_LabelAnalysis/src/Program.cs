@@ -28,7 +28,7 @@ namespace LabelAnalysis
             imageLoader.fileName.Value = ImageToLoad;
             // Reads the file as a binary image, which the labeling step takes as its object input.
             imageLoader.interpretation.Value =
-                SoImageDataAdapter.Interpretations.INTENSITY_BITS;
+                SoImageDataAdapter.Interpretations.BINARY;
 
             SoLabelingProcessing labelingProcessing = new SoLabelingProcessing();
             labelingProcessing.inObjectImage.Value = imageLoader;
@@ -47,7 +47,7 @@ namespace LabelAnalysis
             // Interpolating label values would blend neighboring labels into colors of unrelated
             // labels.
             volumeRendering.interpolation.Value =
-                SoVolumeShape.Interpolations.NEAREST_NEIGHBOR;
+                SoVolumeShape.Interpolations.NEAREST;
 
             // Maps label values 0 to 255 straight onto the 256-entry label colormap.
             SoDataRange dataRange = new SoDataRange();
@@ -66,8 +66,8 @@ namespace LabelAnalysis
             {
                 measureList =
                 {
-                    [0] = new SoDataMeasurePredefined(SoDataMeasurePredefined.PredefinedMeasures.EQUIVALENT_DIAMETER_ISO),
-                    [1] = new SoDataMeasurePredefined(SoDataMeasurePredefined.PredefinedMeasures.FERET_RATIO)
+                    [0] = new SoDataMeasurePredefined(SoDataMeasurePredefined.PredefinedMeasures.EQUIVALENT_DIAMETER),
+                    [1] = new SoDataMeasurePredefined(SoDataMeasurePredefined.PredefinedMeasures.FERET_DIAMETER_RATIO_2D)
                 }
             };
             analysisQuantification.inLabelImage.ConnectFrom(labelingProcessing.outLabelImage);

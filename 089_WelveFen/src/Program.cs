@@ -29,7 +29,7 @@ namespace WelveFen
             
             var eigen = new SoEigenDecompositionProcessing2d();
             eigen.inSymmetricMatrixImage.ConnectFrom(hessian.outSymmetricMatrixImage);
-            eigen.outputSelection.Value = SoEigenDecompositionProcessing2d.OutputSelections.SoEigenDecompositionProcessing2d_OUTPUT_SELECTION_EIGEN_VALUES_IMAGE;
+            eigen.outputSelection.Value = SoEigenDecompositionProcessing2d.OutputSelections.EIGEN_VALUES;
             
             var extract = new SoProxyDataAdapter();
             // Reading .Value here snapshots the eigenvalue image once at setup, unlike

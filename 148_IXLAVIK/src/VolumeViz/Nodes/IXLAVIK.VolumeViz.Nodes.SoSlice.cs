@@ -21,7 +21,8 @@ namespace IXLAVIK.VolumeViz.Nodes
         {
             ALPHA_AS_IS,
             ALPHA_OPAQUE,
-            ALPHA_BINARY
+            ALPHA_BINARY,
+            AlphaBinary = ALPHA_BINARY
         }
 
         private static void NativeDerivedClassInit()

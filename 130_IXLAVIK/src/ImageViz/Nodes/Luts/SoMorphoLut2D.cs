@@ -43,7 +43,9 @@ using IXLAVIK.Inventor.Fields;
         public enum InsertModes
         {
             INSERT_NEW,
-            INSERT_OR
+            INSERT_OR,
+            None = INSERT_NEW,
+            Rotations = INSERT_OR
         }
 
         /// <summary>

@@ -87,7 +87,9 @@ using System;
       RIGID = 0,
       RIGID_ISOTROPIC_SCALING = 1,
       RIGID_ANISOTROPIC_SCALING = 2,
-      AFFINE = 3
+      AFFINE = 3,
+      RIGID_ISO_SCALE = RIGID_ISOTROPIC_SCALING,
+      RIGID_ANISO_SCALE = RIGID_ANISOTROPIC_SCALING
     }
 
     public enum RangeModes
@@ -103,7 +105,9 @@ using System;
     {
       EUCLIDIAN = 0,
       CORRELATION = 1,
-      NORMALIZED_MUTUAL_INFORMATION = 2
+      NORMALIZED_MUTUAL_INFORMATION = 2,
+      EUCLIDEAN = EUCLIDIAN,
+      NMI = NORMALIZED_MUTUAL_INFORMATION
     }
 
     private SoSFEnum<RangeModes> m_rangeModeReference = null;

@@ -19,7 +19,10 @@ using System;
             SET_ZERO = 0,
             SET_ONE = 1,
             SET_CHANGE = 2,
-            SET_UNCHANGE = 3
+            SET_UNCHANGE = 3,
+            SetToBackground = SET_ZERO,
+            SetToObject = SET_ONE,
+            Nothing = SET_UNCHANGE
         }
 
         /// <summary>
