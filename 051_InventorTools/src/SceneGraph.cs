@@ -77,25 +77,30 @@ namespace InventorTools
 		}
 
 		/// <summary>
-		/// First node of type T (or derived) below root, or null.
+		/// The first node of type T (or derived) under root, searching hidden switch children too;
+		/// null when there is none.
 		/// </summary>
 		public static T SearchNode<T>(SoNode root) where T : SoNode
 		{
 			SoSearchAction searchAction = new SoSearchAction();
 			searchAction.SetType(typeof(T));
+			searchAction.SetInterest(SoSearchAction.Interests.FIRST);
+			searchAction.SetSearchingAll(true);
 			searchAction.Apply(root);
 			SoPath path = searchAction.GetPath();
 			return path == null ? null : path.GetTail() as T;
 		}
 
 		/// <summary>
-		/// First node of type T (or derived) named name below root, or null.
+		/// The first node of type T (or derived) named name under root; null when there is none.
 		/// </summary>
 		public static T SearchName<T>(SoNode root, string name) where T : SoNode
 		{
 			SoSearchAction searchAction = new SoSearchAction();
-			searchAction.SetName(name);
 			searchAction.SetType(typeof(T));
+			searchAction.SetName(name);
+			searchAction.SetInterest(SoSearchAction.Interests.FIRST);
+			searchAction.SetSearchingAll(true);
 			searchAction.Apply(root);
 			SoPath path = searchAction.GetPath();
 			return path == null ? null : path.GetTail() as T;

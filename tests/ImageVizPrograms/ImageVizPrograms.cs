@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Actions;
+using IXLAVIK.Inventor.Events;
+using IXLAVIK.Inventor.Nodes;
+
+/// <summary>
+/// Starts an ImageViz program through its own Main and reads what it built: its window, its scene, its console.
+/// </summary>
+static class ImageVizPrograms
+{
+    /// <summary>
+    /// Runs the Main of the program (assembly name) and returns what it printed. A program with a window gets it
+    /// inspected once it is up (at the first idle of its message loop), then closed, which ends Main.
+    /// </summary>
+    public static string RunMain(string program, Action<Form> inspect = null)
+    {
+        Exception failure = null;
+        bool inspected = false;
+        EventHandler idle = (sender, e) =>
+        {
+            if (inspected || Application.OpenForms.Count == 0) return;
+            inspected = true;
+            try { inspect?.Invoke(Application.OpenForms[0]); }
+            catch (Exception ex) { failure = ex; }
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+        };
+        var output = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(output);
+        Application.Idle += idle;
+        try { Assembly.Load(program).EntryPoint.Invoke(null, null); }
+        catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+        finally
+        {
+            Application.Idle -= idle;
+            Console.SetOut(console);
+        }
+        if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        if (inspect != null && !inspected) throw new InvalidOperationException(program + " opened no window");
+        return output.ToString();
+    }
+
+    /// <summary>
+    /// 092's viewer is one per process (ImageVizDemoViewer.Instance), closed when a program ends: each program
+    /// run here gets a new one, as each run of it would.
+    /// </summary>
+    public static void NewDemoViewer()
+    {
+        typeof(ImageVizCommon.ImageVizDemoViewer).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    /// <summary>A field of an object, or a static field of a type (owner given as a Type), public or not.</summary>
+    public static T Field<T>(object owner, string name)
+    {
+        var type = owner as Type ?? owner.GetType();
+        var flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        for (; type != null; type = type.BaseType)
+        {
+            var field = type.GetField(name, flags);
+            if (field != null) return (T)field.GetValue(owner is Type ? null : owner);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    /// <summary>A type of a program, by its full name.</summary>
+    public static Type Type(string program, string name)
+    {
+        return Assembly.Load(program).GetType(name, true);
+    }
+
+    /// <summary>Presses key over the scene, as the render area hands it a key press.</summary>
+    public static void Key(SoNode scene, SoKeyboardEvent.Keys key)
+    {
+        var press = new SoKeyboardEvent();
+        press.SetKey(key);
+        press.SetState(SoButtonEvent.States.DOWN);
+        var action = new SoHandleEventAction(new SbViewportRegion(500, 500));
+        action.SetEvent(press);
+        action.Apply(scene);
+    }
+}

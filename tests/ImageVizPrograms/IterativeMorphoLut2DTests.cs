@@ -1,0 +1,45 @@
+using System.Reflection;
+using IXLAVIK.ImageViz;
+using IXLAVIK.ImageViz.Nodes.Images;
+using IXLAVIK.Inventor.Engines;
+using IXLAVIK.Inventor.Fields;
+using IterativeMorphoLut2D;
+using Xunit;
+
+public class IterativeMorphoLut2DTests
+{
+    /// <summary>What the native engine does for an engine written in .NET: it tells of a changed input, then evaluates.</summary>
+    static void Call(SoEngine engine, string method, params object[] args)
+    {
+        typeof(SoEngine).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(engine, args);
+    }
+
+    [Fact]
+    public void TheEngineRecomputesAfterAnInputChangeOnlyWithA3x3Kernel()
+    {
+        // The thinning engine as Main sets it up.
+        var engine = new SoIterativeMorphoLutProcessing2D();
+        engine.InBinaryImage.Value = new SoFileDataAdapter();
+        engine.InIterations.SetValue(5);
+        engine.InOperationMode.SetValue(SoIterativeMorphoLutProcessing2D.OperationMode.Thinning);
+        engine.InRotationMode.SetValue(SoIterativeMorphoLutProcessing2D.RotationMode.RotateVertices);
+        engine.InKernel2D.SetValue(new SbKernel2i32(2, 2));
+        var unset = engine.OutBinaryImage.Value;
+
+        Call(engine, "InputChanged", (SoField)engine.InKernel2D);
+        Call(engine, "Evaluate");
+        Assert.Same(unset, engine.OutBinaryImage.Value);
+
+        var kernel = new SbKernel2i32(3, 3);
+        kernel.SetValue(1, 1, 1);
+        kernel.SetValue(2, 2, 1);
+        engine.InKernel2D.SetValue(kernel);
+        Call(engine, "Evaluate");
+        var thinned = engine.OutBinaryImage.Value;
+        Assert.NotSame(unset, thinned);
+
+        // Nothing changed since: the last result stays.
+        Call(engine, "Evaluate");
+        Assert.Same(thinned, engine.OutBinaryImage.Value);
+    }
+}
