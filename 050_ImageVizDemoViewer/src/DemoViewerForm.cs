@@ -14,6 +14,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IXLAVIK.Inventor;
 using IXLAVIK.LDM;
+using IXLAVIK.Inventor.SbLinear;
 
 namespace ImageVizDemoViewer
 {
