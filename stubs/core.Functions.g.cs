@@ -712,33 +712,15 @@ internal unsafe partial class Module1 {
     return default(bool);
   }
   // SbKernel2i32.GetNumRows
-  internal static ulong batv(global::SbKernel2i32* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "NumRows");
-    return *(ulong*)s;
-  }
+  internal static ulong batv(global::SbKernel2i32* p0) { return global::Module1.batv(p0); }
   // SbKernel2i32.GetNumCols
-  internal static ulong batw(global::SbKernel2i32* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "NumCols");
-    return *(ulong*)s;
-  }
+  internal static ulong batw(global::SbKernel2i32* p0) { return global::Module1.batw(p0); }
   // SbKernel2i32.SetSize
-  internal static void batx(global::SbKernel2i32* p0, ulong p1, ulong p2) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Size");
-    *(ulong*)s = p1; s += sizeof(ulong);
-    *(ulong*)s = p2; s += sizeof(ulong);
-  }
+  internal static void batx(global::SbKernel2i32* p0, ulong p1, ulong p2) { global::Module1.batx(p0, p1, p2); }
   // SbKernel2i32.GetValue
-  internal static int baty(global::SbKernel2i32* p0, int p1, int p2) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Value");
-    return *(int*)s;
-  }
+  internal static int baty(global::SbKernel2i32* p0, int p1, int p2) { return global::Module1.baty(p0, p1, p2); }
   // SbKernel2i32.SetValue
-  internal static void batz(global::SbKernel2i32* p0, int p1, int p2, int p3) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Value");
-    *(int*)s = p1; s += sizeof(int);
-    *(int*)s = p2; s += sizeof(int);
-    *(int*)s = p3; s += sizeof(int);
-  }
+  internal static void batz(global::SbKernel2i32* p0, int p1, int p2, int p3) { global::Module1.batz(p0, p1, p2, p3); }
   // SbKernel3i32.GetNumRows
   internal static ulong baub(global::SbKernel3i32* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "NumRows");
@@ -1201,7 +1183,7 @@ internal unsafe partial class Module1 {
   // SoCpuDevice.GetDevicesCount
   internal static uint cbs() { return default(uint); }
   // SoCpuDevice.FindFirstAvailableDevice
-  internal static global::SoCpuDevice* cbt() { return null; }
+  internal static global::SoCpuDevice* cbt() { return global::Module1.cbt(); }
   // SoDebugError.GetSeverity
   internal static global::IXLAVIK.Inventor.Errors.SoDebugError.Severities cbu(global::SoDebugError* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Severity");
@@ -6064,10 +6046,7 @@ internal unsafe partial class Module1 {
   // SoLDMGeomElement.GetROI
   internal static global::IXLAVIK.LDM.Nodes.SoROI klb(global::SoROI* p0, global::System.Type p1) { return (global::IXLAVIK.LDM.Nodes.SoROI)NativeStandIn.Wrap(p0, p1); }
   // SoSFLDMResourceParameters.Value, SoSFLDMResourceParameters.DisposeInternal, SoSFLDMResourceParameters.ValueAsResParam
-  internal static global::SoLDMResourceParameters* koj(global::SoSFLDMResourceParameters* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Value");
-    return (global::SoLDMResourceParameters*)*(void**)s;
-  }
+  internal static global::SoLDMResourceParameters* koj(global::SoSFLDMResourceParameters* p0) { return global::Module1.koj(p0); }
   // SoLdmValuationAction.NativeDerivedClassInit
   internal static void ldt() { }
   // SoLDMResourceManager.InvalidateData
@@ -8489,8 +8468,6 @@ internal unsafe partial class Module1 {
   }
   // SoDataMeasurePredefined.GetName
   internal static void* bbns(global::SoDataMeasurePredefined.PredefinedMeasure p0) { return null; }
-  // SoMPEGRenderer.GetSceneGraph, SoOffscreenRenderArea.GetSceneGraph, SoPath.GetHead
-  internal static global::IXLAVIK.Inventor.Nodes.SoNode bnyk(global::SoNode* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.Wrap(p0, p1); }
   // SoMFNode.this[], SoMFNode.GetNode
   internal static global::IXLAVIK.Inventor.Nodes.SoNode bnyk(void* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.Wrap(p0, p1); }
   // SoBaseList.CopyFrom
@@ -13578,19 +13555,11 @@ internal unsafe partial class externals {
   // SoBufferObject.LockBuffer
   internal static void SoBufferObject_lockBuffer(global::SoBufferObject* p0) { }
   // SoBufferObject.Map
-  internal static void* SoBufferObject_map(global::SoBufferObject* p0, int p1, ulong p2, ulong p3) { return null; }
-  // SoBufferObject.Map
   internal static void SoBufferObject_mapToBuffer(global::SoBufferObject* p0, global::SoBufferObject* p1, int p2, ulong p3, ulong p4) { }
   // SoBufferObject.Memcpy
   internal static void SoBufferObject_memcpy(global::SoBufferObject* p0, global::SoBufferObject* p1, ulong p2, ulong p3, ulong p4) { }
   // SoBufferObject.Memset
   internal static void SoBufferObject_memset(global::SoBufferObject* p0, void* p1, ulong p2, ulong p3, ulong p4) { }
-  // SoBufferObject.SetSize
-  internal static int SoBufferObject_setSize(global::SoBufferObject* p0, ulong p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Size");
-    *(ulong*)s = p1; s += sizeof(ulong);
-    return default(int);
-  }
   // SoBufferObject.UnlockBuffer
   internal static void SoBufferObject_unlockBuffer(global::SoBufferObject* p0) { }
   // SoBufferObject.Unmap

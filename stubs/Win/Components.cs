@@ -61,11 +61,11 @@ internal unsafe partial class Module1
 
     // ---- the component's window ----
 
-    /// <summary>SoWinComponent::getWidget: the component's window.</summary>
+    /// <summary>SoWinComponent::getWidget: the component's window (none once it is destroyed).</summary>
     internal static HWND__* edbv(SoWinComponent* p)
     {
         var widget = NativeWin.Widget(p);
-        return widget == null ? null : (HWND__*)widget.Handle.ToPointer();
+        return widget == null || widget.IsDisposed ? null : (HWND__*)widget.Handle.ToPointer();
     }
 
     /// <summary>SoWinGLWidget::getNormalWindow: the window the scene is drawn in.</summary>

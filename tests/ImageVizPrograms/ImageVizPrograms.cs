@@ -22,13 +22,15 @@ static class ImageVizPrograms
     {
         Exception failure = null;
         bool inspected = false;
+        var before = Application.OpenForms.Cast<Form>().ToList();
         EventHandler idle = (sender, e) =>
         {
-            if (inspected || Application.OpenForms.Count == 0) return;
+            var opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
+            if (inspected || opened.Count == 0) return;
             inspected = true;
-            try { inspect?.Invoke(Application.OpenForms[0]); }
+            try { inspect?.Invoke(opened[0]); }
             catch (Exception ex) { failure = ex; }
-            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+            foreach (var form in opened) form.Close();
         };
         var output = new StringWriter();
         var console = Console.Out;
