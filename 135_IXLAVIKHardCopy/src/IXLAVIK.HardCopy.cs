@@ -1,5 +1,5 @@
 using IXLAVIK.Inventor;
-using IXLAVIK.Inventor.SoNetBase;
+using static IXLAVIK.Inventor.SoNetBase;
 using System;
 using System.Runtime.InteropServices;
 

@@ -27,6 +27,14 @@ namespace IXLAVIK.Inventor
             }
         }
 
+        private static void InitRegisteredClassList()
+        {
+            if (!classInitialized)
+            {
+                throw new Exception("Unexpected behavior of static constructors.");
+            }
+        }
+        
         /// <summary>
         /// Empty. Calling it only forces this class's static constructor to run.
         /// </summary>

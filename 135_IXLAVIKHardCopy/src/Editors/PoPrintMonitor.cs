@@ -73,7 +73,7 @@ namespace IXLAVIK.HardCopy.Editors
             // The handle is read on every call, so calls after the native object is gone use a
             // stale pointer.
             IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* thisRef = (IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor*)this.UnmanagedHandle;
-            IXLAVIK.HardCopy.Unmanaged.SoPath* someRef3 = (IXLAVIK.HardCopy.Unmanaged.SoPath*)Inventor.SoNetBase.GetUnmanagedHandle(path);
+            global::SoPath* someRef3 = (global::SoPath*)Inventor.SoNetBase.GetUnmanagedHandle(path);
 
             IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal1(thisRef, someRef3);
             // Keeps path reachable until the native call returns, so it cannot be finalized
@@ -84,7 +84,7 @@ namespace IXLAVIK.HardCopy.Editors
         public unsafe void SetApply(Inventor.Nodes.SoNode node)
         {
             IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* thisRef = (IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor*)this.UnmanagedHandle;
-            IXLAVIK.HardCopy.Unmanaged.SoNode* someRef3 = (IXLAVIK.HardCopy.Unmanaged.SoNode*)Inventor.SoNetBase.GetUnmanagedHandle(node);
+            global::SoNode* someRef3 = (global::SoNode*)Inventor.SoNetBase.GetUnmanagedHandle(node);
 
             IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal2(thisRef, someRef3);
             // Keeps node reachable until the native call returns.
@@ -97,6 +97,25 @@ namespace IXLAVIK.HardCopy.Editors
         public void SetApply(Inventor.SoPathList pathList)
         {
             this.SetApply(pathList, false);
+        }
+
+        /// <summary>
+        /// Prints every path of the list; the list is managed, so the native side gets the paths'
+        /// handles. obeysRules tells it the paths follow the action's path rules.
+        /// </summary>
+        public unsafe void SetApply(Inventor.SoPathList pathList, [MarshalAs(UnmanagedType.U1)] bool obeysRules)
+        {
+            IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* thisRef = (IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor*)this.UnmanagedHandle;
+            IntPtr[] paths = new IntPtr[pathList.Count];
+            for (int i = 0; i < paths.Length; i++)
+                paths[i] = Inventor.SoNetBase.GetUnmanagedHandle(pathList[i]);
+            int tmpobeysRules = obeysRules ? 1 : 0;
+
+            fixed (IntPtr* someRef3 = paths)
+            {
+                IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal3(thisRef, (global::SoPath**)someRef3, paths.Length, tmpobeysRules);
+            }
+            GC.KeepAlive(pathList);
         }
 
         /// <summary>
@@ -200,7 +219,7 @@ namespace IXLAVIK.HardCopy.Editors
             }
 
             IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* thisRef = (IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor*)this.UnmanagedHandle;
-            IXLAVIK.HardCopy.Unmanaged.SoVectorizeAction* someRef2 = (IXLAVIK.HardCopy.Unmanaged.SoVectorizeAction*)Inventor.SoNetBase.GetUnmanagedHandle(action);
+            global::SoVectorizeAction* someRef2 = (global::SoVectorizeAction*)Inventor.SoNetBase.GetUnmanagedHandle(action);
             // The native side takes the flag as an int, 1 for true and 0 for false.
             int tmpisDestroyed = isDestroyed ? 1 : 0;
 

@@ -63,6 +63,12 @@ namespace IXLAVIK.ScaleViz.Interaction
 				throw new Exception("Unexpected behavior of static constructors.");
 		}
 
+		static SoControllerReader()
+		{
+			classInitialized = true;
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+		}
+
 		/// <summary>
 		/// Check if the controller is able to read 3d mouse data.
 		/// </summary>

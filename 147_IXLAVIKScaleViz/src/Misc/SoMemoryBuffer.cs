@@ -91,6 +91,23 @@ namespace IXLAVIK.ScaleViz.Misc
 		}
 
 		/// <summary>
+		/// Makes the native buffer over data and owns it; the last argument is null from every
+		/// constructor.
+		/// </summary>
+		private void CommonConstructor(string data, ulong size, ulong nbElement, object reserved)
+		{
+			IntPtr cPtr = IVScaleVizPINVOKE.new_SoMemoryBuffer(data, size, nbElement);
+			SetUnmanagedHandle(cPtr, true);
+		}
+
+		static SoMemoryBuffer()
+		{
+			classInitialized = true;
+			deleteDelegate = new DeleteDelegate(IVScaleVizPINVOKE.delete_SoMemoryBuffer);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+		}
+
+		/// <summary>
 		/// Set the buffer size.
 		/// </summary>
 		public void SetSize(ulong size, ulong nbElement)

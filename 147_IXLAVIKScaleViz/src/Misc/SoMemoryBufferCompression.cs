@@ -90,6 +90,13 @@ namespace IXLAVIK.ScaleViz.Misc
 				throw new Exception("Unexpected behavior of static constructors.");
 		}
 
+		static SoMemoryBufferCompression()
+		{
+			classInitialized = true;
+			deleteDelegate = new DeleteDelegate(IVScaleVizPINVOKE.delete_SoMemoryBufferCompression);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+		}
+
 		public void SetSource(SoMemoryBuffer src, uint offset)
 		{
 			// A source given only an offset gets 0 for the third argument.
@@ -105,6 +112,42 @@ namespace IXLAVIK.ScaleViz.Misc
 		public void SetDestination(SoMemoryBuffer dst)
 		{
 			SetDestination(dst, 0);
+		}
+
+		/// <summary>
+		/// Set the source buffer: size bytes read from offset (0 for the whole buffer). The buffer
+		/// is kept alive while it is the source.
+		/// </summary>
+		public void SetSource(SoMemoryBuffer src, uint offset, ulong size)
+		{
+			if (m_setSource_src_StrongReference.IsAllocated)
+			{
+				m_setSource_src_StrongReference.Free();
+			}
+			if ((object)src != null)
+			{
+				m_setSource_src_StrongReference = GCHandle.Alloc(src, GCHandleType.Normal);
+			}
+			IntPtr cPtr = UnmanagedHandle;
+			IVScaleVizPINVOKE.SoMemoryBufferCompression_SetSource(cPtr, SoNetBase.GetUnmanagedHandle(src), offset, size);
+		}
+
+		/// <summary>
+		/// Set the destination buffer, written from offset. The buffer is kept alive while it is
+		/// the destination.
+		/// </summary>
+		public void SetDestination(SoMemoryBuffer dst, uint offset)
+		{
+			if (m_setDestination_dst_StrongReference.IsAllocated)
+			{
+				m_setDestination_dst_StrongReference.Free();
+			}
+			if ((object)dst != null)
+			{
+				m_setDestination_dst_StrongReference = GCHandle.Alloc(dst, GCHandleType.Normal);
+			}
+			IntPtr cPtr = UnmanagedHandle;
+			IVScaleVizPINVOKE.SoMemoryBufferCompression_SetDestination(cPtr, SoNetBase.GetUnmanagedHandle(dst), offset);
 		}
 
 		/// <summary>

@@ -13,9 +13,12 @@ using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Manips;
+using static Module1;
 
 namespace IXLAVIK.ScaleViz.Nodes
 {
+    using IXLAVIK.Inventor.Nodes;
+    using IXLAVIK.Inventor.Fields;
     public partial class SoTracker : SoNode
 	{
         #region Fields
@@ -220,7 +223,7 @@ namespace IXLAVIK.ScaleViz.Nodes
                 }
                 // Because of the "as", a native object routed to an unrelated managed type also
                 // comes back as null.
-                return IXLAVIK.Inventor.Gateway.RouteToConcreteNetInstance(_ret, typeof(IXLAVIK.ScaleViz.Interaction.SoControllerReader)) as IXLAVIK.ScaleViz.Interaction.SoControllerReader;
+                return IXLAVIK.Inventor.SoNetBase.GetManagedObject(_ret, typeof(IXLAVIK.ScaleViz.Interaction.SoControllerReader)) as IXLAVIK.ScaleViz.Interaction.SoControllerReader;
             }
         }
 
@@ -240,7 +243,7 @@ namespace IXLAVIK.ScaleViz.Nodes
                 }
                 // Same null rules as GetControllerReader: a null pointer or a wrapper of another
                 // type both give null.
-                return IXLAVIK.Inventor.Gateway.RouteToConcreteNetInstance(_ret, typeof(IXLAVIK.ScaleViz.Interaction.SoTrackerReader)) as IXLAVIK.ScaleViz.Interaction.SoTrackerReader;
+                return IXLAVIK.Inventor.SoNetBase.GetManagedObject(_ret, typeof(IXLAVIK.ScaleViz.Interaction.SoTrackerReader)) as IXLAVIK.ScaleViz.Interaction.SoTrackerReader;
             }
         }
         #endregion
@@ -270,6 +273,8 @@ namespace IXLAVIK.ScaleViz.Nodes
 }
 namespace IXLAVIK.ScaleViz.Nodes
 {
+    using IXLAVIK.Inventor.Nodes;
+    using IXLAVIK.Inventor.Fields;
     /// <summary>
     /// Class <c>SoTracker</c>. 
     /// </summary>
@@ -347,7 +352,7 @@ namespace IXLAVIK.ScaleViz
                 if (_ret == null) {
                     return null;
                 }
-                return IXLAVIK.Inventor.Gateway.RouteToConcreteNetInstance(_ret, typeof(IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig)) as IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig;
+                return IXLAVIK.Inventor.SoNetBase.GetManagedObject(_ret, typeof(IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig)) as IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig;
             }
         }
 
@@ -370,7 +375,7 @@ namespace IXLAVIK.ScaleViz
                 if (_ret == null) {
                     return null;
                 }
-                return IXLAVIK.Inventor.Gateway.RouteToConcreteNetInstance(_ret, typeof(IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig)) as IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig;
+                return IXLAVIK.Inventor.SoNetBase.GetManagedObject(_ret, typeof(IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig)) as IXLAVIK.ScaleViz.Nodes.SoScaleVizConfig;
             }
         }
 
@@ -1066,6 +1071,12 @@ namespace IXLAVIK.ScaleViz.Interaction
                 throw new Exception("Unexpected behavior of static constructors.");
             }
 
+        }
+
+        static SoTrackerReader()
+        {
+            classInitialized = true;
+            RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
         }
 
         #endregion

@@ -25,6 +25,12 @@ namespace IXLAVIK.Inventor
 				throw new Exception("Unexpected behavior of static constructors.");
 		}
 
+		static void InitRegisteredClassList()
+		{
+			if (!classInitialized)
+				throw new Exception("Unexpected behavior of static constructors.");
+		}
+
 		internal static void CheckLicense()
 		{
 		}
