@@ -73,6 +73,20 @@ namespace LightModel
 			return root;
 		}
 
+		/// <summary>
+		/// The first node of type T named name under root; null when there is none (or no root).
+		/// </summary>
+		private T Find<T>(SoNode root, string name) where T : SoNode
+		{
+			if (root == null) return null;
+			IXLAVIK.Inventor.Actions.SoSearchAction search = new IXLAVIK.Inventor.Actions.SoSearchAction();
+			search.SetType(typeof(T));
+			search.SetName(name);
+			search.Apply(root);
+			SoPath path = search.GetPath();
+			return path == null ? null : path.GetTail() as T;
+		}
+
 		private void LightModelSelector_Click(object sender, EventArgs e)
 		{
 			ToolStripComboBox toolMenu = sender as ToolStripComboBox;

@@ -7,7 +7,6 @@ using IXLAVIK.Inventor.Win.Viewers;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor;
-using IXLAVIK.Inventor.SbLinear;
 using System.Windows.Forms;
 
 

@@ -3,23 +3,16 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using IXLAVIK.Inventor.Arrays;
-using IXLAVIK.Inventor.CollaborationClasses;
+using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Devices;
 using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Elements;
-using IXLAVIK.Inventor.Etc;
-using IXLAVIK.Inventor.Exceptions;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Helpers;
-using IXLAVIK.Inventor.Lists;
-using IXLAVIK.Inventor.Managers;
 using IXLAVIK.Inventor.Manips;
 using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Sensors;
-using IXLAVIK.Inventor.Varrays;
-using IXLAVIK.Inventor.VSG;
 using IXLAVIK.Inventor.Win;
 using IXLAVIK.Inventor.Win.Viewers;
 

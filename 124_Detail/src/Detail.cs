@@ -123,7 +123,7 @@ namespace Detail
 			// construit l'environement 3D
 			try 
 			{
-				_viewer = new SoWinExaminerViewer(_parent, "Name", true, SoWinFullViewer.BuildFlags.Buildall, SoWinViewer.Types.Browser); 
+				_viewer = new SoWinExaminerViewer(_parent, "Name", true, SoWinFullViewer.BuildFlags.BUILD_ALL, SoWinViewer.Types.BROWSER); 
 			} 
 			catch (System.Exception e) 
 			{

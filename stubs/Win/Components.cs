@@ -31,10 +31,12 @@ internal unsafe partial class Module1
         return (SoWinFullViewer*)native;
     }
 
-    /// <summary>new SoWinTouchScreen(window).</summary>
+    /// <summary>new SoWinTouchScreen(window): the screen comes with its own touch manager.</summary>
     internal static SoWinTouchScreen* SoWinTouchScreen_new(HWND__* window)
     {
-        return (SoWinTouchScreen*)NativeStandIn.New("SoWinTouchScreen");
+        var screen = NativeStandIn.New("SoWinTouchScreen");
+        *(void**)NativeStandIn.Slot(screen, "TouchManager") = NativeStandIn.New("SoTouchManager");
+        return (SoWinTouchScreen*)screen;
     }
 
     /// <summary>Deletes a component and closes its window.</summary>

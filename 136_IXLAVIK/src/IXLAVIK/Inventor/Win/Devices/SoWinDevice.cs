@@ -18,6 +18,16 @@ using System.Runtime.InteropServices;
         private static SoNetBase.DeleteDelegate deleteDelegate;
         private static bool classInitialized;
 
+        /// <summary>
+        /// Internal static constructor for management glue logic initialization
+        /// </summary>
+        static SoWinDevice()
+        {
+            classInitialized = true;
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+            IXLAVIK.Inventor.InventorWinModulePrivateInitializer.CheckInit(); // Ensure that corresponding module initializer was actually run
+        }
+
         [EditorBrowsableAttribute(EditorBrowsableState.Never)]
         protected override void DisposeInternal([MarshalAs(UnmanagedType.U1)] bool disposingManaged)    {
             // Scheduling happens only on the first dispose, so the native object is never queued

@@ -306,6 +306,11 @@ using System.Windows.Forms;
       private static bool classInitialized;
 
       /// <summary>
+      /// A new native handler of this kind, owned by this wrapper.
+      /// </summary>
+      public unsafe SoViewingDolly() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingDolly")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
+      /// <summary>
       /// Framework uses this constructor when it recreates this component.
       /// External users should never instantiate this object.
       /// </summary>
@@ -460,6 +465,11 @@ using System.Windows.Forms;
       private static bool classInitialized;
 
       /// <summary>
+      /// A new native handler of this kind, owned by this wrapper.
+      /// </summary>
+      public unsafe SoViewingReverseDolly() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingReverseDolly")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
+      /// <summary>
       /// Framework uses this constructor when it recreates this component.
       /// External users should never instantiate this object.
       /// </summary>
@@ -531,6 +541,11 @@ using System.Windows.Forms;
       }
 
       private static bool classInitialized;
+
+      /// <summary>
+      /// A new native handler of this kind, owned by this wrapper.
+      /// </summary>
+      public unsafe SoViewingRotationX() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingRotationX")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
       /// <summary>
       /// Framework uses this constructor when it recreates this component.
@@ -677,6 +692,11 @@ using System.Windows.Forms;
       private static bool classInitialized;
 
       /// <summary>
+      /// A new native handler of this kind, owned by this wrapper.
+      /// </summary>
+      public unsafe SoViewingRotationY() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingRotationY")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
+      /// <summary>
       /// Framework uses this constructor when it recreates this component.
       /// External users should never instantiate this object.
       /// </summary>
@@ -819,6 +839,11 @@ using System.Windows.Forms;
       }
 
       private static bool classInitialized;
+
+      /// <summary>
+      /// A new native handler of this kind, owned by this wrapper.
+      /// </summary>
+      public unsafe SoViewingRotationZ() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingRotationZ")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
       /// <summary>
       /// Framework uses this constructor when it recreates this component.
@@ -1037,6 +1062,11 @@ using System.Windows.Forms;
       private static bool classInitialized;
 
       /// <summary>
+      /// A new native handler of this kind, owned by this wrapper.
+      /// </summary>
+      public unsafe SoViewingSphericalRotation() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingSphericalRotation")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
+
+      /// <summary>
       /// Framework uses this constructor when it recreates this component.
       /// External users should never instantiate this object.
       /// </summary>
@@ -1107,6 +1137,11 @@ using System.Windows.Forms;
       }
 
       private static bool classInitialized;
+
+      /// <summary>
+      /// A new native handler of this kind, owned by this wrapper.
+      /// </summary>
+      public unsafe SoViewingTranslation() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingTranslation")), global::IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateInstance) { }
 
       /// <summary>
       /// Framework uses this constructor when it recreates this component.
@@ -1372,6 +1407,35 @@ using System.Windows.Forms;
     public unsafe int GetFeedbackSize()
     {
       return Module1.eqgu((global::SoWinExaminerViewer*)this.UnmanagedHandle.ToPointer());
+    }
+
+    /// <summary>
+    /// Viewing functions handed to the native viewer by the binding calls below, kept alive for as
+    /// long as the viewer uses them.
+    /// </summary>
+    private System.Collections.Generic.List<SoViewingFunction> m_boundViewingFunctions = new System.Collections.Generic.List<SoViewingFunction>();
+
+    /// <summary>
+    /// Pressing key makes viewingFunction the one the mouse drives while viewing.
+    /// </summary>
+    public unsafe void AddFunctionKeyBinding(IXLAVIK.Inventor.Events.SoKeyboardEvent.Keys key, SoViewingFunction viewingFunction)
+    {
+      m_boundViewingFunctions.Add(viewingFunction);
+      Module1.SoWinExaminerViewer_addFunctionKeyBinding((global::SoWinExaminerViewer*)this.UnmanagedHandle.ToPointer(), (global::SoKeyboardEvent.Key)key,
+        (global::SoWinExaminerViewer.SoViewingFunction*)GetUnmanagedHandle(viewingFunction).ToPointer());
+    }
+
+    /// <summary>
+    /// Holding all of keys and pressing all of buttons drives viewingFunction while viewing.
+    /// </summary>
+    public unsafe void AddViewingMouseBinding(IXLAVIK.Inventor.Events.SoKeyboardEvent.Keys[] keys, IXLAVIK.Inventor.Events.SoMouseButtonEvent.Buttons[] buttons, SoViewingFunction viewingFunction)
+    {
+      m_boundViewingFunctions.Add(viewingFunction);
+      fixed (IXLAVIK.Inventor.Events.SoKeyboardEvent.Keys* keysPtr = keys)
+      fixed (IXLAVIK.Inventor.Events.SoMouseButtonEvent.Buttons* buttonsPtr = buttons)
+        Module1.SoWinExaminerViewer_addViewingMouseBinding((global::SoWinExaminerViewer*)this.UnmanagedHandle.ToPointer(),
+          (global::SoKeyboardEvent.Key*)keysPtr, keys.Length, (global::SoMouseButtonEvent.Button*)buttonsPtr, buttons.Length,
+          (global::SoWinExaminerViewer.SoViewingFunction*)GetUnmanagedHandle(viewingFunction).ToPointer());
     }
 
     /// <summary>
