@@ -125,6 +125,7 @@ internal static unsafe class NativeWin
         else if (name == "BACK") name = "BACKSPACE";
         else if (name == "NEXT") name = "PAGE_DOWN";
         else if (name == "PRIOR") name = "PAGE_UP";
+        else if (name == "DELETE") name = "KEY_DELETE";
         return Enum.TryParse(name, out key) && key != IXLAVIK.Inventor.Events.SoKeyboardEvent.Keys.ANY;
     }
 

@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Gestures.Events;
+using IXLAVIK.Inventor.Nodes;
+using IXLAVIK.Inventor.Win;
+using Xunit;
+
+public class WinFormTouchEventTests
+{
+    /// <summary>A long tap as the touch screen's recognizer reports it (the event class has no public constructor).</summary>
+    static SoLongTapGestureEvent LongTap()
+    {
+        IntPtr native = Marshal.AllocHGlobal(512);
+        Marshal.Copy(new byte[512], 0, native, 512);
+        var command = Enum.ToObject(typeof(SoNetBase).GetNestedType("ConstructorCommand", BindingFlags.NonPublic | BindingFlags.Public), 0);
+        return (SoLongTapGestureEvent)Activator.CreateInstance(typeof(SoLongTapGestureEvent), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { native, command }, null);
+    }
+
+    [Fact]
+    public void LongTapRecoloursTheRedCone()
+    {
+        using (var form = new WinFormTouchEvent.MainForm())
+        {
+            var area = Programs2.Field<SoWinRenderArea>(form, "renderArea");
+            var coneMaterial = Programs2.Field<SoMaterial>(form, "coneMaterial");
+            SbColor red = coneMaterial.diffuseColor[0];
+            Assert.Equal(new[] { 1f, 0f, 0f }, new[] { red[0], red[1], red[2] });
+
+            Programs2.Send(area.GetSceneGraph(), LongTap());
+            SbColor after = coneMaterial.diffuseColor[0];
+            Assert.NotEqual(new[] { 1f, 0f, 0f }, new[] { after[0], after[1], after[2] });
+        }
+    }
+}
