@@ -182,6 +182,80 @@ internal unsafe partial class ExtLib {
   // PoBaseAxis.GetClassNodekitCatalog
   internal static global::SoNodekitCatalog* PoBaseAxis_getClassNodekitCatalog() { return null; }
 }
+internal unsafe partial class IVScaleVizPINVOKE {
+  // ScRayPickAction.GetppPath
+  internal static global::IXLAVIK.Inventor.SoPath CreateManagedObjectIfNeeded(global::SoPath* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.SoPath)NativeStandIn.Wrap(p0, p1); }
+  // ScGetBoundingBoxAction.NativeDerivedClassInit
+  internal static void ScGetBoundingBoxAction_InitClass() { }
+  // ScGetPrimitiveCountAction.NativeDerivedClassInit
+  internal static void ScGetPrimitiveCountAction_InitClass() { }
+  // ScRayPickAction.NativeDerivedClassInit
+  internal static void ScRayPickAction_InitClass() { }
+  // SoBaseScreen.NativeDerivedClassInit
+  internal static void SoBaseScreen_InitClass() { }
+  // SoControllerReader.ButtonChange
+  internal static int SoControllerReader_ButtonChange(global::System.IntPtr p0, int p1) { return default(int); }
+  // SoControllerReader.GetButton
+  internal static int SoControllerReader_GetButton(global::System.IntPtr p0, int p1) { return default(int); }
+  // SoControllerReader.GetNumberOfButtons
+  internal static int SoControllerReader_GetNumberOfButtons(global::System.IntPtr p0) { return default(int); }
+  // SoControllerReader.GetNumberOfValuators
+  internal static int SoControllerReader_GetNumberOfValuators(global::System.IntPtr p0) { return default(int); }
+  // SoControllerReader.GetValuator
+  internal static float SoControllerReader_GetValuator(global::System.IntPtr p0, int p1) { return default(float); }
+  // SoControllerReader.IsInitSuccess
+  internal static int SoControllerReader_IsInitSuccess(global::System.IntPtr p0) { return default(int); }
+  // SoControllerReader.IsLoadSuccess
+  internal static int SoControllerReader_IsLoadSuccess(global::System.IntPtr p0) { return default(int); }
+  // SoDepthComposer.NativeDerivedClassInit
+  internal static void SoDepthComposer_InitClass() { }
+  // SoMemoryBuffer2D.GetHeight
+  internal static ushort SoMemoryBuffer2D_GetHeight(global::System.IntPtr p0) { return default(ushort); }
+  // SoMemoryBuffer2D.GetWidth
+  internal static ushort SoMemoryBuffer2D_GetWidth(global::System.IntPtr p0) { return default(ushort); }
+  // SoMemoryBuffer2D.SetSize
+  internal static void SoMemoryBuffer2D_SetSize(global::System.IntPtr p0, ushort p1, ushort p2, ulong p3) { }
+  // SoMemoryBufferCompression.Compress
+  internal static int SoMemoryBufferCompression_Compress(global::System.IntPtr p0, int p1) { return default(int); }
+  // SoMemoryBufferCompression.SetDestination
+  internal static void SoMemoryBufferCompression_SetDestination(global::System.IntPtr p0, global::System.IntPtr p1, uint p2) { }
+  // SoMemoryBufferCompression.SetSource
+  internal static void SoMemoryBufferCompression_SetSource(global::System.IntPtr p0, global::System.IntPtr p1, uint p2, ulong p3) { }
+  // SoMemoryBufferCompression.Uncompress
+  internal static int SoMemoryBufferCompression_Uncompress(global::System.IntPtr p0, int p1) { return default(int); }
+  // ScRayPickAction.GetppPath
+  internal static global::SoPath* SoRayPickAction_GetppPath(global::System.IntPtr p0) { return null; }
+  // ScRayPickAction.IsValidPp
+  internal static int SoRayPickAction_IsValidPp(global::System.IntPtr p0) { return default(int); }
+  // exception_ptr.Copy
+  internal static void __ExceptionPtrCopy(global::std.exception_ptr* p0, global::std.exception_ptr* p1) { }
+  // exception_ptr.Destroy
+  internal static void __ExceptionPtrDestroy(global::std.exception_ptr* p0) { }
+  // SoMultiPipe.GetVersion
+  internal static string new_SoMultiPipe_GetVersion() { return default(string); }
+}
+namespace IXLAVIK.HardCopy.Unmanaged {
+internal unsafe partial class Module1 {
+  // PoPrintCGMMonitor.SetPrintCGMFilter
+  internal static void PoPrintCGMMonitor_setPrintCGMFilter(global::IXLAVIK.HardCopy.Unmanaged.PoPrintCGMMonitor* p0, uint p1, uint p2) { }
+  // PoPrintMonitor.GetPresentation
+  internal static global::IXLAVIK.HardCopy.Editors.PoPrintMonitor.Presentations PoPrintMonitor_getPresentation(global::IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* p0) { return default(global::IXLAVIK.HardCopy.Editors.PoPrintMonitor.Presentations); }
+  // PoPrintMonitor.SetAction
+  internal static void PoPrintMonitor_setAction(global::IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* p0, global::SoVectorizeAction* p1, int p2) { }
+  // PoPrintMonitor.SetApply
+  internal static void PoPrintMonitor_setApplyInternal1(global::IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* p0, global::SoPath* p1) { }
+  // PoPrintMonitor.SetApply
+  internal static void PoPrintMonitor_setApplyInternal2(global::IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* p0, global::SoNode* p1) { }
+  // PoPrintMonitor.SetApply
+  internal static void PoPrintMonitor_setApplyInternal3(global::IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* p0, global::SoPath** p1, int p2, int p3) { }
+  // PoPrintMonitor.SetFileName
+  internal static void PoPrintMonitor_setFileName(global::IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* p0, sbyte* p1) { }
+  // PoPrintMonitor.SetPrintFilter
+  internal static void PoPrintMonitor_setPrintFilter(global::IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* p0, uint p1, uint p2) { }
+  // PoPrintPSMonitor.SetPrintPSFilter
+  internal static void PoPrintPSMonitor_setPrintPSFilter(global::IXLAVIK.HardCopy.Unmanaged.PoPrintPSMonitor* p0, uint p1, uint p2) { }
+}
+}
 namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.GlobalMeasures {
 internal unsafe partial class Module1 {
   // SoCurvatureIntegralsQuantification3d.NativeDerivedClassInit
@@ -4640,10 +4714,6 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "Dragger");
     return (global::SoDragger*)*(void**)s;
   }
-  // SoTransformManip.ReplaceNode
-  internal static int ddin(global::SoTransformManip* p0, global::SoPath* p1) { return default(int); }
-  // SoTransformManip.ReplaceManip
-  internal static int ddio(global::SoTransformManip* p0, global::SoPath* p1, global::SoTransform* p2) { return default(int); }
   // SoTransformManip.TransferFieldValues
   internal static void ddiz(global::SoTransform* p0, global::SoTransform* p1) { }
   // SoTransformerManip.UnsquishKnobs
@@ -5746,11 +5816,6 @@ internal unsafe partial class Module1 {
   internal static int eqkc(global::SoWinRenderArea* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "BackgroundIndex");
     return *(int*)s;
-  }
-  // SoWinRenderArea.GetViewportRegion
-  internal static void* eqke(global::SoWinRenderArea* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "ViewportRegion");
-    return (void*)*(void**)s;
   }
   // SoWinRenderArea.GetTransparencyType
   internal static global::IXLAVIK.Inventor.Actions.SoGLRenderAction.TransparencyTypes eqkf(global::SoWinRenderArea* p0) {
@@ -6888,6 +6953,12 @@ internal unsafe partial class Module1 {
 }
 namespace IXLAVIK.Inventor.Nodes {
 internal unsafe partial class NativeMethods {
+  // SoScaleVizParameters.GetDepthComposerParams
+  internal static global::IXLAVIK.ScaleViz.Nodes.SoDepthComposerParams GetSoDepthComposerParamsInstance(global::SoDepthComposerParams* p0, global::System.Type p1) { return (global::IXLAVIK.ScaleViz.Nodes.SoDepthComposerParams)NativeStandIn.Wrap(p0, p1); }
+  // SoScaleVizParameters.GetRemoteParam
+  internal static global::IXLAVIK.ScaleViz.Nodes.SoRemoteParams GetSoRemoteParamsInstance(global::SoRemoteParams* p0, global::System.Type p1) { return (global::IXLAVIK.ScaleViz.Nodes.SoRemoteParams)NativeStandIn.Wrap(p0, p1); }
+  // SoScaleVizParameters.GetTileComposerParams
+  internal static global::IXLAVIK.ScaleViz.Nodes.SoTileComposerParams GetSoTileComposerParamsInstance(global::SoTileComposerParams* p0, global::System.Type p1) { return (global::IXLAVIK.ScaleViz.Nodes.SoTileComposerParams)NativeStandIn.Wrap(p0, p1); }
   // SoCartesianToPolarProcessing2d.NativeDerivedClassInit
   internal static void InitSoCartesianToPolarProcessing2dClass() { }
   // SoCenterLineApproximation3d.NativeDerivedClassInit
@@ -6960,6 +7031,10 @@ internal unsafe partial class NativeMethods {
   internal static global::IXLAVIK.Inventor.Nodes.SoAlphaPolicy.Policies SoAlphaPolicy_GetDefaultPolicy() { return default(global::IXLAVIK.Inventor.Nodes.SoAlphaPolicy.Policies); }
   // SoAlphaPolicy.NativeDerivedClassInit
   internal static void SoAlphaPolicy_InitClass() { }
+  // SoClusterGateway.NativeDerivedClassInit
+  internal static void SoClusterGatewayInitClass() { }
+  // SoDepthComposerParams.NativeDerivedClassInit
+  internal static void SoDepthComposerParamsInitClass() { }
   // SoInteractionKit.GetClassNodekitCatalog
   internal static void* SoInteractionKit_getClassNodekitCatalog_1() { return null; }
   // SoInteractionKit.IsPathSurrogateInMySubgraph
@@ -6972,6 +7047,8 @@ internal unsafe partial class NativeMethods {
     var s = (byte*)NativeStandIn.Slot(p0, "SwitchValue");
     *(int*)s = p1; s += sizeof(int);
   }
+  // SoMasterConfig.NativeDerivedClassInit
+  internal static void SoMasterConfigInitClass() { }
   // SoMultiDataSeparator.NativeDerivedClassInit
   internal static void SoMultiDataSeparator_InitClass() { }
   // SoOneShot.NativeDerivedClassInit
@@ -6990,6 +7067,29 @@ internal unsafe partial class NativeMethods {
   internal static void SoPolylineResamplerApproximation2d_InitClass() { }
   // SoROI.NativeDerivedClassInit
   internal static void SoROI_InitClass() { }
+  // SoRemoteParams.NativeDerivedClassInit
+  internal static void SoRemoteParamsInitClass() { }
+  // SoScaleVizConfig.NativeDerivedClassInit
+  internal static void SoScaleVizConfigInitClass() { }
+  // SoScaleVizParameters.GetDepthComposerParams
+  internal static global::SoDepthComposerParams* SoScaleVizParametersGetDepthComposerParams(global::SoScaleVizParameters* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "DepthComposerParams");
+    return (global::SoDepthComposerParams*)*(void**)s;
+  }
+  // SoScaleVizParameters.GetRemoteParam
+  internal static global::SoRemoteParams* SoScaleVizParametersGetRemoteParam(global::SoScaleVizParameters* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "RemoteParam");
+    return (global::SoRemoteParams*)*(void**)s;
+  }
+  // SoScaleVizParameters.GetTileComposerParams
+  internal static global::SoTileComposerParams* SoScaleVizParametersGetTileComposerParams(global::SoScaleVizParameters* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "TileComposerParams");
+    return (global::SoTileComposerParams*)*(void**)s;
+  }
+  // SoScaleVizParameters.NativeDerivedClassInit
+  internal static void SoScaleVizParametersInitClass() { }
+  // SoTileComposerParams.NativeDerivedClassInit
+  internal static void SoTileComposerParamsInitClass() { }
   // SoTimeCounter.NativeDerivedClassInit
   internal static void SoTimeCounter_InitClass() { }
   // SoTrackFollower.GetAlphaValue
@@ -7259,6 +7359,12 @@ internal unsafe partial class NativeMethods {
     *(uint*)s = p1; s += sizeof(uint);
     *(uint*)s = p2; s += sizeof(uint);
   }
+}
+}
+namespace IXLAVIK.ScaleViz.PInvoke {
+internal unsafe partial class IVScaleVizPINVOKE {
+  // ScaleVizModuleInitializer.StaticConstructor
+  internal static void SWIG_CSharpModuleNativeDefinePointers() { }
 }
 }
 internal unsafe partial class IXLAVIK_Base {
@@ -11496,10 +11602,44 @@ internal unsafe partial class NativeIvSoSceneManager {
   internal static void updateRealTimeSensor(global::IXLAVIK.Inventor.SoSceneManager* p0) { }
 }
 internal unsafe partial class NativeMethods {
+  // SoCGMVectorOutput.GetVersion
+  internal static int CgmGetVersion(global::SoCGMVectorOutput* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Version");
+    return *(int*)s;
+  }
+  // SoCGMVectorOutput.IsBinary
+  internal static int CgmIsBinary(global::SoCGMVectorOutput* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Binary");
+    return *(int*)s;
+  }
+  // SoCGMVectorOutput.IsIndexed
+  internal static int CgmIsIndexed(global::SoCGMVectorOutput* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Indexed");
+    return *(int*)s;
+  }
+  // SoCGMVectorOutput.SetBinary
+  internal static void CgmSetBinary(global::SoCGMVectorOutput* p0, int p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Binary");
+    *(int*)s = p1; s += sizeof(int);
+  }
+  // SoCGMVectorOutput.SetIndexed
+  internal static void CgmSetIndexed(global::SoCGMVectorOutput* p0, int p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Indexed");
+    *(int*)s = p1; s += sizeof(int);
+  }
+  // SoCGMVectorOutput.SetVersion
+  internal static void CgmSetVersion(global::SoCGMVectorOutput* p0, int p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Version");
+    *(int*)s = p1; s += sizeof(int);
+  }
   // SoDeviceContextSharedGroup.GetPrimaryContext
   internal static object CreateProxy(void* p0, global::System.Type p1) { return (object)NativeStandIn.Wrap(p0, p1); }
   // SoImageRegistrationTransform3d.DisposeInternal
   internal static void DestroyRegistrationCallback(void* p0) { }
+  // SoGDIVectorOutput.OpenFile
+  internal static void GdiOpenFile(global::SoGDIVectorOutput* p0) { }
+  // SoGDIVectorOutput.OpenFile
+  internal static void GdiOpenFile(global::SoGDIVectorOutput* p0, global::HDC__* p1) { }
   // SoLDMGlobalResourceParameters.GetDefaultMaxMainMem
   internal static long GetDefaultMaxMainMem() { return default(long); }
   // SoLDMGlobalResourceParameters.GetDefaultMaxTexMem
@@ -11686,6 +11826,36 @@ internal unsafe partial class NativeMethods {
   }
   // PoView.GetClassNodekitCatalog
   internal static global::SoNodekitCatalog* PoView_getClassNodekitCatalog() { return null; }
+  // SoPSVectorOutput.GetColored
+  internal static int PsGetColored(global::SoPSVectorOutput* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Colored");
+    return *(int*)s;
+  }
+  // SoPSVectorOutput.GetLevel
+  internal static uint PsGetLevel(global::SoPSVectorOutput* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Level");
+    return *(uint*)s;
+  }
+  // SoPSVectorOutput.GetNumericAccuracy
+  internal static float PsGetNumericAccuracy(global::SoPSVectorOutput* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "NumericAccuracy");
+    return *(float*)s;
+  }
+  // SoPSVectorOutput.SetColored
+  internal static void PsSetColored(global::SoPSVectorOutput* p0, int p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Colored");
+    *(int*)s = p1; s += sizeof(int);
+  }
+  // SoPSVectorOutput.SetLevel
+  internal static void PsSetLevel(global::SoPSVectorOutput* p0, uint p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Level");
+    *(uint*)s = p1; s += sizeof(uint);
+  }
+  // SoPSVectorOutput.SetNumericAccuracyFactor
+  internal static void PsSetNumericAccuracyFactor(global::SoPSVectorOutput* p0, float p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "NumericAccuracyFactor");
+    *(float*)s = p1; s += sizeof(float);
+  }
   // SbAutoThresholdingDetail.GetThreshold
   internal static float SbAutoThresholdingDetail_getThreshold(void* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Threshold");
@@ -11992,6 +12162,8 @@ internal unsafe partial class NativeMethods {
   internal static void SoDragger_unregisterChildDragger_1(void* p0, void* p1) { }
   // SoFirstOrderStatisticsProcessing.NativeDerivedClassInit
   internal static void SoFirstOrderStatisticsProcessing_initClass() { }
+  // SoFlatScreen.NativeDerivedClassInit
+  internal static void SoFlatScreenInitClass() { }
   // SoGaussianFilterProcessing.NativeDerivedClassInit
   internal static void SoGaussianFilterProcessing_initClass() { }
   // SoGeometryPriority.NativeDerivedClassInit
@@ -12199,6 +12371,8 @@ internal unsafe partial class NativeMethods {
   }
   // SoSFStructuredQuadrilateralMesh.CopyFrom
   internal static void SoSFStructuredQuadrilateralMesh_copyFrom(global::SoSFStructuredQuadrilateralMesh* p0, global::SoSFStructuredQuadrilateralMesh* p1) { NativeStandIn.CopyAll(p0, p1); }
+  // SoScreen.NativeDerivedClassInit
+  internal static void SoScreenInitClass() { }
   // SoTangentBindingElement.Get
   internal static global::SoTangentBindingElement.Binding SoTangentBindingElement_Get(global::SoState* p0) { return default(global::SoTangentBindingElement.Binding); }
   // SoTangentBindingElement.GetClassStackIndex
@@ -12226,6 +12400,8 @@ internal unsafe partial class NativeMethods {
     var s = (byte*)NativeStandIn.Slot(p0, "TangentBinding");
     return *(global::SoTangentBindingElement.Binding*)s;
   }
+  // SoTileComposer.NativeDerivedClassInit
+  internal static void SoTileComposerInitClass() { }
   // SoTriggerAny.NativeDerivedClassInit
   internal static void SoTriggerAny_InitClass() { }
   // SoVRLdmFileReader.NativeDerivedClassInit
@@ -13492,6 +13668,66 @@ internal unsafe partial class UnmanagedManager {
     var s = (byte*)NativeStandIn.Slot(p0, "TouchScreenAvailability");
     *(bool*)s = p1; s += sizeof(bool);
   }
+}
+internal unsafe partial class _InterpreterUtils {
+  // SoAppearancePreserver.GetDisplacementMapTexture, SoAppearancePreserver.GetNormalMapTexture
+  internal static global::IXLAVIK.Inventor.Nodes.SoTexture2 GetObjectInstance(global::SoTexture2* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoTexture2)NativeStandIn.Wrap(p0, p1); }
+  // SoAppearancePreserver.GetBumpCoords
+  internal static global::IXLAVIK.Inventor.Nodes.SoTextureCoordinate2 GetObjectInstance(global::SoTextureCoordinate2* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoTextureCoordinate2)NativeStandIn.Wrap(p0, p1); }
+  // FxVizModuleInitializer.StaticConstructor
+  internal static void InitializeNativeModule() { }
+  // SoAppearancePreserver.GetBumpCoords
+  internal static global::SoTextureCoordinate2* SoAppearancePreserverGetBumpCoords(global::SoAppearancePreserver* p0) {
+    var s = (byte*)NativeStandIn.Slot(p0, "BumpCoords");
+    return (global::SoTextureCoordinate2*)*(void**)s;
+  }
+  // SoAppearancePreserver.GetDisplacementMapTexture
+  internal static global::SoTexture2* SoAppearancePreserverGetDisplacementMapTexture(global::SoAppearancePreserver* p0, sbyte* p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "DisplacementMapTexture");
+    if (p1 != null) *p1 = *(sbyte*)s; s += sizeof(sbyte);
+    return (global::SoTexture2*)*(void**)s;
+  }
+  // SoAppearancePreserver.GetNormalMapTexture
+  internal static global::SoTexture2* SoAppearancePreserverGetNormalMapTexture(global::SoAppearancePreserver* p0, sbyte* p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "NormalMapTexture");
+    if (p1 != null) *p1 = *(sbyte*)s; s += sizeof(sbyte);
+    return (global::SoTexture2*)*(void**)s;
+  }
+  // SoAppearancePreserver.SetSceneGraphs
+  internal static void SoAppearancePreserverSetSceneGraphs(global::SoAppearancePreserver* p0, global::SoNode* p1, global::SoNode* p2) {
+    var s = (byte*)NativeStandIn.Slot(p0, "SceneGraphs");
+    *(void**)s = p1; s += sizeof(void*);
+    *(void**)s = p2; s += sizeof(void*);
+  }
+  // SoAppearancePreserver.SetTextureSize
+  internal static void SoAppearancePreserverSetTextureSize(global::SoAppearancePreserver* p0, int p1, int p2) {
+    var s = (byte*)NativeStandIn.Slot(p0, "TextureSize");
+    *(int*)s = p1; s += sizeof(int);
+    *(int*)s = p2; s += sizeof(int);
+  }
+  // SoAppearancePreserver.SetTriangleMinSize
+  internal static void SoAppearancePreserverSetTriangleMinSize(global::SoAppearancePreserver* p0, int p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "TriangleMinSize");
+    *(int*)s = p1; s += sizeof(int);
+  }
+  // SoBumpMappingProperty.NativeDerivedClassInit
+  internal static void SoBumpMappingPropertyClassInit() { }
+  // SoBumpMappingProperty.IsSupported
+  internal static int SoBumpMappingPropertyIsSupported() { return default(int); }
+  // SoFXViz.GetProductName
+  internal static sbyte* SoFXVizGetProductName() { return null; }
+  // SoFXViz.GetVersion
+  internal static sbyte* SoFXVizGetVersion() { return null; }
+  // SoParticleAnimation.NativeDerivedClassInit
+  internal static void SoParticleAnimationClassInit() { }
+  // SoParticleChemicalFlame.NativeDerivedClassInit
+  internal static void SoParticleChemicalFlameClassInit() { }
+  // SoParticleExplosion.NativeDerivedClassInit
+  internal static void SoParticleExplosionClassInit() { }
+  // SoParticleFlame.NativeDerivedClassInit
+  internal static void SoParticleFlameClassInit() { }
+  // SoParticleLightRay.NativeDerivedClassInit
+  internal static void SoParticleLightRayClassInit() { }
 }
 internal unsafe partial class __glueLib {
   // SoMaxAbsoluteValueProcessing2d.NativeDerivedClassInit

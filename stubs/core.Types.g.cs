@@ -313,6 +313,9 @@ internal unsafe partial struct SbViewportRegion {
 internal unsafe partial struct SbXfBox3f {
   internal global::IXLAVIK.Inventor.SbXfBox3f value;
 }
+internal unsafe partial struct ScGetBoundingBoxAction { }
+internal unsafe partial struct ScGetPrimitiveCountAction { }
+internal unsafe partial struct ScRayPickAction { }
 internal unsafe partial struct SiAntialiasingEventListener { }
 internal unsafe partial struct SiDicomDataSet { }
 internal unsafe partial struct SiDicomElement { }
@@ -347,6 +350,7 @@ internal unsafe partial struct SoAnnotation { }
 internal unsafe partial struct SoAntiSquish { }
 internal unsafe partial struct SoAntialiasingParameters { }
 internal unsafe partial struct SoAppearanceKit { }
+internal unsafe partial struct SoAppearancePreserver { }
 internal unsafe partial struct SoApplyGrayscaleLutProcessing { }
 internal unsafe partial struct SoApplyMorphologicalLutProcessing2d { }
 internal unsafe partial struct SoApplyMorphologicalLutProcessing3d { }
@@ -376,6 +380,7 @@ internal unsafe partial struct SoBaseColor { }
 internal unsafe partial struct SoBaseExtrusion { }
 internal unsafe partial struct SoBaseKit { }
 internal unsafe partial struct SoBaseList { }
+internal unsafe partial struct SoBaseScreen { }
 internal unsafe partial struct SoBevelAction { }
 internal unsafe partial struct SoBevelProperty { }
 internal unsafe partial struct SoBevelPropertyElement { }
@@ -388,6 +393,7 @@ internal unsafe partial struct SoBoundingBoxCache { }
 internal unsafe partial struct SoBoxHighlightRenderAction { }
 internal unsafe partial struct SoBufferObject { }
 internal unsafe partial struct SoBufferedShape { }
+internal unsafe partial struct SoBumpMappingProperty { }
 internal unsafe partial struct SoBumpMappingPropertyElement {
   internal enum NormalMapSpace {  }
   internal enum TextureFormat {  }
@@ -396,6 +402,8 @@ internal unsafe partial struct SoButtonEvent {
   internal enum State {  }
 }
 internal unsafe partial struct SoByteStream { }
+internal unsafe partial struct SoCADInputReaderParameters { }
+internal unsafe partial struct SoCGMVectorOutput { }
 internal unsafe partial struct SoCSGShape {
   internal enum CsgOperationType {  }
   internal enum CsgStatus {  }
@@ -430,6 +438,7 @@ internal unsafe partial struct SoClosingLineMinimumProcessing { }
 internal unsafe partial struct SoClosingLineProcessing2d { }
 internal unsafe partial struct SoClosingLineProcessing3d { }
 internal unsafe partial struct SoClosingSquareColorProcessing2d { }
+internal unsafe partial struct SoClusterGateway { }
 internal unsafe partial struct SoCollisionManager { }
 internal unsafe partial struct SoColorAntialiasingProcessing2d { }
 internal unsafe partial struct SoColorGetPlaneProcessing2d { }
@@ -465,6 +474,7 @@ internal unsafe partial struct SoConeDetail { }
 internal unsafe partial struct SoControllerButtonEvent {
   internal enum Button {  }
 }
+internal unsafe partial struct SoControllerReader { }
 internal unsafe partial struct SoConvertImageProcessing { }
 internal unsafe partial struct SoConverterParameters { }
 internal unsafe partial struct SoConvexHullProcessing2d { }
@@ -521,6 +531,8 @@ internal unsafe partial struct SoDecomposeVec4f { }
 internal unsafe partial struct SoDelayQueueSensor { }
 internal unsafe partial struct SoDepthBuffer { }
 internal unsafe partial struct SoDepthBufferElement { }
+internal unsafe partial struct SoDepthComposer { }
+internal unsafe partial struct SoDepthComposerParams { }
 internal unsafe partial struct SoDespeckleProcessing { }
 internal unsafe partial struct SoDetail { }
 internal unsafe partial struct SoDetailList { }
@@ -593,6 +605,7 @@ internal unsafe partial struct SoExtSelection { }
 internal unsafe partial struct SoExtTexture2 { }
 internal unsafe partial struct SoExtrusion { }
 internal unsafe partial struct SoFXAAParameters { }
+internal unsafe partial struct SoFXViz { }
 internal unsafe partial struct SoFaceDetail { }
 internal unsafe partial struct SoFenceSlice { }
 internal unsafe partial struct SoFenceSliceDetail { }
@@ -607,6 +620,7 @@ internal unsafe partial struct SoFillHolesProcessing3d { }
 internal unsafe partial struct SoFillImageBorderProcessing3d { }
 internal unsafe partial struct SoFilterAnalysisQuantification { }
 internal unsafe partial struct SoFilterByMeasureProcessing { }
+internal unsafe partial struct SoFlatScreen { }
 internal unsafe partial struct SoFlipAxisProcessing2d { }
 internal unsafe partial struct SoFlipAxisProcessing3d { }
 internal unsafe partial struct SoFloatElement { }
@@ -629,6 +643,7 @@ internal unsafe partial struct SoFullPath { }
 internal unsafe partial struct SoFullSceneAntialiasing { }
 internal unsafe partial struct SoFullSceneAntialiasingElement { }
 internal unsafe partial struct SoFullSceneAntialiasingParameters { }
+internal unsafe partial struct SoGDIVectorOutput { }
 internal unsafe partial struct SoGIFImageRW { }
 internal unsafe partial struct SoGLCacheContextElement {
   internal enum AutoCacheMode {  }
@@ -739,6 +754,7 @@ internal unsafe partial struct SoGrayscaleCorrelationProcessing2d { }
 internal unsafe partial struct SoGroup { }
 internal unsafe partial struct SoGzipDataCompressor { }
 internal unsafe partial struct SoHDRImageRW { }
+internal unsafe partial struct SoHPGLVectorOutput { }
 internal unsafe partial struct SoHalfScreenStereo {
   internal enum HalfScreenMode {  }
 }
@@ -929,11 +945,15 @@ internal unsafe partial struct SoMPEGRenderer {
 internal unsafe partial struct SoMRCImageRW { }
 internal unsafe partial struct SoMarker { }
 internal unsafe partial struct SoMarkerSet { }
+internal unsafe partial struct SoMasterConfig { }
 internal unsafe partial struct SoMaterial { }
 internal unsafe partial struct SoMaterialBinding {
   internal enum Binding {  }
 }
 internal unsafe partial struct SoMatrixTransform { }
+internal unsafe partial struct SoMemoryBuffer { }
+internal unsafe partial struct SoMemoryBuffer2D { }
+internal unsafe partial struct SoMemoryBufferCompression { }
 internal unsafe partial struct SoMemoryDataAdapter { }
 internal unsafe partial struct SoMemoryDataAdapterUnmanagedExtension { }
 internal unsafe partial struct SoMemoryError { }
@@ -949,6 +969,7 @@ internal unsafe partial struct SoMouseButtonEvent {
 }
 internal unsafe partial struct SoMouseWheelEvent { }
 internal unsafe partial struct SoMultiPathSwitch { }
+internal unsafe partial struct SoMultiPipe { }
 internal unsafe partial struct SoMultiSwitch {
   internal enum TraversalMode {  }
 }
@@ -1013,6 +1034,12 @@ internal unsafe partial struct SoOverrideElement { }
 internal unsafe partial struct SoPBuffer { }
 internal unsafe partial struct SoPNGImageRW { }
 internal unsafe partial struct SoPSImageRW { }
+internal unsafe partial struct SoPSVectorOutput { }
+internal unsafe partial struct SoParticleAnimation { }
+internal unsafe partial struct SoParticleChemicalFlame { }
+internal unsafe partial struct SoParticleExplosion { }
+internal unsafe partial struct SoParticleFlame { }
+internal unsafe partial struct SoParticleLightRay { }
 internal unsafe partial struct SoPassiveStereo { }
 internal unsafe partial struct SoPath { }
 internal unsafe partial struct SoPathList { }
@@ -1091,6 +1118,7 @@ internal unsafe partial struct SoRecursiveLaplacianProcessing { }
 internal unsafe partial struct SoRefCounter { }
 internal unsafe partial struct SoRegionToObjectProcessing2d { }
 internal unsafe partial struct SoRegionalExtremaProcessing { }
+internal unsafe partial struct SoRemoteParams { }
 internal unsafe partial struct SoRemoveSmallHolesProcessing { }
 internal unsafe partial struct SoRemoveSmallSpotsProcessing { }
 internal unsafe partial struct SoRenderObject { }
@@ -1153,6 +1181,7 @@ internal unsafe partial struct SoSFShort { }
 internal unsafe partial struct SoSFStructuredQuadrilateralMesh { }
 internal unsafe partial struct SoSField { }
 internal unsafe partial struct SoSGIRGBImageRW { }
+internal unsafe partial struct SoSTLWriteAction { }
 internal unsafe partial struct SoScale { }
 internal unsafe partial struct SoScale1Dragger { }
 internal unsafe partial struct SoScale2Dragger { }
@@ -1160,10 +1189,15 @@ internal unsafe partial struct SoScale2UniformDragger { }
 internal unsafe partial struct SoScaleGestureEvent { }
 internal unsafe partial struct SoScaleGestureRecognizer { }
 internal unsafe partial struct SoScaleUniformDragger { }
+internal unsafe partial struct SoScaleViz { }
+internal unsafe partial struct SoScaleVizART { }
+internal unsafe partial struct SoScaleVizConfig { }
+internal unsafe partial struct SoScaleVizParameters { }
 internal unsafe partial struct SoSceneKit { }
 internal unsafe partial struct SoSceneManager {
   internal enum AntialiasingMode {  }
 }
+internal unsafe partial struct SoScreen { }
 internal unsafe partial struct SoScreenDrawer { }
 internal unsafe partial struct SoSearchAction {
   internal enum Interest {  }
@@ -1329,6 +1363,8 @@ internal unsafe partial struct SoTextureSendingEnabledElement { }
 internal unsafe partial struct SoTextureTransformElement { }
 internal unsafe partial struct SoTextureUnit { }
 internal unsafe partial struct SoTextureUnitElement { }
+internal unsafe partial struct SoTileComposer { }
+internal unsafe partial struct SoTileComposerParams { }
 internal unsafe partial struct SoTimeHints { }
 internal unsafe partial struct SoTimeHintsElement { }
 internal unsafe partial struct SoTimerQueueSensor { }
@@ -1350,7 +1386,9 @@ internal unsafe partial struct SoTouchEvent {
 internal unsafe partial struct SoTouchManager { }
 internal unsafe partial struct SoTrackballDragger { }
 internal unsafe partial struct SoTrackballManip { }
+internal unsafe partial struct SoTracker { }
 internal unsafe partial struct SoTrackerEvent { }
+internal unsafe partial struct SoTrackerReader { }
 internal unsafe partial struct SoTranReceiver { }
 internal unsafe partial struct SoTranSender { }
 internal unsafe partial struct SoTransferFunction { }
@@ -1491,6 +1529,7 @@ internal unsafe partial struct SoVRTiffFileReader { }
 internal unsafe partial struct SoVRVolFileReader { }
 internal unsafe partial struct SoVRVoxFileReader { }
 internal unsafe partial struct SoVRXtFileReader { }
+internal unsafe partial struct SoVectorizeAction { }
 internal unsafe partial struct SoVertexAttribFeedback { }
 internal unsafe partial struct SoVertexFlag { }
 internal unsafe partial struct SoVertexFlagElement { }
