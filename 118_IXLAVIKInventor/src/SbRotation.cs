@@ -134,6 +134,11 @@ namespace IXLAVIK.Inventor
             FromDouble(ref r);
         }
 
+        public void SetValue(SbVec3f rotateFrom, SbVec3f rotateTo)
+        {
+            SetValue(ref rotateFrom, ref rotateTo);
+        }
+
         public static bool operator ==(SbRotation o1, object o2)
         {
             return o1.Equals(o2);

@@ -85,6 +85,11 @@ namespace IXLAVIK.Inventor
             return new SbVec2f(v.X * d, v.Y * d);
         }
 
+        public static SbVec2f operator /(SbVec2f v, float d)
+        {
+            return new SbVec2f(v.X / d, v.Y / d);
+        }
+
         /// <summary>
         /// Size in bytes of the vector as the native side copies it.
         /// </summary>

@@ -1,3 +1,4 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Elements;
@@ -373,7 +374,7 @@ internal class InteractionOrbiter
         // One finger orbits; two or more translate.
         if (nFinger == 1)
         {
-            if (touchState == SoTouchEvent.States.STATE_MOVING)
+            if (touchState == SoTouchEvent.States.MOVE)
             {
                 // The first moves after a touch are swallowed; see _waitBeforeMove.
                 if (_waitBeforeMove > 0)
@@ -393,7 +394,7 @@ internal class InteractionOrbiter
                 else
                     DoOrbit(@event, action);
             }
-            if (touchState == SoTouchEvent.States.STATE_STOPPING)
+            if (touchState == SoTouchEvent.States.UP)
             {
                 if (_canMove)
                 {
@@ -409,7 +410,7 @@ internal class InteractionOrbiter
         {
             // Adding a finger ends any orbit, so lifting back to one finger starts a new one.
             _canMove = false;
-            if (touchState == SoTouchEvent.States.STATE_MOVING)
+            if (touchState == SoTouchEvent.States.MOVE)
                 DoTranslate(@event, action);
         }
     }

@@ -338,6 +338,33 @@ namespace IXLAVIK.Inventor.ViewerComponents.Nodes
             }
         }
         
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_sceneCamera = new IXLAVIK.Inventor.Fields.SoSFNode(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "sceneCamera")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_size = new IXLAVIK.Inventor.Fields.SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "size")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_position = new IXLAVIK.Inventor.Fields.SoSFEnum<SoViewingCube.PositionInViewports>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "position")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_edgeStyle = new IXLAVIK.Inventor.Fields.SoSFEnum<SoViewingCube.EdgeStyles>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeStyle")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_selectionColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "selectionColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_faceColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "faceColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_edgeColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_cornerColor = new IXLAVIK.Inventor.Fields.SoSFColor(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "cornerColor")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_facePosX = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "facePosX")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_faceNegX = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "faceNegX")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_facePosY = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "facePosY")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_faceNegY = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "faceNegY")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_facePosZ = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "facePosZ")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_faceNegZ = new IXLAVIK.Inventor.Fields.SoSFFilePathString(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "faceNegZ")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_edgeSize = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "edgeSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_animationDuration = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "animationDuration")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_upAxis = new IXLAVIK.Inventor.Fields.SoSFEnum<Axis>(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "upAxis")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_opacityMin = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "opacityMin")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_opacityMax = new IXLAVIK.Inventor.Fields.SoSFFloat(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "opacityMax")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_compass = new IXLAVIK.Inventor.Fields.SoSFNode(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "compass")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+        
+        public unsafe SoViewingCube() : this(new System.IntPtr(global::Module1.NewNativeObject("SoViewingCube")), SoNetBase.ConstructorCommand.CreateInstance) { }
+        
         /// <summary>
         /// Constructor used to initialize fields
         /// </summary>

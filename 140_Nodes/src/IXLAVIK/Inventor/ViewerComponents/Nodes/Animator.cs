@@ -1,8 +1,9 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes;
 using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Sensors;
 using System;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes;
 
 /// <summary>
 /// Calls Animate each time the global realTime field changes, from Start until Stop.

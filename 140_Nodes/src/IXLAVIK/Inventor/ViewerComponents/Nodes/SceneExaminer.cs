@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes
+{
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Gestures.Events;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Touch.Events;
 using System;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes
-{
     /// <summary>
     /// The SceneExaminer manipulates the camera.
     /// </summary>
@@ -177,7 +177,7 @@ namespace IXLAVIK.Inventor.ViewerComponents.Nodes
                 timerSensor.Action = (SoSensor soSensor) =>
                 {
                     SoLocation2Event motion = new SoLocation2Event();
-                    motion.SetEventSource(SoLocation2Event.EventSources.Auto);
+                    motion.SetEventSource(SoLocation2Event.EventSources.OTHER);
                     action.GetSceneManager().ProcessEvent(motion);
                 };
                 timerSensor.Schedule();

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes
+{
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Gestures.Events;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Touch.Events;
 using IXLAVIK.Inventor;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes
-{
     /// <summary>
     /// Scene root holding an event callback node, a camera switch and a headlight switch, in that
     /// order. Subclasses react to input by overriding the protected virtual handlers.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes
+{
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Events;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Touch.Events;
 using System;
 using System.Timers;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes
-{
     /// <summary>
     /// The common handler set that SceneExaminer sends all input to. Begin handles press and
     /// release, Do handles motion and gestures.
@@ -589,7 +589,7 @@ namespace IXLAVIK.Inventor.ViewerComponents.Nodes
             {
                 var vp = SoViewportRegionElement.Get(action.GetState());
                 _mouseNormPosition = @event.GetNormalizedPosition(vp);
-                if (PropagateEvents() == false && (@event.GetEventSource() != SoLocation2Event.EventSources.Auto))
+                if (PropagateEvents() == false && (@event.GetEventSource() != SoLocation2Event.EventSources.OTHER))
                     action.SetHandled();
             }
         }
@@ -598,7 +598,7 @@ namespace IXLAVIK.Inventor.ViewerComponents.Nodes
         {
             SoTouchEvent.States state = @event.GetState();
             int fingerNo = @event.GetTouchManager().GetFingerNumber();
-            if (fingerNo == 1 && state == SoTouchEvent.States.BEGIN)
+            if (fingerNo == 1 && state == SoTouchEvent.States.DOWN)
             {
                 var vp = SoViewportRegionElement.Get(action.GetState());
                 _mouseNormPosition = @event.GetNormalizedPosition(vp);
@@ -612,11 +612,11 @@ namespace IXLAVIK.Inventor.ViewerComponents.Nodes
             {
                 DoOrbit(@event, action);
             }
-            else if (fingerNo == 2 && (state == SoTouchEvent.States.BEGIN || state == SoTouchEvent.States.MOVE))
+            else if (fingerNo == 2 && (state == SoTouchEvent.States.DOWN || state == SoTouchEvent.States.MOVE))
             {
                 DoTranslate(@event, action);
             }
-            else if (fingerNo == 2 && state == SoTouchEvent.States.END)
+            else if (fingerNo == 2 && state == SoTouchEvent.States.UP)
             {
                 // When a two-finger touch ends, one-finger orbit has to start again with a new
                 // BEGIN.

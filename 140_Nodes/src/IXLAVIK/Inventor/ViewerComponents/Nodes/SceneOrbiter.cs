@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Touch.Events;
 using System;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes
-{
     /// <summary>
     /// Orbit viewer: sends input to an orbiter interaction and shows a viewing cube whose up axis
     /// stays in sync with the interaction.

@@ -1,9 +1,10 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
+using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.ViewerComponents;
 using System;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes;
 
 /// <summary>
 /// Flies the camera from its current pose to face a seek point over Duration seconds.

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Gestures.Events;
 using IXLAVIK.Inventor.ViewerComponents;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes
-{
     /// <summary>
     /// Passes input on to the scene for picking: touches become button 1 clicks and moves, and
     /// every other event is left unhandled.
