@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Wpf
+{
 using System;
 using System.Timers;
 using System.Windows.Threading;
 using IXLAVIK.Inventor.Sensors;
 using Thread = System.Threading.Thread;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Wpf
-{
     /// <summary>
     /// Class <c>Timer</c> runs a SoSystemTimerTask with a timer.
     /// </summary>

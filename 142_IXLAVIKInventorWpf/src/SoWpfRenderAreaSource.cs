@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.Wpf
+{
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Touch;
 
-namespace IXLAVIK.Inventor.Wpf
-{
     /// <summary>
     ///     WPF rendering abstraction for Open Inventor.
     /// </summary>

@@ -1,10 +1,10 @@
+namespace IXLAVIK.Inventor.Wpf
+{
 using System;
 using System.Windows;
 using IXLAVIK.Inventor;
-using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
-using IXLAVIK.Inventor.GL;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using System.Windows.Threading;
@@ -12,8 +12,6 @@ using System.Runtime.ExceptionServices;
 
 
 
-namespace IXLAVIK.Inventor.Wpf
-{
     internal partial class IxlavikToWpf : IDisposable
     {
 

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
+{
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -7,8 +9,6 @@ using static IXLAVIK.Inventor.SoSceneManager;
 using IXLAVIK.Inventor;
 
 
-namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
-{
     /// <summary>
     /// An Image whose Source is a RenderAreaSource; every render-area member forwards to it.
     /// Members using Source! throw when no RenderAreaSource is set, while GetSceneGraph returns
@@ -21,6 +21,8 @@ namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
             // Keyboard events only reach a focused element, so the control must be focusable to
             // receive key input.
             Focusable = true;
+            // The render area draws what its own source renders.
+            Source = new RenderAreaSource();
         }
 
 

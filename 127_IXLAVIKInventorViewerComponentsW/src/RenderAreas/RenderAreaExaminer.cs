@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
+{
 using System;
 using System.Windows;
 using System.Windows.Input;
 using IXLAVIK.Inventor.ViewerComponents.Nodes;
 
 
-namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
-{
     /// <summary>
     /// Control for Examiner viewer
     /// </summary>
@@ -16,7 +16,7 @@ namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
         /// bindings can read it.
         /// </summary>
         private static readonly DependencyPropertyKey InteractionModePropertyKey =
-            DependencyProperty.RegisterReadOnly(nameof(InteractionMode), typeof(SceneExaminer.InteractionModes), typeof(RenderAreaExaminer), new FrameworkPropertyMetadata(SceneExaminer.InteractionModes.NAVIGATION));
+            DependencyProperty.RegisterReadOnly(nameof(InteractionMode), typeof(SceneExaminer.InteractionModes), typeof(RenderAreaExaminer), new FrameworkPropertyMetadata(SceneExaminer.InteractionModes.Navigation));
         public static readonly DependencyProperty InteractionModeProperty = InteractionModePropertyKey.DependencyProperty;
 
         private static readonly DependencyPropertyKey SeekAnimationStatePropertyKey =
@@ -64,7 +64,7 @@ namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
         /// </summary>
         private void UpdateInteractionCursor()
         {
-            if (InteractionMode == SceneExaminer.InteractionModes.NAVIGATION)
+            if (InteractionMode == SceneExaminer.InteractionModes.Navigation)
             {
                 Cursor = Cursors.Hand;
             }

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
+{
 using System;
 using System.Windows;
 using System.Windows.Input;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.ViewerComponents.Nodes;
 
 
-namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
-{
     /// <summary>
     /// Class <c>RenderAreaInteractive</c> is the parent class for the Examiner and Orbiter viewers.
     /// </summary>

@@ -1,9 +1,9 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
+{
 using System.Windows;
 using IXLAVIK.Inventor.ViewerComponents.Nodes;
 
 
-namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
-{
     /// <summary>
     /// Class RenderAreaOrbiter
     /// Control for Orbiter viewer

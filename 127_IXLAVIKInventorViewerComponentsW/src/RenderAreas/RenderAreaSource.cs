@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
+{
 using System;
 using System.Windows;
 using System.Windows.Interop;
@@ -11,8 +13,6 @@ using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Wpf;
 
 
-namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
-{
     /// <summary>
     /// RenderAreaSource allow to use an OpenInventorRenderer
     /// as a Direct3D image source for an HwndHost element in
@@ -364,7 +364,7 @@ namespace IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas
             // Every StartRender runs one Render, and its status is published through
             // LastRenderStatus.
             LastRenderStatus = Render();
-            if (LastRenderStatus == SiRenderArea.RenderStatus.RenderingNotAchieved)
+            if (LastRenderStatus == SiRenderArea.RenderStatus.ABORTED)
             {
                 // When a render action is not completed, we need a new call to Render to perform next steps
                 // Ask Open Inventor for a new redraw through an asynchronous dispatcher operation at render

@@ -1,11 +1,11 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Wpf.Viewers
+{
 using System;
 using System.ComponentModel;
 using System.Windows;
 using IXLAVIK.Inventor.ViewerComponents.Nodes;
 using IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Wpf.Viewers
-{
     public partial class PreferencesWindow
     {
         private static PreferencesWindow _instance;

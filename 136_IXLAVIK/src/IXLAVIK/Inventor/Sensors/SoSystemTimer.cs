@@ -32,6 +32,11 @@ namespace IXLAVIK.Inventor.Sensors
         {
         }
 
+        /// <markdown2pandoc>Constructor of a timer written in managed code.</markdown2pandoc>
+        protected unsafe SoSystemTimer() : this(new IntPtr(global::Module1.NewNativeObject("SoSystemTimer")), SoNetBase.ConstructorCommand.CreateInstance)
+        {
+        }
+
         /// <markdown2pandoc>Constructor. This function only called by native code. Managed code should use following ctor:
         /// SoSystemTimer(task, repeat, delay)</markdown2pandoc>
         /// <param name="obj">Native object to encapsulate.</param>

@@ -12,6 +12,13 @@ namespace IXLAVIK.Inventor.Sensors
         {
         }
 
+        /// <markdown2pandoc>Runs the task (the timer went off).</markdown2pandoc>
+        public unsafe void Run()
+        {
+            global::Module1.SoSystemTimerTask_run((global::SoSystemTimerTask*)this.UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+        }
+
         /// <markdown2pandoc>Constructor. This function only called by native code. Managed code should use following ctor:
         /// SoSystemTimerTask(function, data)</markdown2pandoc>
         /// <param name="obj">Native object to encapsulate.</param>

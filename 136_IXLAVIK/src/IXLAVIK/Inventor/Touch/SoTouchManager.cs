@@ -144,6 +144,13 @@ namespace IXLAVIK.Inventor.Touch {
     }
 
     /// <summary>
+    ///  A touch manager for the events processed by that scene manager.
+    /// </summary>
+    public unsafe SoTouchManager(SoSceneManager sceneManager) : this(new System.IntPtr(global::Module1.SoTouchManager_new((global::SoSceneManager*)SoNetBase.GetUnmanagedHandle(sceneManager).ToPointer())), SoNetBase.ConstructorCommand.CreateInstance)
+    {
+    }
+
+    /// <summary>
     ///  
     ///   Returns the list of current recognizers. 
     ///    

@@ -78,7 +78,11 @@ using System.ComponentModel;
 			/// <summary>
 			/// A still render, intended to be used in final rendering.
 			/// </summary>
-			STILL
+			STILL,
+			/// <summary>
+			/// Nothing was rendered yet.
+			/// </summary>
+			NothingToDo
 		}
 
 		/// <summary>

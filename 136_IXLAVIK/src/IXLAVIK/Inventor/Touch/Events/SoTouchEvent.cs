@@ -54,6 +54,8 @@ namespace IXLAVIK.Inventor.Touch.Events
             this.SetUnmanagedHandle(new IntPtr(tmpPtr));
             InitializeManagedFields();
         }
+
+        public unsafe SoTouchEvent() : this(new IntPtr(global::Module1.NewNativeObject("SoTouchEvent")), SoNetBase.ConstructorCommand.CreateInstance) { }
         
         /// <summary>
         /// Constructor for derived types.
