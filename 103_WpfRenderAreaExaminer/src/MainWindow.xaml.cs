@@ -1,7 +1,6 @@
 using System.Windows;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas;
-using IXLAVIK.Inventor.SbLinear;
 
 namespace WpfRenderAreaExaminer
 {

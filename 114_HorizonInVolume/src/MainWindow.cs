@@ -6,7 +6,6 @@ using System.Windows.Controls;
 // IXLAVIK
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
-using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Manips;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Fields;
@@ -270,7 +269,7 @@ namespace HorizonInVolume
                     // Integer height data keeps the default Z range of 0 to 1.
                     double zMax = 1;
 
-                    SbDataType dataType = new SbDataType(dataSet.GetDataType());
+                    SbDataType dataType = new SbDataType((SbDataType.DataTypes)dataSet.GetDataType());
                     if (!dataType.IsInteger)
                     {
                         dataSet.GetMinMax(out zMin, out zMax);
@@ -341,7 +340,7 @@ namespace HorizonInVolume
 
             var black = new SbColorRGBA(1f, 1f, 1f, 1f);
             RenderAreaOrbiter.SetClearColor(black);
-            RenderAreaOrbiter.SceneInteractor.ViewingCube.edgeStyle.Value = SoViewingCube.EdgeStyles.CUBE;
+            RenderAreaOrbiter.SceneInteractor.ViewingCube.edgeStyle.Value = SoViewingCube.EdgeStyles.FLAT;
             RenderAreaOrbiter.SceneInteractor.ViewingCube.size.Value = new SbVec2f(200.0f, 200.0f);
             RenderAreaOrbiter.SceneInteractor.ViewingCube.opacityMin.Value = 0.0f;
             RenderAreaOrbiter.SceneInteractor.ViewingCube.opacityMax.Value = 0.8f;

@@ -21,6 +21,14 @@ namespace IXLAVIK.Inventor
         }
 
         /// <summary>
+        ///  A vector taken as red, green, blue, as colour fields are given one.
+        /// </summary>
+        public static implicit operator SbColor(SbVec3f v)
+        {
+            return new SbColor(v[0], v[1], v[2]);
+        }
+
+        /// <summary>
         ///  Channel i: 0 red, 1 green, 2 blue; any other index throws IndexOutOfRangeException.
         /// </summary>
         public float this[int i]

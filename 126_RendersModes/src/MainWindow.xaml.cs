@@ -2,7 +2,6 @@ using System.Windows;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
-using IXLAVIK.Inventor.SbLinear;
 using IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.VolumeViz.Nodes;

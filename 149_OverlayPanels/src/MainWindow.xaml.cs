@@ -4,7 +4,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
-using IXLAVIK.Inventor.Manipulators;
+using IXLAVIK.Inventor.Manips;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
-using IXLAVIK.Inventor.Manipulators;
+using IXLAVIK.Inventor.Manips;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 using System.Windows;

@@ -1,7 +1,6 @@
 namespace PhysicalMaterial
 {
     using IXLAVIK.Inventor;
-    using IXLAVIK.Inventor.Base;
     using IXLAVIK.Inventor.Helpers;
     using IXLAVIK.Inventor.Nodes;
     using IXLAVIK.Inventor.ViewerComponents.Nodes;
@@ -42,7 +41,7 @@ namespace PhysicalMaterial
             // Bevel size of the cube's edges and corners, which can also be clicked to orient the
             // view.
             this.RenderAreaOrbiter.SceneInteractor.ViewingCube.edgeSize.Value = 0.5f;
-            this.RenderAreaOrbiter.SceneInteractor.ViewingCube.edgeStyle.Value = SoViewingCube.EdgeStyles.BEVEL;
+            this.RenderAreaOrbiter.SceneInteractor.ViewingCube.edgeStyle.Value = SoViewingCube.EdgeStyles.CORNER;
 
             // Initialize UI values
             this.specularSlider.Value = 1.0;

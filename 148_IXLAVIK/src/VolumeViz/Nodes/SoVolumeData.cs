@@ -142,7 +142,7 @@ namespace IXLAVIK.VolumeViz.Nodes
     /// Converts a box in voxel coordinates to a box in the geometric coordinates of extent: the extent is
     /// cut in data.GetSize() voxels along each axis, and voxel coordinate v lies at extent.min + v * voxelSize.
     /// </summary>
-    public SbBox3f VoxelToXYZ(SbBox3f box)
+    public virtual SbBox3f VoxelToXYZ(SbBox3f box)
     {
       SbBox3f ext = extent.Value;
       SbVec3i32 dim = data.GetSize();
@@ -156,6 +156,20 @@ namespace IXLAVIK.VolumeViz.Nodes
         hi[i] = min[i] + bmax[i] * voxel;
       }
       return new SbBox3f(lo[0], lo[1], lo[2], hi[0], hi[1], hi[2]);
+    }
+
+    /// <summary>
+    /// Converts a point in voxel coordinates to the geometric coordinates of extent.
+    /// </summary>
+    public virtual SbVec3f VoxelToXYZ(SbVec3f dataPosition)
+    {
+      SbBox3f ext = extent.Value;
+      SbVec3i32 dim = data.GetSize();
+      SbVec3f min = ext.Min, max = ext.Max;
+      var v = new float[3];
+      for (int i = 0; i < 3; i++)
+        v[i] = min[i] + (dim[i] > 0 ? dataPosition[i] * (max[i] - min[i]) / dim[i] : 0f);
+      return new SbVec3f(v[0], v[1], v[2]);
     }
 
     /// <summary>

@@ -87,6 +87,8 @@ using IXLAVIK.Inventor.Elements;
                Dispose(true);
          }  
       }
+
+      public unsafe SoVolumeSkin() : this(new IntPtr(global::Module1.NewNativeObject("SoVolumeSkin")), ConstructorCommand.CreateInstance) { }
       #endregion
 
 
