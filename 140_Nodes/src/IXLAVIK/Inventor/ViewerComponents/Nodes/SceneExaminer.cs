@@ -170,7 +170,7 @@ using System;
         {
             if (InteractionMode == InteractionModes.Selection)
             {
-                // After returning to navigation, a synthetic Auto-sourced mouse move is queued. It
+                // After returning to navigation, a synthetic mouse move (source OTHER) is queued. It
                 // refreshes the state that depends on position without being counted as real
                 // input.
                 SoOneShotSensor timerSensor = new SoOneShotSensor();

@@ -584,7 +584,7 @@ using System.Timers;
             }
 
             // No drag is in progress, so only the pointer is tracked for the wheel-zoom centre.
-            // Synthetic Auto moves are left unhandled so other nodes still see them.
+            // Synthetic moves (source OTHER) are left unhandled so other nodes still see them.
             if (!action.IsHandled())
             {
                 var vp = SoViewportRegionElement.Get(action.GetState());
