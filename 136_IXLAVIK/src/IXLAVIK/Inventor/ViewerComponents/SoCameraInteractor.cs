@@ -10,7 +10,7 @@ namespace IXLAVIK.Inventor.ViewerComponents
     /// to date with the associated SoCamera during it's lifetime.
     /// All it's method tries as much as possible to keep area under the lifetime.
     /// </summary>
-    public  class SoCameraInteractor : SoDisposable {
+    public  partial class SoCameraInteractor : SoDisposable {
         
         /// <summary>
         /// 

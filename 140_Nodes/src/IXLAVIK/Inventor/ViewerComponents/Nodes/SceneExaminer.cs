@@ -1,3 +1,5 @@
+namespace IXLAVIK.Inventor.ViewerComponents.Nodes
+{
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Gestures.Events;
@@ -6,8 +8,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Touch.Events;
 using System;
 
-namespace IXLAVIK.Inventor.ViewerComponents.Nodes
-{
     /// <summary>
     /// The SceneExaminer manipulates the camera.
     /// </summary>
@@ -170,14 +170,14 @@ namespace IXLAVIK.Inventor.ViewerComponents.Nodes
         {
             if (InteractionMode == InteractionModes.Selection)
             {
-                // After returning to navigation, a synthetic Auto-sourced mouse move is queued. It
+                // After returning to navigation, a synthetic mouse move (source OTHER) is queued. It
                 // refreshes the state that depends on position without being counted as real
                 // input.
                 SoOneShotSensor timerSensor = new SoOneShotSensor();
                 timerSensor.Action = (SoSensor soSensor) =>
                 {
                     SoLocation2Event motion = new SoLocation2Event();
-                    motion.SetEventSource(SoLocation2Event.EventSources.Auto);
+                    motion.SetEventSource(SoLocation2Event.EventSources.OTHER);
                     action.GetSceneManager().ProcessEvent(motion);
                 };
                 timerSensor.Schedule();
