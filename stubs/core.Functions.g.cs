@@ -4072,8 +4072,6 @@ internal unsafe partial class Module1 {
   internal static int dbig(global::SoSFName* p0, global::SoSFName* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
   // SoSFNode.CopyFrom
   internal static void dbii(global::SoSFNode* p0, global::SoSFNode* p1) { NativeStandIn.CopyAll(p0, p1); }
-  // SoSFNode.DisposeInternal, SoSFNode.GetValue, SoSFNode.Value
-  internal static global::SoNode* dbij(global::SoSFNode* p0, int p1) { return null; }
   // SoSFNode.SetValue, SoSFNode.Value
   internal static void dbik(global::SoSFNode* p0, global::SoNode* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Value");
@@ -8215,6 +8213,8 @@ internal unsafe partial class Module1 {
   internal static int SoSpotLightManip_readChildren(global::SoSpotLightManip* p0, global::SoInput* p1) { return default(int); }
   // SoSwitch.DoChild
   internal static void SoSwitch_doChild(global::SoSwitch* p0, global::SoAction* p1, int p2) { }
+  // SoSystemTimerTask.Run
+  internal static void SoSystemTimerTask_run(global::SoSystemTimerTask* p0) { }
   // SoTangentCache.Set
   internal static void SoTangentCache_set(global::SoTangentCache* p0, int p1, global::SbVec3f* p2, int p3, int p4) { }
   // SoTangentElement.Get
@@ -11911,16 +11911,25 @@ internal unsafe partial class NativeMethods {
   internal static void SoBackgroundImageProcessing2d_initClass() { }
   // SoBilateralFilterProcessing.NativeDerivedClassInit
   internal static void SoBilateralFilterProcessing_initClass() { }
+  // SoCameraInteractor.ActivateOrbiting
+  internal static void SoCameraInteractor_ActivateOrbiting(global::SoCameraInteractor* p0, global::SbVec2f* p1) { }
+  // SoCameraInteractor.ActivatePanning
+  internal static void SoCameraInteractor_ActivatePanning(global::SoCameraInteractor* p0, global::SbVec2f* p1, global::SbViewportRegion* p2) { }
+  // SoCameraInteractor.AdjustClippingPlanes
+  internal static void SoCameraInteractor_AdjustClippingPlanes(global::SoCameraInteractor* p0, global::SoNode* p1, global::SbViewportRegion* p2) { }
+  // SoCameraInteractor.Dolly
+  internal static void SoCameraInteractor_Dolly(global::SoCameraInteractor* p0, float p1) { }
+  // SoCameraInteractor.DollyWithZoomCenter
+  internal static void SoCameraInteractor_DollyWithZoomCenter(global::SoCameraInteractor* p0, global::SbVec2f* p1, float p2, global::SbViewportRegion* p3) { }
   // SoCameraInteractor.GetCamera
   internal static global::SoCamera* SoCameraInteractor_GetCamera(global::SoCameraInteractor* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "Camera");
     return (global::SoCamera*)*(void**)s;
   }
-  // SoCameraInteractor.GetNewInstance
-  internal static global::SoCameraInteractor* SoCameraInteractor_GetNewInstance(global::SoCamera* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "NewInstance");
-    return (global::SoCameraInteractor*)*(void**)s;
-  }
+  // SoCameraInteractor.Orbit
+  internal static void SoCameraInteractor_Orbit(global::SoCameraInteractor* p0, global::SbVec2f* p1) { }
+  // SoCameraInteractor.Pan
+  internal static void SoCameraInteractor_Pan(global::SoCameraInteractor* p0, global::SbVec2f* p1, global::SbViewportRegion* p2) { }
   // SoCameraInteractor.Pivot
   internal static void SoCameraInteractor_Pivot(global::SoCameraInteractor* p0, float p1) { }
   // SoCameraInteractor.PopCamera
@@ -11931,10 +11940,36 @@ internal unsafe partial class NativeMethods {
   internal static void SoCameraInteractor_Roll(global::SoCameraInteractor* p0, float p1) { }
   // SoCameraInteractor.Rotate
   internal static void SoCameraInteractor_Rotate(global::SoCameraInteractor* p0, float p1) { }
+  // SoCameraInteractor.SetOrientation
+  internal static void SoCameraInteractor_SetOrientation(global::SoCameraInteractor* p0, global::SbRotation* p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Orientation");
+    if (p1 != null) *(global::SbRotation*)s = *p1; s += sizeof(global::SbRotation);
+  }
+  // SoCameraInteractor.SetPosition
+  internal static void SoCameraInteractor_SetPosition(global::SoCameraInteractor* p0, global::SbVec3f* p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Position");
+    if (p1 != null) *(global::SbVec3f*)s = *p1; s += sizeof(global::SbVec3f);
+  }
+  // SoCameraInteractor.SetRotationAxis
+  internal static void SoCameraInteractor_SetRotationAxis(global::SoCameraInteractor* p0, global::SbVec3f* p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "RotationAxis");
+    if (p1 != null) *(global::SbVec3f*)s = *p1; s += sizeof(global::SbVec3f);
+  }
+  // SoCameraInteractor.SetRotationCenter
+  internal static void SoCameraInteractor_SetRotationCenter(global::SoCameraInteractor* p0, global::SbVec3f* p1) {
+    var s = (byte*)NativeStandIn.Slot(p0, "RotationCenter");
+    if (p1 != null) *(global::SbVec3f*)s = *p1; s += sizeof(global::SbVec3f);
+  }
   // SoCameraInteractor.Synchronize
   internal static void SoCameraInteractor_Synchronize(global::SoCameraInteractor* p0, global::SoCamera* p1) { }
   // SoCameraInteractor.Tilt
   internal static void SoCameraInteractor_Tilt(global::SoCameraInteractor* p0, float p1) { }
+  // SoCameraInteractor.Translate
+  internal static void SoCameraInteractor_Translate(global::SoCameraInteractor* p0, global::SbVec2f* p1, global::SbViewportRegion* p2) { }
+  // SoCameraInteractor.ViewAll
+  internal static void SoCameraInteractor_ViewAll(global::SoCameraInteractor* p0, global::SoNode* p1, global::SbViewportRegion* p2) { }
+  // SoCameraInteractor.ViewAxis
+  internal static void SoCameraInteractor_ViewAxis(global::SoCameraInteractor* p0, global::SbVec3f* p1, global::SbVec3f* p2) { }
   // SoCameraInteractor.ViewX
   internal static void SoCameraInteractor_ViewX(global::SoCameraInteractor* p0, bool p1) { }
   // SoCameraInteractor.ViewY
@@ -13420,8 +13455,6 @@ internal unsafe partial class SoUpdateAreaElementInvoker {
 internal unsafe partial class SoViewportRegionElementInvoker {
   // SoViewportRegionElement.GetClassStackIndex
   internal static int cmtk_IXLAVIK_SoViewportRegionElement_GetClassStackIndex() { return default(int); }
-  // SoViewportRegionElement.Get
-  internal static global::System.IntPtr cmtm_IXLAVIK_SoViewportRegionElement_Get_S_MR(void* p0) { return default(global::System.IntPtr); }
   // SoViewportRegionElement.NativeDerivedClassInit
   internal static void init_IXLAVIK_SoViewportRegionElement_NativeDerivedClassInit() { }
 }

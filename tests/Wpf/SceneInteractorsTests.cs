@@ -80,9 +80,9 @@ public class SceneInteractorsTests
         var orbiter = new SceneOrbiter();
         Assert.Same(orbiter.Camera, orbiter.ViewingCube.sceneCamera.Value);
 
-        orbiter.UpAxis = Axis.Z;
-        Assert.Equal(Axis.Z, orbiter.ViewingCube.upAxis.Value);
-        Assert.Equal(Axis.Z, orbiter.UpAxis);
+        orbiter.UpAxis = IXLAVIK.Inventor.Axis.Z;
+        Assert.Equal(IXLAVIK.Inventor.Axis.Z, orbiter.ViewingCube.upAxis.Value);
+        Assert.Equal(IXLAVIK.Inventor.Axis.Z, orbiter.UpAxis);
 
         orbiter.CameraMode = SceneInteractor.CameraModes.Orthographic;
         Assert.Same(orbiter.Camera, orbiter.ViewingCube.sceneCamera.Value);
