@@ -1,9 +1,9 @@
+namespace IXLAVIK.Medical.Nodes {
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.VolumeViz.Readers.Dicom;
 using IXLAVIK.VolumeViz.Readers;
 
-namespace IXLAVIK.Medical.Nodes {
 /**
  *  A subclass of TextBox showing how to use the DICOM API, 
  *  with DICOM support enabled in the toolkit

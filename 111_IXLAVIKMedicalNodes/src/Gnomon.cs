@@ -1,11 +1,11 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Elements;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 using System.Linq;
-namespace IXLAVIK.Medical.Nodes
-{
 	/**
 	*  This class shows how to implement a gnomon.of a 3d geometry.
 	*/
@@ -89,7 +89,7 @@ namespace IXLAVIK.Medical.Nodes
 			/* build graph */
 			m_displaySwitch = new IXLAVIK.Inventor.Nodes.SoSwitch();
 			// The gnomon starts hidden. BuildGnomon shows it only if the embedded geometry parses.
-			m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SWITCH_VALUE.NONE;
+			m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;
 			
 			/* callback */
 			m_callback = new IXLAVIK.Inventor.Nodes.SoCallback();
@@ -157,7 +157,7 @@ namespace IXLAVIK.Medical.Nodes
 			{
 				m_geometry.AddChild(gnomonSceneGraph);
 				/* display enabled by default */
-				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SWITCH_VALUE.ALL;				
+				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;				
 			}
 		}
 		/// <summary>
@@ -167,9 +167,9 @@ namespace IXLAVIK.Medical.Nodes
 		protected void UpdateGnomonVisibility()
 		{
 			if (isDisplayed.Value)
-				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SWITCH_VALUE.ALL;
+				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;
 			else
-				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SWITCH_VALUE.NONE;
+				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;
 		}	
 		
 		private void GnomonRenderCB(IXLAVIK.Inventor.Actions.SoAction action)
@@ -224,7 +224,7 @@ namespace IXLAVIK.Medical.Nodes
 				// along that direction. With the identity rotation this gives (0,0,3.5).
 				SbVec3f newPos = new SbVec3f(- mat[2, 0], - mat[2, 1], -mat[2, 2] );
 				m_camera.position.Value = new SbVec3f(0.0f, 0.0f, 0.0f) - (distance * newPos);
-				m_camera.EnableNotify(false);
+				m_camera.EnableNotify(true);
 			}
 		}
 		

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{  
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Draggers;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Nodekits;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Sensors;
 
-namespace IXLAVIK.Medical.Nodes
-{  
   /// <summary>
   /// A 2D translate dragger whose handle is a disc textured with a live render of sceneToMagnify.
   /// The render comes from an orthographic camera that follows the dragger translation.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.VolumeViz.Elements;
 using IXLAVIK.VolumeViz.Nodes;
 
-namespace IXLAVIK.Medical.Nodes
-{
 	/// <summary>
 	/// An oblique slice that, after drawing itself, outlines where its plane cuts the volume
 	/// extent.

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Fields;
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.VolumeViz.Nodes;
 using IXLAVIK.VolumeViz.Elements;
 
-namespace IXLAVIK.Medical.Nodes
-{
     /// <summary>
     /// Slice node that draws its data through an inner scene: a plain SoOrthoSlice tied to this
     /// node's fields, plus a switchable outline around the current slice.
@@ -54,8 +54,8 @@ namespace IXLAVIK.Medical.Nodes
             bool borderEnabled = border.Value;
             // The switch is set again on every render, so toggling border takes effect on the next
             // frame without a sensor.
-            m_switch.whichChild.Value = borderEnabled ? (int)SoSwitch.Enums.NodeChild.SO_SWITCH_ALL :
-                                                  (int)SoSwitch.Enums.NodeChild.SO_SWITCH_NONE;
+            m_switch.whichChild.Value = borderEnabled ? (int)SoSwitch.SO_SWITCH_ALL :
+                                                  (int)SoSwitch.SO_SWITCH_NONE;
             if (!borderEnabled) return;
 
             // get the border node
@@ -126,7 +126,7 @@ namespace IXLAVIK.Medical.Nodes
             {
                 // With no volume data only the outline is hidden; the scene is still traversed
                 // below.
-                m_switch.whichChild.Value = (int)SoSwitch.Enums.NodeChild.SO_SWITCH_NONE;
+                m_switch.whichChild.Value = (int)SoSwitch.SO_SWITCH_NONE;
             }
 
             // The data is drawn by the inner slice in m_scene, not by the base class render.
@@ -160,8 +160,8 @@ namespace IXLAVIK.Medical.Nodes
 
             // add border support nodes and nodes
             m_switch = new SoSwitch();
-            m_switch.whichChild.Value = border.Value ? (int)SoSwitch.Enums.NodeChild.SO_SWITCH_ALL :
-                                                      (int)SoSwitch.Enums.NodeChild.SO_SWITCH_NONE;
+            m_switch.whichChild.Value = border.Value ? (int)SoSwitch.SO_SWITCH_ALL :
+                                                      (int)SoSwitch.SO_SWITCH_NONE;
             m_scene.AddChild(m_switch);
             SoPolygonOffset polygonOffset = new SoPolygonOffset();
             // Negative offset pulls the outline toward the viewer so it is not hidden by the

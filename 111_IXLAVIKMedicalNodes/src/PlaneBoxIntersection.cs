@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using System;
 using System.Linq;
 
@@ -10,8 +12,6 @@ using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Sensors;
 
-namespace IXLAVIK.Medical.Nodes
-{
     /// <summary>
     /// Line set whose vertices are the closed outline where plane cuts box. It is recomputed by
     /// field sensors whenever box or plane changes, not at render time.

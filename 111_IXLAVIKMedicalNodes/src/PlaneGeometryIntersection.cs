@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using System;
 using System.Linq;
 
@@ -8,8 +10,6 @@ using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Sensors;
 
-namespace IXLAVIK.Medical.Nodes
-{
     /// <summary>
     /// Separator that switches between a curve and a polygon showing where plane cuts scene. The
     /// computation is delegated to PlaneGeometryIntersectionImpl.
@@ -164,7 +164,7 @@ namespace IXLAVIK.Medical.Nodes
 
         void resetGeometry()
         {
-            m_impl.m_switch.whichChild.Value = (int)SoSwitch.Enums.NodeChild.SO_SWITCH_NONE;
+            m_impl.m_switch.whichChild.Value = (int)SoSwitch.SO_SWITCH_NONE;
         }
     }
 

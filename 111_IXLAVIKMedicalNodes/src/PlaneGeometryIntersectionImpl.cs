@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using System;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Nodes;
@@ -9,8 +11,6 @@ using System.Collections.Generic;
 
 using System.Linq;
 
-namespace IXLAVIK.Medical.Nodes
-{
 
     internal class PlaneGeometryIntersectionImpl
     {

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Details;
@@ -5,8 +7,6 @@ using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.VolumeViz.Details;
 
-namespace IXLAVIK.Medical.Nodes
-{
     /// <summary>
     /// A ruler composed OF TWO ARROWS and a line to visualize distances inside the 3D scene.
     /// </summary>
@@ -194,7 +194,7 @@ namespace IXLAVIK.Medical.Nodes
 
             SoTextProperty annotationBackMaterial = new SoTextProperty();
             annotationBackMaterial.alignmentV.Value = SoTextProperty.AlignmentVs.BOTTOM;
-            annotationBackMaterial.style.Value = SoTextProperty.Styles.BACKGROUND_OUTLINE;
+            annotationBackMaterial.style.Value = SoTextProperty.Styles.BACK_FRAME_LINE;
             annotationBackMaterial.styleColors[3] = new SbColorRGBA(1, 1, 1, 0.5f);
             annotationGroup.AddChild(annotationBackMaterial);
 

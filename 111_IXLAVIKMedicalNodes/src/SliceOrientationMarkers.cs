@@ -1,12 +1,12 @@
 #define COIN
 
+namespace IXLAVIK.Medical.Nodes
+{
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Medical.Helpers;
 
-namespace IXLAVIK.Medical.Nodes
-{
     /// <summary>
     /// Nodekit for displaying markers on translucent slices
     /// </summary>
@@ -67,29 +67,29 @@ namespace IXLAVIK.Medical.Nodes
 #if COIN
             // the markers do not contribute to the bounding box of the scene
             SoBBox bbox = new SoBBox();
-            bbox.mode.Value = SoBBox.Modes.NoBoundingBox;
+            bbox.mode.Value = SoBBox.Modes.NO_BOUNDING_BOX;
             AddChild(bbox);
 
             // letters are drawn in base color, lighting is ignored
             SoLightModel lightModel = new SoLightModel();
-            lightModel.model.Value = SoLightModel.Models.BaseColor;
+            lightModel.model.Value = SoLightModel.Models.BASE_COLOR;
             AddChild(lightModel);
 
             // the markers cannot be picked
             SoPickStyle pickStyle = new SoPickStyle();
-            pickStyle.style.Value = SoPickStyle.Styles.Unpickable;
+            pickStyle.style.Value = SoPickStyle.Styles.UNPICKABLE;
             AddChild(pickStyle);
 
             // fixed orthographic camera so that the letters stay at the borders of the viewport
             SoOrthographicCamera cam = new SoOrthographicCamera();
-            cam.viewportMapping.Value = SoCamera.ViewportMappings.LeaveAlone;
+            cam.viewportMapping.Value = SoCamera.ViewportMappings.LEAVE_ALONE;
             AddChild(cam);
 
             // font shared by all labels, driven by the fontName and fontSize fields
             m_fontNode = new SoFont();
             m_fontNode.size.ConnectFrom(fontSize);
             m_fontNode.name.ConnectFrom(fontName);
-            m_fontNode.renderStyle.Value = SoFont.RenderStyles.Texture;
+            m_fontNode.renderStyle.Value = SoFont.RenderStyles.TEXTURE;
             AddChild(m_fontNode);
 
             // loop to create four labels
@@ -110,20 +110,20 @@ namespace IXLAVIK.Medical.Nodes
                 switch (i)
                 {
                     case 0:
-                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.Left;
-                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.Half;
+                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.LEFT;
+                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.HALF;
                         break;
                     case 1:
-                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.Right;
-                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.Half;
+                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.RIGHT;
+                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.HALF;
                         break;
                     case 2:
-                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.Center;
-                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.Top;
+                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.CENTER;
+                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.TOP;
                         break;
                     case 3:
-                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.Center;
-                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.Bottom;
+                        textProperty.alignmentH.Value = SoTextProperty.AlignmentHs.CENTER;
+                        textProperty.alignmentV.Value = SoTextProperty.AlignmentVs.BOTTOM;
                         break;
                 }
 
@@ -133,7 +133,7 @@ namespace IXLAVIK.Medical.Nodes
 
                 // the letter itself
                 m_textNodes[i] = new SoText2();
-                m_textNodes[i].justification.Value = SoText2.Justifications.Inherited;
+                m_textNodes[i].justification.Value = SoText2.Justifications.INHERITED;
                 textGroup.AddChild(m_textNodes[i]);
             }
 #endif

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Nodes
+{
 using System;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
@@ -7,8 +9,6 @@ using IXLAVIK.Inventor.Misc;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Elements;
 
-namespace IXLAVIK.Medical.Nodes
-{
     public class SliceScaleBar : SoAnnotation
     {
         public enum Orientation

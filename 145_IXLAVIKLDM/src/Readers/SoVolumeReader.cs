@@ -493,6 +493,13 @@ using System.Runtime.InteropServices;
 		/// </remarks>
 		public unsafe bool DataConverted
 		{
+			get
+			{
+				IntPtr _native_this = UnmanagedHandle;
+				bool _tmp_return_value = NativeMethods.SoVolumeReaderGetDataConverted(_native_this) != 0;
+				GC.KeepAlive(this);
+				return _tmp_return_value;
+			}
 			[param: MarshalAs(UnmanagedType.I1)] set
 			{
 				int _tmp_value;

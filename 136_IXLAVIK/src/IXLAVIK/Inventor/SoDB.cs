@@ -203,6 +203,21 @@ namespace IXLAVIK.Inventor
         }
 
         /// <summary>
+        /// Reads one graph (the first node) from the input; false on a read error.
+        /// </summary>
+        unsafe public static bool Read(SoInput @in, out IXLAVIK.Inventor.Nodes.SoNode rootNode)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+
+            global::SoNode* v = null;
+            IntPtr temp = GetUnmanagedHandle(@in);
+            bool result = UnmanagedCodeModule.SoDB_Read((global::SoInput*)temp.ToPointer(), &v) != 0;
+            GC.KeepAlive(@in);
+            rootNode = v == null ? null : UnmanagedCodeModule.LookupManagedNode(v, typeof(IXLAVIK.Inventor.Nodes.SoNode));
+            return result;
+        }
+
+        /// <summary>
         /// Each unlock must pair with the matching lock call made earlier on the same database.
         /// </summary>
         public static void Writeunlock()

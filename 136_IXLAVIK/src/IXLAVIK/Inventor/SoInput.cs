@@ -177,6 +177,22 @@ namespace IXLAVIK.Inventor
 			GC.KeepAlive(this);
 		}
 
+		/// <summary>
+		/// Reads from the text of buffer instead of a file. The native input reads the copy in
+		/// place, so it is kept until the next SetBuffer.
+		/// </summary>
+		public unsafe void SetBuffer(string buffer)
+		{
+			if (bufferCopy != IntPtr.Zero)
+				Marshal.FreeHGlobal(bufferCopy);
+			bufferCopy = Marshal.StringToHGlobalAnsi(buffer ?? "");
+			IntPtr unmanagedHandle = UnmanagedHandle;
+			global::Module1.SoInput_setBuffer((global::SoInput*)unmanagedHandle.ToPointer(), (void*)bufferCopy, (ulong)(buffer ?? "").Length);
+			GC.KeepAlive(this);
+		}
+
+		private IntPtr bufferCopy;
+
 		public unsafe static void AddEnvDirectoriesLast(string envVarName, string dirSep)
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);

@@ -1,3 +1,5 @@
+namespace IXLAVIK.Medical.Helpers
+{
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,7 +14,7 @@ using IXLAVIK.Inventor.Helpers;
 using IXLAVIK.Inventor.Interfaces;
 using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Nodes;
-using IXLAVIK.Inventor.Path;
+using IXLAVIK.Inventor.Paths;
 using IXLAVIK.Inventor.Fields;
 using IXLAVIK.LDM;
 using IXLAVIK.LDM.Utilities;
@@ -22,8 +24,6 @@ using IXLAVIK.VolumeViz.Readers;
 using IXLAVIK.VolumeViz.Readers.Dicom;
 using IXLAVIK.Medical;
 using IXLAVIK.Medical.Nodes;
-namespace IXLAVIK.Medical.Helpers
-{
 	public partial class MedicalHelper
 	{
 		// Example window size: 1024x633
@@ -143,7 +143,7 @@ namespace IXLAVIK.Medical.Helpers
 		{
 			if (camera != null && value != 0.0f)
 			{
-				SoCameraInteractor interactor = new SoCameraInteractor(camera);
+				SoCameraInteractor interactor = SoCameraInteractor.GetNewInstance(camera);
 				// Dolly takes the reciprocal, so values below 1 zoom out and values above 1 zoom
 				// in. Zero is rejected before this to avoid dividing by it.
 				interactor.Dolly(1 / value);
@@ -513,7 +513,7 @@ namespace IXLAVIK.Medical.Helpers
 			// Text property
 			SoTextProperty textProperty = new SoTextProperty();
 			textProperty.margin.Value = 0.1f;
-			textProperty.style.Value = SoTextProperty.Styles.BACKGROUND_BOX;
+			textProperty.style.Value = SoTextProperty.Styles.BACK_FRAME;
 			textProperty.styleColors[3] = new SbColorRGBA(0f, 0.1f, 0.1f, 0.25f);
 			separator.AddChild(textProperty);
 

@@ -33,6 +33,14 @@ using System.Runtime.InteropServices;
 		{
 		}
 		/// <summary>
+		/// Adds a field named fieldName to fieldContainer and sets it to defaultValue.
+		/// </summary>
+		public SoSFVec3f(SoFieldContainer fieldContainer, string fieldName, SoField.FieldTypes fieldType, SbVec3f defaultValue) : base(SoNetBase.ConstructorCommand.Internal)
+		{
+			CommonConstructor(fieldContainer, fieldName, fieldType);
+			Value = defaultValue;
+		}
+		/// <summary>
 		/// Wraps an existing native field; the command argument is ignored and valueOnly is passed
 		/// to the base.
 		/// </summary>

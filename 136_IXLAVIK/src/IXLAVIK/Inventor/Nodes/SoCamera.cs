@@ -99,6 +99,13 @@ namespace IXLAVIK.Inventor.Nodes
           ViewAll(path, vpRegion, 1f);
       }
       /// <summary>
+      /// Sets the camera to view the box in the viewport region.
+      /// </summary>
+      public void ViewAll(SbBox3f bbox, SbViewportRegion vpRegion)
+      {
+          ViewBoundingBox(bbox, vpRegion.ViewportAspectRatio, 1f);
+      }
+      /// <summary>
       /// Every field getter below throws ObjectDisposedException once the node is disposed rather
       /// than handing out a field of a released node.
       /// </summary>

@@ -249,5 +249,17 @@ namespace IXLAVIK.Inventor.ViewerComponents
             global::NativeMethods.SoCameraInteractor_Tilt(((global::SoCameraInteractor*)(tmpthis.ToPointer())), angle);
             global::System.GC.KeepAlive(this);
         }
+        
+        /// <summary>
+        /// Moves the camera along its view direction (or changes an orthographic camera's height)
+        /// by the scale factor <c>delta</c>: below 1 it comes closer, above 1 it goes away.
+        /// </summary>
+        /// <param name="delta">Scale factor of the distance to the focal point</param>
+        public unsafe void Dolly(float delta) {
+            global::System.IntPtr tmpthis;
+            tmpthis = this.UnmanagedHandle;
+            global::NativeMethods.SoCameraInteractor_Dolly(((global::SoCameraInteractor*)(tmpthis.ToPointer())), delta);
+            global::System.GC.KeepAlive(this);
+        }
     }
 }
