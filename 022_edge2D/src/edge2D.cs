@@ -251,7 +251,7 @@ namespace edge2D
             //
             // Enable Depth by default.
             //
-            _volRendQual.edgeDetect2DMethod.Value = SoVolumeRenderingQuality.EdgeDetect2DMethods.EDGE_DETECT_2D_DEPTH;
+            _volRendQual.edgeDetect2DMethod.Value = SoVolumeRenderingQuality.EdgeDetect2DMethods.DEPTH;
 
             //
             // Make the edges stronger than the surfaces
@@ -275,7 +275,7 @@ namespace edge2D
 
             // Reading the current value and setting or clearing only the luminance bit keeps the
             // depth and gradient methods as they are, so the checkboxes combine freely.
-            _volRendQual.edgeDetect2DMethod.Value = (SoVolumeRenderingQuality.EdgeDetect2DMethods)(on ? info | SoVolumeRenderingQuality.EdgeDetect2DMethods.EDGE_DETECT_2D_LUMINANCE : info & ~SoVolumeRenderingQuality.EdgeDetect2DMethods.EDGE_DETECT_2D_LUMINANCE);
+            _volRendQual.edgeDetect2DMethod.Value = (SoVolumeRenderingQuality.EdgeDetect2DMethods)(on ? info | SoVolumeRenderingQuality.EdgeDetect2DMethods.LUMINANCE : info & ~SoVolumeRenderingQuality.EdgeDetect2DMethods.LUMINANCE);
         }
 
         /////////////////////////////////////////////////////////////////////////
@@ -291,7 +291,7 @@ namespace edge2D
             bool on = chkDepth.Checked;
             var info = _volRendQual.edgeDetect2DMethod.Value;
 
-            _volRendQual.edgeDetect2DMethod.Value = (SoVolumeRenderingQuality.EdgeDetect2DMethods)(on ? info | SoVolumeRenderingQuality.EdgeDetect2DMethods.EDGE_DETECT_2D_DEPTH : info & ~SoVolumeRenderingQuality.EdgeDetect2DMethods.EDGE_DETECT_2D_DEPTH);
+            _volRendQual.edgeDetect2DMethod.Value = (SoVolumeRenderingQuality.EdgeDetect2DMethods)(on ? info | SoVolumeRenderingQuality.EdgeDetect2DMethods.DEPTH : info & ~SoVolumeRenderingQuality.EdgeDetect2DMethods.DEPTH);
         }
 
         /////////////////////////////////////////////////////////////////////////
@@ -304,7 +304,7 @@ namespace edge2D
             bool on = chkGradient.Checked;
             var info = _volRendQual.edgeDetect2DMethod.Value;
 
-            _volRendQual.edgeDetect2DMethod.Value = (SoVolumeRenderingQuality.EdgeDetect2DMethods)(on ? info | SoVolumeRenderingQuality.EdgeDetect2DMethods.EDGE_DETECT_2D_GRADIENT : info & ~SoVolumeRenderingQuality.EdgeDetect2DMethods.EDGE_DETECT_2D_GRADIENT);
+            _volRendQual.edgeDetect2DMethod.Value = (SoVolumeRenderingQuality.EdgeDetect2DMethods)(on ? info | SoVolumeRenderingQuality.EdgeDetect2DMethods.GRADIENT : info & ~SoVolumeRenderingQuality.EdgeDetect2DMethods.GRADIENT);
             // The surface scalar option only applies to gradient outlines, so it is enabled only
             // while gradient is checked. Disabling it leaves its check state and the exponent
             // unchanged.

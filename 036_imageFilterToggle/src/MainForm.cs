@@ -568,7 +568,7 @@ namespace imageFilterToggle
 			{
 				// Axial
 				m_sliceAxis = MedicalHelper.Axis.Z;
-				m_origSlice.axis.Value = m_sliceAxis;
+				m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
 				MedicalHelper.OrientView(MedicalHelper.Axis.Z, m_viewer.GetCamera(), m_volData, 1.01f);  // Looking down negative z axis
 				m_viewer.SaveHomePosition();
 				m_numSlices = (uint)m_volData.data.GetSize()[ (int)m_sliceAxis ];
@@ -581,7 +581,7 @@ namespace imageFilterToggle
 			} else if (axis == MedicalHelper.Axis.X) {
 				// Coronal
 				m_sliceAxis = MedicalHelper.Axis.X;
-				m_origSlice.axis.Value = m_sliceAxis;
+				m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
 				MedicalHelper.OrientView(MedicalHelper.Axis.X, m_viewer.GetCamera(), m_volData, 1.01f);    // Looking down positive x axis
 				m_viewer.SaveHomePosition();
 				m_numSlices = (uint)m_volData.data.GetSize()[ (int)m_sliceAxis ];
@@ -592,7 +592,7 @@ namespace imageFilterToggle
 			} else if (axis == MedicalHelper.Axis.Y) {
 				// Sagittal
 				m_sliceAxis = MedicalHelper.Axis.Y;
-				m_origSlice.axis.Value = m_sliceAxis;
+				m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
 				MedicalHelper.OrientView(MedicalHelper.Axis.Y, m_viewer.GetCamera(), m_volData, 1.01f);   // Looking down positive y axis
 				m_viewer.SaveHomePosition();
 				m_numSlices = (uint)m_volData.data.GetSize()[ (int)m_sliceAxis ];

@@ -242,7 +242,7 @@ namespace imageSegmentationFloodFill
       // Create and set up the "original" slice node (SoOrthoSlice) 
       m_origSlice = new SoOrthoSlice();
       uint numSlices = (uint)m_volData.data.GetSize()[2];
-      m_origSlice.axis.Value = SoOrthoSlice.AxisType.Z_AXIS;
+      m_origSlice.axis.Value = SoOrthoSlice.AxisType.Z;
       // A volume opens on its middle slice (100 slices gives 50); a single image uses 0.
       m_origSlice.sliceNumber.Value = (uint)(numSlices > 1 ? (int)(numSlices / 2) : 0);
       m_origSlice.interpolation.Value = SoVolumeShape.Interpolations.MULTISAMPLE_12;
@@ -318,7 +318,7 @@ namespace imageSegmentationFloodFill
       // Create a memory adapter from the current buffer data.
       SbImageDataType dataType = new SbImageDataType(1, new SbDataType (SbDataType.DataTypes.UNSIGNED_SHORT)); 
       m_labelImage = SoMemoryDataAdapter.CreateMemoryDataAdapter (imSize, dataType,
-                        SoMemoryDataAdapter.LayerOrganizations.INTERLACED, bufferObject); 
+                        SoMemoryDataAdapter.LayerOrganizations.CONTIGUOUS_PER_PIXEL, bufferObject); 
       m_labelImage.extent.Value = m_volData.extent.Value;
       // The label image is treated as a binary image.
       m_labelImage.interpretation.Value = SoImageDataAdapter.Interpretations.BINARY;
@@ -709,7 +709,7 @@ namespace imageSegmentationFloodFill
 			if ( axis == MedicalHelper.Axis.AXIAL)
       {
 				m_sliceAxis = MedicalHelper.Axis.AXIAL;
-				m_origSlice.axis.Value = m_sliceAxis;
+				m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
 				MedicalHelper.OrientView(MedicalHelper.Axis.AXIAL, m_viewer.GetCamera(), m_volData, 1.01f);
         m_viewer.SaveHomePosition();
 				m_numSlices = (uint)m_volData.data.GetSize()[(int)m_sliceAxis];
@@ -720,7 +720,7 @@ namespace imageSegmentationFloodFill
 			else if (axis == MedicalHelper.Axis.CORONAL)
       {
 				m_sliceAxis = MedicalHelper.Axis.CORONAL;
-				m_origSlice.axis.Value = m_sliceAxis;
+				m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
 				MedicalHelper.OrientView(MedicalHelper.Axis.CORONAL, m_viewer.GetCamera(), m_volData, 1.01f);
         m_viewer.SaveHomePosition();
 				m_numSlices = (uint)m_volData.data.GetSize()[(int)m_sliceAxis];
@@ -730,7 +730,7 @@ namespace imageSegmentationFloodFill
 			else if (axis == MedicalHelper.Axis.SAGITTAL)
       {
 				m_sliceAxis = MedicalHelper.Axis.SAGITTAL;
-				m_origSlice.axis.Value = m_sliceAxis;
+				m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
 				MedicalHelper.OrientView(MedicalHelper.Axis.SAGITTAL, m_viewer.GetCamera(), m_volData, 1.01f);
         m_viewer.SaveHomePosition();
 				m_numSlices = (uint)m_volData.data.GetSize()[(int)m_sliceAxis];

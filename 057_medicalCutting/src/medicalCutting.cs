@@ -11,6 +11,7 @@ using IXLAVIK.Medical.Helpers;
 using IXLAVIK.Inventor;
 using IXLAVIK.Medical.Nodes;
 using IXLAVIK.VolumeViz.Nodes;
+using TextBox = IXLAVIK.Medical.Nodes.TextBox;
 
 namespace medicalCutting
 {

@@ -676,7 +676,7 @@ namespace imageFilterWipe
             if (axis == MedicalHelper.Axis.AXIAL)
             {
                 m_sliceAxis = MedicalHelper.Axis.AXIAL;
-                m_origSlice.axis.Value = m_sliceAxis;
+                m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
                 MedicalHelper.OrientView(MedicalHelper.Axis.AXIAL, m_viewer.GetCamera(), m_volData, 1.01f);
                 // Home is saved again for the new orientation, so 'H' returns to this axis's
                 // default view.
@@ -693,7 +693,7 @@ namespace imageFilterWipe
             else if (axis == MedicalHelper.Axis.CORONAL)
             {
                 m_sliceAxis = MedicalHelper.Axis.CORONAL;
-                m_origSlice.axis.Value  = m_sliceAxis;
+                m_origSlice.axis.Value  = (SoOrthoSlice.AxisType)m_sliceAxis;
                 MedicalHelper.OrientView(MedicalHelper.Axis.CORONAL, m_viewer.GetCamera(), m_volData, 1.01f);
                 m_viewer.SaveHomePosition();
 
@@ -706,7 +706,7 @@ namespace imageFilterWipe
             else if (axis == MedicalHelper.Axis.SAGITTAL)
             {
                 m_sliceAxis = MedicalHelper.Axis.SAGITTAL;
-                m_origSlice.axis.Value = m_sliceAxis;
+                m_origSlice.axis.Value = (SoOrthoSlice.AxisType)m_sliceAxis;
                 MedicalHelper.OrientView(MedicalHelper.Axis.SAGITTAL, m_viewer.GetCamera(), m_volData, 1.01f);
                 m_viewer.SaveHomePosition();
 

@@ -184,7 +184,7 @@ namespace medicalMultiView
                     // Post-increment: this view gets the current index and the next view gets the
                     // following slice.
                     data.orthoSlize_Z[i, j].sliceNumber.Value = sliceIndex++;
-                    data.orthoSlize_Z[i, j].axis.Value = SoOrthoSlice.AxisType.Z_AXIS;
+                    data.orthoSlize_Z[i, j].axis.Value = SoOrthoSlice.AxisType.Z;
                     sepZ.AddChild(data.orthoSlize_Z[i, j]);
 
                     // Every separator created for each orthoslice is added to the orthonormal root.

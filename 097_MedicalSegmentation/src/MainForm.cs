@@ -207,7 +207,7 @@ namespace MedicalSegmentation
 			// Compute gradient magnitude
 			computeGradient.standardDeviation.Value = 1.0f;
 			computeGradient.gradientOperator.Value = SoGradientOperatorProcessing3d.GradientOperators.GAUSSIAN;
-			computeGradient.gradientMode.Value = SoGradientOperatorProcessing3d.GradientModes.AMPLITUDE_MAXIMUM;
+			computeGradient.gradientMode.Value = SoGradientOperatorProcessing3d.GradientModes.AMPLITUDE_MAX_OF_MAGS;
 			computeGradient.inImage.Value = inputAdapter;
 
 			SoSeparator result = new SoSeparator();

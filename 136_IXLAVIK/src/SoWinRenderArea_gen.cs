@@ -118,6 +118,7 @@ using IXLAVIK.Inventor.Win.Devices;
 				}
                 return m_postRenderCallback;
 			}
+			set { m_postRenderCallback = value; }
 		}
 
 

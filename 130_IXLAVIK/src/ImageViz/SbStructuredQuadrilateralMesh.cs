@@ -59,6 +59,14 @@ namespace IXLAVIK.ImageViz
         } // constructor (1)
 
         /// <summary>
+        /// A mesh of numCellsI x numCellsJ cells, that is (numCellsI + 1) x (numCellsJ + 1) vertices.
+        /// </summary>
+        public unsafe SbStructuredQuadrilateralMesh(ulong numCellsI, ulong numCellsJ)
+            : this(new IntPtr(global::Module1.SbStructuredQuadrilateralMesh_new(numCellsI, numCellsJ)), ConstructorCommand.CreateInstance)
+        {
+        }
+
+        /// <summary>
         /// Sets no handle and skips field initialization; a subclass must complete them.
         /// </summary>
         protected internal SbStructuredQuadrilateralMesh(ConstructorCommand c)
@@ -105,6 +113,19 @@ namespace IXLAVIK.ImageViz
             IntPtr unmanagedHandle = this.UnmanagedHandle;
             ulong retVal = ImageViz.ManagedInterface.Workflows.SbStructuredQuadrilateralMesh.SbStructuredQuadrilateralMesh_getNumCellsI((global::SbStructuredQuadrilateralMesh*)unmanagedHandle.ToPointer());
             return retVal;
+        }
+
+        //-----------
+        // SetVertex
+        //-----------
+        /// <summary>
+        /// Sets the vertex at (i, j), i along the first axis.
+        /// </summary>
+        public unsafe void SetVertex(ulong i, ulong j, SbVec3f vertex)
+        {
+            IntPtr unmanagedHandle = this.UnmanagedHandle;
+            global::Module1.SbStructuredQuadrilateralMesh_setVertex((global::SbStructuredQuadrilateralMesh*)unmanagedHandle.ToPointer(), i, j, &vertex);
+            GC.KeepAlive(this);
         }
 
         #endregion Public Methods

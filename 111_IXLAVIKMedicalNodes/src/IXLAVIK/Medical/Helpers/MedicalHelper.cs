@@ -39,6 +39,9 @@ using IXLAVIK.Medical.Nodes;
 			CORONAL,
 			AXIAL,
 			TRANSVERSE = AXIAL,
+			X = SAGITTAL,
+			Y = CORONAL,
+			Z = AXIAL,
 		};
 
 		// Static constructor. Set inventor preferences for LDM requierements

@@ -53,6 +53,24 @@ using IXLAVIK.Inventor.Nodekits;
         }
 
         /// <summary>
+        /// Raised when dragging starts.
+        /// </summary>
+        public event DraggerCallback StartDragging
+        {
+            add { startDragging += value; SetNativeCallback("start", startDragging != null); }
+            remove { startDragging -= value; SetNativeCallback("start", startDragging != null); }
+        }
+
+        /// <summary>
+        /// Raised when dragging finishes.
+        /// </summary>
+        public event DraggerCallback FinishDragging
+        {
+            add { finishDragging += value; SetNativeCallback("finish", finishDragging != null); }
+            remove { finishDragging -= value; SetNativeCallback("finish", finishDragging != null); }
+        }
+
+        /// <summary>
         /// Tells the native dragger whether to call back (through this dragger's weak reference) for
         /// the named callback.
         /// </summary>

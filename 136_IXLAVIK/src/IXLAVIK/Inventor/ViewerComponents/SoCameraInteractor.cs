@@ -251,14 +251,11 @@ namespace IXLAVIK.Inventor.ViewerComponents
         }
         
         /// <summary>
-        /// Moves the camera along its view direction (or changes an orthographic camera's height)
-        /// by the scale factor <c>delta</c>: below 1 it comes closer, above 1 it goes away.
+        /// Moves the camera toward (factor below 1) or away from (factor above 1) the focal point.
         /// </summary>
-        /// <param name="delta">Scale factor of the distance to the focal point</param>
-        public unsafe void Dolly(float delta) {
-            global::System.IntPtr tmpthis;
-            tmpthis = this.UnmanagedHandle;
-            global::NativeMethods.SoCameraInteractor_Dolly(((global::SoCameraInteractor*)(tmpthis.ToPointer())), delta);
+        public unsafe void Dolly(float factor) {
+            global::System.IntPtr tmpthis = this.UnmanagedHandle;
+            global::NativeMethods.SoCameraInteractor_Dolly(((global::SoCameraInteractor*)(tmpthis.ToPointer())), factor);
             global::System.GC.KeepAlive(this);
         }
     }

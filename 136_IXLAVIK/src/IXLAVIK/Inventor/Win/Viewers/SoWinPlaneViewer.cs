@@ -180,6 +180,17 @@ using System.ComponentModel;
             }
         }
 	/// <summary>
+        /// Constructor, built now.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public SoWinPlaneViewer( System.Windows.Forms.Control parent, string name,
+            [MarshalAs(UnmanagedType.U1)] bool buildInsideParent,
+            IXLAVIK.Inventor.Win.Viewers.SoWinFullViewer.BuildFlags flag,
+            IXLAVIK.Inventor.Win.Viewers.SoWinViewer.Types type )
+            : this(parent, name, buildInsideParent, flag, type, true)
+        {
+        }
+	/// <summary>
         /// Constructor. 
         /// </summary>
         public SoWinPlaneViewer( System.Windows.Forms.Control parent, string name,
