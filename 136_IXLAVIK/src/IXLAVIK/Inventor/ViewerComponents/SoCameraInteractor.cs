@@ -249,5 +249,14 @@ namespace IXLAVIK.Inventor.ViewerComponents
             global::NativeMethods.SoCameraInteractor_Tilt(((global::SoCameraInteractor*)(tmpthis.ToPointer())), angle);
             global::System.GC.KeepAlive(this);
         }
+        
+        /// <summary>
+        /// Moves the camera toward (factor below 1) or away from (factor above 1) the focal point.
+        /// </summary>
+        public unsafe void Dolly(float factor) {
+            global::System.IntPtr tmpthis = this.UnmanagedHandle;
+            global::NativeMethods.SoCameraInteractor_Dolly(((global::SoCameraInteractor*)(tmpthis.ToPointer())), factor);
+            global::System.GC.KeepAlive(this);
+        }
     }
 }
