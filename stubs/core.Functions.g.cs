@@ -7968,6 +7968,12 @@ internal unsafe partial class Module1 {
   internal static void SoInputParameters_delete(global::SoInputParameters* p0) { }
   // SoInput.DeleteNative
   internal static void SoInput_delete(global::SoInput* p0) { }
+  // SoInput.SetBuffer
+  internal static void SoInput_setBuffer(global::SoInput* p0, void* p1, ulong p2) {
+    var s = (byte*)NativeStandIn.Slot(p0, "Buffer");
+    *(void**)s = p1; s += sizeof(void*);
+    *(ulong*)s = p2; s += sizeof(ulong);
+  }
   // SoInteractionKit.IsPathSurrogateInMySubgraph
   internal static int SoInteractionKit_isPathSurrogateInMySubgraph(global::SoInteractionKit* p0, global::SoPath* p1, global::SoPath** p2, sbyte** p3, global::SoPath** p4, bool p5) {
     var s = (byte*)NativeStandIn.Slot(p0, "PathSurrogateInMySubgraph");
@@ -12445,6 +12451,8 @@ internal unsafe partial class NativeMethods {
   internal static int SoVolumeReaderBytesToInt(byte* p0, int p1) { return default(int); }
   // SoVolumeReader.GetCoordinateType
   internal static global::IXLAVIK.LDM.Readers.SoVolumeReader.CoordinateTypes SoVolumeReaderGetCoordinateType(global::System.IntPtr p0) { return default(global::IXLAVIK.LDM.Readers.SoVolumeReader.CoordinateTypes); }
+  // SoVolumeReader.DataConverted
+  internal static int SoVolumeReaderGetDataConverted(global::System.IntPtr p0) { return default(int); }
   // SoVolumeReader.GetRectilinearCoordinates
   internal static float* SoVolumeReaderGetRectilinearCoordinates(global::System.IntPtr p0, int p1) { return null; }
   // SoVolumeReader.IsValidFloat
@@ -13472,6 +13480,8 @@ internal unsafe partial class SoWindowElementInvoker {
   internal static void init_IXLAVIK_SoWindowElement_NativeDerivedClassInit() { }
 }
 internal unsafe partial class UnmanagedCodeModule {
+  // SoDB.Read
+  internal static global::IXLAVIK.Inventor.Nodes.SoNode LookupManagedNode(global::SoNode* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoNode)NativeStandIn.Wrap(p0, p1); }
   // SoDB.ReadAll
   internal static global::IXLAVIK.Inventor.Nodes.SoSeparator LookupManagedSeparator(global::SoSeparator* p0, global::System.Type p1) { return (global::IXLAVIK.Inventor.Nodes.SoSeparator)NativeStandIn.Wrap(p0, p1); }
   // SoDB.CloseRegistryKey
@@ -13494,6 +13504,8 @@ internal unsafe partial class UnmanagedCodeModule {
   internal static int SoDB_IsValidHeader(sbyte* p0) { return default(int); }
   // SoDB.OpenRegistryKey
   internal static int SoDB_OpenRegistryKey(int p0) { return default(int); }
+  // SoDB.Read
+  internal static int SoDB_Read(global::SoInput* p0, global::SoNode** p1) { return default(int); }
   // SoDB.ReadAll
   internal static global::SoSeparator* SoDB_ReadAll(global::SoInput* p0) { return null; }
   // SoDB.Readlock
@@ -13892,10 +13904,6 @@ internal unsafe partial class externals {
     var s = (byte*)NativeStandIn.Slot(p0, "RefCount");
     return *(int*)s;
   }
-  // SoDisposable.RegisterNativeRefCountCB, SoDisposable.UnregisterNativeRefCounfCB
-  internal static void SoRefCounter_SetNotifyChange(void* p0) { }
-  // SoDisposable.RegisterNativeRefCountCBData, SoDisposable.UnregisterNativeRefCountCBData, SoDisposable.DisposeInternal
-  internal static void SoRefCounter_SetUserData(global::SoRefCounter* p0, void* p1) { }
 }
 internal unsafe partial struct InvFunc {
   // SoChildList.OnInsertComplete

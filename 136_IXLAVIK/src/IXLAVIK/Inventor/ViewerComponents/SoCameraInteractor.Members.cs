@@ -84,15 +84,6 @@ namespace IXLAVIK.Inventor.ViewerComponents
         }
         
         /// <summary>
-        /// Moves the camera toward (factor below 1) or away from (factor above 1) the focal point.
-        /// </summary>
-        public unsafe void Dolly(float factor) {
-            global::System.IntPtr tmpthis = this.UnmanagedHandle;
-            global::NativeMethods.SoCameraInteractor_Dolly(((global::SoCameraInteractor*)(tmpthis.ToPointer())), factor);
-            global::System.GC.KeepAlive(this);
-        }
-        
-        /// <summary>
         /// Dollies by <c>factor</c> keeping the point under the normalized position <c>center</c> in place.
         /// </summary>
         public unsafe void DollyWithZoomCenter(SbVec2f center, float factor, SbViewportRegion vpRegion) {
