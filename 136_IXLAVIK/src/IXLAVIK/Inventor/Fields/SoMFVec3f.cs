@@ -59,6 +59,19 @@ using IXLAVIK.Inventor.SbLinear;
         }
 
         /// <summary>
+        /// Sets num values from start; row i of xyz (x, y, z) becomes element start + i.
+        /// </summary>
+        public void SetValues(int start, int num, float[,] xyz)
+        {
+            if (xyz.GetUpperBound(1) - xyz.GetLowerBound(1) != 2) throw new System.ArgumentException();
+            if (xyz.Length/3 < num) throw new System.ArgumentException();
+            for (int i = 0; i < num; ++i)
+            {
+                Set1Value(start + i, new SbVec3f(xyz[i,0], xyz[i,1], xyz[i,2]));
+            }
+        }
+
+        /// <summary>
         /// The field takes the values of userBuffer, which stays pinned for as long as the field
         /// uses it.
         /// </summary>
