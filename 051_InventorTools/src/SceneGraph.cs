@@ -75,6 +75,36 @@ namespace InventorTools
 			bbSep.AddChild(lineSet);
 			return bbSep;
 		}
+
+		/// <summary>
+		/// The first node of type T (or derived) under root, searching hidden switch children too;
+		/// null when there is none.
+		/// </summary>
+		public static T SearchNode<T>(SoNode root) where T : SoNode
+		{
+			SoSearchAction searchAction = new SoSearchAction();
+			searchAction.SetType(typeof(T));
+			searchAction.SetInterest(SoSearchAction.Interests.FIRST);
+			searchAction.SetSearchingAll(true);
+			searchAction.Apply(root);
+			SoPath path = searchAction.GetPath();
+			return path == null ? null : path.GetTail() as T;
+		}
+
+		/// <summary>
+		/// The first node of type T (or derived) named name under root; null when there is none.
+		/// </summary>
+		public static T SearchName<T>(SoNode root, string name) where T : SoNode
+		{
+			SoSearchAction searchAction = new SoSearchAction();
+			searchAction.SetType(typeof(T));
+			searchAction.SetName(name);
+			searchAction.SetInterest(SoSearchAction.Interests.FIRST);
+			searchAction.SetSearchingAll(true);
+			searchAction.Apply(root);
+			SoPath path = searchAction.GetPath();
+			return path == null ? null : path.GetTail() as T;
+		}
 	};
 
 }

@@ -468,6 +468,17 @@ namespace IXLAVIK.Inventor.Win {
         }
 
         /// <summary>
+        /// Returns the share information of the normal GL context, so that an offscreen renderer or a
+        /// render action can share its GL resources.
+        /// </summary>
+        public SbGLShareContext GetShareContext() {
+            SbGLShareContext _retVal;
+            IntPtr _self = base.UnmanagedHandle;
+            global::Module1.SoWinGLWidget_getShareContext(((global::SoWinGLWidget*)(_self.ToPointer())), ((global::SbGLShareContext*)(&_retVal)));
+            return _retVal;
+        }
+
+        /// <summary>
         /// Perform a bitwise copy of source device context to destination device context in multiple buffering mode.
         /// </summary>
         /// <returns>
