@@ -7,3 +7,46 @@ internal unsafe partial class Module1
         *shareContext = default(global::SbGLShareContext);
     }
 }
+
+internal unsafe partial class Module1
+{
+    /// <summary>SoWinRenderArea::getViewportRegion: the whole window, at its current size.</summary>
+    internal static void* eqke(global::SoWinRenderArea* p0)
+    {
+        var widget = NativeWin.Widget(p0);
+        var slot = NativeStandIn.Slot(p0, "ViewportRegion");
+        *(IXLAVIK.Inventor.SbViewportRegion*)slot = widget == null ? default(IXLAVIK.Inventor.SbViewportRegion)
+            : new IXLAVIK.Inventor.SbViewportRegion((short)widget.Width, (short)widget.Height);
+        return slot;
+    }
+}
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// What the native render area does with an event its callback left unhandled: its scene manager applies a
+    /// handle-event action with it to the scene graph (the SoEventCallback nodes get it). A viewer that is viewing
+    /// keeps the mouse for its camera; keys go on to the scene.
+    /// </summary>
+    internal static void SoWinRenderArea_processSceneEvent(void* area, IXLAVIK.Inventor.Events.SoEvent ev)
+    {
+        void* scene = *(void**)NativeStandIn.Slot(area, "SceneGraph");
+        if (scene == null) return;
+        string className = NativeStandIn.ClassName(area);
+        if (className != null && className.EndsWith("Viewer") && *(int*)NativeStandIn.Slot(area, "Viewing") != 0
+            && !(ev is IXLAVIK.Inventor.Events.SoKeyboardEvent)) return;
+        var action = SoHandleEventAction_new((global::SbViewportRegion*)eqke((global::SoWinRenderArea*)area));
+        cxmo(action, (global::SoEvent*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(ev).ToPointer());
+        NativeStandIn.Apply(action, scene, false);
+        NativeStandIn.Delete(action);
+    }
+}
+
+internal unsafe partial class Module1
+{
+    /// <summary>SoMPEGNavRenderer::record: from now on the camera's moves are recorded (nothing is encoded here).</summary>
+    internal static void SoMPEGNavRenderer_record(global::SoMPEGNavRenderer* p0) { *(int*)NativeStandIn.Slot(p0, "Recording") = 1; }
+
+    /// <summary>SoMPEGNavRenderer::stop: recording stops.</summary>
+    internal static void SoMPEGNavRenderer_stop(global::SoMPEGNavRenderer* p0) { *(int*)NativeStandIn.Slot(p0, "Recording") = 0; }
+}

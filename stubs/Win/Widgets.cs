@@ -128,11 +128,12 @@ internal static unsafe class NativeWin
         return Enum.TryParse(name, out key) && key != IXLAVIK.Inventor.Events.SoKeyboardEvent.Keys.ANY;
     }
 
-    /// <summary>Hands an event to the render area's event callback (see SoWinRenderArea_setEventCallback).</summary>
+    /// <summary>Hands an event to the render area's event callback (see SoWinRenderArea_setEventCallback), else to its scene.</summary>
     static void Send(IntPtr native, IXLAVIK.Inventor.Events.SoEvent ev)
     {
         if (ev == null) return;
         var callback = NativeStandIn.GetObject<IXLAVIK.Inventor.Win.SoWinRenderArea.NativeEventCallback>(native.ToPointer(), "EventCallback");
-        if (callback != null) callback((SoEvent*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(ev).ToPointer());
+        if (callback != null && callback((SoEvent*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(ev).ToPointer()) != 0) return;
+        Module1.SoWinRenderArea_processSceneEvent(native.ToPointer(), ev);
     }
 }
