@@ -64,9 +64,9 @@ namespace IXLAVIK.Inventor
         // SoMFUByte.GetValues
         internal static global::System.IntPtr cyur(void* p0, int p1) { return new global::System.IntPtr(NativeStandIn.MFAddr(p0, p1, 0)); }
         // SoMFUInt32.StartEditing
-        internal static global::System.IntPtr cyva(void* p0) { return new global::System.IntPtr(NativeStandIn.MFAddr(p0, 0, 0)); }
+        internal static global::System.IntPtr cyva(void* p0) { return new global::System.IntPtr(NativeStandIn.MFAddr(p0, 0, sizeof(uint))); }
         // SoMFUInt32.GetValues
-        internal static global::System.IntPtr cyvd(void* p0, int p1) { return new global::System.IntPtr(NativeStandIn.MFAddr(p0, p1, 0)); }
+        internal static global::System.IntPtr cyvd(void* p0, int p1) { return new global::System.IntPtr(NativeStandIn.MFAddr(p0, p1, sizeof(uint))); }
         // SoMFVec2d.this[]
         internal static void* cyxd(void* p0, int p1) { return (void*)NativeStandIn.MFAddr(p0, p1, 0); }
         // SoMFVec2d.Set1Value

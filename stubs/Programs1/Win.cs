@@ -50,3 +50,10 @@ internal unsafe partial class Module1
     /// <summary>SoMPEGNavRenderer::stop: recording stops.</summary>
     internal static void SoMPEGNavRenderer_stop(global::SoMPEGNavRenderer* p0) { *(int*)NativeStandIn.Slot(p0, "Recording") = 0; }
 }
+
+internal unsafe partial class Module1
+{
+    /// <summary>SoExtSelection::select(root, lasso, viewport, shift): which shapes the lasso surrounds is the engine's
+    /// projection, which the stand-in does not compute; nothing is selected and no filter callback is called.</summary>
+    internal static void SoExtSelection_select(global::SoExtSelection* selection, global::SoNode* root, int numCoords, global::SbVec2f* lasso, global::SbViewportRegion* vp, int shiftKeyDown) { }
+}

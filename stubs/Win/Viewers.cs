@@ -16,6 +16,8 @@ internal unsafe partial class Module1
         if (camera == null)
         {
             camera = NativeStandIn.New("SoPerspectiveCamera");
+            // A new camera looks down -z: its orientation is the identity rotation (0, 0, 0, 1).
+            ((float*)NativeStandIn.Slot(NativeStandIn.Field(camera, "orientation"), "Value"))[3] = 1f;
             NativeStandIn.SetObject(viewer, "OwnCamera", NativeStandIn.Wrap(camera, typeof(IXLAVIK.Inventor.Nodes.SoPerspectiveCamera)));
         }
         *(void**)NativeStandIn.Slot(viewer, "Camera") = camera;

@@ -540,6 +540,18 @@ static void NativeDerivedClassInit()
                }
 
                /// <summary>
+               /// Selects what the lasso (numCoords points in normalized viewport coordinates) surrounds
+               /// in the scene below root seen in vp, as if the user had drawn it.
+               /// </summary>
+               public unsafe void Select(SoNode root, int numCoords, SbVec2f[] lasso, SbViewportRegion vp, [MarshalAs(UnmanagedType.U1)] bool shiftKeyDown) {
+                   fixed (SbVec2f* coords = lasso) {
+                       Module1.SoExtSelection_select((global::SoExtSelection*)UnmanagedHandle.ToPointer(), (global::SoNode*)SoNetBase.GetUnmanagedHandle(root).ToPointer(), numCoords, (global::SbVec2f*)coords, (global::SbViewportRegion*)&vp, shiftKeyDown ? 1 : 0);
+                   }
+                   GC.KeepAlive(root);
+                   GC.KeepAlive(this);
+               }
+
+               /// <summary>
                /// Sets the color of the lasso: the lassoColor field.
                /// </summary>
                public void SetLassoColor(SbColor color) {

@@ -140,6 +140,12 @@ using IXLAVIK.Inventor.SbLinear;
             SetIntValue(newValue);
         }
 
+        /// Sets the value of the field.
+        public void SetValue(EnumType newValue)
+        {
+            Value = newValue;
+        }
+
         /// Copies the value from another field container.
         public unsafe void CopyFrom(SoSFEnum<EnumType> f)
         {
