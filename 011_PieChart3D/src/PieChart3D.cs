@@ -173,7 +173,7 @@ namespace PieChart3D
 			pieChart3D.sliceValue.SetValues(0, sliceValueArray);
 			pieChart3D.sliceColor.SetValues(0, colorArray);
 			pieChart3D.sliceGroupMinValue.Value = 3;
-			pieChart3D.sliceGroupFlagMin.Value = PoPieChart.PercentStatus.DISPLAY_PERCENT;
+			pieChart3D.sliceGroupFlagMin.Value = PoPieChart.PercentStatus.PERCENTAGE;
 			// Slice 4 starts pulled out. Clicking it calls OnSelection, which toggles the same
 			// slot between 0 and TRANSLATE_VALUE.
 			pieChart3D.sliceToTranslateNumber.Set1Value(0, 4);

@@ -57,3 +57,10 @@ internal unsafe partial class Module1
     /// projection, which the stand-in does not compute; nothing is selected and no filter callback is called.</summary>
     internal static void SoExtSelection_select(global::SoExtSelection* selection, global::SoNode* root, int numCoords, global::SbVec2f* lasso, global::SbViewportRegion* vp, int shiftKeyDown) { }
 }
+
+internal unsafe partial class Module1
+{
+    /// <summary>PoPieChart::getPickedSliceNumber: the slices are the engine's shapes, which the stand-in does not build,
+    /// so no path goes through one.</summary>
+    internal static int PoPieChart_getPickedSliceNumber(global::PoPieChart* chart, global::SoPath* path, int* sliceNumber) { return 0; }
+}

@@ -269,6 +269,19 @@ using IXLAVIK.Inventor.Nodekits;
 			GC.KeepAlive(this);
 			return __ret;
 		}
+		/// <summary>
+		/// The number of the slice that a picked path through this chart ends in; false (and -1)
+		/// when the path goes through no slice.
+		/// </summary>
+		public unsafe bool GetPickedSliceNumber(SoPath path, out int sliceNumber) {
+			int number = -1;
+			IntPtr ptr = UnmanagedHandle;
+			bool __ret = Module1.PoPieChart_getPickedSliceNumber((global::PoPieChart*)ptr, (global::SoPath*)SoNetBase.GetUnmanagedHandle(path), &number) != 0;
+			sliceNumber = number;
+			GC.KeepAlive(path);
+			GC.KeepAlive(this);
+			return __ret;
+		}
 		public unsafe void SetSliceToTranslate(int sliceNumber, float translateValue) {
 			IntPtr ptr = UnmanagedHandle;
 			Module1.rzt((global::PoPieChart*)ptr, sliceNumber, translateValue);

@@ -53,6 +53,8 @@ using System.Diagnostics.CodeAnalysis;
       
       #region Internal methods
       
+      public unsafe PoPieChart3D() : this(new IntPtr(global::Module1.NewNativeObject("PoPieChart3D")), ConstructorCommand.CreateInstance) { }
+
       /// <summary>
       /// Wraps an existing native pie chart; the base is built as a shell so that no second native
       /// object is created.

@@ -26,6 +26,8 @@ using static System.Console;
       FLOAT_FORMAT = 1,
       /// Integer format.
       INTEGER_FORMAT = 2,
+      /// Percentage format.
+      PERCENT = 3,
     }
 
     /// <summary>
@@ -73,6 +75,8 @@ using static System.Console;
       // Registers this class natively after base static setup.
       IXLAVIK_MeshVizNET.Global.pgr();
     }
+
+    public unsafe PoNumericDisplayFormat() : this(new System.IntPtr(global::Module1.NewNativeObject("PoNumericDisplayFormat")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
     protected internal unsafe PoNumericDisplayFormat(System.IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.Disable)
     {
