@@ -39,10 +39,11 @@ internal unsafe partial class Module1
     /// <summary>SoInput::clearDirectories</summary>
     internal static void cxtz() { lock (inputDirectories) inputDirectories.Clear(); }
 
-    /// <summary>SoInput::openFile: 1 when the file is found.</summary>
+    /// <summary>SoInput::openFile: 1 when the file is found ($NAME in the name is the environment variable NAME).</summary>
     internal static int SoInput_openFile(global::SoInput* input, sbyte* fileName, int okIfNotFound, int searchAllDirectories)
     {
         var name = Ansi(fileName);
+        if (name != null) name = IXLAVIK.Inventor.Helpers.SbFileHelper.ExpandString(name);
         string found = null;
         if (!string.IsNullOrEmpty(name))
         {

@@ -145,6 +145,12 @@ using IXLAVIK.Inventor.Win;
       }
     }
 
+    protected new unsafe void InitializeManagedFields() {
+      m_viewportOrigin = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "viewportOrigin")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      m_viewportSize = new SoSFVec2f(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "viewportSize")), SoNetBase.ConstructorCommand.CreateFromInstance);
+      base.InitializeManagedFields();
+    }
+
     /// <summary>
     /// Necessary for backward compatibility with IXLAVIK.NET 8.4.
     /// </summary>

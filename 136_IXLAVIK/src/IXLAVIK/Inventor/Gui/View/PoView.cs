@@ -73,6 +73,8 @@ using IXLAVIK.Inventor.Win;
       }
     }
 
+    public unsafe PoView() : this(new System.IntPtr(global::Module1.NewNativeObject("PoView")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
     /// <summary>
     /// Necessary for backward compatibility with IXLAVIK.NET 8.4.
     /// </summary>
