@@ -1,4 +1,5 @@
-// Stand-in for the native functions that the first programs' toolkit mends introduce.
+// Stand-in for native functions the first programs rest on: the render area (its viewport, the events its callback
+// leaves, which go to the scene), the GL widget share context, MPEG recording, and the functions their toolkit mends add.
 internal unsafe partial class Module1
 {
     /// <summary>SoWinGLWidget::getShareContext: the stand-in has no GL context, so nothing is shared (no context, id 0).</summary>
