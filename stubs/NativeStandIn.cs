@@ -318,7 +318,11 @@ internal static unsafe partial class NativeStandIn
     internal static object Wrap(IntPtr handle, Type managedType)
     {
         if (handle == IntPtr.Zero) return null;
-        return IXLAVIK.Inventor.PanObjectManager.GetManagedObjectFor(handle, managedType, !managedType.IsAbstract);
+        var wrapper = IXLAVIK.Inventor.PanObjectManager.GetManagedObjectFor(handle, managedType, !managedType.IsAbstract);
+        if (wrapper != null || !managedType.IsAbstract) return wrapper;
+        // The object's wrapper is gone (collected): a new one of the class the object was made as.
+        var concrete = ManagedTypeOf(handle, managedType);
+        return concrete == null || concrete.IsAbstract ? null : IXLAVIK.Inventor.PanObjectManager.GetManagedObjectFor(handle, concrete, true);
     }
 }
 

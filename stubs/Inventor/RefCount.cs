@@ -6,6 +6,7 @@ internal unsafe partial class externals
     internal static void SoRefCounter_Ref(global::SoRefCounter* counter)
     {
         lock (NativeStandIn.Gate) *(int*)NativeStandIn.Slot(counter, "RefCount") += 1;
+        NativeStandIn.RefCountChanged(counter);
     }
 
     internal static void SoRefCounter_Unref(global::SoRefCounter* counter)
@@ -15,5 +16,6 @@ internal unsafe partial class externals
             var count = (int*)NativeStandIn.Slot(counter, "RefCount");
             if (*count > 0) *count -= 1;
         }
+        NativeStandIn.RefCountChanged(counter);
     }
 }

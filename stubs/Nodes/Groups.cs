@@ -9,6 +9,7 @@ internal unsafe partial class Module1
     static void RefChild(IntPtr child, int delta)
     {
         *(int*)NativeStandIn.Slot(child.ToPointer(), "RefCount") += delta;
+        NativeStandIn.RefCountChanged(child.ToPointer());
     }
 
     /// <summary>SoGroup::addChild</summary>

@@ -17,6 +17,7 @@ public class GnomonExampleTests
             Assert.IsType<PoView>(gnomon.GetChild(0));
 
             // The viewer's camera turns a quarter about y; traversing the gnomon runs its callback.
+            Programs1.CollectGarbage();
             viewer.GetCamera().orientation.Value = new SbRotation(new SbVec3f(0, 1, 0), (float)Math.PI / 2);
             InventorTools.SceneGraph.SearchNode<SoCallback>(gnomon).CallbackHandler(null);
 

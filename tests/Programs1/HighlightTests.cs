@@ -10,6 +10,7 @@ public class HighlightTests
     {
         using (var form = new Highlight.HighlightForm())
         {
+            Programs1.CollectGarbage();
             var viewer = Programs1.Field<SoWinExaminerViewer>(form, "viewer");
             var selection = (SoSelection)((SoSeparator)viewer.GetSceneGraph()).GetChild(1);
             Assert.Equal(1, selection.GetNumSelected());

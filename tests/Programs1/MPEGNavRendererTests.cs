@@ -14,6 +14,7 @@ public class MPEGNavRendererTests
             var viewer = Programs1.Field<SoWinExaminerViewer>(form, "_viewer");
             var renderer = Programs1.Field<SoMPEGNavRenderer>(form, "MPEGRenderer");
             Assert.Same(viewer.GetSceneGraph(), renderer.GetSceneGraph());
+            Programs1.CollectGarbage();
             Programs1.Key(viewer, Keys.R);
             Assert.True(renderer.IsRecording());
             Programs1.Key(viewer, Keys.S);

@@ -10,20 +10,19 @@ static class Programs1
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
     }
 
+    /// <summary>Collects what nothing holds (the wrappers a program dropped), as happens while a program runs.</summary>
+    public static void CollectGarbage()
+    {
+        System.GC.Collect();
+        System.GC.WaitForPendingFinalizers();
+        System.GC.Collect();
+    }
+
     /// <summary>Presses and releases key in the render area's window.</summary>
     public static void Key(SoWinRenderArea area, Keys key)
     {
         Control window = Control.FromHandle(area.Handle);
         foreach (var name in new[] { "OnKeyDown", "OnKeyUp" })
             typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { new KeyEventArgs(key) });
-    }
-
-    /// <summary>Clicks the left button at (x, y) in the render area's window.</summary>
-    public static void Click(SoWinRenderArea area, int x, int y)
-    {
-        Control window = Control.FromHandle(area.Handle);
-        var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-        foreach (var name in new[] { "OnMouseDown", "OnMouseUp" })
-            typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { e });
     }
 }
