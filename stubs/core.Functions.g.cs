@@ -372,6 +372,8 @@ internal unsafe partial class Module1 {
   internal static void InitGeometryPriorityElementClass() { }
   // SoROIElement.NativeDerivedClassInit
   internal static void InitROIElementClass() { }
+  // PoPieChart.GetPickedSliceNumber
+  internal static int PoPieChart_getPickedSliceNumber(global::PoPieChart* p0, global::SoPath* p1, int* p2) { return global::Module1.PoPieChart_getPickedSliceNumber(p0, p1, p2); }
   // SbAutoSegmentation3PhasesDetail.GetThresholdHigh
   internal static float SbAutoSegmentation3PhasesDetail_GetThresholdHigh(global::SoAutoSegmentation3PhasesProcessing.SbAutoSegmentation3PhasesDetail* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "ThresholdHigh");
@@ -488,6 +490,8 @@ internal unsafe partial class Module1 {
   internal static void SoEnabledElementsList_enable(global::SoEnabledElementsList* p0, global::System.Type p1, int p2) { }
   // SoError.SoErrorDelete
   internal static void SoError_delete(global::SoError* p0) { }
+  // SoExtSelection.Select
+  internal static void SoExtSelection_select(global::SoExtSelection* p0, global::SoNode* p1, int p2, global::SbVec2f* p3, global::SbViewportRegion* p4, int p5) { global::Module1.SoExtSelection_select(p0, p1, p2, p3, p4, p5); }
   // SoExtSelection.PointFilterCallback
   internal static void SoExtSelection_setPointFilterCallback(global::SoExtSelection* p0, void* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "PointFilterCallback");
@@ -4143,44 +4147,35 @@ internal unsafe partial class Module1 {
   // SoSelection.Select
   internal static void dbrj(global::SoSelection* p0, global::SoNode* p1) { }
   // SoSelection.Select
-  internal static void dbrj(global::SoSelection* p0, global::SoPath* p1) { }
+  internal static void dbrj(global::SoSelection* p0, global::SoPath* p1) { global::Module1.dbrj(p0, p1); }
   // SoSelection.Deselect
   internal static void dbrk(global::SoSelection* p0, global::SoNode* p1) { }
   // SoSelection.Deselect
-  internal static void dbrk(global::SoSelection* p0, global::SoPath* p1) { }
+  internal static void dbrk(global::SoSelection* p0, global::SoPath* p1) { global::Module1.dbrk(p0, p1); }
   // SoSelection.Deselect
-  internal static void dbrk(global::SoSelection* p0, int p1) { }
+  internal static void dbrk(global::SoSelection* p0, int p1) { global::Module1.dbrk(p0, p1); }
   // SoSelection.Toggle
   internal static void dbrl(global::SoSelection* p0, global::SoNode* p1) { }
   // SoSelection.Toggle
-  internal static void dbrl(global::SoSelection* p0, global::SoPath* p1) { }
+  internal static void dbrl(global::SoSelection* p0, global::SoPath* p1) { global::Module1.dbrl(p0, p1); }
   // SoSelection.IsSelected
   internal static int dbrm(global::SoSelection* p0, global::SoNode* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "Selected");
     return *(int*)s;
   }
   // SoSelection.IsSelected
-  internal static int dbrm(global::SoSelection* p0, global::SoPath* p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Selected");
-    return *(int*)s;
-  }
+  internal static int dbrm(global::SoSelection* p0, global::SoPath* p1) { return global::Module1.dbrm(p0, p1); }
   // SoSelection.DeselectAll
-  internal static void dbrn(global::SoSelection* p0) { }
+  internal static void dbrn(global::SoSelection* p0) { global::Module1.dbrn(p0); }
   // SoSelection.GetNumSelected
-  internal static int dbro(global::SoSelection* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "NumSelected");
-    return *(int*)s;
-  }
+  internal static int dbro(global::SoSelection* p0) { return global::Module1.dbro(p0); }
   // SoSelection.GetList
   internal static global::SoPathList* dbrp(global::SoSelection* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "List");
     return (global::SoPathList*)*(void**)s;
   }
   // SoSelection.GetPath
-  internal static global::SoPath* dbrq(global::SoSelection* p0, int p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Path");
-    return (global::SoPath*)*(void**)s;
-  }
+  internal static global::SoPath* dbrq(global::SoSelection* p0, int p1) { return global::Module1.dbrq(p0, p1); }
   // SoSelection.SetPickRadius
   internal static void dbrr(global::SoSelection* p0, float p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "PickRadius");
@@ -5815,6 +5810,8 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "BackgroundIndex");
     return *(int*)s;
   }
+  // SoWinRenderArea.GetViewportRegion
+  internal static void* eqke(global::SoWinRenderArea* p0) { return global::Module1.eqke(p0); }
   // SoWinRenderArea.GetTransparencyType
   internal static global::IXLAVIK.Inventor.Actions.SoGLRenderAction.TransparencyTypes eqkf(global::SoWinRenderArea* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "TransparencyType");
@@ -8017,10 +8014,6 @@ internal unsafe partial class Module1 {
     *(ushort*)s = p1; s += sizeof(ushort);
     *(int*)s = p2; s += sizeof(int);
   }
-  // SoMPEGNavRenderer.Record
-  internal static void SoMPEGNavRenderer_record(global::SoMPEGNavRenderer* p0) { }
-  // SoMPEGNavRenderer.Stop
-  internal static void SoMPEGNavRenderer_stop(global::SoMPEGNavRenderer* p0) { }
   // SoMPEGRenderer.DeleteNative
   internal static void SoMPEGRenderer_delete(global::SoMPEGRenderer* p0) { }
   // SoMPEGRenderer.SetSize
@@ -13506,8 +13499,6 @@ internal unsafe partial class UnmanagedCodeModule {
   internal static int SoDB_OpenRegistryKey(int p0) { return default(int); }
   // SoDB.Read
   internal static int SoDB_Read(global::SoInput* p0, global::SoNode** p1) { return default(int); }
-  // SoDB.ReadAll
-  internal static global::SoSeparator* SoDB_ReadAll(global::SoInput* p0) { return null; }
   // SoDB.Readlock
   internal static void SoDB_ReadLock() { }
   // SoDB.Readunlock

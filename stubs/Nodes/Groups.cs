@@ -8,7 +8,8 @@ internal unsafe partial class Module1
 {
     static void RefChild(IntPtr child, int delta)
     {
-        *(int*)NativeStandIn.Slot(child.ToPointer(), "RefCount") += delta;
+        if (delta > 0) externals.SoRefCounter_Ref((global::SoRefCounter*)child.ToPointer());
+        else externals.SoRefCounter_Unref((global::SoRefCounter*)child.ToPointer());
     }
 
     /// <summary>SoGroup::addChild</summary>
