@@ -3,6 +3,7 @@ using System;
 using IXLAVIK.Inventor.ViewerComponents.Nodes;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Helpers;
+using IXLAVIK.LDM.Nodes;
 using IXLAVIK.Medical.Helpers;
 using IXLAVIK.RemoteViz.Rendering;
 using IXLAVIK.Medical.Nodes;

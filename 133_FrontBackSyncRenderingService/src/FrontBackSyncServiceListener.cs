@@ -48,8 +48,8 @@ namespace FrontBackSyncRenderingService
 
             // A SceneExaminer node whose NavigationMode is EXAMINER and CameraMode is ORTHOGRAPHIC
             var sceneInteractor = new SceneExaminer();
-            sceneInteractor.NavigationMode = SceneExaminer.NavigationModes.EXAMINER;
-            sceneInteractor.CameraMode = SceneExaminer.CameraModes.ORTHOGRAPHIC;
+            sceneInteractor.NavigationMode = SceneExaminer.NavigationModes.Orbit;
+            sceneInteractor.CameraMode = SceneExaminer.CameraModes.Orthographic;
 
             var cone = new SoAlgebraicCone();
             sceneInteractor.AddChild(cone);

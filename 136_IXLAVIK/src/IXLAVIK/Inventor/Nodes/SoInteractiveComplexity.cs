@@ -124,6 +124,8 @@ using IXLAVIK.Inventor.Misc;
             }
         }
 
+        public unsafe SoInteractiveComplexity() : this(new IntPtr(global::Module1.NewNativeObject("SoInteractiveComplexity")), SoNetBase.ConstructorCommand.CreateInstance) { }
+
         protected new unsafe void InitializeManagedFields()
         {
             m_interactiveMode = new IXLAVIK.Inventor.Fields.SoSFEnum<SoInteractiveComplexity.InteractiveModes>(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "interactiveMode")), SoNetBase.ConstructorCommand.CreateFromInstance);
