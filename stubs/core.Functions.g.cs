@@ -11492,11 +11492,6 @@ internal unsafe partial class NativeIvSoSceneManager {
     var s = (byte*)NativeStandIn.Slot(p0, "StillSuperSamplingQuality");
     return *(float*)s;
   }
-  // SoSceneManager.GetViewportRegion
-  internal static global::System.IntPtr getViewportRegion(global::IXLAVIK.Inventor.SoSceneManager* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "ViewportRegion");
-    return *(global::System.IntPtr*)s;
-  }
   // SoSceneManager.GetWindowSize
   internal static global::System.IntPtr getWindowSize(global::IXLAVIK.Inventor.SoSceneManager* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "WindowSize");
