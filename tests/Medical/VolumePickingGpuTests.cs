@@ -1,0 +1,30 @@
+using IXLAVIK.Inventor.Events;
+using IXLAVIK.Inventor.Nodes;
+using IXLAVIK.Inventor.Win.Viewers;
+using Xunit;
+
+public class VolumePickingGpuTests
+{
+    [Fact]
+    public void AClickOffTheVolumeShowsNoVoxel()
+    {
+        using (var form = new VolumePickingGpu.MainForm())
+        {
+            // The voxel swatch and its text are in info.iv, which the engine reads: two nodes stand in for them.
+            var swatch = new SoMaterial();
+            var info = new SoText2();
+            MedicalPrograms.Set(form, "g_materialVoxel", swatch);
+            MedicalPrograms.Set(form, "g_infoText", info);
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "m_viewer");
+            var press = new SoMouseButtonEvent();
+            press.SetButton(SoMouseButtonEvent.Buttons.BUTTON1);
+            press.SetState(SoButtonEvent.States.DOWN);
+
+            viewer.GetSceneManager().ProcessEvent(press);
+            Assert.True(Private.Get<bool>(form, "g_mousePressed"));
+            Assert.Equal("Position IJK : ", info.stringField[0]);
+            Assert.Equal("RGBA            : ", info.stringField[2]);
+            Assert.Equal(0f, swatch.transparency[0]);
+        }
+    }
+}
