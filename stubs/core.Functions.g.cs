@@ -2943,8 +2943,6 @@ internal unsafe partial class Module1 {
   }
   // SoMFUShort.Equals
   internal static int cyvw(global::SoMFUShort* p0, global::SoMFUShort* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoMFUniformShaderParameter.DisposeInternal, SoMFUniformShaderParameter.this[]
-  internal static global::SoUniformShaderParameter* cyvy(global::SoMFUniformShaderParameter* p0, int p1) { return null; }
   // SoMFUniformShaderParameter.RemoveShaderParameter
   internal static void cywa(global::SoMFUniformShaderParameter* p0, global::SoUniformShaderParameter* p1) { }
   // SoMFUniformShaderParameter.RemoveShaderParameter
@@ -4083,8 +4081,6 @@ internal unsafe partial class Module1 {
   }
   // SoSFNode.Equals
   internal static int dbil(global::SoSFNode* p0, global::SoSFNode* p1) { return (int)(NativeStandIn.Same(p0, p1) ? 1 : 0); }
-  // SoSFPath.DisposeInternal, SoSFPath.GetValue, SoSFPath.Value
-  internal static global::SoPath* dbim(global::SoSFPath* p0) { return null; }
   // SoSFPath.CopyFrom
   internal static void dbio(global::SoSFPath* p0, global::SoSFPath* p1) { NativeStandIn.CopyAll(p0, p1); }
   // SoSFPath.SetValue, SoSFPath.Value
@@ -5857,11 +5853,6 @@ internal unsafe partial class Module1 {
   internal static uint eqkn() { return default(uint); }
   // SoWinRenderArea.Render
   internal static void eqko(global::SoWinRenderArea* p0) { }
-  // SoWinRenderArea.GetSceneManager
-  internal static global::SoSceneManager* eqkp(global::SoWinRenderArea* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "SceneManager");
-    return (global::SoSceneManager*)*(void**)s;
-  }
   // SoWinRenderArea.GetGLRenderAction
   internal static global::SoGLRenderAction* eqkq(global::SoWinRenderArea* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "GLRenderAction");
