@@ -10,16 +10,16 @@ public class DemoViewerTests
         // 089 shows its five images in 050's viewer.
         ImageVizPrograms.RunMain("WelveFen", form =>
         {
-            var views = ImageVizPrograms.Field<SoMultiSwitch>(form, "_mainSwitch");
+            var views = Private.Get<SoMultiSwitch>(form, "_mainSwitch");
             Assert.Equal(5, views.GetNumChildren());
-            Assert.Equal("Image Name: Input Image", ImageVizPrograms.Field<Label>(form, "imgLabel").Text);
+            Assert.Equal("Image Name: Input Image", Private.Get<Label>(form, "imgLabel").Text);
 
-            ImageVizPrograms.Field<Button>(form, "nextButton").PerformClick();
+            Private.Get<Button>(form, "nextButton").PerformClick();
             Assert.Equal(1, views.whichChildren[0]);
-            Assert.Equal("Image Name: d_xx", ImageVizPrograms.Field<Label>(form, "imgLabel").Text);
+            Assert.Equal("Image Name: d_xx", Private.Get<Label>(form, "imgLabel").Text);
 
-            ImageVizPrograms.Field<ComboBox>(form, "comboBoxOverlay").SelectedIndex = 4;
-            ImageVizPrograms.Field<CheckBox>(form, "checkBoxOverlay").Checked = true;
+            Private.Get<ComboBox>(form, "comboBoxOverlay").SelectedIndex = 4;
+            Private.Get<CheckBox>(form, "checkBoxOverlay").Checked = true;
             Assert.Equal(new[] { 1, 4 }, new[] { views.whichChildren[0], views.whichChildren[1] });
             Assert.Equal("Segmentation", form.Controls.Find("comboBoxOverlay", true)[0].Text);
         });

@@ -14,14 +14,14 @@ public class EngineControlTests
         ImageVizPrograms.NewDemoViewer();
         ImageVizPrograms.RunMain("StandardWorkflow", form =>
         {
-            var program = ImageVizPrograms.Type("StandardWorkflow", "StandardWorkflow.Program");
-            var control = ImageVizPrograms.Field<Form>(program, "_engineControl");
+            var program = Private.Type("StandardWorkflow", "StandardWorkflow.Program");
+            var control = Private.Get<Form>(program, "_engineControl");
             Assert.True(control.Visible);
-            var slider = ImageVizPrograms.Field<Vec2Slider>(control, "thresholdLevelSlider");
+            var slider = Private.Get<Vec2Slider>(control, "thresholdLevelSlider");
             slider.XValue = 100;
             slider.YValue = 200;
-            Assert.Equal(new SbVec2f(100, 200), ImageVizPrograms.Field<SoThresholdingProcessing>(program, "ThresholdProcess").thresholdLevel.Value);
-            Assert.True(ImageVizPrograms.Field<ImageVizCommon.SoDialogSpreadSheet>(program, "SpreadSheet").SpreadSheet.IsConnectedFromEngine());
+            Assert.Equal(new SbVec2f(100, 200), Private.Get<SoThresholdingProcessing>(program, "ThresholdProcess").thresholdLevel.Value);
+            Assert.True(Private.Get<ImageVizCommon.SoDialogSpreadSheet>(program, "SpreadSheet").SpreadSheet.IsConnectedFromEngine());
         });
     }
 
@@ -31,13 +31,13 @@ public class EngineControlTests
         ImageVizPrograms.NewDemoViewer();
         var output = ImageVizPrograms.RunMain("PoreAnalysis", form =>
         {
-            var program = ImageVizPrograms.Type("PoreAnalysis", "PoreAnalysis.Program");
-            var control = ImageVizPrograms.Field<Form>(program, "_engineControl");
-            var low = ImageVizPrograms.Field<Vec2Slider>(control, "thresholdLowLevelSlider");
+            var program = Private.Type("PoreAnalysis", "PoreAnalysis.Program");
+            var control = Private.Get<Form>(program, "_engineControl");
+            var low = Private.Get<Vec2Slider>(control, "thresholdLowLevelSlider");
             low.YValue = 30;
-            Assert.Equal(new SbVec2f(0, 30), ImageVizPrograms.Field<SoThresholdingProcessing>(program, "ThresholdLow").thresholdLevel.Value);
-            ImageVizPrograms.Field<RealSlider>(control, "similarityValueSlider").Value = 35;
-            Assert.Equal(35f, ImageVizPrograms.Field<SoBilateralFilterProcessing>(program, "BilateralFilter").similarity.Value);
+            Assert.Equal(new SbVec2f(0, 30), Private.Get<SoThresholdingProcessing>(program, "ThresholdLow").thresholdLevel.Value);
+            Private.Get<RealSlider>(control, "similarityValueSlider").Value = 35;
+            Assert.Equal(35f, Private.Get<SoBilateralFilterProcessing>(program, "BilateralFilter").similarity.Value);
         });
         Assert.Contains("pore percentage = ", output);
         Assert.Contains("pore number = 0", output);

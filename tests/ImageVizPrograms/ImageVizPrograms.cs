@@ -57,31 +57,10 @@ static class ImageVizPrograms
         typeof(ImageVizCommon.ImageVizDemoViewer).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
-    /// <summary>A field of an object, or a static field of a type (owner given as a Type), public or not.</summary>
-    public static T Field<T>(object owner, string name)
-    {
-        var type = owner as Type ?? owner.GetType();
-        var flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        for (; type != null; type = type.BaseType)
-        {
-            var field = type.GetField(name, flags);
-            if (field != null) return (T)field.GetValue(owner is Type ? null : owner);
-        }
-        throw new MissingFieldException(name);
-    }
-
-    /// <summary>A type of a program, by its full name.</summary>
-    public static Type Type(string program, string name)
-    {
-        return Assembly.Load(program).GetType(name, true);
-    }
-
     /// <summary>Presses key over the scene, as the render area hands it a key press.</summary>
     public static void Key(SoNode scene, SoKeyboardEvent.Keys key)
     {
-        var press = new SoKeyboardEvent();
-        press.SetKey(key);
-        press.SetState(SoButtonEvent.States.DOWN);
+        var press = Private.KeyDown(key);
         var action = new SoHandleEventAction(new SbViewportRegion(500, 500));
         action.SetEvent(press);
         action.Apply(scene);

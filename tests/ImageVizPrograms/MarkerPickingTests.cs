@@ -19,8 +19,8 @@ public class MarkerPickingTests
             Assert.Equal(2, overlay.dataSetId.Value);
             Assert.True(((SoVRImageDataReader)overlay.Reader).imageData.IsConnectedFromEngine());
 
-            var program = ImageVizPrograms.Type("MarkerPicking", "MarkerPicking.Program");
-            var editions = ImageVizPrograms.Field<List<int>>(program, "EditionsList");
+            var program = Private.Type("MarkerPicking", "MarkerPicking.Program");
+            var editions = Private.Get<List<int>>(program, "EditionsList");
             int id;
             overlay.StartEditing(out id);
             overlay.FinishEditing(id);

@@ -11,9 +11,9 @@ public class RegistrationTests
         ImageVizPrograms.RunMain("Registration", form =>
         {
             var viewer = ((Registration.ViewerForm)form).Viewer;
-            var program = ImageVizPrograms.Type("Registration", "Registration.Program");
-            var registration = ImageVizPrograms.Field<SoImageRegistrationTransform>(program, "m_registration");
-            var hud = ImageVizPrograms.Field<SoText2>(program, "m_infoText");
+            var program = Private.Type("Registration", "Registration.Program");
+            var registration = Private.Get<SoImageRegistrationTransform>(program, "m_registration");
+            var hud = Private.Get<SoText2>(program, "m_infoText");
 
             ImageVizPrograms.Key(viewer.GetSceneGraph(), SoKeyboardEvent.Keys.M);
             Assert.Equal(SoImageRegistrationTransform.MetricTypes.NORMALIZED_MUTUAL_INFORMATION, registration.metricType.Value);

@@ -1,4 +1,3 @@
-using System;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Win;
 
@@ -15,27 +14,11 @@ static class MedicalPrograms
         foreach (var f in others) f.Close();
     }
 
-    /// <summary>Sets a program's private field (to a node its scene file would give: the engine reads the file).</summary>
-    public static void Set(object o, string name, object value)
-    {
-        o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(o, value);
-    }
-
-    public static SoKeyboardEvent KeyDown(SoKeyboardEvent.Keys key)
-    {
-        var ev = new SoKeyboardEvent();
-        ev.SetKey(key);
-        ev.SetState(SoButtonEvent.States.DOWN);
-        return ev;
-    }
-
     /// <summary>A key press the viewer's event function leaves goes on to the scene graph (what the render area does).</summary>
     public static void Key(SoWinRenderArea area, SoKeyboardEvent.Keys key)
     {
-        GC.Collect();
-        GC.WaitForPendingFinalizers();
-        GC.Collect();
-        var ev = KeyDown(key);
+        Private.CollectGarbage();
+        var ev = Private.KeyDown(key);
         if (area.EventFunction == null || !area.EventFunction(ev))
             area.GetSceneManager().ProcessEvent(ev);
     }

@@ -13,8 +13,8 @@ public class VolumePickingGpuTests
             // The voxel swatch and its text are in info.iv, which the engine reads: two nodes stand in for them.
             var swatch = new SoMaterial();
             var info = new SoText2();
-            MedicalPrograms.Set(form, "g_materialVoxel", swatch);
-            MedicalPrograms.Set(form, "g_infoText", info);
+            Private.Set(form, "g_materialVoxel", swatch);
+            Private.Set(form, "g_infoText", info);
             var viewer = Private.Get<SoWinExaminerViewer>(form, "m_viewer");
             var press = new SoMouseButtonEvent();
             press.SetButton(SoMouseButtonEvent.Buttons.BUTTON1);

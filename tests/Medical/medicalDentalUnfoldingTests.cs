@@ -18,7 +18,7 @@ public class medicalDentalUnfoldingTests
             shader.parameter.Set1Value(0, position);
             var unfolding = new SoVolumeRenderingQuality();
             unfolding.shaderObject.Set1Value(0, shader);
-            MedicalPrograms.Set(form, "_unFoldingPosition", unfolding);
+            Private.Set(form, "_unFoldingPosition", unfolding);
             var viewer = Private.Get<SoWinExaminerViewer>(form, "_viewer");
 
             MedicalPrograms.Key(viewer, SoKeyboardEvent.Keys.U);

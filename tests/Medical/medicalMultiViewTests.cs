@@ -13,7 +13,7 @@ public class medicalMultiViewTests
         {
             form.Show();
             // The volume's depth is the engine's: 557 slices as in the sample series.
-            form.GetType().GetField("_maxSliceIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, 556);
+            Private.Set(form, "_maxSliceIndex", 556);
             var grid = Private.Get<SoWinRenderArea>(form, "orthoViewer");
             var data = Private.Get<medicalMultiView.DataEvent>(form, "data");
             Assert.Equal(279u, data.orthoSlize_Z[0, 0].sliceNumber.Value);

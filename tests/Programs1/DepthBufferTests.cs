@@ -9,7 +9,7 @@ public class DepthBufferTests
     {
         using (var form = new DepthBuffer.DepthBufferForm())
         {
-            var root = (SoSeparator)Programs1.Field<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
             var points = ((SoCoordinate3)root.GetChild(2)).point;
             Assert.Equal(5, points.Count);
             Assert.Equal(new[] { 1f, -1f, 0f }, new[] { points[1][0], points[1][1], points[1][2] });

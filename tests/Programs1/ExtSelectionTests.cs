@@ -12,9 +12,9 @@ public class ExtSelectionTests
         using (var form = new ExtSelection.DetailSelection())
         {
             form.Start();
-            var viewer = Programs1.Field<SoWinExaminerViewer>(form, "_viewer");
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "_viewer");
             Assert.False(viewer.IsViewing());
-            var points = Programs1.Field<SoVertexProperty>(form, "myVertexProp");
+            var points = Private.Get<SoVertexProperty>(form, "myVertexProp");
             uint red = new SbColor(1, 0, 0).GetPackedValue(), grey = new SbColor(0.6f, 0.6f, 0.6f).GetPackedValue();
             Assert.Equal(5000, points.orderedRGBA.Count);
             Assert.Equal(grey, points.orderedRGBA[0]);
@@ -23,7 +23,7 @@ public class ExtSelectionTests
             int near = 0, far = 0;
             while (points.vertex[near][2] <= 0) near++;
             while (points.vertex[far][2] >= 0) far++;
-            var selected = Programs1.Field<bool[]>(form, "primitiveSelected");
+            var selected = Private.Get<bool[]>(form, "primitiveSelected");
             selected[near] = selected[far] = true;
             typeof(ExtSelection.DetailSelection).GetMethod("finishCallback", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null });
 

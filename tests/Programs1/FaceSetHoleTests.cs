@@ -11,7 +11,7 @@ public class FaceSetHoleTests
         using (var form = new FaceSetHole.FaceSetHole())
         {
             form.Start();
-            var root = (SoSeparator)Programs1.Field<SoWinRenderArea>(form, "_viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinRenderArea>(form, "_viewer").GetSceneGraph();
             var hints = (SoShapeHints)root.GetChild(2);
             Assert.Equal(SoShapeHints.WindingTypes.ODD_TYPE, hints.windingType.Value);
 

@@ -12,16 +12,16 @@ public class GnomonExampleTests
     {
         using (var form = new GnomonExample.MainForm())
         {
-            var viewer = Programs1.Field<SoWinExaminerViewer>(form, "myViewer");
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "myViewer");
             var gnomon = InventorTools.SceneGraph.SearchName<SoSeparator>(viewer.GetSceneGraph(), "Gnomon");
             Assert.IsType<PoView>(gnomon.GetChild(0));
 
             // The viewer's camera turns a quarter about y; traversing the gnomon runs its callback.
-            Programs1.CollectGarbage();
+            Private.CollectGarbage();
             viewer.GetCamera().orientation.Value = new SbRotation(new SbVec3f(0, 1, 0), (float)Math.PI / 2);
             InventorTools.SceneGraph.SearchNode<SoCallback>(gnomon).CallbackHandler(null);
 
-            var camera = Programs1.Field<SoPerspectiveCamera>(form, "myCamera");
+            var camera = Private.Get<SoPerspectiveCamera>(form, "myCamera");
             SbVec3f position = camera.position.Value;
             Assert.Equal(new[] { 3.5f, 0f, 0f }, new[] { position[0], position[1], position[2] }, new FloatNear(1e-4f));
             Assert.True(viewer.GetCamera().orientation.Value.Equals(camera.orientation.Value));

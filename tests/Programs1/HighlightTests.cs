@@ -10,8 +10,8 @@ public class HighlightTests
     {
         using (var form = new Highlight.HighlightForm())
         {
-            Programs1.CollectGarbage();
-            var viewer = Programs1.Field<SoWinExaminerViewer>(form, "viewer");
+            Private.CollectGarbage();
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "viewer");
             var selection = (SoSelection)((SoSeparator)viewer.GetSceneGraph()).GetChild(1);
             Assert.Equal(1, selection.GetNumSelected());
             Assert.Equal("head", selection.GetPath(0).GetTail().GetName());

@@ -15,7 +15,7 @@ public class ImagesTests
             Assert.Equal("1", width.Text);
 
             ((Button)form.Controls.Find("ButtonGenerate", true)[0]).PerformClick();
-            var size = Programs1.Field<SoOffscreenRenderer>(form, "_myOffscreen").GetViewportRegion().ViewportSizePixels;
+            var size = Private.Get<SoOffscreenRenderer>(form, "_myOffscreen").GetViewportRegion().ViewportSizePixels;
             Assert.Equal(new[] { 1, 500 }, new int[] { size[0], size[1] });
         }
     }

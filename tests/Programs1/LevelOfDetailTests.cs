@@ -10,7 +10,7 @@ public class LevelOfDetailTests
         using (var form = new LevelOfDetail.LevelOfDetail())
         {
             form.Start();
-            var root = (SoSeparator)Programs1.Field<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
             var level = (SoLevelOfDetail)root.GetChild(1);
             Assert.Equal(8, level.GetNumChildren());
             Assert.Equal(form.indexLevelOfDetail.Length, level.screenArea.Count);

@@ -11,9 +11,9 @@ public class MPEGFrameRendererTests
         using (var form = new MPEGFrameRenderer.MPEGFrameRenderer())
         {
             form.Start();
-            var help = Programs1.Field<SoSwitch>(form, "InfoSwitch");
+            var help = Private.Get<SoSwitch>(form, "InfoSwitch");
             Assert.Equal(SoSwitch.SO_SWITCH_ALL, help.whichChild.Value);
-            Programs1.Key(Programs1.Field<SoWinExaminerViewer>(form, "_viewer"), Keys.H);
+            Programs1.Key(Private.Get<SoWinExaminerViewer>(form, "_viewer"), Keys.H);
             Assert.Equal(SoSwitch.SO_SWITCH_NONE, help.whichChild.Value);
         }
     }

@@ -11,10 +11,10 @@ public class MPEGNavRendererTests
         using (var form = new MPEGNavRenderer.MPEGNavRenderer())
         {
             form.Start();
-            var viewer = Programs1.Field<SoWinExaminerViewer>(form, "_viewer");
-            var renderer = Programs1.Field<SoMPEGNavRenderer>(form, "MPEGRenderer");
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "_viewer");
+            var renderer = Private.Get<SoMPEGNavRenderer>(form, "MPEGRenderer");
             Assert.Same(viewer.GetSceneGraph(), renderer.GetSceneGraph());
-            Programs1.CollectGarbage();
+            Private.CollectGarbage();
             Programs1.Key(viewer, Keys.R);
             Assert.True(renderer.IsRecording());
             Programs1.Key(viewer, Keys.S);

@@ -9,7 +9,7 @@ public class MoleculeTests
     {
         using (var form = new Molecule.MoleculeForm())
         {
-            var root = (SoSeparator)Programs1.Field<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
             Assert.IsType<SoGradientBackground>(root.GetChild(0));
             var scene = (SoGroup)root.GetChild(1);
             Assert.Equal(3, scene.GetNumChildren());

@@ -12,7 +12,7 @@ public class PieChart3DTests
         using (var form = new PieChart3D.PieChart3D())
         {
             form.Start();
-            var root = (SoSelection)Programs1.Field<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
+            var root = (SoSelection)Private.Get<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
             Assert.Equal(PoNumericDisplayFormat.FormatTypes.PERCENT, ((PoNumericDisplayFormat)root.GetChild(1)).formatType.Value);
             var chart = (PoPieChart3D)root.GetChild(root.GetNumChildren() - 1);
             Assert.Equal(19, chart.sliceText.Count);

@@ -9,7 +9,7 @@ public class RobotTests
     {
         using (var form = new Robot.RobotForm())
         {
-            var root = (SoSeparator)Programs1.Field<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
             var trunk = (SoSeparator)root.GetChild(1);
             Assert.Equal(4, trunk.GetNumChildren());
             Assert.Equal(3f, ((SoCube)((SoSeparator)trunk.GetChild(0)).GetChild(0)).width.Value);

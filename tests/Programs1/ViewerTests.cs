@@ -17,13 +17,13 @@ public class ViewerTests
             for (int i = 0; i < pairs.Length; i++)
             {
                 tabs.SelectedIndex = i;
-                var area = Programs1.Field<SoWinRenderArea>(form, pairs[i][0]);
-                var panel = Programs1.Field<Viewer.ViewerPanels>(form, pairs[i][1]);
+                var area = Private.Get<SoWinRenderArea>(form, pairs[i][0]);
+                var panel = Private.Get<Viewer.ViewerPanels>(form, pairs[i][1]);
                 Assert.Same(panel.root, area.GetSceneGraph());
                 Assert.Same(tabs.SelectedTab, panel.Parent.Parent);
                 Assert.Same(panel, Control.FromHandle(area.Handle).Parent);
             }
-            Assert.IsType<SoCone>(Programs1.Field<Viewer.ViewerPanels>(form, "_panelFlyViewer").root.GetChild(0));
+            Assert.IsType<SoCone>(Private.Get<Viewer.ViewerPanels>(form, "_panelFlyViewer").root.GetChild(0));
         }
     }
 }

@@ -11,8 +11,8 @@ public class DetailTests
         using (var form = new Detail.Detail())
         {
             form.Start();
-            var markers = Programs2.Field<SoSeparator>(form, "_sepSphere");
-            SoNode scene = Programs2.Field<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
+            var markers = Private.Get<SoSeparator>(form, "_sepSphere");
+            SoNode scene = Private.Get<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
             Programs2.Key(scene, SoKeyboardEvent.Keys.D);
             Assert.Equal(1, markers.GetNumChildren());
             Programs2.Key(scene, SoKeyboardEvent.Keys.C);

@@ -12,8 +12,8 @@ public class EventCallBackHandlersTests
         using (var form = new EventCallBackHandlers.EventCallBackHandlers())
         {
             form.Start();
-            SoNode scene = Programs2.Field<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
-            var transform = Programs2.Field<SoTransform>(form, "transformRoot");
+            SoNode scene = Private.Get<SoWinExaminerViewer>(form, "viewer").GetSceneGraph();
+            var transform = Private.Get<SoTransform>(form, "transformRoot");
             Programs2.Key(scene, SoKeyboardEvent.Keys.LEFT_ARROW);
             Programs2.Key(scene, SoKeyboardEvent.Keys.PAGE_UP);
             Programs2.Key(scene, SoKeyboardEvent.Keys.DOWN_ARROW);

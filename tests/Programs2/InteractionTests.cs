@@ -12,21 +12,21 @@ public class InteractionTests
         using (var form = new Interaction.Interaction())
         {
             form.Start();
-            var root = Programs2.Field<SoSeparator>(form, "root");
-            var transform = Programs2.Field<SoTransform>(form, "transRoot");
+            var root = Private.Get<SoSeparator>(form, "root");
+            var transform = Private.Get<SoTransform>(form, "transRoot");
             int at = root.FindChild(transform);
 
-            Programs2.Field<RadioButton>(form, "optManipJack").PerformClick();
+            Private.Get<RadioButton>(form, "optManipJack").PerformClick();
             var jack = Assert.IsType<SoJackManip>(root.GetChild(at));
-            Assert.Same(Programs2.Field<SoTransformManip>(form, "currentManipulator"), jack);
+            Assert.Same(Private.Get<SoTransformManip>(form, "currentManipulator"), jack);
 
-            Programs2.Field<RadioButton>(form, "optManipNone").PerformClick();
-            Assert.Same(Programs2.Field<SoTransform>(form, "transRoot"), root.GetChild(at));
+            Private.Get<RadioButton>(form, "optManipNone").PerformClick();
+            Assert.Same(Private.Get<SoTransform>(form, "transRoot"), root.GetChild(at));
 
-            Programs2.Field<RadioButton>(form, "optDraggerTrackball").PerformClick();
-            var seproot = Programs2.Field<SoSeparator>(form, "seproot");
+            Private.Get<RadioButton>(form, "optDraggerTrackball").PerformClick();
+            var seproot = Private.Get<SoSeparator>(form, "seproot");
             var trackball = Assert.IsType<SoTrackballDragger>(seproot.GetChild(0));
-            Assert.True(Programs2.Field<SoTransform>(form, "transRoot").rotation.IsConnectedFromField());
+            Assert.True(Private.Get<SoTransform>(form, "transRoot").rotation.IsConnectedFromField());
         }
     }
 }

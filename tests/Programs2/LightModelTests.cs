@@ -32,8 +32,8 @@ public class LightModelTests
             Assert.Same(named, find.Invoke(form, new object[] { scene, "NODE_LIGHT_MODEL" }));
             Assert.Null(find.Invoke(form, new object[] { null, "NODE_LIGHT_MODEL" }));
 
-            typeof(LightModel.MainForm).GetField("lightModel", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, named);
-            var selector = Programs2.Field<ToolStripComboBox>(form, "lightModelSelector");
+            Private.Set(form, "lightModel", named);
+            var selector = Private.Get<ToolStripComboBox>(form, "lightModelSelector");
             selector.SelectedIndex = 0;
             Assert.Equal(SoLightModel.Models.BASE_COLOR, named.model.Value);
             selector.SelectedIndex = 2;

@@ -11,18 +11,18 @@ public class NodeKitsTests
         using (var form = new NodeKits.NodeKits())
         {
             form.Start();
-            var root = Programs2.Field<SoSeparator>(form, "_root");
+            var root = Private.Get<SoSeparator>(form, "_root");
             Assert.IsType<SoHandleBoxDragger>(root.GetChild(1));
 
-            Programs2.Field<RadioButton>(form, "optDraggerTransformer").PerformClick();
+            Private.Get<RadioButton>(form, "optDraggerTransformer").PerformClick();
             var transformer = Assert.IsType<SoTransformerDragger>(root.GetChild(1));
-            Assert.Same(Programs2.Field<SoTransformerDragger>(form, "_transformerDragger"), transformer);
-            var transform = Programs2.Field<SoTransform>(form, "_transRoot");
+            Assert.Same(Private.Get<SoTransformerDragger>(form, "_transformerDragger"), transformer);
+            var transform = Private.Get<SoTransform>(form, "_transRoot");
             Assert.True(transform.translation.IsConnectedFromField());
             Assert.True(transform.rotation.IsConnectedFromField());
             Assert.True(transform.scaleFactor.IsConnectedFromField());
 
-            Programs2.Field<RadioButton>(form, "optDraggerHandleBox").PerformClick();
+            Private.Get<RadioButton>(form, "optDraggerHandleBox").PerformClick();
             Assert.IsType<SoHandleBoxDragger>(root.GetChild(1));
             Assert.False(transform.rotation.IsConnected());
         }

@@ -6,14 +6,9 @@ using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Nodes;
 
-/// <summary>Reads a program's private members and hands events to its scene as its viewer would.</summary>
+/// <summary>Hands events to a program's scene as its viewer would, and runs a console program.</summary>
 static class Programs2
 {
-    public static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-    }
-
     /// <summary>Hands ev to the SoEventCallback nodes of scene, as the render area does with an event of its window.</summary>
     public static void Send(SoNode scene, SoEvent ev)
     {

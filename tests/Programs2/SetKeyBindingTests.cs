@@ -20,7 +20,7 @@ public class SetKeyBindingTests
             Assert.Equal(10, lines.Length);
             Assert.Equal("Press F2 for Reverse Dolly viewing", lines[0].Trim());
             Assert.Equal("Press LEFT_SHIFT + Btn2 for reverse Dolly viewing", lines[9].Trim());
-            var viewer = Programs2.Field<SoWinExaminerViewer>(form, "_myViewer");
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "_myViewer");
             Assert.False(viewer.IsViewing());
             Assert.NotNull(viewer.GetSceneGraph());
         }

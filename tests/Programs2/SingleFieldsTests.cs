@@ -10,9 +10,9 @@ public class SingleFieldsTests
         using (var form = new SingleFields.SingleFields())
         {
             form.Start();
-            var cone = Programs2.Field<SoCone>(form, "cone");
-            var slider = Programs2.Field<TrackBar>(form, "TrackBarHeightCone");
-            var box = Programs2.Field<TextBox>(form, "txtHeightTrackBarCone");
+            var cone = Private.Get<SoCone>(form, "cone");
+            var slider = Private.Get<TrackBar>(form, "TrackBarHeightCone");
+            var box = Private.Get<TextBox>(form, "txtHeightTrackBarCone");
             var enter = typeof(SingleFields.SingleFields).GetMethod("txtHeightTrackBarCone_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
             slider.Value = 7;

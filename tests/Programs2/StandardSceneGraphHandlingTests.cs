@@ -11,9 +11,9 @@ public class StandardSceneGraphHandlingTests
         using (var form = new StandardSceneGraphHandling.StandardSceneGraphHandling())
         {
             form.Start();
-            var selection = Programs2.Field<SoSelection>(form, "graphSelection");
+            var selection = Private.Get<SoSelection>(form, "graphSelection");
             foreach (var name in new[] { "ConeButton", "CubeButton", "SphereButton", "CylinderButton", "ConeButton", "CubeButton" })
-                Programs2.Field<Button>(form, name).PerformClick();
+                Private.Get<Button>(form, name).PerformClick();
 
             Assert.Equal(6, selection.GetNumChildren());
             var second = (SoSeparator)selection.GetChild(1);

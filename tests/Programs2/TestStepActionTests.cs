@@ -11,7 +11,7 @@ public class TestStepActionTests
         using (var form = new TestStepAction.TestStepAction())
         {
             form.Start();
-            var root = (SoSeparator)Programs2.Field<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
             Assert.Equal(3, root.GetNumChildren());
             Assert.IsType<SoGradientBackground>(root.GetChild(0));
             SbColor blue = ((SoMaterial)root.GetChild(1)).diffuseColor[0];

@@ -12,7 +12,7 @@ public class TextureCoordinatesTests
         using (var form = new TextureCoordinates.TextureCoordinates())
         {
             form.Start();
-            var root = (SoSeparator)Programs2.Field<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
             var texture = (SoTexture2)root.GetChild(1);
             Assert.Equal(Environment.GetEnvironmentVariable("OIVNETHOME") + "/examples/data/Inventor/brick.1.jpg", texture.filename.Value);
             var points = (SoCoordinate3)root.GetChild(2);

@@ -11,7 +11,7 @@ public class TextureFunctionTests
         using (var form = new TextureFunction.TextureFunction())
         {
             form.Start();
-            var root = (SoSeparator)Programs2.Field<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
+            var root = (SoSeparator)Private.Get<SoWinExaminerViewer>(form, "_viewer").GetSceneGraph();
             var scales = new System.Collections.Generic.List<float>();
             int spheres = 0;
             for (int i = 0; i < root.GetNumChildren(); i++)

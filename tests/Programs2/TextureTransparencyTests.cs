@@ -12,7 +12,7 @@ public class TextureTransparencyTests
         using (var form = new TextureTransparency.TextureTransparency())
         {
             form.Start();
-            var viewer = Programs2.Field<SoWinExaminerViewer>(form, "_viewer");
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "_viewer");
             var cube = (SoSeparator)((SoSeparator)viewer.GetSceneGraph()).GetChild(0);
             var texture = (SoTexture2)cube.GetChild(0);
             Assert.Equal(Environment.GetEnvironmentVariable("OIVNETHOME") + "/examples/data/Inventor/sillyFace.jpg", texture.filename.Value);

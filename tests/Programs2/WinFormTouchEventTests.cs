@@ -23,8 +23,8 @@ public class WinFormTouchEventTests
     {
         using (var form = new WinFormTouchEvent.MainForm())
         {
-            var area = Programs2.Field<SoWinRenderArea>(form, "renderArea");
-            var coneMaterial = Programs2.Field<SoMaterial>(form, "coneMaterial");
+            var area = Private.Get<SoWinRenderArea>(form, "renderArea");
+            var coneMaterial = Private.Get<SoMaterial>(form, "coneMaterial");
             SbColor red = coneMaterial.diffuseColor[0];
             Assert.Equal(new[] { 1f, 0f, 0f }, new[] { red[0], red[1], red[2] });
 

@@ -1,18 +1,34 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Win.Viewers;
 
-/// <summary>Reads what a program keeps in its private members (an object's, or a type's statics), and runs its private handlers.</summary>
+/// <summary>
+/// Reads what a program keeps in its private members (an object's, or a type's statics), sets its private fields,
+/// runs its private handlers, and does to it what happens while it runs (collections, key presses).
+/// </summary>
 static class Private
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+    /// <summary>A type of a program (its assembly name), by its full name: the owner of the statics Get reads.</summary>
+    public static Type Type(string program, string name)
+    {
+        return Assembly.Load(program).GetType(name, true);
+    }
 
     public static T Get<T>(object o, string name)
     {
         var type = o as Type ?? o.GetType();
         return (T)type.GetField(name, Any).GetValue(o is Type ? null : o);
+    }
+
+    /// <summary>Sets a program's private field (to a node its scene file would give: the engine reads the file).</summary>
+    public static void Set(object o, string name, object value)
+    {
+        o.GetType().GetField(name, Any).SetValue(o, value);
     }
 
     public static void Call(object o, string name, params object[] args)
@@ -30,5 +46,22 @@ static class Private
     public static T Child<T>(SoNode group, int index) where T : SoNode
     {
         return (T)((SoGroup)group).GetChild(index);
+    }
+
+    /// <summary>Collects what nothing holds (the wrappers a program dropped), as happens while a program runs.</summary>
+    public static void CollectGarbage()
+    {
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        GC.Collect();
+    }
+
+    /// <summary>A key press, as the render area hands it to the scene.</summary>
+    public static SoKeyboardEvent KeyDown(SoKeyboardEvent.Keys key)
+    {
+        var ev = new SoKeyboardEvent();
+        ev.SetKey(key);
+        ev.SetState(SoButtonEvent.States.DOWN);
+        return ev;
     }
 }

@@ -7,14 +7,6 @@ using Xunit;
 
 public class SceneInteractorsTests
 {
-    static SoKeyboardEvent Key(SoKeyboardEvent.Keys key)
-    {
-        var e = new SoKeyboardEvent();
-        e.SetKey(key);
-        e.SetState(SoButtonEvent.States.DOWN);
-        return e;
-    }
-
     static SoSceneManager Manage(SceneInteractor interactor)
     {
         interactor.AddChild(new SoCone());
@@ -31,14 +23,14 @@ public class SceneInteractorsTests
         var seen = new List<SceneExaminer.InteractionModes>();
         examiner.InteractionModeChanged += (s, e) => seen.Add(((SceneExaminer.InteractionEventArgs)e).Current);
 
-        Assert.True(manager.ProcessEvent(Key(SoKeyboardEvent.Keys.ESCAPE)));
+        Assert.True(manager.ProcessEvent(Private.KeyDown(SoKeyboardEvent.Keys.ESCAPE)));
         Assert.Equal(SceneExaminer.InteractionModes.Selection, examiner.InteractionMode);
-        manager.ProcessEvent(Key(SoKeyboardEvent.Keys.ESCAPE));
+        manager.ProcessEvent(Private.KeyDown(SoKeyboardEvent.Keys.ESCAPE));
         Assert.Equal(SceneExaminer.InteractionModes.Navigation, examiner.InteractionMode);
         Assert.Equal("Selection,Navigation", string.Join(",", seen));
 
         examiner.SelectionEnabled = false;
-        manager.ProcessEvent(Key(SoKeyboardEvent.Keys.ESCAPE));
+        manager.ProcessEvent(Private.KeyDown(SoKeyboardEvent.Keys.ESCAPE));
         Assert.Equal(SceneExaminer.InteractionModes.Navigation, examiner.InteractionMode);
     }
 
@@ -48,14 +40,14 @@ public class SceneInteractorsTests
         var examiner = new SceneExaminer();
         var manager = Manage(examiner);
 
-        manager.ProcessEvent(Key(SoKeyboardEvent.Keys.S));
+        manager.ProcessEvent(Private.KeyDown(SoKeyboardEvent.Keys.S));
         Assert.True(examiner.SeekMode);
-        manager.ProcessEvent(Key(SoKeyboardEvent.Keys.ESCAPE));
+        manager.ProcessEvent(Private.KeyDown(SoKeyboardEvent.Keys.ESCAPE));
         Assert.False(examiner.SeekMode);
 
-        manager.ProcessEvent(Key(SoKeyboardEvent.Keys.ESCAPE));
+        manager.ProcessEvent(Private.KeyDown(SoKeyboardEvent.Keys.ESCAPE));
         examiner.SeekEnabled = false;
-        manager.ProcessEvent(Key(SoKeyboardEvent.Keys.S));
+        manager.ProcessEvent(Private.KeyDown(SoKeyboardEvent.Keys.S));
         Assert.False(examiner.SeekMode);
     }
 

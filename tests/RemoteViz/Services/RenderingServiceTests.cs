@@ -20,11 +20,6 @@ using Xunit;
 /// </summary>
 public class RenderingServiceTests
 {
-    static Type Program(string assembly, string name)
-    {
-        return Assembly.Load(assembly).GetType(name);
-    }
-
     static List<SoNode> Children(SoNode group)
     {
         var children = new List<SoNode>();
@@ -82,7 +77,7 @@ public class RenderingServiceTests
         var port = RemoteVizRun.FreePort();
         var probe = new RenderAreaProbe();
         Service.Instance.AddListener(probe);
-        var program = Program("InventorApplicationRenderingServ", "InventorApplicationRenderingService.Program");
+        var program = Private.Type("InventorApplicationRenderingServ", "InventorApplicationRenderingService.Program");
         using (var run = new RemoteVizRun(program, "127.0.0.1", port.ToString()))
         using (new RemoteVizTestClient(port, "Shared"))
         {
@@ -97,7 +92,7 @@ public class RenderingServiceTests
     public void LoadBalancedServiceRegistersTellsItsClientsItsAddressAndUnregisters()
     {
         var port = RemoteVizRun.FreePort();
-        var program = Program("LoadBalancedRenderingService", "LoadBalancedRenderingService.Program");
+        var program = Private.Type("LoadBalancedRenderingService", "LoadBalancedRenderingService.Program");
         using (var balancer = new HttpStandIn(request => request.StartsWith("POST") ? "{\"id\":7}" : ""))
         {
             program.Assembly.GetType("LoadBalancedRenderingService.LoadBalancerClient").GetField("uriRegistrationApi", BindingFlags.NonPublic | BindingFlags.Static)
@@ -118,7 +113,7 @@ public class RenderingServiceTests
     public void LoadBalancedServiceClosesWhenTheBalancerCantBeReached()
     {
         var port = RemoteVizRun.FreePort();
-        var program = Program("LoadBalancedRenderingService", "LoadBalancedRenderingService.Program");
+        var program = Private.Type("LoadBalancedRenderingService", "LoadBalancedRenderingService.Program");
         program.Assembly.GetType("LoadBalancedRenderingService.LoadBalancerClient").GetField("uriRegistrationApi", BindingFlags.NonPublic | BindingFlags.Static)
             .SetValue(null, new UriBuilder("http", "127.0.0.1", RemoteVizRun.FreePort()));
         using (var run = new RemoteVizRun(program, "127.0.0.1", port.ToString()))
@@ -136,7 +131,7 @@ public class RenderingServiceTests
     public void HelloConeVP9ServiceFallsBackToJpegAndPngWithoutVP9()
     {
         var port = RemoteVizRun.FreePort();
-        using (var run = new RemoteVizRun(Program("HelloConeVP9RenderingService", "HelloConeVP9RenderingService.Program"), "127.0.0.1", port.ToString()))
+        using (var run = new RemoteVizRun(Private.Type("HelloConeVP9RenderingService", "HelloConeVP9RenderingService.Program"), "127.0.0.1", port.ToString()))
         using (new RemoteVizTestClient(port, "Cone"))
             Assert.True(RemoteVizRun.WaitFor(() => run.Output.Contains("New connection using JPEG encoder for interactive frames and PNG encoder for still frames.")));
     }
@@ -145,7 +140,7 @@ public class RenderingServiceTests
     public void MonitoredServiceWritesItsMetricsToInfluxDB()
     {
         var port = RemoteVizRun.FreePort();
-        var program = Program("MonitoredRenderingService", "MonitoredRenderingService.Program");
+        var program = Private.Type("MonitoredRenderingService", "MonitoredRenderingService.Program");
         using (var influx = new HttpStandIn(request => ""))
         {
             program.Assembly.GetType("MonitoredRenderingService.MonitoringMetricsListener").GetField("_httpPort", BindingFlags.NonPublic | BindingFlags.Static)
@@ -167,7 +162,7 @@ public class RenderingServiceTests
     {
         var probe = new RenderAreaProbe();
         Service.Instance.AddListener(probe);
-        using (var run = new RemoteVizRun(Program("MedicalRemoteMPRService", "medicalRemoteMPRService.Program")))
+        using (var run = new RemoteVizRun(Private.Type("MedicalRemoteMPRService", "medicalRemoteMPRService.Program")))
         {
             using (new RemoteVizTestClient(8080, "MPR"))
             {
@@ -187,7 +182,7 @@ public class RenderingServiceTests
         var port = RemoteVizRun.FreePort();
         var probe = new RenderAreaProbe();
         Service.Instance.AddListener(probe);
-        using (var run = new RemoteVizRun(Program("SecureConnectionRenderingService", "SecureConnectionRenderingService.Program"), "127.0.0.1", port.ToString()))
+        using (var run = new RemoteVizRun(Private.Type("SecureConnectionRenderingService", "SecureConnectionRenderingService.Program"), "127.0.0.1", port.ToString()))
         using (new RemoteVizTestClient(port, "Secure"))
         {
             Assert.True(RemoteVizRun.WaitFor(() => probe.Initialized == 1));
@@ -202,7 +197,7 @@ public class RenderingServiceTests
         var port = RemoteVizRun.FreePort();
         var probe = new RenderAreaProbe();
         Service.Instance.AddListener(probe);
-        using (new RemoteVizRun(Program("MobileAppRenderingService", "MobileAppRenderingService.Program"), "127.0.0.1", port.ToString()))
+        using (new RemoteVizRun(Private.Type("MobileAppRenderingService", "MobileAppRenderingService.Program"), "127.0.0.1", port.ToString()))
         using (new RemoteVizTestClient(port, "Mobile"))
         {
             Assert.True(RemoteVizRun.WaitFor(() => probe.Initialized == 1));
@@ -217,7 +212,7 @@ public class RenderingServiceTests
     public void FrontBackSyncServiceSendsTheMatrixAndWindowSizeWithEachFrame()
     {
         var port = RemoteVizRun.FreePort();
-        using (new RemoteVizRun(Program("FrontBackSyncRenderingService", "FrontBackSyncRenderingService.Program"), "127.0.0.1", port.ToString()))
+        using (new RemoteVizRun(Private.Type("FrontBackSyncRenderingService", "FrontBackSyncRenderingService.Program"), "127.0.0.1", port.ToString()))
         using (var client = new RemoteVizTestClient(port, "Synced"))
         {
             string[] words = client.ReadMessage().Split(' ');
