@@ -1,3 +1,2 @@
-// Namespaces this program imports that hold no type (so no assembly carries them): declared here for its using lines.
-namespace IXLAVIK.Inventor.SbLinear { }
+// A namespace this program imports that holds no type (so no assembly carries it): declared here for its using line.
 namespace IXLAVIK.Inventor.Logger { }

@@ -1,2 +1,0 @@
-// Namespaces this program imports that hold no type (so no assembly carries them): declared here for its using lines.
-namespace IXLAVIK.Inventor.SbLinear { }

@@ -1,2 +1,0 @@
-// A namespace this library imports that holds no type (so no assembly carries it): declared here for its using line.
-namespace IXLAVIK.Inventor.SbLinear { }
