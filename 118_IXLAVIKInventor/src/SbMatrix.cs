@@ -150,10 +150,7 @@ namespace IXLAVIK.Inventor
 
             // A mirroring matrix has no rotation part: its negation is split instead and the sign
             // goes into the scale.
-            double det = a[0, 0] * (a[1, 1] * a[2, 2] - a[1, 2] * a[2, 1])
-                       - a[0, 1] * (a[1, 0] * a[2, 2] - a[1, 2] * a[2, 0])
-                       + a[0, 2] * (a[1, 0] * a[2, 1] - a[1, 1] * a[2, 0]);
-            double sign = det < 0.0 ? -1.0 : 1.0;
+            double sign = VecUtils.Det3(a) < 0.0 ? -1.0 : 1.0;
             if (sign < 0.0)
                 for (int i = 0; i < 3; i++)
                     for (int j = 0; j < 3; j++)
@@ -192,10 +189,7 @@ namespace IXLAVIK.Inventor
 
             // The scale orientation matrix has the eigenvectors as rows; it must be a rotation,
             // not a mirror.
-            double detV = v[0, 0] * (v[1, 1] * v[2, 2] - v[1, 2] * v[2, 1])
-                        - v[0, 1] * (v[1, 0] * v[2, 2] - v[1, 2] * v[2, 0])
-                        + v[0, 2] * (v[1, 0] * v[2, 1] - v[1, 1] * v[2, 0]);
-            if (detV < 0.0)
+            if (VecUtils.Det3(v) < 0.0)
                 for (int i = 0; i < 3; i++)
                     v[i, 2] = -v[i, 2];
 

@@ -506,9 +506,7 @@ namespace IXLAVIK.Inventor {
             //
             // transform the vector
             //
-            worldView.MultVecMatrix(ref clipSpaceSrc, out SbVec4f res);
-            dst = new SbVec3f();
-            dst.SetValue(res[0] / res[3], res[1] / res[3], res[2] / res[3]);
+            worldView.MultVecMatrix(ref clipSpaceSrc, out dst);
         }
 
         /// <summary>
