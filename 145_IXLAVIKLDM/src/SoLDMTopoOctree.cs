@@ -46,9 +46,8 @@ using System.Runtime.CompilerServices;
         /// Builds the octree of a volume of the given dimension cut in tiles of tileDim voxels, with
         /// border voxels around each tile.
         /// </summary>
-        public unsafe void Init(SbVec3i32 dimension, int tileDim, int border) {
-            global::Module1.SoLDMTopoOctree_init(UnmanagedHandle.ToPointer(), &dimension, tileDim, tileDim, tileDim, border);
-            GC.KeepAlive(this);
+        public void Init(SbVec3i32 dimension, int tileDim, int border) {
+            Init(dimension, new SbVec3i32(tileDim, tileDim, tileDim), border);
         }
 
         public unsafe void Init(SbVec3i32 dimension, SbVec3i32 tileDim, int border) {
