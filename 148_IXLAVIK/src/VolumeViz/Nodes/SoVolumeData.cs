@@ -146,16 +146,7 @@ namespace IXLAVIK.VolumeViz.Nodes
     {
       SbBox3f ext = extent.Value;
       SbVec3i32 dim = data.GetSize();
-      SbVec3f min = ext.Min, max = ext.Max, bmin = box.Min, bmax = box.Max;
-      var lo = new float[3];
-      var hi = new float[3];
-      for (int i = 0; i < 3; i++)
-      {
-        float voxel = dim[i] > 0 ? (max[i] - min[i]) / dim[i] : 0f;
-        lo[i] = min[i] + bmin[i] * voxel;
-        hi[i] = min[i] + bmax[i] * voxel;
-      }
-      return new SbBox3f(lo[0], lo[1], lo[2], hi[0], hi[1], hi[2]);
+      return new SbBox3f(VoxelPointToXYZ(ext.Min, ext.Max, dim, box.Min), VoxelPointToXYZ(ext.Min, ext.Max, dim, box.Max));
     }
 
     /// <summary>
@@ -164,11 +155,18 @@ namespace IXLAVIK.VolumeViz.Nodes
     public virtual SbVec3f VoxelToXYZ(SbVec3f dataPosition)
     {
       SbBox3f ext = extent.Value;
-      SbVec3i32 dim = data.GetSize();
-      SbVec3f min = ext.Min, max = ext.Max;
+      return VoxelPointToXYZ(ext.Min, ext.Max, data.GetSize(), dataPosition);
+    }
+
+    /// <summary>
+    /// The conversion both VoxelToXYZ overloads share (not virtual, so an override of one overload
+    /// does not change the other): the extent min..max is cut in dim voxels along each axis.
+    /// </summary>
+    private static SbVec3f VoxelPointToXYZ(SbVec3f min, SbVec3f max, SbVec3i32 dim, SbVec3f point)
+    {
       var v = new float[3];
       for (int i = 0; i < 3; i++)
-        v[i] = min[i] + (dim[i] > 0 ? dataPosition[i] * (max[i] - min[i]) / dim[i] : 0f);
+        v[i] = min[i] + (dim[i] > 0 ? point[i] * (max[i] - min[i]) / dim[i] : 0f);
       return new SbVec3f(v[0], v[1], v[2]);
     }
 

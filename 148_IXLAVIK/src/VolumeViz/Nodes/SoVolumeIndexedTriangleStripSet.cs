@@ -84,61 +84,49 @@ public partial class SoVolumeIndexedTriangleStripSet : IXLAVIK.Inventor.Nodes.So
     /// <summary>
     /// The coordinate index of vertex index.
     /// </summary>
-    protected virtual unsafe int GetIndexCoord(int index)
+    protected virtual int GetIndexCoord(int index)
     {
-      int result = global::Module1.SoVolumeGeometry_getIndexCoord(UnmanagedHandle.ToPointer(), index);
-      System.GC.KeepAlive(this);
-      return result;
+      return SoVolumeGeometryHelper.GetIndexCoord(this, index);
     }
 
     /// <summary>
     /// Renders the shape's geometry.
     /// </summary>
-    protected virtual unsafe void ShapeRender(IXLAVIK.Inventor.Actions.SoGLRenderAction action)
+    protected virtual void ShapeRender(IXLAVIK.Inventor.Actions.SoGLRenderAction action)
     {
-      global::Module1.SoVolumeGeometry_shapeRender(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
-      System.GC.KeepAlive(this);
+      SoVolumeGeometryHelper.ShapeRender(this, action);
     }
 
     /// <summary>
     /// The number of vertices of the shape in this state.
     /// </summary>
-    protected virtual unsafe int GetNumVertices(IXLAVIK.Inventor.Misc.SoState state)
+    protected virtual int GetNumVertices(IXLAVIK.Inventor.Misc.SoState state)
     {
-      int result = global::Module1.SoVolumeGeometry_getNumVertices(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(state).ToPointer());
-      System.GC.KeepAlive(this);
-      return result;
+      return SoVolumeGeometryHelper.GetNumVertices(this, state);
     }
 
     /// <summary>
     /// The bounding box and center of the shape.
     /// </summary>
-    protected virtual unsafe void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbBox3f box, out IXLAVIK.Inventor.SbVec3f center)
+    protected virtual void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbBox3f box, out IXLAVIK.Inventor.SbVec3f center)
     {
-      IXLAVIK.Inventor.SbBox3f b; IXLAVIK.Inventor.SbVec3f c;
-      global::Module1.SoVolumeGeometry_getBBox(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer(), &b, &c);
-      System.GC.KeepAlive(this);
-      box = b; center = c;
+      SoVolumeGeometryHelper.GetBBox(this, action, out box, out center);
     }
 
     /// <summary>
     /// The bounding box and center of the shape, in double precision.
     /// </summary>
-    protected virtual unsafe void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbXfBox3d box, out IXLAVIK.Inventor.SbVec3d center)
+    protected virtual void GetBBox(IXLAVIK.Inventor.Actions.SoAction action, out IXLAVIK.Inventor.SbXfBox3d box, out IXLAVIK.Inventor.SbVec3d center)
     {
-      IXLAVIK.Inventor.SbXfBox3d b; IXLAVIK.Inventor.SbVec3d c;
-      global::Module1.SoVolumeGeometry_getBBoxD(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer(), &b, &c);
-      System.GC.KeepAlive(this);
-      box = b; center = c;
+      SoVolumeGeometryHelper.GetBBox(this, action, out box, out center);
     }
 
     /// <summary>
     /// Generates the shape's primitives for the action.
     /// </summary>
-    protected virtual unsafe void ShapeGeneratePrimitives(IXLAVIK.Inventor.Actions.SoAction action)
+    protected virtual void ShapeGeneratePrimitives(IXLAVIK.Inventor.Actions.SoAction action)
     {
-      global::Module1.SoVolumeGeometry_shapeGeneratePrimitives(UnmanagedHandle.ToPointer(), IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(action).ToPointer());
-      System.GC.KeepAlive(this);
+      SoVolumeGeometryHelper.ShapeGeneratePrimitives(this, action);
     }
 
     /// <summary>
