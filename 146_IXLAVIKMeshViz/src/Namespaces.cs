@@ -4,26 +4,19 @@ namespace IXLAVIK.CAE.Visualization { }
 namespace IXLAVIK.Foundation { }
 namespace IXLAVIK.Visualization { }
 namespace IXLAVIK.Inventor.Containers { }
-namespace IXLAVIK.Inventor.DB { }
 namespace IXLAVIK.Inventor.DL { }
 namespace IXLAVIK.Inventor.Details.Factories { }
 namespace IXLAVIK.Inventor.EXTENSIONS.Quarter { }
 namespace IXLAVIK.Inventor.EXTENSIONS.Winforms { }
 namespace IXLAVIK.Inventor.EngOps { }
-namespace IXLAVIK.Inventor.EngineOutputs { }
 namespace IXLAVIK.Inventor.Engines.DynamicEngines { }
 namespace IXLAVIK.Inventor.Engines.StaticEngines { }
 namespace IXLAVIK.Inventor.Exceptions.Nodes { }
 namespace IXLAVIK.Inventor.FieldsEngines { }
-namespace IXLAVIK.Inventor.Interaction { }
 namespace IXLAVIK.Inventor.InventorXT { }
-namespace IXLAVIK.Inventor.Paths { }
 namespace IXLAVIK.Inventor.SensorsAndSystem { }
 namespace IXLAVIK.Inventor.SoDBP { }
 namespace IXLAVIK.Inventor.StateMasks { }
 namespace IXLAVIK.Inventor.VectorMath { }
 namespace IXLAVIK.Inventor.Walkers { }
 namespace IXLAVIK.Inventor.Writers { }
-// Imported by the programs (017) although they take no type from them.
-namespace IXLAVIK.MeshViz.Render { }
-namespace IXLAVIK.Inventor.TupleClasses { }

@@ -79,7 +79,7 @@ using System;
 		private void CommonConstructor(int num_x, int num_y, int num_z, float[] xnod, float[] ynod, float[] znod, bool is_data_duplicate)
 		{
 			CreateNativeMesh("PbCartesianGrid3D", is_data_duplicate);
-			SetGeometryData(new int[] { num_x, num_y, num_z }, xnod, ynod, znod, 0, null);
+			SetGeometry(num_x, num_y, num_z, xnod, ynod, znod);
 		}
 		#endregion
 

@@ -87,7 +87,7 @@ using IXLAVIK.Inventor;
 		private void CommonConstructor(int num_x, int num_y, int num_z, float x_min, float y_min, float z_min, float x_max, float y_max, float z_max, bool is_data_duplicate)
 		{
 			CreateNativeMesh("PbRegularCartesianGrid3D", is_data_duplicate);
-			SetGeometryData(new int[] { num_x, num_y, num_z }, new float[] { x_min, x_max }, new float[] { y_min, y_max }, new float[] { z_min, z_max }, 0, null);
+			SetGeometry(num_x, num_y, num_z, x_min, y_min, z_min, x_max, y_max, z_max);
 		}
 		#endregion
 

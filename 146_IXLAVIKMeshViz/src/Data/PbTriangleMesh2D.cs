@@ -106,7 +106,7 @@ using System.Diagnostics.CodeAnalysis;
 		private void CommonConstructor(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_triangles, int[] triangle_index, bool is_data_duplicate)
 		{
 			CreateNativeMesh("PbTriangleMesh2D", is_data_duplicate);
-			SetGeometryData(new int[] { num_nodes }, x_nod, y_nod, z_nod, num_triangles, triangle_index);
+			SetGeometry(num_nodes, x_nod, y_nod, z_nod, num_triangles, triangle_index);
 		}
 		#endregion
 

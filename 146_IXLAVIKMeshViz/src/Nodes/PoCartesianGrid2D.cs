@@ -98,14 +98,6 @@ using IXLAVIK.Inventor.Fields;
         }
 
         /// <summary>
-        /// The mesh the node holds in its mesh field.
-        /// </summary>
-        public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
-        {
-            return mesh.Value;
-        }
-
-        /// <summary>
         /// Sets the geometry of the mesh: one x and y coordinate per node, and z (or null) one height per node.
         /// </summary>
         public void SetGeometry(int num_x, int num_y, float[] xn, float[] yn, float[] z)

@@ -98,14 +98,6 @@ using IXLAVIK.Inventor.Fields;
         }
 
         /// <summary>
-        /// The mesh the node holds in its mesh field.
-        /// </summary>
-        public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
-        {
-            return mesh.Value;
-        }
-
-        /// <summary>
         /// Sets the geometry of the mesh: num_x by num_y by num_z nodes with one x, y and z coordinate per node.
         /// </summary>
         public void SetGeometry(int num_x, int num_y, int num_z, float[] xnod, float[] ynod, float[] znod)

@@ -108,14 +108,6 @@ using static System.Console;
       return mesh;
     }
 
-    /// <summary>
-    /// The mesh the node holds in its mesh field.
-    /// </summary>
-    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
-    {
-      return mesh.Value;
-    }
-
     protected new unsafe void InitializeManagedFields()
     {
       m_mesh = new PoSFIndexedMesh3D(new System.IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "mesh")), IXLAVIK.Inventor.SoNetBase.ConstructorCommand.CreateFromInstance);

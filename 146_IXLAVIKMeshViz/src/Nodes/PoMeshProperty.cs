@@ -49,7 +49,10 @@ using IXLAVIK.MeshViz.Fields;
         /// <summary>
         /// Gets the mesh from the property node.
         /// </summary>
-        public abstract PbMesh GetMesh();
+        public virtual PbMesh GetMesh()
+        {
+            return GetSFieldMesh().GetMeshValue();
+        }
 
         protected internal PoMeshProperty(IXLAVIK.Inventor.SoNetBase.ConstructorCommand c) : base(c)
         {

@@ -108,14 +108,6 @@ using static System.Console;
     }
 
     /// <summary>
-    /// The mesh the node holds in its mesh field.
-    /// </summary>
-    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
-    {
-      return mesh.Value;
-    }
-
-    /// <summary>
     /// Sets the geometry of the mesh: xn[i] along x, yn[j] along y, and z (or null) one height per node.
     /// </summary>
     public void SetGeometry(int num_x, int num_y, float[] xn, float[] yn, float[] z)

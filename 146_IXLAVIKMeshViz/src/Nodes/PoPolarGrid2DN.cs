@@ -106,14 +106,6 @@ using static System.Console;
     }
 
     /// <summary>
-    /// The mesh the node holds in its mesh field.
-    /// </summary>
-    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
-    {
-      return mesh.Value;
-    }
-
-    /// <summary>
     /// Sets the geometry of the mesh: num_r radii, num_t angles (in radians), and z (or null) one height per node.
     /// </summary>
     public void SetGeometry(int num_r, int num_t, float[] r, float[] t, float[] z)

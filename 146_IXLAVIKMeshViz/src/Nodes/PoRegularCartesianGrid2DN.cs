@@ -106,14 +106,6 @@ using static System.Console;
     }
 
     /// <summary>
-    /// The mesh the node holds in its mesh field.
-    /// </summary>
-    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
-    {
-      return mesh.Value;
-    }
-
-    /// <summary>
     /// Sets the geometry of the mesh: num_x by num_y nodes spread regularly over the box, and z (or null) one height per node.
     /// </summary>
     public void SetGeometry(int num_x, int num_y, float x_min, float y_min, float x_max, float y_max, float[] z)

@@ -102,14 +102,6 @@ using static System.Console;
     }
 
     /// <summary>
-    /// The mesh the node holds in its mesh field.
-    /// </summary>
-    public override IXLAVIK.MeshViz.Data.PbMesh GetMesh()
-    {
-      return mesh.Value;
-    }
-
-    /// <summary>
     /// Sets the geometry of the mesh: num_nodes nodes (z_nod, or null, their heights) and num_triangles triangles of three node indices.
     /// </summary>
     public void SetGeometry(int num_nodes, float[] x_nod, float[] y_nod, float[] z_nod, int num_triangles, int[] triangle_index)
