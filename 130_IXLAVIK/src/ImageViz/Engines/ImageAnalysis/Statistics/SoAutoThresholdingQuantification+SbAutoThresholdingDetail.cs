@@ -51,10 +51,9 @@ namespace IXLAVIK.ImageViz.Engines.ImageAnalysis.Statistics
             /// <summary>
             /// Binds this detail to the detail of that index of the analysis result.
             /// </summary>
-            private unsafe void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
+            private void CommonConstructor(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult analysis, int index)
             {
-                this.SetUnmanagedHandle(new System.IntPtr(global::Module1.SoImageAnalysisResult_getDetail((void*)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle(analysis), index)));
-                System.GC.KeepAlive(analysis);
+                this.SetUnmanagedHandle(IXLAVIK.ImageViz.Nodes.Analysis.SoImageAnalysisResult.DetailHandle(analysis, index));
             }
             
             protected internal SbAutoThresholdingDetail(ConstructorCommand c) : 
