@@ -129,8 +129,12 @@ using IXLAVIK.Inventor.ViewerComponents.Wpf.RenderAreas;
             RenderAreaSource source = area.Source;
             if (source == null)
                 return events;
-            SoTouchManager manager = s_touchManagers.GetValue(source, s => new SoTouchManager(s.GetSceneManager()));
-            manager.SetTouchScreenAvailability(true);
+            SoTouchManager manager = s_touchManagers.GetValue(source, s =>
+            {
+                var made = new SoTouchManager(s.GetSceneManager());
+                made.SetTouchScreenAvailability(true);
+                return made;
+            });
             var touch = new SoTouchEvent();
             touch.SetTouchManager(manager);
             touch.SetFingerId((uint)e.TouchDevice.Id);

@@ -23,7 +23,6 @@ using IXLAVIK.Inventor.ViewerComponents;
         private readonly IxlavikToWpf _ixlavikToWpf;
         private readonly SoSceneManager _sceneManager;
         private SiRenderArea.ClearPolicies _clearPolicy = SiRenderArea.ClearPolicies.COLORBUFFER_AND_DEPTHBUFFER;
-        private SbColorRGBA _clearColor = new SbColorRGBA(0f, 0f, 0f, 1f);
         private SbVec2i32 _size = new SbVec2i32(1, 1);
         private SoInteractiveComplexity.InteractiveModes _interactiveMode = SoInteractiveComplexity.InteractiveModes.AUTO;
         private bool _disposed;
@@ -120,13 +119,12 @@ using IXLAVIK.Inventor.ViewerComponents;
 
         public void SetClearColor(SbColorRGBA color)
         {
-            _clearColor = color;
             _ixlavikToWpf.SetClearColor(color);
         }
 
         public SbColorRGBA GetClearColor()
         {
-            return _clearColor;
+            return _ixlavikToWpf.GetClearColor();
         }
 
         public void SetClearPolicy(SiRenderArea.ClearPolicies policy)

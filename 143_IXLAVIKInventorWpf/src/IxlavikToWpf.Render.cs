@@ -23,6 +23,11 @@ using IXLAVIK.Inventor;
             m_clearColor = color;
         }
 
+        internal SbColorRGBA GetClearColor()
+        {
+            return m_clearColor;
+        }
+
         /// <summary>
         /// Makes the renderer at the first call, then gives it the new size.
         /// </summary>
