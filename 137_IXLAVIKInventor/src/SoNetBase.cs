@@ -409,6 +409,13 @@ public abstract class SoNetBase : IDisposable
             return b;
         }
     }
+
+    /// <summary>
+    /// The wrappers' IsFullyWrittenInDotNet reads this: a class outside the framework is written in .NET.
+    /// </summary>
+    private protected bool _get_IsFullyWrittenInDotNet_Impl() {
+        return IsDerivedFromExternal;
+    }
     
 
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -455,6 +462,24 @@ public abstract class SoNetBase : IDisposable
             {
                 System.Threading.Monitor.Exit(this);
             }
+        }
+    }
+
+    /// <summary>
+    /// An explicit Dispose for the wrappers that override Dispose(bool) to run DisposeInternal
+    /// (the base itself only handles the finalizer path), locked on the wrapper as the finalizer is.
+    /// </summary>
+    private protected void DisposeLocked()
+    {
+        System.Threading.Monitor.Enter(this);
+        try
+        {
+            DisposeInternal(true);
+            GC.SuppressFinalize(this);
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(this);
         }
     }
 

@@ -145,14 +145,6 @@ namespace IXLAVIK.Inventor
 		}
 
 		/// <summary>
-		/// An input class outside the framework is written in .NET.
-		/// </summary>
-		private bool _get_IsFullyWrittenInDotNet_Impl()
-		{
-			return IsDerivedFromExternal;
-		}
-
-		/// <summary>
 		/// Opens the named file, looking for it in the directory list unless its name is absolute;
 		/// returns false when it cannot be opened (an error is posted unless okIfNotFound).
 		/// </summary>

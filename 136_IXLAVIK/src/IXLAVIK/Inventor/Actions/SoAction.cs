@@ -107,16 +107,7 @@ using IXLAVIK.Inventor.Nodes;
             {
                 try
                 {
-                    System.Threading.Monitor.Enter(this);
-                    try
-                    {
-                        DisposeInternal(true);
-                        GC.SuppressFinalize(this);
-                    }
-                    finally
-                    {
-                        System.Threading.Monitor.Exit(this);
-                    }
+                    DisposeLocked();
                 }
                 finally
                 {

@@ -348,14 +348,6 @@ namespace IXLAVIK.Inventor.Collision
 
 
       /// <summary>
-      /// A collider class outside the framework is written in .NET.
-      /// </summary>
-      private bool _get_IsFullyWrittenInDotNet_Impl()
-      {
-          return IsDerivedFromExternal;
-      }
-
-      /// <summary>
       /// Tells whether the static object at object_path takes part in the collision tests: every object
       /// does, unless a derived class says otherwise.
       /// </summary>

@@ -118,13 +118,5 @@ namespace IXLAVIK.Inventor.Details
 			GC.KeepAlive(this);
 			return copy == null ? null : (SoDetail)SoNetBase.GetManagedObject(new IntPtr(copy), GetType());
 		}
-
-		/// <summary>
-		/// A detail class outside the framework is written in .NET.
-		/// </summary>
-		private bool _get_IsFullyWrittenInDotNet_Impl()
-		{
-			return IsDerivedFromExternal;
-		}
 	}
 }

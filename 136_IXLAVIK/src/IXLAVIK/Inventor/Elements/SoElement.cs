@@ -63,14 +63,6 @@ namespace IXLAVIK.Inventor.Elements
             return copy == null ? null : (SoElement)GetManagedObject(new IntPtr(copy), GetType());
         }
 
-        /// <summary>
-        /// An element class outside the framework is written in .NET.
-        /// </summary>
-        private bool _get_IsFullyWrittenInDotNet_Impl()
-        {
-            return IsDerivedFromExternal;
-        }
-
         internal bool IsFullyWrittenInDotNet
         {
             get

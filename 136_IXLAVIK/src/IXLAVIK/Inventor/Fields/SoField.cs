@@ -299,16 +299,7 @@ using System.Runtime.InteropServices;
             {
                 try
                 {
-                    System.Threading.Monitor.Enter(this);
-                    try
-                    {
-                        DisposeInternal(true);
-                        GC.SuppressFinalize(this);
-                    }
-                    finally
-                    {
-                        System.Threading.Monitor.Exit(this);
-                    }
+                    DisposeLocked();
                 }
                 finally
                 {
