@@ -90,6 +90,26 @@ using IXLAVIK.Inventor.Nodes;
         }
 
         /// <summary>
+        /// The scene manager that applied the action (null when it was applied directly).
+        /// </summary>
+        public unsafe SoSceneManager GetSceneManager()
+        {
+            global::SoSceneManager* mgr = global::Module1.SoAction_getSceneManager((global::SoAction*)this.UnmanagedHandle.ToPointer());
+            GC.KeepAlive(this);
+            return mgr == null ? null : (SoSceneManager)SoNetBase.GetManagedObject(mgr, typeof(SoSceneManager));
+        }
+
+        /// <summary>
+        /// Sets the scene manager the action works for.
+        /// </summary>
+        public unsafe void SetSceneManager(SoSceneManager mgr)
+        {
+            global::Module1.SoAction_setSceneManager((global::SoAction*)this.UnmanagedHandle.ToPointer(), (global::SoSceneManager*)SoNetBase.GetUnmanagedHandle(mgr).ToPointer());
+            GC.KeepAlive(mgr);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
         /// Actions written in C# enable the elements they use here.
         /// </summary>
         public virtual void EnableElements()

@@ -397,18 +397,6 @@ namespace IXLAVIK.Inventor.Actions
 			global::Module1.cxms((global::SoHandleEventAction*)thisObj.ToPointer());
 			GC.KeepAlive(this);
 		}
-
-
-		/// <summary>
-		/// The scene manager that applied the action (null when it was applied directly).
-		/// </summary>
-		public unsafe SoSceneManager GetSceneManager()
-		{
-			global::System.IntPtr thisObj = base.UnmanagedHandle;
-			global::SoSceneManager* mgr = global::Module1.SoAction_getSceneManager((global::SoAction*)thisObj.ToPointer());
-			GC.KeepAlive(this);
-			return mgr == null ? null : (SoSceneManager)SoNetBase.GetManagedObject(mgr, typeof(SoSceneManager));
-		}
 	}
 
 }

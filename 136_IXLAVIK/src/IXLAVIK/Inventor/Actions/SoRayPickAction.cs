@@ -786,17 +786,5 @@ namespace IXLAVIK.Inventor.Actions
 			DEFAULT = 0,
 			POINT_PICKING = 1,
 		}
-
-
-		/// <summary>
-		/// Sets the scene manager the action works for.
-		/// </summary>
-		public unsafe void SetSceneManager(SoSceneManager mgr)
-		{
-			global::System.IntPtr thisObj = base.UnmanagedHandle;
-			global::Module1.SoAction_setSceneManager((global::SoAction*)thisObj.ToPointer(), (global::SoSceneManager*)SoNetBase.GetUnmanagedHandle(mgr).ToPointer());
-			GC.KeepAlive(mgr);
-			GC.KeepAlive(this);
-		}
 	}
 }

@@ -258,15 +258,11 @@ namespace IXLAVIK.Inventor.Nodes
 
         /// <summary>
         /// Adds (or replaces) the marker of index markerIndex: a size.X by size.Y bitmap given row by row in bytes,
-        /// with one color per pixel in orderedRGBA when given.
+        /// with one color per pixel in orderedRGBA when given. The marker table is SoMarkerSet's.
         /// </summary>
-        public static unsafe void AddMarker(int markerIndex, SbVec2s size, byte[] bytes, uint[] orderedRGBA, [MarshalAs(UnmanagedType.U1)] bool isLSBFirst, [MarshalAs(UnmanagedType.U1)] bool isUpToDown)
+        public static void AddMarker(int markerIndex, SbVec2s size, byte[] bytes, uint[] orderedRGBA, [MarshalAs(UnmanagedType.U1)] bool isLSBFirst, [MarshalAs(UnmanagedType.U1)] bool isUpToDown)
         {
-            if (!classInitialized)
-                throw new Exception("Unexpected behavior of static constructors.");
-            fixed (byte* b = bytes)
-            fixed (uint* c = orderedRGBA)
-                global::Module1.SoMarkerSet_addMarker(markerIndex, &size, b, c, isLSBFirst, isUpToDown);
+            SoMarkerSet.AddMarker(markerIndex, size, bytes, orderedRGBA, isLSBFirst, isUpToDown);
         }
 
         public static void AddMarker(int markerIndex, SbVec2s size, byte[] bytes, [MarshalAs(UnmanagedType.U1)] bool isLSBFirst, [MarshalAs(UnmanagedType.U1)] bool isUpToDown)

@@ -123,15 +123,13 @@ namespace IXLAVIK.Inventor.Nodes
 	}
 
 	/// <summary>
-	/// The assemblies whose wrapper classes have been set up (their static constructors have run).
+	/// Takes the call of SoRenderObject's static constructor; nothing asks which assemblies are set
+	/// up, so nothing is kept.
 	/// </summary>
 	internal static class SoNetAssemblyTracker
 	{
-		private static readonly System.Collections.Generic.HashSet<System.Reflection.Assembly> initialized = new System.Collections.Generic.HashSet<System.Reflection.Assembly>();
-
 		internal static void SetInitialized(System.Reflection.Assembly assembly)
 		{
-			lock (initialized) initialized.Add(assembly);
 		}
 	}
 }

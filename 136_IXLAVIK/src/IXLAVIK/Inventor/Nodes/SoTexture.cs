@@ -36,12 +36,6 @@ using IXLAVIK.Inventor.Errors.SoReadErrors;
     private SoSFColor m_blendColor;
     private SoSFEnum<SoTexture.Models> m_model;
 
-    [EditorBrowsable(EditorBrowsableState.Advanced)]
-    public override void DoAction(SoAction action) { base.DoAction(action); }
-
-    [EditorBrowsable(EditorBrowsableState.Advanced)]
-    public override void GLRender(SoGLRenderAction action) { base.GLRender(action); }
-
     public SoSFEnum<SoTexture.InternalFormats> internalFormat
     {
       get
