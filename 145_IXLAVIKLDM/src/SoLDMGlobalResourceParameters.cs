@@ -736,14 +736,6 @@ protected internal SoLDMLargeDataManagement(SoNetBase.ConstructorCommand c) : ba
 
  private static  SoNetBase.DeleteDelegate deleteDelegate;
 private bool? m_isFullyWrittenInDotNet;
-
-/// <summary>
-/// True for a manager written in .NET (a derived class outside the toolkit).
-/// </summary>
-private bool _get_IsFullyWrittenInDotNet_Impl()
-{
-return IsDerivedFromExternal;
-}
 }
 
 }

@@ -21,14 +21,6 @@ namespace IXLAVIK.Inventor.Devices {
         private bool? m_isFullyWrittenInDotNet;
 
         /// <summary>
-        /// A buffer class outside the framework is implemented in .NET: its protected constructor
-        /// builds the native proxy that calls back into it.
-        /// </summary>
-        private bool _get_IsFullyWrittenInDotNet_Impl() {
-            return IsDerivedFromExternal;
-        }
-
-        /// <summary>
         /// Returns false when the native side cannot allocate the buffer.
         /// </summary>
         public bool SetSize(System.UInt64 size) {
