@@ -86,6 +86,28 @@ internal static unsafe partial class NativeStandIn
         }
     }
 
+    /// <summary>The object kept under key, made (new T()) and kept on first use.</summary>
+    internal static T Kept<T>(void* handle, string key) where T : class, new()
+    {
+        lock (gate)
+        {
+            var kept = GetObject<T>(handle, key);
+            if (kept == null) SetObject(handle, key, kept = new T());
+            return kept;
+        }
+    }
+
+    /// <summary>The native object whose address is in owner's slot key, made (of className) on first use.</summary>
+    internal static void* KeptNew(void* owner, string key, string className)
+    {
+        lock (gate)
+        {
+            var kept = (void**)Slot(owner, key);
+            if (*kept == null) *kept = New(className);
+            return *kept;
+        }
+    }
+
     /// <summary>Two native objects hold the same values.</summary>
     internal static bool Same(void* a, void* b)
     {
@@ -282,23 +304,30 @@ internal static unsafe partial class NativeStandIn
         }
     }
 
-    internal static int MFFind<T>(void* handle, T value, bool addIfNotFound) where T : unmanaged
+    /// <summary>Index of the first element with the same size bytes as value, else -1 (or, when add is set, the
+    /// index where it was appended).</summary>
+    internal static int MFFind(void* handle, void* value, int size, bool add)
     {
         lock (gate)
         {
-            var m = MF(handle, sizeof(T));
-            var v = (byte*)&value;
+            var m = MF(handle, size);
+            var v = (byte*)value;
             for (int i = 0; i < m.Num; i++)
             {
                 var e = (byte*)m.Data + i * m.ElementSize;
                 bool same = true;
-                for (int b = 0; b < m.ElementSize && same; b++) same = e[b] == v[b];
+                for (int b = 0; b < size && same; b++) same = e[b] == v[b];
                 if (same) return i;
             }
-            if (!addIfNotFound) return -1;
-            MFSet1(handle, m.Num, value);
+            if (!add) return -1;
+            MFSetValues(handle, m.Num, 1, value, size);
             return m.Num - 1;
         }
+    }
+
+    internal static int MFFind<T>(void* handle, T value, bool addIfNotFound) where T : unmanaged
+    {
+        return MFFind(handle, &value, sizeof(T), addIfNotFound);
     }
 }
 
@@ -396,15 +425,6 @@ internal static unsafe partial class NativeStandIn
         {
             KeyValuePair<IntPtr, string> owner;
             return fieldOwners.TryGetValue(new IntPtr(field), out owner) ? owner.Key.ToPointer() : null;
-        }
-    }
-
-    internal static string FieldName(void* field)
-    {
-        lock (gate)
-        {
-            KeyValuePair<IntPtr, string> owner;
-            return fieldOwners.TryGetValue(new IntPtr(field), out owner) ? owner.Value : null;
         }
     }
 

@@ -23,13 +23,7 @@ internal unsafe partial class Module1
 internal unsafe partial class Module1
 {
     /// <summary>new SoRayPickAction(viewportRegion): the region is kept where SoPickAction::getViewportRegion reads it.</summary>
-    internal static global::SoRayPickAction* SoRayPickAction_new(global::SbViewportRegion* viewportRegion)
-    {
-        var action = NativeStandIn.New("SoRayPickAction");
-        var size = System.Runtime.InteropServices.Marshal.SizeOf(typeof(IXLAVIK.Inventor.SbViewportRegion));
-        Buffer.MemoryCopy(viewportRegion, NativeStandIn.Slot(action, "ViewportRegion"), size, size);
-        return (global::SoRayPickAction*)action;
-    }
+    internal static global::SoRayPickAction* SoRayPickAction_new(global::SbViewportRegion* viewportRegion) { return (global::SoRayPickAction*)NewWithViewport("SoRayPickAction", viewportRegion); }
 
     /// <summary>SoPickAction::getViewportRegion</summary>
     internal static global::SbViewportRegion* dair(global::SoPickAction* action) { return (global::SbViewportRegion*)NativeStandIn.Slot(action, "ViewportRegion"); }
@@ -71,15 +65,7 @@ internal unsafe partial class Module1
 internal static unsafe partial class NativeStandIn
 {
     /// <summary>The pointers held by a native pointer list (SbPList and the lists built on it), in order.</summary>
-    internal static System.Collections.Generic.List<IntPtr> PList(void* list)
-    {
-        lock (gate)
-        {
-            var items = GetObject<System.Collections.Generic.List<IntPtr>>(list, "PList");
-            if (items == null) SetObject(list, "PList", items = new System.Collections.Generic.List<IntPtr>());
-            return items;
-        }
-    }
+    internal static System.Collections.Generic.List<IntPtr> PList(void* list) { return Kept<System.Collections.Generic.List<IntPtr>>(list, "PList"); }
 }
 
 internal unsafe partial class Module1

@@ -106,8 +106,6 @@ internal unsafe partial class UnmanagedCodeModule
     /// <summary>The wrapper of a native field, of the field class it was made as.</summary>
     internal static IXLAVIK.Inventor.Fields.SoField LookupManagedField(global::SoField* field, Type managedType)
     {
-        var made = managedType.Assembly.GetType("IXLAVIK.Inventor.Fields." + NativeStandIn.ClassName(field));
-        if (made != null && managedType.IsAssignableFrom(made)) managedType = made;
         return (IXLAVIK.Inventor.Fields.SoField)NativeStandIn.WrapAs(new IntPtr(field), managedType);
     }
 }

@@ -11,13 +11,24 @@ internal static unsafe partial class NativeStandIn
         internal readonly List<int> Indices = new List<int>();
     }
 
-    internal static PathChain Chain(void* path)
+    internal static PathChain Chain(void* path) { return Kept<PathChain>(path, "Chain"); }
+
+    /// <summary>newNode takes the place of the node at the path's tail, in its parent group and in the path (with
+    /// copyFields, it first takes the values of the fields the two share); false when the tail has no parent.</summary>
+    internal static bool ReplaceTail(void* path, void* newNode, bool copyFields)
     {
+        if (path == null) return false;
         lock (gate)
         {
-            var chain = GetObject<PathChain>(path, "Chain");
-            if (chain == null) SetObject(path, "Chain", chain = new PathChain());
-            return chain;
+            var chain = Chain(path);
+            int tail = chain.Nodes.Count - 1;
+            if (tail < 1) return false;
+            if (copyFields)
+                foreach (var name in FieldNames(chain.Nodes[tail].ToPointer()))
+                    CopyAll(Field(newNode, name), FindField(chain.Nodes[tail].ToPointer(), name));
+            global::Module1.SoGroup_replaceChild((global::SoGroup*)chain.Nodes[tail - 1], chain.Indices[tail], (global::SoNode*)newNode);
+            chain.Nodes[tail] = new IntPtr(newNode);
+            return true;
         }
     }
 

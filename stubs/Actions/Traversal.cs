@@ -35,7 +35,8 @@ internal static unsafe partial class NativeStandIn
         }
     }
 
-    static List<IntPtr> ChildrenCopy(IntPtr node)
+    /// <summary>A copy of the children of a native node (empty if it has none), to walk without holding Gate.</summary>
+    internal static List<IntPtr> ChildrenCopy(IntPtr node)
     {
         lock (gate)
         {
@@ -51,8 +52,8 @@ internal static unsafe partial class NativeStandIn
         if (wrapper != null) return wrapper.GetType();
         var name = ClassName(node.ToPointer());
         if (name == null) return null;
-        foreach (var t in baseType.Assembly.GetTypes())
-            if (t.Name == name && baseType.IsAssignableFrom(t)) return t;
+        foreach (var t in TypesNamed(name, baseType.Assembly))
+            if (baseType.IsAssignableFrom(t)) return t;
         return null;
     }
 
@@ -70,15 +71,7 @@ internal static unsafe partial class NativeStandIn
         internal IntPtr PathList;
     }
 
-    internal static SearchState Search(void* action)
-    {
-        lock (gate)
-        {
-            var state = GetObject<SearchState>(action, "Search");
-            if (state == null) SetObject(action, "Search", state = new SearchState());
-            return state;
-        }
-    }
+    internal static SearchState Search(void* action) { return Kept<SearchState>(action, "Search"); }
 
     internal const int FindNode = 1, FindType = 2, FindName = 4;
     const int InterestFirst = 0, InterestLast = 1, InterestAll = 2;
@@ -150,15 +143,7 @@ internal static unsafe partial class NativeStandIn
         internal Action Callback;
     }
 
-    internal static List<EventCallbackEntry> EventCallbacks(void* node)
-    {
-        lock (gate)
-        {
-            var list = GetObject<List<EventCallbackEntry>>(node, "EventCallbacks");
-            if (list == null) SetObject(node, "EventCallbacks", list = new List<EventCallbackEntry>());
-            return list;
-        }
-    }
+    internal static List<EventCallbackEntry> EventCallbacks(void* node) { return Kept<List<EventCallbackEntry>>(node, "EventCallbacks"); }
 
     static void HandleEvent(void* action, PathChain start)
     {
@@ -299,13 +284,7 @@ internal unsafe partial class Module1
 
     // ---- SoHandleEventAction ----
     /// <summary>new SoHandleEventAction(viewportRegion)</summary>
-    internal static global::SoHandleEventAction* SoHandleEventAction_new(global::SbViewportRegion* viewportRegion)
-    {
-        var action = NativeStandIn.New("SoHandleEventAction");
-        var size = System.Runtime.InteropServices.Marshal.SizeOf(typeof(IXLAVIK.Inventor.SbViewportRegion));
-        Buffer.MemoryCopy(viewportRegion, NativeStandIn.Slot(action, "ViewportRegion"), size, size);
-        return (global::SoHandleEventAction*)action;
-    }
+    internal static global::SoHandleEventAction* SoHandleEventAction_new(global::SbViewportRegion* viewportRegion) { return (global::SoHandleEventAction*)NewWithViewport("SoHandleEventAction", viewportRegion); }
 
     /// <summary>SoHandleEventAction::getViewportRegion</summary>
     internal static global::SbViewportRegion* cxmn(global::SoHandleEventAction* action) { return (global::SbViewportRegion*)NativeStandIn.Slot(action, "ViewportRegion"); }

@@ -110,22 +110,6 @@ internal unsafe partial class SoSFBox2fWrapper
 
 internal unsafe partial class Module1
 {
-    /// <summary>Converts h, s, v (each 0..1) in place to r, g, b; a fourth component (alpha) is left as is.</summary>
-    internal static void HsvToRgb(float* c)
-    {
-        float h = c[0] * 6f, s = c[1], v = c[2];
-        int i = (int)System.Math.Floor(h) % 6; if (i < 0) i += 6;
-        float f = h - (float)System.Math.Floor(h), p = v * (1 - s), q = v * (1 - s * f), t = v * (1 - s * (1 - f));
-        float r, g, b;
-        switch (i)
-        {
-            case 0: r = v; g = t; b = p; break;
-            case 1: r = q; g = v; b = p; break;
-            case 2: r = p; g = v; b = t; break;
-            case 3: r = p; g = q; b = v; break;
-            case 4: r = t; g = p; b = v; break;
-            default: r = v; g = p; b = q; break;
-        }
-        c[0] = r; c[1] = g; c[2] = b;
-    }
+    /// <summary>Converts h, s, v (each 0..1) in place to r, g, b, as SbColor.SetHSVValue does; a fourth component (alpha) is left as is.</summary>
+    internal static void HsvToRgb(float* c) { ((IXLAVIK.Inventor.SbColor*)c)->SetHSVValue(c[0], c[1], c[2]); }
 }

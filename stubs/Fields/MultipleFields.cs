@@ -28,20 +28,7 @@ internal unsafe partial class Module1
 
     /// <summary>Index of the first value with the same bytes as value, else -1 (or, when add is set, the index
     /// where it was appended).</summary>
-    internal static int SoMField_find(void* field, void* value, int valueSize, int add)
-    {
-        int num = NativeStandIn.MFNum(field);
-        for (int i = 0; i < num; i++)
-        {
-            byte* e = (byte*)NativeStandIn.MFAddr(field, i, valueSize); byte* v = (byte*)value;
-            int b = 0;
-            while (b < valueSize && e[b] == v[b]) b++;
-            if (b == valueSize) return i;
-        }
-        if (add == 0) return -1;
-        NativeStandIn.MFSetValues(field, num, 1, value, valueSize);
-        return num;
-    }
+    internal static int SoMField_find(void* field, void* value, int valueSize, int add) { return NativeStandIn.MFFind(field, value, valueSize, add != 0); }
 
     static readonly Dictionary<string, IntPtr> sbStrings = new Dictionary<string, IntPtr>();
 

@@ -5,11 +5,6 @@ internal unsafe partial class Module1
     /// <summary>SoSFLDMResourceParameters value: the one set last, else the parameters the data set was made with.</summary>
     internal static global::SoLDMResourceParameters* koj(global::SoSFLDMResourceParameters* field)
     {
-        lock (NativeStandIn.Gate)
-        {
-            var value = (void**)NativeStandIn.Slot(field, "Value");
-            if (*value == null) *value = NativeStandIn.New("SoLDMResourceParameters");
-            return (global::SoLDMResourceParameters*)*value;
-        }
+        return (global::SoLDMResourceParameters*)NativeStandIn.KeptNew(field, "Value", "SoLDMResourceParameters");
     }
 }

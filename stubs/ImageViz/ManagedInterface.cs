@@ -38,12 +38,7 @@ namespace IXLAVIK.ImageViz.ManagedInterface.Nodes.Images
         /// <summary>The accessor of an image: one per image, made on first use.</summary>
         internal static global::SbImageDataAccessor* SoImageDataAdapter_GetDataAccessor(global::SoImageDataAdapter* image)
         {
-            lock (NativeStandIn.Gate)
-            {
-                var accessor = (void**)NativeStandIn.Slot(image, "DataAccessor");
-                if (*accessor == null) *accessor = NativeStandIn.New("SbImageDataAccessor");
-                return (global::SbImageDataAccessor*)*accessor;
-            }
+            return (global::SbImageDataAccessor*)NativeStandIn.KeptNew(image, "DataAccessor", "SbImageDataAccessor");
         }
     }
 }

@@ -40,15 +40,12 @@ internal unsafe partial class Module1
     {
         IntPtr copied;
         if (done.TryGetValue(new IntPtr(node), out copied)) return copied.ToPointer();
-        void* copy = NativeStandIn.New(NativeStandIn.ClassName(node));
+        void* copy = CopyOf(node);
         done[new IntPtr(node)] = new IntPtr(copy);
-        NativeStandIn.CopyAll(copy, node);
         foreach (string name in NativeStandIn.FieldNames(node))
             NativeStandIn.CopyAll(NativeStandIn.Field(copy, name), NativeStandIn.FindField(node, name));
-        List<IntPtr> children;
-        lock (NativeStandIn.Gate) children = new List<IntPtr>(NativeStandIn.Children(node));
         var copies = new List<IntPtr>();
-        foreach (IntPtr child in children) copies.Add(new IntPtr(CopyNode(child.ToPointer(), done)));
+        foreach (IntPtr child in NativeStandIn.ChildrenCopy(new IntPtr(node))) copies.Add(new IntPtr(CopyNode(child.ToPointer(), done)));
         lock (NativeStandIn.Gate) NativeStandIn.Children(copy).AddRange(copies);
         return copy;
     }

@@ -24,26 +24,10 @@ internal static unsafe partial class NativeStandIn
     }
 
     /// <summary>What the native mesh keeps (made empty on first use).</summary>
-    internal static MeshData Mesh(void* mesh)
-    {
-        lock (gate)
-        {
-            var d = GetObject<MeshData>(mesh, "MeshData");
-            if (d == null) SetObject(mesh, "MeshData", d = new MeshData());
-            return d;
-        }
-    }
+    internal static MeshData Mesh(void* mesh) { return Kept<MeshData>(mesh, "MeshData"); }
 
     /// <summary>The mesh a mesh field holds: the field's own one (of the field's mesh class) until another is set.</summary>
-    internal static void* FieldMesh(void* field, string meshClass)
-    {
-        lock (gate)
-        {
-            var kept = (byte*)Slot(field, "FieldMesh");
-            if (*(void**)kept == null) *(void**)kept = New(meshClass);
-            return *(void**)kept;
-        }
-    }
+    internal static void* FieldMesh(void* field, string meshClass) { return KeptNew(field, "FieldMesh", meshClass); }
 
     internal static void SetFieldMesh(void* field, void* mesh)
     {
@@ -80,20 +64,9 @@ internal unsafe partial class Module1
         var d = NativeStandIn.Mesh(mesh);
         lock (NativeStandIn.Gate)
         {
-            MeshExtent(d.X, box + 0, box + 3);
-            MeshExtent(d.Y, box + 1, box + 4);
-            MeshExtent(d.Z, box + 2, box + 5);
-        }
-    }
-
-    static void MeshExtent(float[] v, float* min, float* max)
-    {
-        *min = *max = 0;
-        if (v == null) return;
-        for (int i = 0; i < v.Length; i++)
-        {
-            if (i == 0 || v[i] < *min) *min = v[i];
-            if (i == 0 || v[i] > *max) *max = v[i];
+            MeshRange(d.X, 1, out box[0], out box[3]);
+            MeshRange(d.Y, 1, out box[1], out box[4]);
+            MeshRange(d.Z, 1, out box[2], out box[5]);
         }
     }
 

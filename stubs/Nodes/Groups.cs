@@ -97,7 +97,29 @@ internal unsafe partial class Module1
 
 internal static unsafe partial class NativeStandIn
 {
-    static readonly Dictionary<string, Type> managedTypes = new Dictionary<string, Type>();
+    static readonly Dictionary<System.Reflection.Assembly, Dictionary<string, List<Type>>> typesByName =
+        new Dictionary<System.Reflection.Assembly, Dictionary<string, List<Type>>>();
+
+    /// <summary>The types of asm named name, in the order asm.GetTypes() gives them (grouped once per assembly).</summary>
+    static List<Type> TypesNamed(string name, System.Reflection.Assembly asm)
+    {
+        lock (gate)
+        {
+            Dictionary<string, List<Type>> byName;
+            if (!typesByName.TryGetValue(asm, out byName))
+            {
+                typesByName[asm] = byName = new Dictionary<string, List<Type>>();
+                foreach (var t in asm.GetTypes())
+                {
+                    List<Type> named;
+                    if (!byName.TryGetValue(t.Name, out named)) byName[t.Name] = named = new List<Type>();
+                    named.Add(t);
+                }
+            }
+            List<Type> list;
+            return byName.TryGetValue(name, out list) ? list : new List<Type>();
+        }
+    }
 
     /// <summary>
     /// The wrapper of a native object as managedType: the one already made for it, else a new wrapper of
@@ -110,16 +132,9 @@ internal static unsafe partial class NativeStandIn
         if (wrapper != null) return wrapper;
         var name = ClassName(handle.ToPointer());
         if (name == null) return Wrap(handle, managedType);
-        Type concrete;
-        lock (gate)
-        {
-            if (!managedTypes.TryGetValue(name, out concrete))
-            {
-                foreach (var t in managedType.Assembly.GetTypes())
-                    if (t.Name == name && !t.IsAbstract && managedType.IsAssignableFrom(t)) { concrete = t; break; }
-                managedTypes[name] = concrete;
-            }
-        }
+        Type concrete = null;
+        foreach (var t in TypesNamed(name, managedType.Assembly))
+            if (!t.IsAbstract && managedType.IsAssignableFrom(t)) { concrete = t; break; }
         return Wrap(handle, concrete ?? managedType);
     }
 }

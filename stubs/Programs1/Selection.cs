@@ -6,12 +6,7 @@ using System.Collections.Generic;
 
 internal unsafe partial class Module1
 {
-    static List<IntPtr> SelectedPaths(void* selection)
-    {
-        var list = NativeStandIn.GetObject<List<IntPtr>>(selection, "SelectedPaths");
-        if (list == null) NativeStandIn.SetObject(selection, "SelectedPaths", list = new List<IntPtr>());
-        return list;
-    }
+    static List<IntPtr> SelectedPaths(void* selection) { return NativeStandIn.Kept<List<IntPtr>>(selection, "SelectedPaths"); }
 
     /// <summary>Where the list holds a path like path (from the selection node down), else -1.</summary>
     static int FindSelected(void* selection, NativeStandIn.PathChain chain)
@@ -38,9 +33,7 @@ internal unsafe partial class Module1
             var chain = NativeStandIn.Chain(path);
             int start = chain.Nodes.IndexOf(new IntPtr(selection));
             if (start < 0 || FindSelected(selection, chain) >= 0) return;
-            var indices = chain.Indices.GetRange(start, chain.Indices.Count - start);
-            indices[0] = -1;
-            SelectedPaths(selection).Add(new IntPtr(NativeStandIn.NewPath(chain.Nodes.GetRange(start, chain.Nodes.Count - start), indices)));
+            SelectedPaths(selection).Add(new IntPtr(dagc(path, start, 0)));
         }
     }
 

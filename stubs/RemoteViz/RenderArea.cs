@@ -19,10 +19,10 @@ namespace IXLAVIK.RemoteViz.Rendering
         private readonly SoSceneManager sceneManager = new SoSceneManager();
         private readonly SoTouchManager touchManager;
 
-        internal unsafe RenderArea(string id)
+        internal RenderArea(string id)
         {
             Id = id;
-            touchManager = new SoTouchManager(new IntPtr(global::Module1.NewNativeObject("SoTouchManager")), SoNetBase.ConstructorCommand.CreateInstance);
+            touchManager = new SoTouchManager(sceneManager);
         }
 
         public string Id { get; private set; }

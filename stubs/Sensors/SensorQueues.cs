@@ -2,8 +2,7 @@
 // A sensor made in .NET hands its native sensor a callback (SoSensor_setFunction). Scheduling puts the
 // native sensor in the timer queue (timer and alarm sensors, due at their trigger time) or in the delay
 // queue (the others, due at the next processing). SoDB.ProcessEvents (SoDB_ProcessEvents) triggers what
-// is due; a timer sensor is put back one interval later. A data sensor attached to a field, node or path
-// is scheduled by NativeStandIn.NotifyChanged(what changed), which the native side of a change calls.
+// is due; a timer sensor is put back one interval later.
 // Times are kept in the slots the generated getters read: "Interval", "BaseTime", "TriggerTime".
 using System;
 using System.Collections.Generic;
@@ -31,6 +30,13 @@ internal static unsafe partial class NativeStandIn
         *(IXLAVIK.Inventor.SbTime*)Slot(sensor, key) = new IXLAVIK.Inventor.SbTime(seconds);
     }
 
+    /// <summary>A timer's interval, or 1/30 s if unset.</summary>
+    static double Interval(void* sensor)
+    {
+        double interval = Seconds(sensor, "Interval");
+        return interval <= 0 ? 1.0 / 30.0 : interval;
+    }
+
     static double Now()
     {
         return IXLAVIK.Inventor.SbTime.GetTimeOfDay().GetValue();
@@ -47,8 +53,7 @@ internal static unsafe partial class NativeStandIn
                 {
                     // A timer triggers one interval after its base time (the time it is scheduled,
                     // unless a base time was set), at the first such time still to come.
-                    double interval = Seconds(sensor, "Interval");
-                    if (interval <= 0) interval = 1.0 / 30.0;
+                    double interval = Interval(sensor);
                     double now = Now(), next = Seconds(sensor, "BaseTime");
                     if (next <= 0) next = now;
                     next += interval;
@@ -98,8 +103,7 @@ internal static unsafe partial class NativeStandIn
                 if (ClassName(s.ToPointer()) != "SoAlarmSensor")
                 {
                     // The timer goes back in its queue at its next time before its callback runs.
-                    double interval = Seconds(s.ToPointer(), "Interval");
-                    if (interval <= 0) interval = 1.0 / 30.0;
+                    double interval = Interval(s.ToPointer());
                     double next = Seconds(s.ToPointer(), "TriggerTime") + interval;
                     if (next <= now) next = now + interval;
                     SetSeconds(s.ToPointer(), "TriggerTime", next);
@@ -129,29 +133,6 @@ internal static unsafe partial class NativeStandIn
         {
             IntPtr w;
             return attached.TryGetValue(new IntPtr(sensor), out w) ? w.ToPointer() : null;
-        }
-    }
-
-    /// <summary>
-    /// A field or node changed: the data sensors attached to it, to the node holding the field, or to a
-    /// group above it are scheduled.
-    /// </summary>
-    internal static void NotifyChanged(void* what)
-    {
-        lock (gate)
-        {
-            var changed = new HashSet<IntPtr> { new IntPtr(what) };
-            var container = FieldContainer(what);
-            if (container != null) changed.Add(new IntPtr(container));
-            for (bool grew = true; grew; )
-            {
-                grew = false;
-                foreach (var g in children)
-                    foreach (var c in g.Value)
-                        if (changed.Contains(c) && changed.Add(g.Key)) { grew = true; break; }
-            }
-            foreach (var a in attached)
-                if (changed.Contains(a.Value) && !delayQueue.Contains(a.Key)) delayQueue.Add(a.Key);
         }
     }
 }

@@ -20,26 +20,12 @@ internal unsafe partial class NativeMethods
     }
 
     /// <summary>SoROIManip::replaceNode: the manip takes the place of the path's tail in its parent.</summary>
-    internal static int SoROIManip_ReplaceNode(IntPtr manip, IntPtr path) { return ReplaceTail(path, manip); }
+    internal static int SoROIManip_ReplaceNode(IntPtr manip, IntPtr path) { return NativeStandIn.ReplaceTail(path.ToPointer(), manip.ToPointer(), false) ? 1 : 0; }
 
     /// <summary>SoROIManip::replaceManip: newOne (a new SoROI when none is given) takes the manip's place.</summary>
     internal static int SoROIManip_ReplaceManip(IntPtr manip, IntPtr path, IntPtr newOne)
     {
         if (newOne == IntPtr.Zero) newOne = new IntPtr(NativeStandIn.New("SoROI"));
-        return ReplaceTail(path, newOne);
-    }
-
-    static int ReplaceTail(IntPtr path, IntPtr node)
-    {
-        if (path == IntPtr.Zero) return 0;
-        lock (NativeStandIn.Gate)
-        {
-            var chain = NativeStandIn.Chain(path.ToPointer());
-            int tail = chain.Nodes.Count - 1;
-            if (tail < 1) return 0;
-            global::Module1.SoGroup_replaceChild((global::SoGroup*)chain.Nodes[tail - 1], chain.Indices[tail], (global::SoNode*)node);
-            chain.Nodes[tail] = node;
-            return 1;
-        }
+        return NativeStandIn.ReplaceTail(path.ToPointer(), newOne.ToPointer(), false) ? 1 : 0;
     }
 }

@@ -15,22 +15,19 @@ internal unsafe partial class Module1
         return (SoWinComponent*)NativeWin.NewWidget(new string(className), parent, name, buildInsideParent);
     }
 
-    /// <summary>new SoWinRenderArea(parent, name, buildInsideParent, getMouseInput, buildNow), with its scene manager.</summary>
+    /// <summary>new SoWinRenderArea(parent, name, buildInsideParent, getMouseInput, buildNow)</summary>
     internal static SoWinRenderArea* SoWinRenderArea_new(HWND__* parent, sbyte* name, int buildInsideParent, int getMouseInput, int buildNow)
     {
-        var native = NativeWin.NewWidget("SoWinRenderArea", parent, name, buildInsideParent);
-        *(void**)NativeStandIn.Slot(native, "SceneManager") = NativeStandIn.New("SoSceneManager");
-        return (SoWinRenderArea*)native;
+        return (SoWinRenderArea*)NativeWin.NewWidget("SoWinRenderArea", parent, name, buildInsideParent);
     }
 
-    /// <summary>new className(parent, name, buildInsideParent, flag, type): a viewer, viewing, with its headlight on and its scene manager.</summary>
+    /// <summary>new className(parent, name, buildInsideParent, flag, type): a viewer, viewing, with its headlight on.</summary>
     internal static SoWinFullViewer* SoWinFullViewer_new(sbyte* className, HWND__* parent, sbyte* name, int buildInsideParent, int flag, int type, int buildNow)
     {
         var native = NativeWin.NewWidget(new string(className), parent, name, buildInsideParent);
         *(int*)NativeStandIn.Slot(native, "Viewing") = 1;
         *(int*)NativeStandIn.Slot(native, "Headlight") = 1;
         *(int*)NativeStandIn.Slot(native, "Decoration") = (flag & 0x01) != 0 ? 1 : 0;
-        *(void**)NativeStandIn.Slot(native, "SceneManager") = NativeStandIn.New("SoSceneManager");
         return (SoWinFullViewer*)native;
     }
 

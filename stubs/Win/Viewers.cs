@@ -28,9 +28,7 @@ internal unsafe partial class Module1
         if (!seen.Add(new IntPtr(node))) return null;
         string name = NativeStandIn.ClassName(node);
         if (name != null && name.EndsWith("Camera")) return node;
-        List<IntPtr> children;
-        lock (NativeStandIn.Gate) children = new List<IntPtr>(NativeStandIn.Children(node));
-        foreach (var child in children)
+        foreach (var child in NativeStandIn.ChildrenCopy(new IntPtr(node)))
         {
             var found = FindCamera(child.ToPointer(), seen);
             if (found != null) return found;

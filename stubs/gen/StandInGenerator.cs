@@ -196,7 +196,6 @@ partial class Gen {
       sb.AppendLine($"{ind}internal enum {t.Name} {{ {string.Join(", ", t.Members)} }}");
       return;
     }
-    var layout = t.ValueOf != null ? "" : "";
     sb.Append($"{ind}internal unsafe partial struct {t.Name}{tp} {{");
     if (t.Nested.Count == 0 && t.ValueOf == null) { sb.AppendLine(" }"); return; }
     sb.AppendLine();
@@ -241,7 +240,6 @@ partial class Gen {
         } else continue;
         var si = sm.GetSymbolInfo(inv);
         if (si.Symbol != null) continue;
-        if (si.CandidateReason == CandidateReason.OverloadResolutionFailure && si.CandidateSymbols.Any(c => !IsGenMethod(c))) { }
         var ps = new List<string>(); bool bad = false;
         foreach (var a in inv.ArgumentList.Arguments) {
           var ex = a.Expression;
@@ -262,7 +260,6 @@ partial class Gen {
     });
     return bag.ToList();
   }
-  bool IsGenMethod(ISymbol s) => s.DeclaringSyntaxReferences.Any(r => r.SyntaxTree.FilePath.StartsWith("<gen"));
   static bool Accessible(ITypeSymbol t) {
     if (t is IPointerTypeSymbol p) return Accessible(p.PointedAtType);
     for (var c = t; c != null; c = c.ContainingType) if (c.DeclaredAccessibility == Accessibility.Private || c.DeclaredAccessibility == Accessibility.Protected || c.DeclaredAccessibility == Accessibility.ProtectedAndInternal) return false;
@@ -552,7 +549,6 @@ partial class Gen {
       if (ret != "void") body.Add(retDefault);
     } else if (hasHandle && getter) {
       body.Add($"var s = (byte*)NativeStandIn.Slot(p0, \"{key}\");");
-      int managed = 0;
       for (int i = 1; i < ps.Count; i++) {
         var k = Kind(ps[i], comp); var t = Strip(ps[i]);
         if (ps[i].StartsWith("out ") && k == "val") body.Add($"p{i} = *({t}*)s; s += sizeof({t});");
@@ -562,7 +558,7 @@ partial class Gen {
       if (rk == "val") body.Add($"return *({ret}*)s;");
       else if (rk == "ptrval") body.Add($"return ({ret})s;");
       else if (rk == "ptrobj") body.Add($"return ({ret})*(void**)s;");
-      else if (rk == "managed") body.Add($"return NativeStandIn.GetObject<{ret}>(p0, \"{key}{(managed > 0 ? "" : "")}\");");
+      else if (rk == "managed") body.Add($"return NativeStandIn.GetObject<{ret}>(p0, \"{key}\");");
       else if (ret != "void") body.Add(retDefault);
     } else if (ret != "void") body.Add(retDefault);
     if (body.Count == 2 && body[0].StartsWith("var s = ") && !Regex.IsMatch(body[1], @"\bs\b")) body.RemoveAt(0);
