@@ -65,10 +65,7 @@ unsafe partial class SoGLRenderAction {
       return *(global::IXLAVIK.Inventor.Actions.SoGLRenderAction.InvalidateCacheModes*)s;
     }
     // SoGLRenderAction.GetLogicalViewportRegion
-    internal static void* GetLogicalViewportRegion(global::SoGLRenderAction* p0) {
-      var s = (byte*)NativeStandIn.Slot(p0, "LogicalViewportRegion");
-      return (void*)*(void**)s;
-    }
+    internal static void* GetLogicalViewportRegion(global::SoGLRenderAction* p0) { return NativeStandIn.Slot(p0, "LogicalViewportRegion"); }
     // SoGLRenderAction.GetNumPasses
     internal static int GetNumPasses(global::SoGLRenderAction* p0) {
       var s = (byte*)NativeStandIn.Slot(p0, "NumPasses");
@@ -90,10 +87,7 @@ unsafe partial class SoGLRenderAction {
       return *(global::IXLAVIK.Inventor.Actions.SoGLRenderAction.TransparencyTypes*)s;
     }
     // SoGLRenderAction.GetViewportRegion
-    internal static void* GetViewportRegion(global::SoGLRenderAction* p0) {
-      var s = (byte*)NativeStandIn.Slot(p0, "ViewportRegion");
-      return (void*)*(void**)s;
-    }
+    internal static void* GetViewportRegion(global::SoGLRenderAction* p0) { return NativeStandIn.Slot(p0, "ViewportRegion"); }
     // SoGLRenderAction.HandleTransparency
     internal static int HandleTransparency(global::SoGLRenderAction* p0, int p1, int p2) { return default(int); }
     // SoGLRenderAction.IsAlphaTest
