@@ -8014,7 +8014,7 @@ internal unsafe partial class Module1 {
   }
   // SoMRCImageRW.Read
   internal static int SoMRCImageRW_read(global::SoMRCImageRW* p0, global::SbRasterImage* p1, ulong p2, int p3) { return default(int); }
-  // SoIndexedMarkerSet.AddMarker, SoMarkerSet.AddMarker
+  // SoMarkerSet.AddMarker
   internal static void SoMarkerSet_addMarker(int p0, global::IXLAVIK.Inventor.SbVec2s* p1, byte* p2, uint* p3, bool p4, bool p5) { }
   // SoModelMatrixElement.MakeEltIdentity
   internal static void SoModelMatrixElement_makeEltIdentity(global::SoModelMatrixElement* p0) { }
