@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -125,6 +126,29 @@ public class RenderingServiceTests
         var again = new TcpListener(IPAddress.Loopback, port);
         again.Start();
         again.Stop();
+    }
+
+    [Fact]
+    public void LoadBalancerClientRegistersAndUnregistersWithTheStandInBalancer()
+    {
+        var client = Private.Type("LoadBalancedRenderingService", "LoadBalancedRenderingService.LoadBalancerClient");
+        // Other tests point the client elsewhere; running its static initializer again gives back the address 037's code names.
+        client.TypeInitializer.Invoke(null, null);
+        var info = new ProcessStartInfo("mono", "\"" + Assembly.Load("LoadBalancer").Location + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+        using (var balancer = Process.Start(info))
+            try
+            {
+                Assert.StartsWith("The load balancer stand-in listens on http://127.0.0.1:8081/.", balancer.StandardOutput.ReadLine());
+                var args = new object[] { "127.0.0.1", (ushort)8082, null };
+                Assert.True((bool)client.GetMethod("RegisterInstance").Invoke(null, args));
+                Assert.Equal("Registered instance 1 at 127.0.0.1:8082", balancer.StandardOutput.ReadLine());
+                Assert.True((bool)client.GetMethod("UnregisterInstance").Invoke(null, new[] { args[2] }));
+                Assert.Equal("Removed instance 1 at 127.0.0.1:8082", balancer.StandardOutput.ReadLine());
+            }
+            finally
+            {
+                balancer.Kill();
+            }
     }
 
     [Fact]
