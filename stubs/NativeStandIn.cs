@@ -380,7 +380,16 @@ internal static unsafe partial class NativeStandIn
         }
     }
 
-    /// <summary>The native field named fieldName of a container: one block per (container, name), made on first use.</summary>
+    /// <summary>The one value a new node's multiple field starts with in the toolkit (class.field: its floats).</summary>
+    static readonly Dictionary<string, float[]> initialValues = new Dictionary<string, float[]>
+    {
+        { "SoMaterial.ambientColor", new[] { 0.2f, 0.2f, 0.2f } }, { "SoMaterial.diffuseColor", new[] { 0.8f, 0.8f, 0.8f } },
+        { "SoMaterial.specularColor", new[] { 0f, 0f, 0f } }, { "SoMaterial.emissiveColor", new[] { 0f, 0f, 0f } },
+        { "SoMaterial.shininess", new[] { 0.2f } }, { "SoMaterial.transparency", new[] { 0f } },
+    };
+
+    /// <summary>The native field named fieldName of a container: one block per (container, name), made on first use
+    /// (a multiple field of initialValues with its one value).</summary>
     internal static void* Field(void* container, string fieldName)
     {
         var c = new IntPtr(container);
@@ -393,6 +402,10 @@ internal static unsafe partial class NativeStandIn
             {
                 own[fieldName] = f = new IntPtr(New());
                 fieldOwners[f] = new KeyValuePair<IntPtr, string>(c, fieldName);
+                string className;
+                float[] initial;
+                if (classNames.TryGetValue(c, out className) && initialValues.TryGetValue(className + "." + fieldName, out initial))
+                    fixed (float* v = initial) MFSetValues(f.ToPointer(), 0, 1, v, initial.Length * sizeof(float));
             }
             return f.ToPointer();
         }

@@ -22,4 +22,19 @@ public class cappingGeometryTests
             Assert.True(intersect.polygon.Value);
         }
     }
+
+    [Fact]
+    public void TKeyTogglesTheIntersectionTransparency()
+    {
+        using (var form = new cappingGeometry.cappingGeometry())
+        {
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "m_viewer");
+            var material = Private.Get<SoMaterial>(form, "m_intersectMatl");
+
+            MedicalPrograms.Key(viewer, SoKeyboardEvent.Keys.T);
+            Assert.Equal(0.5f, material.transparency[0]);
+            MedicalPrograms.Key(viewer, SoKeyboardEvent.Keys.T);
+            Assert.Equal(0f, material.transparency[0]);
+        }
+    }
 }
