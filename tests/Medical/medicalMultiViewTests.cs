@@ -1,4 +1,8 @@
+using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Events;
+using IXLAVIK.Inventor.Nodes;
+using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Win;
 using IXLAVIK.Medical.Nodes;
 using IXLAVIK.VolumeViz.Nodes;
@@ -27,6 +31,25 @@ public class medicalMultiViewTests
             for (int i = 0; i < 30; i++)
                 MedicalPrograms.Key(grid, SoKeyboardEvent.Keys.DOWN_ARROW);
             Assert.Equal(0u, data.orthoSlize_Z[0, 0].sliceNumber.Value);
+            MedicalPrograms.CloseOthers(form);
+        }
+    }
+
+    [Fact]
+    public void RotatingTheJackTurnsTheObliqueCamera()
+    {
+        using (var form = new medicalMultiView.MainForm())
+        {
+            // The camera is found by its name once its first wrapper was collected.
+            Private.CollectGarbage();
+            var jack = new SoJackDragger();
+            jack.rotation.Value = SbRotation.Identity();
+            var sensor = new SoFieldSensor();
+            sensor.Attach(jack.rotation);
+            Private.Call(form, "obliqueRotationFieldSensorCB", sensor);
+
+            var camera = Private.Child<SoOrthographicCamera>(Private.Get<SoSeparator>(form, "rootOblique"), 0);
+            Assert.Equal(new SbRotation(new SbVec3f(0, 1, 0), new SbVec3f(0, 0, 1)), camera.orientation.Value);
             MedicalPrograms.CloseOthers(form);
         }
     }

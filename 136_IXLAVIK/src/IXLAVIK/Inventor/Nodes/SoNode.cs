@@ -64,7 +64,7 @@ using IXLAVIK.Inventor.Fields;
         {
             RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
             void* node = global::Module1.SoNode_getByName(name);
-            return node == null ? null : (SoNode)SoNetBase.GetManagedObject(node, typeof(SoNode));
+            return node == null ? null : (SoNode)SoUnmanagedObject.SoGetWrapper(new IntPtr(node), typeof(SoNode));
         }
 
         /// <summary>
