@@ -1,3 +1,5 @@
+// Stand-in for the toolkit's scene inspector IvTune, an outside tool that can't be had: a plain WPF window showing the
+// scene graph given to Start as a tree of its nodes, and nothing more. Built in the WPF library (toolkit-wpf), not the toolkit.
 namespace IXLAVIK.IvTune
 {
 using System.Windows;
