@@ -86,6 +86,16 @@ internal unsafe partial class UnmanagedCodeModule
         }
     }
 
+    static readonly IntPtr realTimeName = Marshal.StringToHGlobalAnsi("realTime");
+
+    /// <summary>realTime, set to the current time (as the sensor queues are processed).</summary>
+    internal static void* RealTimeNow()
+    {
+        var field = SoDB_GetGlobalField((sbyte*)realTimeName);
+        *(IXLAVIK.Inventor.SbTime*)NativeStandIn.Slot(field, "Value") = IXLAVIK.Inventor.SbTime.GetTimeOfDay();
+        return field;
+    }
+
     /// <summary>SoDB::createGlobalField: the field of that name, made of that type if there is none (null if
     /// there is one of another type).</summary>
     internal static global::SoField* SoDB_CreateGlobalField(sbyte* name, Type type)

@@ -2,7 +2,8 @@
 // A sensor made in .NET hands its native sensor a callback (SoSensor_setFunction). Scheduling puts the
 // native sensor in the timer queue (timer and alarm sensors, due at their trigger time) or in the delay
 // queue (the others, due at the next processing). SoDB.ProcessEvents (SoDB_ProcessEvents) triggers what
-// is due; a timer sensor is put back one interval later.
+// is due; a timer sensor is put back one interval later. Processing sets the global field realTime to the
+// current time, so the sensors attached to it are due each time.
 // Times are kept in the slots the generated getters read: "Interval", "BaseTime", "TriggerTime".
 using System;
 using System.Collections.Generic;
@@ -92,6 +93,7 @@ internal static unsafe partial class NativeStandIn
     internal static void ProcessSensors()
     {
         var due = new List<IntPtr>();
+        var realTime = new IntPtr(UnmanagedCodeModule.RealTimeNow());
         lock (gate)
         {
             double now = Now();
@@ -110,6 +112,8 @@ internal static unsafe partial class NativeStandIn
                     timerQueue.Add(s);
                 }
             }
+            foreach (var a in attached)
+                if (a.Value == realTime && !delayQueue.Contains(a.Key)) delayQueue.Add(a.Key);
             var delayed = new List<IntPtr>(delayQueue);
             delayed.Sort((a, b) => (*(uint*)Slot(a.ToPointer(), "Priority")).CompareTo(*(uint*)Slot(b.ToPointer(), "Priority")));
             delayQueue.Clear();

@@ -32,4 +32,24 @@ public class medicalAnatomicalViewsTests
             Assert.Equal(-1f, Direction(Private.Get<SbRotation>(form, "m_newCamOrientation"))[0], 4);
         }
     }
+
+    [Fact]
+    public void TheAnimationStepsWithRealTimeToTheAxialView()
+    {
+        using (var form = new medicalAnatomicalViews.MainForm())
+        {
+            var viewer = Private.Get<SoWinExaminerViewer>(form, "m_viewer");
+            SoDB.ProcessEvents(); // as the message loop does before a key comes: realTime is now
+            MedicalPrograms.Key(viewer, SoKeyboardEvent.Keys.A);
+            var sensor = Private.Get<SoFieldSensor>(form, "m_seekAnimationSensor");
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (sensor.GetAttachedField() != null && watch.ElapsedMilliseconds < 3000)
+            {
+                System.Threading.Thread.Sleep(50);
+                SoDB.ProcessEvents();
+            }
+            Assert.Null(sensor.GetAttachedField());
+            Assert.Equal(-1f, Direction(viewer.GetCamera().orientation.Value)[2], 4);
+        }
+    }
 }
