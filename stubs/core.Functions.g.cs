@@ -1292,8 +1292,6 @@ internal unsafe partial class Module1 {
     var s = (byte*)NativeStandIn.Slot(p0, "DebugString");
     return (void*)*(void**)s;
   }
-  // SoError.Post
-  internal static void ccq(sbyte* p0) { }
   // SoLineSet.NativeDerivedClassInit
   internal static void ccqu() { }
   // SoLocalBBoxMatrixElement.NativeDerivedClassInit

@@ -27,4 +27,15 @@ public class VolumePickingGpuTests
             Assert.Equal(0f, swatch.transparency[0]);
         }
     }
+
+    [Fact]
+    public void TheNodesMissingFromInfoIvArePostedAsErrors()
+    {
+        var errors = new System.IO.StringWriter();
+        var console = System.Console.Error;
+        System.Console.SetError(errors);
+        try { new VolumePickingGpu.MainForm().Dispose(); }
+        finally { System.Console.SetError(console); }
+        Assert.Contains("Cannot find SoMaterial named VOXELMAT in the scene graph.", errors.ToString());
+    }
 }
