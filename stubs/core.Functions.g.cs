@@ -8201,8 +8201,6 @@ internal unsafe partial class Module1 {
   internal static int SoSpotLightManip_readChildren(global::SoSpotLightManip* p0, global::SoInput* p1) { return default(int); }
   // SoSwitch.DoChild
   internal static void SoSwitch_doChild(global::SoSwitch* p0, global::SoAction* p1, int p2) { }
-  // SoSystemTimerTask.Run
-  internal static void SoSystemTimerTask_run(global::SoSystemTimerTask* p0) { }
   // SoTangentCache.Set
   internal static void SoTangentCache_set(global::SoTangentCache* p0, int p1, global::SbVec3f* p2, int p3, int p4) { }
   // SoTangentElement.Get
@@ -13493,8 +13491,6 @@ internal unsafe partial class UnmanagedCodeModule {
   internal static void SoDB_SetNumRenderCaches(int p0) { }
   // SoDB.SetRenderCacheMode
   internal static void SoDB_SetRenderCacheMode(global::SoDB.RenderCacheMode p0) { }
-  // SoDB.SetSystemTimer
-  internal static void SoDB_SetSystemTimer(global::SoSystemTimer* p0) { var s = (byte*)NativeStandIn.Slot(p0, "SystemTimer"); }
   // SoDB.ThreadInit
   internal static void SoDB_ThreadInit() { }
   // SoDB.Writelock

@@ -3,7 +3,8 @@
 // native sensor in the timer queue (timer and alarm sensors, due at their trigger time) or in the delay
 // queue (the others, due at the next processing). SoDB.ProcessEvents (SoDB_ProcessEvents) triggers what
 // is due; a timer sensor is put back one interval later. Processing sets the global field realTime to the
-// current time, so the sensors attached to it are due each time.
+// current time, so the sensors attached to it are due each time. A system timer handed in (SoDB::setSystemTimer)
+// is given a task that processes the queues every 10 ms, and is started while sensors wait.
 // Times are kept in the slots the generated getters read: "Interval", "BaseTime", "TriggerTime".
 using System;
 using System.Collections.Generic;
@@ -13,6 +14,7 @@ internal static unsafe partial class NativeStandIn
     static readonly List<IntPtr> delayQueue = new List<IntPtr>();
     static readonly List<IntPtr> timerQueue = new List<IntPtr>();
     static readonly Dictionary<IntPtr, IntPtr> attached = new Dictionary<IntPtr, IntPtr>();
+    static IXLAVIK.Inventor.Sensors.SoSystemTimer systemTimer;
 
     static bool InTimerQueue(void* sensor)
     {
@@ -65,6 +67,7 @@ internal static unsafe partial class NativeStandIn
             }
             else if (!delayQueue.Contains(s)) delayQueue.Add(s);
         }
+        StartSystemTimer();
     }
 
     internal static void Unschedule(void* sensor)
@@ -122,6 +125,28 @@ internal static unsafe partial class NativeStandIn
         foreach (var s in due) Trigger(s);
     }
 
+    /// <summary>SoDB::setSystemTimer: the timer processes the queues (its task), every 10 ms, as the WinForms
+    /// message loop does (SensorPump).</summary>
+    internal static void SetSystemTimer(void* timer)
+    {
+        var kept = (IXLAVIK.Inventor.Sensors.SoSystemTimer)Wrap(timer, typeof(IXLAVIK.Inventor.Sensors.SoSystemTimer));
+        if (kept != null)
+        {
+            kept.SetTask((IXLAVIK.Inventor.Sensors.SoSystemTimerTask)Wrap(New("SoSystemTimerTask"), typeof(IXLAVIK.Inventor.Sensors.SoSystemTimerTask)));
+            kept.SetRepeat(true);
+            kept.SetDelay(10);
+        }
+        systemTimer = kept;
+        lock (gate) if (timerQueue.Count == 0 && delayQueue.Count == 0) return;
+        StartSystemTimer();
+    }
+
+    static void StartSystemTimer()
+    {
+        var timer = systemTimer;
+        if (timer != null && !timer.IsPending()) timer.Start();
+    }
+
     internal static void Attach(void* sensor, void* watched)
     {
         lock (gate)
@@ -157,6 +182,9 @@ internal unsafe partial class Module1
         NativeStandIn.Delete(sensor);
     }
 
+    /// <summary>SoSystemTimerTask::run: the task a system timer is given processes the sensor queues.</summary>
+    internal static void SoSystemTimerTask_run(global::SoSystemTimerTask* task) { NativeStandIn.ProcessSensors(); }
+
     internal static int SoSensor_isScheduled(global::SoSensor* sensor) { return NativeStandIn.IsScheduled(sensor) ? 1 : 0; }
 
     internal static void SoTimerSensor_setInterval(global::SoTimerSensor* sensor, global::SbTime* interval)
@@ -186,4 +214,6 @@ internal unsafe partial class UnmanagedCodeModule
 {
     /// <summary>SoDB::processEvents</summary>
     internal static void SoDB_ProcessEvents() { NativeStandIn.ProcessSensors(); }
+
+    internal static void SoDB_SetSystemTimer(global::SoSystemTimer* timer) { NativeStandIn.SetSystemTimer(timer); }
 }
