@@ -32,4 +32,20 @@ public class VolRendTests
             Assert.Equal(SoSwitch.SO_SWITCH_NONE, graph.VolRenderSwitch.VolumeClippingSwitch.whichChild.Value);
         }
     }
+
+    [Fact]
+    public void ClippingTabSetsPassesAndClipOutsideOnTheClippingGroup()
+    {
+        using (var form = new VolRend.MainForm())
+        {
+            var group = VolRendGraph.Instance.VolRenderSwitch.VolClippingGroup;
+            Private.Get<AdvancedControls.RealSlider>(ClippingControl.Instance, "clippingPasses").Value = 3;
+            Assert.Equal(3, group.numPasses.Value);
+            // The box starts checked: unchecked, then checked again.
+            var clipOutside = Private.Get<CheckBox>(ClippingControl.Instance, "clipOutside");
+            clipOutside.Checked = false;
+            clipOutside.Checked = true;
+            Assert.True(group.clipOutside.Value);
+        }
+    }
 }

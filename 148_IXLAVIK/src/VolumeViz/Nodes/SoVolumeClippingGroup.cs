@@ -163,6 +163,13 @@ using IXLAVIK.Inventor.Sensors;
             }
         }
 
+        protected new unsafe void InitializeManagedFields()
+        {
+            m_numPasses = new IXLAVIK.Inventor.Fields.SoSFInt32(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "numPasses")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            m_clipOutside = new IXLAVIK.Inventor.Fields.SoSFBool(new IntPtr(global::Module1.SoFieldContainer_addField(UnmanagedHandle.ToPointer(), "clipOutside")), SoNetBase.ConstructorCommand.CreateFromInstance);
+            base.InitializeManagedFields();
+        }
+
         public unsafe SoVolumeClippingGroup() : this(new IntPtr(global::Module1.NewNativeObject("SoVolumeClippingGroup")), SoNetBase.ConstructorCommand.CreateInstance) { }
 
         [DllImport("VolumeViz", ExactSpelling = true)]
