@@ -121,10 +121,10 @@ namespace TestStepAction
             
             SoSearchStepAction searchStepAction = new SoSearchStepAction();
             searchStepAction.SetInterest(SoSearchAction.Interests.ALL);
-            searchStepAction.SetFind((int)SoSearchStepAction.LookFors.NODE);
+            searchStepAction.SetFind((int)SoSearchStepAction.LookFors.TYPE);
             searchStepAction.SetType(typeof(IXLAVIK.Inventor.Nodes.SoNode));
-            searchStepAction.Apply(_root);
             searchStepAction.AddingPathCallBack = new IXLAVIK.Inventor.Actions.SoSearchStepAction.AddingPathCB(SearchStepActionCB);
+            searchStepAction.Apply(_root);
 
             // Set material to blue
             SoMaterial mat = new SoMaterial();
