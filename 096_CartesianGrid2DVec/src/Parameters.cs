@@ -273,7 +273,7 @@ namespace CartesianGrid2DVec
 			this.comboBoxTypeOfElimination.Name = "comboBoxTypeOfElimination";
 			this.comboBoxTypeOfElimination.Size = new System.Drawing.Size(208, 21);
 			this.comboBoxTypeOfElimination.TabIndex = 4;
-			this.comboBoxTypeOfElimination.Click += new System.EventHandler(this.comboBoxTypeOfElimination_Click);
+			this.comboBoxTypeOfElimination.SelectedIndexChanged += new System.EventHandler(this.comboBoxTypeOfElimination_SelectedIndexChanged);
 			// 
 			// trackBarMinLength
 			// 
@@ -1026,7 +1026,7 @@ namespace CartesianGrid2DVec
 		/// <summary>
 		/// Gives each factor box its start value, then fills every combo box from its array and
 		/// picks a default. Setting SelectedIndex fires the SelectedIndexChanged handlers, so every
-		/// combo default except elimination is pushed to MeshVec here.
+		/// combo default is pushed to MeshVec here.
 		/// </summary>
 		private void Initialize ()
 		{
@@ -1056,8 +1056,6 @@ namespace CartesianGrid2DVec
 			{
 				comboBoxTypeOfElimination.Items.Add (eliminationStatus);
 			}
-			// This handler is wired to Click, not to a selection change, so this initial selection
-			// does not reach MeshVec.
 			comboBoxTypeOfElimination.SelectedIndex=0;
 			//2
 			foreach (BodyShapes bodyShapes in comboBodyTypeItems)
@@ -1157,10 +1155,10 @@ namespace CartesianGrid2DVec
 		}
 
 		/// <summary>
-		/// Reads SelectedItem at the moment of the click. The cast holds because the box only
+		/// Reads SelectedItem once the selection has changed. The cast holds because the box only
 		/// contains EliminationStatusType values added in Initialize.
 		/// </summary>
-		private void comboBoxTypeOfElimination_Click(object sender, System.EventArgs e)
+		private void comboBoxTypeOfElimination_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			_cartesianGrid2DVec.MeshVec.eliminationStatus.Value=((EliminationStatusType) comboBoxTypeOfElimination.SelectedItem);
 		}

@@ -84,6 +84,17 @@ public class MeshProgramsTests
     }
 
     [Fact]
+    public void CartesianGrid2DVecEliminationComboAppliesTheChosenType()
+    {
+        using (var form = new CartesianGrid2DVec.CartesianGrid2DVec())
+        {
+            form.Start();
+            Private.Get<ComboBox>(Private.Get<CartesianGrid2DVec.Parameters>(form, "_p"), "comboBoxTypeOfElimination").SelectedIndex = 2;
+            Assert.Equal(PoMesh2DVec.EliminationStatusType.TOO_SMALL_OR_LONG, form.MeshVec.eliminationStatus.Value);
+        }
+    }
+
+    [Fact]
     public void MeshFilledMapsTheFileValuesInFiveLevels()
     {
         using (var form = new MeshFilled.MeshFilled())
