@@ -1514,10 +1514,18 @@ namespace Meteo2D
 
         private void checkBoxRandomStart_Click(object sender, System.EventArgs e)
         {
+            _meshViewer.streamViewer.SetAnimationRandomStart(this.checkBoxRandomStart.Checked);
         }
 
         private void trackBarParticleTimeStep_ValueChanged(object sender, System.EventArgs e)
         {
+            try
+            {
+                _meshViewer.streamViewer.SetAnimationTimeStep(System.Convert.ToSingle(this.advancedTextBoxParticleTimeStep.Text.Replace(",", decimalSep)));
+            }
+            catch (System.Exception)
+            {
+            }
         }
 
         /// <summary>

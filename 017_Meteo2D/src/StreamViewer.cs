@@ -467,5 +467,27 @@ public class StreamViewer
         _MeshStreamTadpole.lengthFactor.Value = length;
     }
 
+    /**
+     * Sets whether the particles of the animations start at random times
+     * @param randomized bool
+     */
+    public void SetAnimationRandomStart(bool randomized)
+    {
+        _MeshStreamPoint.isStartRandomized.Value = randomized;
+        _MeshStreamSphere.isStartRandomized.Value = randomized;
+        _MeshStreamLineParticle.isStartRandomized.Value = randomized;
+        _MeshStreamTadpole.isStartRandomized.Value = randomized;
+    }
+
+    /**
+     * Sets the time step of the particle animations
+     * @param timeStep float
+     */
+    public void SetAnimationTimeStep(float timeStep)
+    {
+        // The sphere, line and tadpole motions are connected to the point motion's time step.
+        _MeshStreamPoint.timeStep.Value = timeStep;
+    }
+
 }
 }

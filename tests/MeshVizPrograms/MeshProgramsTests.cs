@@ -55,6 +55,22 @@ public class MeshProgramsTests
     }
 
     [Fact]
+    public void Meteo2DStreamTabSetsRandomStartAndTimeStepOnTheParticles()
+    {
+        using (var form = new Meteo2D.Meteo2D())
+        {
+            form.Start();
+            var parameters = Private.Get<Meteo2D.Parameters>(form, "parameterWindow");
+            var stream = Private.Get<Meteo2D.MeshViewer>(form, "_meshViewer").streamViewer;
+            Private.Get<CheckBox>(parameters, "checkBoxRandomStart").Checked = true;
+            Private.Call(parameters, "checkBoxRandomStart_Click", null, System.EventArgs.Empty);
+            Assert.True(Private.Get<PoStreamTadpoleMotion>(stream, "_MeshStreamTadpole").isStartRandomized.Value);
+            Private.Get<AdvancedControls.AdvancedTextBox>(parameters, "advancedTextBoxParticleTimeStep").Text = "0.5";
+            Assert.Equal(0.5f, Private.Get<PoStreamPointMotion>(stream, "_MeshStreamPoint").timeStep.Value);
+        }
+    }
+
+    [Fact]
     public void MeshThresholdHidesTheUndefinedValue()
     {
         using (var form = new MeshThreshold.MeshThreshold())
