@@ -55,6 +55,22 @@ public class MeshProgramsTests
     }
 
     [Fact]
+    public void Meteo2DStreamTabSetsRandomStartAndTimeStepOnTheParticles()
+    {
+        using (var form = new Meteo2D.Meteo2D())
+        {
+            form.Start();
+            var parameters = Private.Get<Meteo2D.Parameters>(form, "parameterWindow");
+            var stream = Private.Get<Meteo2D.MeshViewer>(form, "_meshViewer").streamViewer;
+            Private.Get<CheckBox>(parameters, "checkBoxRandomStart").Checked = true;
+            Private.Call(parameters, "checkBoxRandomStart_Click", null, System.EventArgs.Empty);
+            Assert.True(Private.Get<PoStreamTadpoleMotion>(stream, "_MeshStreamTadpole").isStartRandomized.Value);
+            Private.Get<AdvancedControls.AdvancedTextBox>(parameters, "advancedTextBoxParticleTimeStep").Text = "0.5";
+            Assert.Equal(0.5f, Private.Get<PoStreamPointMotion>(stream, "_MeshStreamPoint").timeStep.Value);
+        }
+    }
+
+    [Fact]
     public void MeshThresholdHidesTheUndefinedValue()
     {
         using (var form = new MeshThreshold.MeshThreshold())
@@ -80,6 +96,17 @@ public class MeshProgramsTests
             Private.Get<CheckBox>(p, "checkBoxMeshLine").Checked = false;
             Private.Call(p, "checkBoxMeshLine_Click", null, System.EventArgs.Empty);
             Assert.Equal(SoSwitch.SO_SWITCH_NONE, form.MeshLineSwitch.whichChild.Value);
+        }
+    }
+
+    [Fact]
+    public void CartesianGrid2DVecEliminationComboAppliesTheChosenType()
+    {
+        using (var form = new CartesianGrid2DVec.CartesianGrid2DVec())
+        {
+            form.Start();
+            Private.Get<ComboBox>(Private.Get<CartesianGrid2DVec.Parameters>(form, "_p"), "comboBoxTypeOfElimination").SelectedIndex = 2;
+            Assert.Equal(PoMesh2DVec.EliminationStatusType.TOO_SMALL_OR_LONG, form.MeshVec.eliminationStatus.Value);
         }
     }
 
