@@ -11443,16 +11443,6 @@ internal unsafe partial class NativeIvSoSceneManager {
   }
   // SoSceneManager.GetDefaultRedrawPriority
   internal static uint getDefaultRedrawPriority() { return default(uint); }
-  // SoSceneManager.GetGLRenderAction
-  internal static global::IXLAVIK.Inventor.Actions.SoGLRenderAction* getGLRenderAction(global::IXLAVIK.Inventor.SoSceneManager* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "GLRenderAction");
-    return (global::IXLAVIK.Inventor.Actions.SoGLRenderAction*)*(void**)s;
-  }
-  // SoSceneManager.GetGLRenderAction
-  internal static global::IXLAVIK.Inventor.Actions.SoGLRenderAction* getGLRenderAction(global::IXLAVIK.Inventor.SoSceneManager* p0, int p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "GLRenderAction");
-    return (global::IXLAVIK.Inventor.Actions.SoGLRenderAction*)*(void**)s;
-  }
   // SoSceneManager.GetHandleEventAction
   internal static global::IXLAVIK.Inventor.Actions.SoHandleEventAction* getHandleEventAction(global::IXLAVIK.Inventor.SoSceneManager* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "HandleEventAction");
@@ -11468,11 +11458,6 @@ internal unsafe partial class NativeIvSoSceneManager {
     var s = (byte*)NativeStandIn.Slot(p0, "RedrawPriority");
     return *(uint*)s;
   }
-  // SoSceneManager.GetSize
-  internal static global::System.IntPtr getSize(global::IXLAVIK.Inventor.SoSceneManager* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Size");
-    return *(global::System.IntPtr*)s;
-  }
   // SoSceneManager.GetStillSuperSamplingDelay
   internal static float getStillSuperSamplingDelay(global::IXLAVIK.Inventor.SoSceneManager* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "StillSuperSamplingDelay");
@@ -11482,11 +11467,6 @@ internal unsafe partial class NativeIvSoSceneManager {
   internal static float getStillSuperSamplingQuality(global::IXLAVIK.Inventor.SoSceneManager* p0) {
     var s = (byte*)NativeStandIn.Slot(p0, "StillSuperSamplingQuality");
     return *(float*)s;
-  }
-  // SoSceneManager.GetWindowSize
-  internal static global::System.IntPtr getWindowSize(global::IXLAVIK.Inventor.SoSceneManager* p0) {
-    var s = (byte*)NativeStandIn.Slot(p0, "WindowSize");
-    return *(global::System.IntPtr*)s;
   }
   // SoSceneManager.IsAutoInteractiveMode
   internal static int isAutoInteractiveMode(global::IXLAVIK.Inventor.SoSceneManager* p0) {
@@ -11509,23 +11489,6 @@ internal unsafe partial class NativeIvSoSceneManager {
   internal static void reinitialize(global::IXLAVIK.Inventor.SoSceneManager* p0) { }
   // SoSceneManager.ScheduleRedraw
   internal static void scheduleRedraw(global::IXLAVIK.Inventor.SoSceneManager* p0) { }
-  // SoSceneManager.SetAntialiasing
-  internal static void setAntialiasing(global::IXLAVIK.Inventor.SoSceneManager* p0, float p1, int p2) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Antialiasing");
-    *(float*)s = p1; s += sizeof(float);
-    *(int*)s = p2; s += sizeof(int);
-  }
-  // SoSceneManager.SetAntialiasing
-  internal static void setAntialiasing(global::IXLAVIK.Inventor.SoSceneManager* p0, global::IXLAVIK.Inventor.Antialiasing.SoAntialiasingParameters* p1) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Antialiasing");
-    *(void**)s = p1; s += sizeof(void*);
-  }
-  // SoSceneManager.SetAntialiasing
-  internal static void setAntialiasing(global::IXLAVIK.Inventor.SoSceneManager* p0, int p1, int p2) {
-    var s = (byte*)NativeStandIn.Slot(p0, "Antialiasing");
-    *(int*)s = p1; s += sizeof(int);
-    *(int*)s = p2; s += sizeof(int);
-  }
   // SoSceneManager.SetAntialiasingEventListener
   internal static void setAntialiasingEventListener(global::IXLAVIK.Inventor.SoSceneManager* p0, global::IXLAVIK.Inventor.Antialiasing.SiAntialiasingEventListener* p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "AntialiasingEventListener");
@@ -11576,12 +11539,6 @@ internal unsafe partial class NativeIvSoSceneManager {
   internal static void setRedrawPriority(global::IXLAVIK.Inventor.SoSceneManager* p0, uint p1) {
     var s = (byte*)NativeStandIn.Slot(p0, "RedrawPriority");
     *(uint*)s = p1; s += sizeof(uint);
-  }
-  // SoSceneManager.SetStillSuperSampling
-  internal static void setStillSuperSampling(global::IXLAVIK.Inventor.SoSceneManager* p0, float p1, float p2) {
-    var s = (byte*)NativeStandIn.Slot(p0, "StillSuperSampling");
-    *(float*)s = p1; s += sizeof(float);
-    *(float*)s = p2; s += sizeof(float);
   }
   // SoSceneManager.UpdateRealTimeSensor
   internal static void updateRealTimeSensor(global::IXLAVIK.Inventor.SoSceneManager* p0) { }

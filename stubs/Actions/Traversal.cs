@@ -411,6 +411,49 @@ internal unsafe partial class NativeIvSoSceneManager
         *(IXLAVIK.Inventor.SbVec2s*)NativeStandIn.Slot(mgr, "Size") = *(IXLAVIK.Inventor.SbVec2s*)size;
     }
 
+    /// <summary>The sizes kept above, where they are kept.</summary>
+    internal static System.IntPtr getSize(IXLAVIK.Inventor.SoSceneManager* mgr) { return new System.IntPtr(NativeStandIn.Slot(mgr, "Size")); }
+
+    internal static System.IntPtr getWindowSize(IXLAVIK.Inventor.SoSceneManager* mgr) { return new System.IntPtr(NativeStandIn.Slot(mgr, "WindowSize")); }
+
+    /// <summary>A scene manager always has its render action: the one set, else one made (on the default
+    /// viewport region) on first request and kept.</summary>
+    internal static IXLAVIK.Inventor.Actions.SoGLRenderAction* getGLRenderAction(IXLAVIK.Inventor.SoSceneManager* mgr)
+    {
+        var kept = (void**)NativeStandIn.Slot(mgr, "GLRenderAction");
+        if (*kept == null)
+        {
+            var region = IXLAVIK.Inventor.SbViewportRegion.Default;
+            *kept = Module1.SoGLRenderAction_new((global::SbViewportRegion*)&region);
+        }
+        return (IXLAVIK.Inventor.Actions.SoGLRenderAction*)*kept;
+    }
+
+    internal static IXLAVIK.Inventor.Actions.SoGLRenderAction* getGLRenderAction(IXLAVIK.Inventor.SoSceneManager* mgr, int i) { return getGLRenderAction(mgr); }
+
+    /// <summary>Antialiasing and still super-sampling are kept where their getters read them. The obsolete
+    /// (smoothing, numPasses) overload is here too, else its call binds to the (quality, mode) one.</summary>
+    internal static void setAntialiasing(IXLAVIK.Inventor.SoSceneManager* mgr, float quality, int mode)
+    {
+        *(float*)NativeStandIn.Slot(mgr, "AntialiasingQuality") = quality;
+        *(int*)NativeStandIn.Slot(mgr, "AntialiasingMode") = mode;
+    }
+
+    internal static void setAntialiasing(IXLAVIK.Inventor.SoSceneManager* mgr, IXLAVIK.Inventor.Antialiasing.SoAntialiasingParameters* parameters) { *(void**)NativeStandIn.Slot(mgr, "AntialiasingParameters") = parameters; }
+
+    internal static void setAntialiasing(IXLAVIK.Inventor.SoSceneManager* mgr, int smoothing, int numPasses)
+    {
+        var s = (int*)NativeStandIn.Slot(mgr, "Antialiasing");
+        s[0] = smoothing;
+        s[1] = numPasses;
+    }
+
+    internal static void setStillSuperSampling(IXLAVIK.Inventor.SoSceneManager* mgr, float quality, float delay)
+    {
+        *(float*)NativeStandIn.Slot(mgr, "StillSuperSamplingQuality") = quality;
+        *(float*)NativeStandIn.Slot(mgr, "StillSuperSamplingDelay") = delay;
+    }
+
     internal static void SoSceneManager_setShareContext(global::SoSceneManager* mgr, global::SbGLShareContext* sc, int issueDestroyContext) { }
 }
 
