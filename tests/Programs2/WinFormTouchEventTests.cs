@@ -2,8 +2,11 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
+using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Gestures.Events;
 using IXLAVIK.Inventor.Nodes;
+using IXLAVIK.Inventor.Touch;
+using IXLAVIK.Inventor.Touch.Events;
 using IXLAVIK.Inventor.Win;
 using Xunit;
 
@@ -31,6 +34,23 @@ public class WinFormTouchEventTests
             Programs2.Send(area.GetSceneGraph(), LongTap());
             SbColor after = coneMaterial.diffuseColor[0];
             Assert.NotEqual(new[] { 1f, 0f, 0f }, new[] { after[0], after[1], after[2] });
+        }
+    }
+
+    [Fact]
+    public void OneFingerPanReadsTheSceneManagerSize()
+    {
+        using (var form = new WinFormTouchEvent.MainForm())
+        {
+            var area = Private.Get<SoWinRenderArea>(form, "renderArea");
+            area.GetSceneManager().SetSize(new SbVec2s(400, 300));
+            var touch = new SoTouchEvent();
+            touch.SetTouchManager(new SoTouchManager(area.GetSceneManager()));
+
+            var action = new SoHandleEventAction(area.GetViewportRegion());
+            action.SetEvent(touch);
+            action.Apply(area.GetSceneGraph());
+            Assert.True(action.IsHandled());
         }
     }
 }
