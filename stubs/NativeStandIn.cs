@@ -388,8 +388,21 @@ internal static unsafe partial class NativeStandIn
         { "SoMaterial.shininess", new[] { 0.2f } }, { "SoMaterial.transparency", new[] { 0f } },
     };
 
+    /// <summary>The value a new node's single field starts with in the toolkit, where it is not 0 (class.field: its floats).</summary>
+    static readonly Dictionary<string, float[]> initialSingleValues = new Dictionary<string, float[]>
+    {
+        { "SoOrthographicCamera.position", new[] { 0f, 0f, 1f } }, { "SoOrthographicCamera.orientation", new[] { 0f, 0f, 0f, 1f } },
+        { "SoOrthographicCamera.aspectRatio", new[] { 1f } }, { "SoOrthographicCamera.nearDistance", new[] { 1f } },
+        { "SoOrthographicCamera.farDistance", new[] { 10f } }, { "SoOrthographicCamera.focalDistance", new[] { 5f } },
+        { "SoOrthographicCamera.height", new[] { 2f } },
+        { "SoPerspectiveCamera.position", new[] { 0f, 0f, 1f } }, { "SoPerspectiveCamera.orientation", new[] { 0f, 0f, 0f, 1f } },
+        { "SoPerspectiveCamera.aspectRatio", new[] { 1f } }, { "SoPerspectiveCamera.nearDistance", new[] { 1f } },
+        { "SoPerspectiveCamera.farDistance", new[] { 10f } }, { "SoPerspectiveCamera.focalDistance", new[] { 5f } },
+        { "SoPerspectiveCamera.heightAngle", new[] { 0.785398f } },
+    };
+
     /// <summary>The native field named fieldName of a container: one block per (container, name), made on first use
-    /// (a multiple field of initialValues with its one value).</summary>
+    /// (a multiple field of initialValues with its one value, a single field of initialSingleValues with its value).</summary>
     internal static void* Field(void* container, string fieldName)
     {
         var c = new IntPtr(container);
@@ -406,6 +419,8 @@ internal static unsafe partial class NativeStandIn
                 float[] initial;
                 if (classNames.TryGetValue(c, out className) && initialValues.TryGetValue(className + "." + fieldName, out initial))
                     fixed (float* v = initial) MFSetValues(f.ToPointer(), 0, 1, v, initial.Length * sizeof(float));
+                else if (className != null && initialSingleValues.TryGetValue(className + "." + fieldName, out initial))
+                    Marshal.Copy(initial, 0, new IntPtr(Slot(f.ToPointer(), "Value")), initial.Length);
             }
             return f.ToPointer();
         }

@@ -456,11 +456,6 @@ internal unsafe partial class Module1 {
     if (p5 != null) *p5 = *(global::IXLAVIK.Inventor.SbRotation*)s; s += sizeof(global::IXLAVIK.Inventor.SbRotation);
     if (p6 != null) *p6 = *(global::IXLAVIK.Inventor.SbViewVolume*)s; s += sizeof(global::IXLAVIK.Inventor.SbViewVolume);
   }
-  // SoCamera.GetViewVolume
-  internal static void SoCamera_getViewVolumeAspect(global::SoCamera* p0, float p1, global::IXLAVIK.Inventor.SbViewVolume* p2) {
-    var s = (byte*)NativeStandIn.Slot(p0, "ViewVolume");
-    if (p2 != null) *p2 = *(global::IXLAVIK.Inventor.SbViewVolume*)s; s += sizeof(global::IXLAVIK.Inventor.SbViewVolume);
-  }
   // SoCamera.Jitter
   internal static void SoCamera_jitter(global::SoCamera* p0, int p1, int p2, global::IXLAVIK.Inventor.SbViewportRegion* p3, global::IXLAVIK.Inventor.SbVec3f* p4) { }
   // SoCamera.ScaleHeight

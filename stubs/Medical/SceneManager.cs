@@ -1,6 +1,6 @@
 // Stand-in for the toolkit's native core: a render area's scene manager (036, 052, 080, 097 hand it the keys their
 // viewer callback takes). The render area makes it the first time it is asked for; it manages the render area's
-// scene graph.
+// scene graph and has the size of its window.
 namespace IXLAVIK.Inventor
 {
     internal unsafe partial class Module1
@@ -15,6 +15,14 @@ namespace IXLAVIK.Inventor
                 NativeStandIn.SetObject(p0, "SceneManagerWrapper", NativeStandIn.Wrap(*kept, typeof(SoSceneManager)));
             }
             *(void**)NativeStandIn.Slot(*kept, "SceneGraph") = *(void**)NativeStandIn.Slot(p0, "SceneGraph");
+            var widget = NativeWin.Widget(p0);
+            if (widget != null)
+            {
+                // A render area sizes its scene manager with its window.
+                var size = new SbVec2s((short)widget.Width, (short)widget.Height);
+                *(SbVec2s*)NativeStandIn.Slot(*kept, "Size") = size;
+                *(SbVec2s*)NativeStandIn.Slot(*kept, "WindowSize") = size;
+            }
             return (global::SoSceneManager*)*kept;
         }
     }

@@ -42,8 +42,8 @@ public class WinFormTouchEventTests
     {
         using (var form = new WinFormTouchEvent.MainForm())
         {
+            form.Show();
             var area = Private.Get<SoWinRenderArea>(form, "renderArea");
-            area.GetSceneManager().SetSize(new SbVec2s(400, 300));
             var touch = new SoTouchEvent();
             touch.SetTouchManager(new SoTouchManager(area.GetSceneManager()));
 
@@ -51,6 +51,8 @@ public class WinFormTouchEventTests
             action.SetEvent(touch);
             action.Apply(area.GetSceneGraph());
             Assert.True(action.IsHandled());
+            SbVec3f position = Private.Get<SoOrthographicCamera>(form, "Camera").position.Value;
+            Assert.All(new[] { position[0], position[1], position[2] }, c => Assert.False(float.IsNaN(c) || float.IsInfinity(c)));
         }
     }
 }
