@@ -20,8 +20,8 @@ namespace IXLAVIK.Inventor
             {
                 // A render area sizes its scene manager with its window.
                 var size = new SbVec2s((short)widget.Width, (short)widget.Height);
-                *(SbVec2s*)NativeStandIn.Slot(*kept, "Size") = size;
-                *(SbVec2s*)NativeStandIn.Slot(*kept, "WindowSize") = size;
+                global::NativeIvSoSceneManager.SoSceneManager_setSize((global::SoSceneManager*)*kept, (global::SbVec2s*)&size, 1f);
+                global::NativeIvSoSceneManager.SoSceneManager_setWindowSize((global::SoSceneManager*)*kept, (global::SbVec2s*)&size, 1f);
             }
             return (global::SoSceneManager*)*kept;
         }
