@@ -176,13 +176,20 @@ namespace Images {
 
             _myOffscreen.SetViewportRegion( _vport );
             _myOffscreen.SetMaxTileSize( _subTileSize );
-            _myOffscreen.SetShareContext( _viewer.GetShareContext() );
-            _myOffscreen.SetComponents( SoOffscreenRenderer.Components.RGB );
-            _myOffscreen.SetBackgroundColor( _viewer.GetBackgroundColor() );
+            int formatIndex = 0;
+            Invoke( new Action( () => {
+                _myOffscreen.SetShareContext( _viewer.GetShareContext() );
+                _myOffscreen.SetComponents( SoOffscreenRenderer.Components.RGB );
+                _myOffscreen.SetBackgroundColor( _viewer.GetBackgroundColor() );
+                formatIndex = ComboFileFormat.SelectedIndex;
+            } ) );
             // The callback runs during Render. On the worker path that is the background thread,
             // and ReportProgress hands the value to the UI thread.
             _myOffscreen.AbortCallback = ( subimage, count ) => {
                 if( offscreenWorker != null ) {
+                    if( offscreenWorker.CancellationPending ) {
+                        return SoOffscreenRenderer.AbortCodes.ABORT;
+                    }
                     // Progress is (count + 1) / subimage as a percentage. For example, subimage 4
                     // and count 1 give 50.
                     offscreenWorker.ReportProgress( ( int )( ( count + 1 ) / ( float )subimage * 100 ) );
@@ -191,9 +198,13 @@ namespace Images {
             };
 
             _myOffscreen.Render( _root );
+            if( offscreenWorker != null && offscreenWorker.CancellationPending ) {
+                e.Cancel = true;
+                return;
+            }
             // These case numbers follow the order of _fileFormatItems. Reordering that array
             // changes which writer runs for a given entry.
-            switch(ComboFileFormat.SelectedIndex) {
+            switch(formatIndex) {
                 case 0:
                     _myOffscreen.WriteToJPEG( _fileName + ".jpg" );
                     break;
