@@ -36,6 +36,9 @@ namespace MPEGNavRenderer
 		// MPEG renderer object.
         private IXLAVIK.Inventor.MPEG.SoMPEGNavRenderer MPEGRenderer;
 
+        // True while the MPEG file is open.
+        private bool _fileOpen = false;
+
         public MPEGNavRenderer()
         {
             //
@@ -54,6 +57,11 @@ namespace MPEGNavRenderer
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _fileOpen)
+            {
+                _fileOpen = false;
+                MPEGRenderer.CloseFile();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
@@ -186,6 +194,7 @@ namespace MPEGNavRenderer
             while (File.Exists("MPEGOutput" + i + ".mpg"))
                 i++;
             MPEGRenderer.OpenFile("MPEGOutput" + i + ".mpg"); 
+            _fileOpen = true;
         }
 
         /// <summary>
@@ -305,6 +314,7 @@ namespace MPEGNavRenderer
             {
 				// The file is closed before the window so the movie is finished before the form
 				// goes away.
+				_fileOpen = false;
 				MPEGRenderer.CloseFile();  // Close the file      
                 Close();
             }
