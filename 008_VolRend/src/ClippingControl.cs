@@ -211,9 +211,12 @@ namespace VolRend
     private void clippingGeomFileDialog_FileOk(object sender, CancelEventArgs e)
     {
       userDefinedGeomFile.Text = clippingGeomFileDialog.FileName;
-      // SelectedIndexChanged fires only when the index changes, so this triggers the load only if
-      // another shape was selected.
-      predefinedModel.SelectedIndex = 4;
+      // SelectedIndexChanged fires only when the index changes, so the handler is called directly
+      // when the user-defined model is already selected.
+      if (predefinedModel.SelectedIndex == 4)
+        predefinedModel_SelectedIndexChanged(predefinedModel, EventArgs.Empty);
+      else
+        predefinedModel.SelectedIndex = 4;
     }
 
     // -----------------------------------------------
