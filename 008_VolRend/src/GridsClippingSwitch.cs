@@ -67,7 +67,7 @@ namespace VolRend
 
             // Each clipping node has its own texture unit, which must be set by the application.
             var textureUnitNode = new SoTextureUnit();
-            textureUnitNode.unit.Value = textureUnit;
+            textureUnitNode.unit.Value = textureUnit + (uint)NumGrids;
 
             var clipping = new SoUniformGridClipping();
             var manipTransform = new SoTransform();
@@ -155,7 +155,7 @@ namespace VolRend
         #region Member Variables
 
         /// <summary>
-        /// All grids share this one texture unit; every grid's texture unit node is set from it.
+        /// First texture unit used by the grids; each grid takes the unit after the previous grid's.
         /// </summary>
         private static readonly uint textureUnit = 2;
 
