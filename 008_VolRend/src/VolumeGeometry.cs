@@ -88,7 +88,7 @@ namespace VolRend
         /// <returns>The separator containing the volume geometry</returns>
         public SoSeparator CreateVolumeGeometryGraph()
         {
-            // The transform is created here but is not added to the separator below.
+            // The transform is created here and added to the separator below.
             vertexTransform = new SoTransform();
 
            // Vertices definition. Specify style for all points.
@@ -113,6 +113,7 @@ namespace VolRend
 
            SoSeparator sosep = new SoSeparator();
            sosep.AddChild(soShapeHints);
+           sosep.AddChild(vertexTransform);
            // The manip sits before the geometry, so user drags move the surface through the
            // volume.
            sosep.AddChild(geometryManip = new SoTransformerManip());
