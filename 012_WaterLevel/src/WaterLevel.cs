@@ -271,9 +271,8 @@ namespace WaterLevel
             short viewportHeight = size[1];
 
             SoRayPickAction pa = new SoRayPickAction(_viewer.GetViewportRegion());
-            // The y coordinate is mirrored against the viewport height before picking. For
-            // example, y = 100 in a 523-pixel viewport is picked at 423.
-            pa.SetPoint(new SbVec2s(x, (short)(viewportHeight - y)));
+            // The event position already has a bottom-left origin, so it is picked as is.
+            pa.SetPoint(new SbVec2s(x, y));
 
             // Picking all
             pa.Apply(_root);
