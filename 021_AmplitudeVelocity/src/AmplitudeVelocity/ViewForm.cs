@@ -59,6 +59,7 @@ namespace AmplitudeVelocity
 
         private string volumeFileName;
         private string shaderFileName;
+        private SbNativeArray<byte> velocityNativeArray;
 
         public ViewForm()
         {
@@ -288,6 +289,7 @@ namespace AmplitudeVelocity
             SoVolumeData velocityData = new SoVolumeData();
 
             SbNativeArray<byte> nativeArray = new SbNativeArray<byte>(array);
+            this.velocityNativeArray = nativeArray;
             // NO_COPY: the volume uses nativeArray's buffer instead of copying it, so that buffer
             // must stay valid while velocityData is in use.
             velocityData.data.SetValue(volDim, new SbDataType(SbDataType.DataTypes.UNSIGNED_BYTE), 0, nativeArray, SoSFArray.CopyPolicies.NO_COPY);
