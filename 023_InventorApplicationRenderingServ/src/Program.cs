@@ -53,6 +53,8 @@ namespace InventorApplicationRenderingService
                     _running = false;
                     // Keeps Ctrl+C from terminating the process.
                     cancelArgs.Cancel = true;
+                    // Closes the form on its own thread so Application.Run returns and the service is closed.
+                    RenderArea.BeginInvoke((MethodInvoker)RenderArea.Close);
                 };
 
                 // Blocks until the form closes; only then is the service closed.
