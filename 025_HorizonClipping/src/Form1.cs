@@ -191,6 +191,7 @@ namespace HorizonClipping
 				SoSeparator volGeomRender = new SoSeparator();
 				volGeomRender.SetName("VolumeGeometryRender");
 				volGeomRender.AddChild(generateSyntheticVolumegeometry(volumeData, 0, 1, SoUniformGridClipping.AxisType.XAxis));
+				switchVolumeGeometry.AddChild(volGeomRender);
 			}
 
 			// The slider range and render-mode list are read from the loaded scene.
