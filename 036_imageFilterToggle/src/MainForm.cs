@@ -467,7 +467,9 @@ namespace imageFilterToggle
 				// Only the sign of the vertical movement matters. Each move event steps at most
 				// one slice, whatever the distance moved.
 				int deltaY = currentMousePosition[1] - m_mousePosition[1];
-				GoToNewImage(deltaY);
+				if (deltaY != 0) {
+					GoToNewImage(deltaY);
+				}
 			}
 
 			// Mouse move and b2 pressed: Change window/level window/center
