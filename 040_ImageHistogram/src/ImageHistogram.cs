@@ -183,10 +183,10 @@ namespace ImageHistogram
             inputImage.fileName.Value = Program.ImageModel;
 
 
-            // The size of the whole image region is read here. dim[1] sets the horizontal room
+            // The size of the whole image region is read here. dim[0] sets the horizontal room
             // available to the chart.
             SbVec4i32 dim = SbImageDataAccessor.CreateFullRegion(inputImage).GetSize();
-            HistogramParameters.ImageWidth = dim[1];
+            HistogramParameters.ImageWidth = dim[0];
 
             SoSeparator rootSeparator = new SoSeparator();
             rootSeparator.SetName("rootSeparator");
