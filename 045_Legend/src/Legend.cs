@@ -231,7 +231,6 @@ namespace Legend
             domain.min.Value = new SbVec3f(0, -1, 0);
             domain.max.Value = new SbVec3f((float)4 * (float)Math.PI, 1, 0);
 
-            result.AddChild(legend);
             result.AddChild(domain);
             result.AddChild(x_axis);
             result.AddChild(y_axis);

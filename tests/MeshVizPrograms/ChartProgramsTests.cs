@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Draggers;
 using IXLAVIK.Inventor.Nodes;
@@ -93,6 +94,16 @@ public class ChartProgramsTests
             var legend = Private.Child<PoItemLegend>(Private.Scene(form), 0);
             Assert.Equal("sin(x)*cos(x)", legend.item[2]);
             Assert.Equal(new SbColor(0, 1, 0), legend.boxColor[1]);
+        }
+    }
+
+    [Fact]
+    public void LegendIsDrawnOnce()
+    {
+        using (var form = new Legend.Legend())
+        {
+            var scene = (SoGroup)Private.Scene(form);
+            Assert.Single(Enumerable.Range(0, scene.GetNumChildren()).Where(i => scene.GetChild(i) is PoItemLegend));
         }
     }
 
