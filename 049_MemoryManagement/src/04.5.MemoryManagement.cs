@@ -47,7 +47,7 @@ namespace MemoryManagement
             SoImageDataAdapter binaryImage;
             using (SoThresholdingProcessing thresholding = new SoThresholdingProcessing())
             {
-                thresholding.inImage.Value = inputImage;
+                thresholding.inImage.Value = medianFilteredImage;
                 binaryImage = thresholding.outBinaryImage.Value;
             }
 
@@ -79,7 +79,7 @@ namespace MemoryManagement
 
             // thresholding
             SoThresholdingProcessing thresholding = new SoThresholdingProcessing();
-            thresholding.inImage.Value = inputImage;
+            thresholding.inImage.Value = medianFilteredImage;
             SoImageDataAdapter binaryImage = thresholding.outBinaryImage.Value; // ".outBinaryImage.Value" => this value contains a strong pointer to the image generated at this step
             // here, the Value of medianFilterProcess.inImage and thresholding.inImage is not set to null => inputImage and medianFilteredImage are never disposed!!!
 
