@@ -378,6 +378,8 @@ namespace ImageVizDemoViewer
             {
                 // Truncating to one entry removes the overlay from the switch.
                 _mainSwitch.whichChildren.Count = 1;
+                if (overlayData != null)
+                    overlayData.switchBlend.whichChild.Value = (int)SoSwitch.SO_SWITCH_NONE;
             }
         }
 

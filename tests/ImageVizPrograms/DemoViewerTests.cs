@@ -24,4 +24,27 @@ public class DemoViewerTests
             Assert.Equal("Segmentation", form.Controls.Find("comboBoxOverlay", true)[0].Text);
         });
     }
+
+    [Fact]
+    public void UncheckingTheOverlayMakesItsImageOpaqueAgain()
+    {
+        ImageVizDemoViewer.DemoViewer.s_instance = null; // 050's viewer is one per process: a new one, as a new run has
+        try
+        {
+            ImageVizPrograms.RunMain("WelveFen", form =>
+            {
+                var views = Private.Get<SoMultiSwitch>(form, "_mainSwitch");
+                var overlay = Private.Get<CheckBox>(form, "checkBoxOverlay");
+                Private.Get<ComboBox>(form, "comboBoxOverlay").SelectedIndex = 4;
+                overlay.Checked = true;
+                overlay.Checked = false;
+                var blend = Private.Get<SoSwitch>(views.GetChild(4).UserData, "switchBlend");
+                Assert.Equal((int)SoSwitch.SO_SWITCH_NONE, blend.whichChild.Value);
+            });
+        }
+        finally
+        {
+            ImageVizDemoViewer.DemoViewer.s_instance = null;
+        }
+    }
 }
