@@ -512,9 +512,9 @@ namespace imageSegmentationFloodFill
             if (detail != null)
             {
               SbVec3i32 ijkPos = detail.GetValueDataPos();
-              // The filter input holds only the current plane, so the depth index is fixed to 1,
-              // as in the initial seed, whatever slice was picked.
-              ijkPos[2] = 1;
+              // The filter input holds only the current plane, so the depth index is fixed to 0,
+              // whatever slice was picked.
+              ijkPos[2] = 0;
               m_imageFilter.seedPoint.Value = ijkPos;
               // Feeding the current output label image back in as the input label makes each new
               // region add to the marks already made instead of replacing them.
