@@ -57,12 +57,11 @@ namespace MeshThreshold
         public SoSeparator sample()
         {
 
-            // Probes the current culture: if "0.0" fails to parse, readNextFloat rewrites dots as
+            // Probes the current culture: if "0.5" does not parse as one half, readNextFloat rewrites dots as
             // commas before converting.
             try
             {
-                Convert.ToDouble("0.0");
-                dotSep = true;
+                dotSep = Convert.ToDouble("0.5") == 0.5;
             }
             catch (Exception)
             {
@@ -80,7 +79,7 @@ namespace MeshThreshold
             da.maxThresholdEnabled.Value = true;
             // Values beyond maxThreshold, here the undefined marker, get transparency 1, so those
             // parts are fully see-through.
-            da.maxThreshold.Value = undefined_value;
+            da.maxThreshold.Value = this.vmax;
             da.maxThresholdColor.SetValue(0.0f, 0.0f, 0.0f);
             da.maxThresholdTransparency.Value = 1.0f;
 

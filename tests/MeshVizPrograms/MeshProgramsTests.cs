@@ -76,7 +76,7 @@ public class MeshProgramsTests
         using (var form = new MeshThreshold.MeshThreshold())
         {
             var mapping = Private.Child<PoLinearDataMapping>(Private.Scene(form), 1);
-            Assert.Equal(99f, mapping.maxThreshold.Value);
+            Assert.Equal(8f, mapping.maxThreshold.Value);
             Assert.Equal(8f, mapping.value2.Value);
             Assert.Equal(1f, mapping.maxThresholdTransparency.Value);
         }
