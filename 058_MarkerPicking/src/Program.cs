@@ -168,6 +168,7 @@ namespace MarkerPicking
             if ((mouseEvent != null) && SoKeyboardEvent.IsKeyPressEvent(mouseEvent, SoKeyboardEvent.Keys.R))
             {
                 // 'r' key: reset all editions
+                EditionsList.Reverse();
                 foreach (var index in EditionsList)
                 {
                     _volumeOverlay.UndoEditing(index);
