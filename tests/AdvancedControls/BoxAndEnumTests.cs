@@ -35,4 +35,14 @@ public class BoxAndEnumTests
         combo.enumValuesComboBox.SelectedIndex = 1;
         Assert.Equal((IXLAVIK.Inventor.Nodes.SoDrawStyle.Styles)Enum.GetValues(typeof(IXLAVIK.Inventor.Nodes.SoDrawStyle.Styles)).GetValue(1), field.Value);
     }
+
+    [Fact]
+    public void EnumComboBoxControllerShowsTheFieldsCurrentValue()
+    {
+        var combo = new EnumComboBox();
+        var field = new IXLAVIK.Inventor.Nodes.SoDrawStyle().style;
+        field.Value = IXLAVIK.Inventor.Nodes.SoDrawStyle.Styles.LINES;
+        new EnumComboBoxController<IXLAVIK.Inventor.Nodes.SoDrawStyle.Styles>(combo).ConnectTo(field);
+        Assert.Equal("LINES", combo.enumValuesComboBox.SelectedItem);
+    }
 }

@@ -28,9 +28,9 @@ namespace AdvancedControls
                 _control.enumValuesComboBox.Items.Add(enumItem);
             }
 
-            // While the handler is detached, the field is not written here. If T has no names,
-            // this throws.
-            _control.enumValuesComboBox.SelectedIndex = 0; // select first item after items have been added
+            // While the handler is detached, the field is not written here. If the value has no
+            // matching name, nothing is selected.
+            _control.enumValuesComboBox.SelectedIndex = Array.IndexOf(Enum.GetNames(typeof(T)), _enumField.Value.ToString()); // select the field's current value after items have been added
 
             _control.enumValuesComboBox.SelectedValueChanged += EnumValuesComboBoxOnSelectedValueChanged;
 
