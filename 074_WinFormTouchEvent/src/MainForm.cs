@@ -60,7 +60,7 @@ namespace WinFormTouchEvent
 
                 // Only moves with fewer than two fingers pan; two-finger input is left to the
                 // scale and rotate recognizers.
-                if (nbtouches < 2) // Pan 
+                if (nbtouches < 2 && te.GetState() == SoTouchEvent.States.MOVE) // Pan 
                 {
                     SbViewVolume vv;
                     SbVec2s sz = renderArea.GetSceneManager().GetSize();

@@ -46,6 +46,7 @@ public class WinFormTouchEventTests
             var area = Private.Get<SoWinRenderArea>(form, "renderArea");
             var touch = new SoTouchEvent();
             touch.SetTouchManager(new SoTouchManager(area.GetSceneManager()));
+            touch.SetState(SoTouchEvent.States.MOVE);
 
             var action = new SoHandleEventAction(area.GetViewportRegion());
             action.SetEvent(touch);
