@@ -183,6 +183,7 @@ namespace multiChannel
 		{
 			SoTransferFunction colorMap = new SoTransferFunction();
 			colorMap.transferFunctionId.Value = id;
+			colorMap.predefColorMap.Value = SoTransferFunction.PredefColorMaps.NONE;
 
 			// 1024 floats hold 256 RGBA entries, which the loop below fills four at a time.
 			colorMap.colorMap.Count = 1024;
