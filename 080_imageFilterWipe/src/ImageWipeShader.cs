@@ -5,6 +5,7 @@ using IXLAVIK.VolumeViz.Nodes;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.VolumeViz.Readers;
 using IXLAVIK.Inventor.Actions;
+using IXLAVIK.Inventor.Sensors;
 namespace imageFilterWipe
 {
 	/// <summary>
@@ -56,12 +57,21 @@ namespace imageFilterWipe
 			this._volumeShader = new SoVolumeShader();
 			// Both nodes share one fragment shader, so the same uniforms drive each.
 			this._volumeShader.shaderObject[3] = soFragmentShader;
+			this._fragmentShader = soFragmentShader;
+			this._dividerSensor = new SoFieldSensor { Action = this.DividerVisibleChanged };
+			this._dividerSensor.Attach(this.dividerVisible);
+		}
+		private void DividerVisibleChanged(SoSensor sensor)
+		{
+			this._fragmentShader.sourceProgram.Value = this.dividerVisible.Value ? SliceFragmentShaderSource2 : SliceFragmentShaderSource;
 		}
 		public override SoNode.RenderModes GetRenderEngineMode()
 		{
 			return SoNode.RenderModes.IXLAVIK_OPENGL_COMPATIBILITY_RENDERING;
 		}
 		private SoVolumeShader _volumeShader;
+		private SoFragmentShader _fragmentShader;
+		private SoFieldSensor _dividerSensor;
         private const string SliceFragmentShaderSource = 
 @"//!ixlavik_include <VolumeViz/vvizGetData_frag.h>
 //!ixlavik_include <VolumeViz/vvizTransferFunction_frag.h>
@@ -72,7 +82,7 @@ uniform float positionY;
 vec4 VVizComputeFragmentColor(in VVIZ_DATATYPE vox, in vec3 texCoord)
 {
   int xid = (texCoord.x <= positionX) ? 0 : 1;
-  int yid = (texCoord.y >= positionY) ? 0 : 1;
+  int yid = (texCoord.y <= positionY) ? 0 : 1;
   VVIZ_DATATYPE value = (xid == yid) ? VVizGetData(data1,texCoord) : VVizGetData(data2,texCoord);
   vec4          color = (xid == yid) ? VVizTransferFunction(value,0) : VVizTransferFunction(value,1);
   return color;

@@ -1,5 +1,8 @@
+using System.Linq;
+using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Nodes;
+using IXLAVIK.Inventor.Sensors;
 using IXLAVIK.Inventor.Win.Viewers;
 using Xunit;
 
@@ -23,5 +26,18 @@ public class imageFilterWipeTests
             Assert.Equal(0.495f, shader.positionX.Value, 4);
             MedicalPrograms.CloseOthers(form);
         }
+    }
+
+    [Fact]
+    public void HidingTheDividerDropsOnlyItsRedLine()
+    {
+        var shader = new imageFilterWipe.ImageWipeShader();
+        var fragment = (SoShaderObject)shader.VolumeShaderNode.shaderObject[3];
+        string withDivider = fragment.sourceProgram.Value;
+        shader.dividerVisible.Value = false;
+        // The stand-in does not schedule a field's sensors when it changes: scheduled here, as the change does.
+        Private.Get<SoFieldSensor>(shader, "_dividerSensor").Schedule();
+        SoDB.ProcessEvents();
+        Assert.Equal(string.Join("\n", withDivider.Split('\n').Where(l => !l.Contains("vec4(1,0,0,1)"))), fragment.sourceProgram.Value);
     }
 }
