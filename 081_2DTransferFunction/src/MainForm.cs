@@ -599,7 +599,7 @@ namespace _2DTransferFunction
                 // left unset.
                 if (dataType == SoDataSet.DataTypes.UNSIGNED_BYTE)
                 {
-                    byte[,] histo2D = new byte[256, 256];
+                    int[,] histo2D = new int[256, 256];
                     //To create the 2d histogram we're filling a 2D array. For a [u,v] value of the data, the 2D array in position
                     //[u,v] will increment its value by 1. Those values are gradient values.
                     //we compute the gradient on CPU.
@@ -658,7 +658,7 @@ namespace _2DTransferFunction
                         {
                             // Row-major flattening puts bin [d1, d0] at d1 * 256 + d0. For
                             // example, value 200 with gradient 10 lands at 2760.
-                            histoArray[middle++] = histo2D[ih, iw];
+                            histoArray[middle++] = (byte) Math.Min( histo2D[ih, iw], 255 );
                         }
                     }
 
