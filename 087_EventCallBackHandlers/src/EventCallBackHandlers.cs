@@ -213,7 +213,6 @@ namespace EventCallBackHandlers
             // the cube at (5, 0, 0).
             root.AddChild(transformcube);
             root.AddChild(separatorcube);
-            root.AddChild(transformcyl);
             root.AddChild(separatorcyl);
 
             #endregion Fin construction des noeuds de base
