@@ -438,6 +438,8 @@ namespace ImageVizCommon
             // never lands on a view that has only a label.
             _viewSwitch.AddChild(currentView);
          }
+
+         AddCommonOption(currentView);
       }
 
       public void AddImageView(string label, RenderViewType viewType, SoSFImageDataAdapter imageOutputToRender)
