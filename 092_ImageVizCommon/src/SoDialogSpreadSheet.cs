@@ -35,7 +35,7 @@ namespace ImageVizCommon
                 }
                 return;
             }
-            if (_spreadSheetForm == null)
+            if (_spreadSheetForm == null || _spreadSheetForm.IsDisposed)
             {
                 // Opens at the viewer's right edge, top-aligned: a viewer at X=100 with width 800
                 // puts the form at X=900.
