@@ -149,7 +149,7 @@ namespace ImageVizCommon
 
             if (nLabels > 0)
             {
-                InitTablePanel((int)nLabels + 1, nMeasureComponentsNeeded + 1, anl);
+                InitTablePanel((int)nLabels + 1, (int)anl.GetNumMeasure(), anl);
             }
         }
 
