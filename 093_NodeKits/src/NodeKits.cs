@@ -967,6 +967,13 @@ namespace NodeKits{
 				}
 				
 				ChangeDragger(_currentNodePart.GetDraggerType());	
+				InitializeTagDragger();
+				foreach(Control c in PanelTabStrip.Controls[0].Controls){
+					RadioButton rb = c as RadioButton;
+					if(rb!=null && rb.Checked){
+						RadioButtonHandleBoxClick(rb,null);
+					}
+				}
 				
 			}
 		}

@@ -37,9 +37,13 @@ namespace NodeKits
             {
                 _savedPart = _currentSepPart.Copy() as SoSeparator;
                 // Inserting at index 0 puts the material ahead of the group's other children so it
-                // affects the shapes drawn after it.
-                _materialShapes = new SoMaterial();
-                ((SoGroup)_currentSepPart.GetChild(0)).InsertChild(_materialShapes, 0);
+                // affects the shapes drawn after it. A part wrapped again reuses the one inserted.
+                _materialShapes = ((SoGroup)_currentSepPart.GetChild(0)).GetChild(0) as SoMaterial;
+                if (_materialShapes == null)
+                {
+                    _materialShapes = new SoMaterial();
+                    ((SoGroup)_currentSepPart.GetChild(0)).InsertChild(_materialShapes, 0);
+                }
             }
         }
 
