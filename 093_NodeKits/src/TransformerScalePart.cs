@@ -58,8 +58,9 @@ namespace NodeKits
             cplx.value.Value = 0.7f;
 
             // Inserting at 2 shifts the old child at 2 up to 3, so the next line replaces that
-            // shifted node. Each call inserts another complexity node, moving the indices again.
-            childGroup.InsertChild(cplx, 2);
+            // shifted node. Later calls reuse the complexity node already at 2.
+            if (!(childGroup.GetChild(2) is SoComplexity))
+                childGroup.InsertChild(cplx, 2);
             childGroup.ReplaceChild(3, newNode);
         }
 
