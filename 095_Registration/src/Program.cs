@@ -501,11 +501,12 @@ namespace Registration
             SoOneShotSensor oneShotSensor = new SoOneShotSensor();
             oneShotSensor.Action = (SoSensor soSensor) =>
             {
-                m_currTransform.translation.Value = translation;
-                m_currTransform.rotation.Value = rotation;
-                m_currTransform.scaleFactor.Value = scaleFactor;
-                m_currTransform.scaleOrientation.Value = scaleOrientation;
-                m_currTransform.center.Value = center;
+                SoTransform target = GetTransform();
+                target.translation.Value = translation;
+                target.rotation.Value = rotation;
+                target.scaleFactor.Value = scaleFactor;
+                target.scaleOrientation.Value = scaleOrientation;
+                target.center.Value = center;
             };
             m_tmpTrmPriority++;
             oneShotSensor.SetPriority(m_tmpTrmPriority);

@@ -1,4 +1,7 @@
+using System.Reflection;
+using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Events;
+using IXLAVIK.Inventor.Manips;
 using IXLAVIK.ImageViz.Engines.GeometryAndMatching.Registration;
 using IXLAVIK.Inventor.Nodes;
 using Xunit;
@@ -25,6 +28,27 @@ public class RegistrationTests
             Assert.Equal(SoImageRegistrationTransform.TransformationTypes.RIGID_ISOTROPIC_SCALING, registration.transformType.Value);
             Assert.Equal("[.]Rigid + Iso-Scale", hud.stringField[8]);
             Assert.Equal("[ ]Rigid", hud.stringField[7]);
+        });
+    }
+
+    [Fact]
+    public void InEditModeTheRegistrationResultMovesTheManipulator()
+    {
+        // Main builds its scene in a static root: each run of the program starts with an empty one.
+        var program = Private.Type("Registration", "Registration.Program");
+        program.GetField("m_root", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new SoSeparator());
+        ImageVizPrograms.RunMain("Registration", form =>
+        {
+            var viewer = ((Registration.ViewerForm)form).Viewer;
+            var manipulator = Private.Get<SoTransformerManip>(program, "m_manipulator");
+
+            ImageVizPrograms.Key(viewer.GetSceneGraph(), SoKeyboardEvent.Keys.P);
+            var result = new SbMatrix();
+            result.SetTranslate(new SbVec3f(1, 2, 3));
+            program.GetMethod("UpdateTransformation", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { result });
+            SoDB.ProcessEvents();
+            SbVec3f t = manipulator.translation.Value;
+            Assert.Equal(new[] { 1f, 2f, 3f }, new[] { t[0], t[1], t[2] });
         });
     }
 }
