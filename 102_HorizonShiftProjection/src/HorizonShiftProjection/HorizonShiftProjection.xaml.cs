@@ -93,10 +93,10 @@ namespace HorizonShiftProjection {
           new SbVec3f(xMax, yMax, zMin), new SbVec3f(xMax, yMax, zMax)
         };
 
-        // Each of the 8 box corners goes only through the base mapping, without the sphere shift.
+        // Each of the 8 box corners goes through the base mapping and then the sphere shift.
         // The first corner seeds min and max, and the rest widen them.
         for (int i = 0; i < 8; i++) {
-          points[i] = base.VoxelToXYZ(points[i]);
+          points[i] = VertexShift(base.VoxelToXYZ(points[i]));
           if (i == 0) {
             xMin = xMax = points[i][0];
             yMin = yMax = points[i][1];
@@ -129,10 +129,10 @@ namespace HorizonShiftProjection {
           new SbVec3f(xMax, yMax, zMin), new SbVec3f(xMax, yMax, zMax)
         };
 
-        // Same corner min/max scheme as the forward box mapping, using the base inverse mapping
-        // only.
+        // Same corner min/max scheme as the forward box mapping, using the sphere inverse and then
+        // the base inverse mapping.
         for (int i = 0; i < 8; i++) {
-          points[i] = base.XYZToVoxel(points[i]);
+          points[i] = base.XYZToVoxel(VertexShiftInverse(points[i]));
           if (i == 0) {
             xMin = xMax = points[i][0];
             yMin = yMax = points[i][1];
