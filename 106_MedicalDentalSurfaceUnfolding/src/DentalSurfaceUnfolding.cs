@@ -118,7 +118,7 @@ namespace MedicalDentalSurfaceUnfolding
             if (image == null)
             {
                 MessageBox.Show("Cannot open:\n" + INPUT_DATASET, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                Application.Exit();
+                Environment.Exit(1);
             }
 
             // Create root
