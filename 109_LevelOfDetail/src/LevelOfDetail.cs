@@ -19,7 +19,7 @@ namespace LevelOfDetail
         /// order with the object's projected area. Entry i goes with the i-th child added in
         /// LaunchDemo, so the eight values match the eight shapes.
         /// </summary>
-        public float[] indexLevelOfDetail = new float[] { 800000, 600000, 40000, 30000, 20000, 10000, 80000, 5000 };
+        public float[] indexLevelOfDetail = new float[] { 800000, 600000, 40000, 30000, 20000, 10000, 8000, 5000 };
 
         Panel controlPanel;
         Panel viewerPanel;
