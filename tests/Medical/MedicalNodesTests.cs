@@ -53,6 +53,19 @@ public class MedicalNodesTests
         Assert.False(MedicalHelper.OrientView(MedicalHelper.Axis.AXIAL, null));
     }
 
+    class OwnPerspectiveCamera : SoPerspectiveCamera { }
+
+    [Fact]
+    public void OrientViewTakesADerivedPerspectiveCameraAsPerspective()
+    {
+        var volume = new SoVolumeData();
+        volume.extent.Value = new SbBox3f(0, 0, 0, 100, 200, 50);
+        var camera = new OwnPerspectiveCamera();
+
+        Assert.True(MedicalHelper.OrientView(MedicalHelper.Axis.AXIAL, camera, volume, 1.01f));
+        Near(new SbVec3f(0, 0, 1), Turned(camera.orientation.Value, new SbVec3f(0, 0, -1)));
+    }
+
     [Fact]
     public void WindowCenterAndWidthMapToTheDataRangeAndBack()
     {

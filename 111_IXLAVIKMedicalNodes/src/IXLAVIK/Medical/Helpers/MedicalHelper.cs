@@ -114,9 +114,9 @@ using IXLAVIK.Medical.Nodes;
 
 			// Orient the camera
 			camera.orientation.Value = camera_rotation;
-			// An exact type test is used, so subclasses of SoPerspectiveCamera fall into the
-			// orthographic branch and are cast there.
-			if (camera.GetType() == typeof(SoPerspectiveCamera))
+			// A type test that accepts subclasses is used, so any SoPerspectiveCamera takes the
+			// perspective branch.
+			if (camera is SoPerspectiveCamera)
 			{
 				// Set viewall & viewPing (resp. Pong) front & back plane (resp. left/right top/bottom planes)
 				if (volume != null)
@@ -216,10 +216,10 @@ using IXLAVIK.Medical.Nodes;
 				SbVec3i32 size = volume.data.GetSize();
 
 				SbVec3f volaxisSize = volume.extent.Value.Size;
-				// Slice spacing is the extent depth divided by the gaps between slices, not by the
-				// slice count. Example: depth 99 over 100 slices gives 1.0. A single slice takes
-				// the whole depth, so there is no division by zero.
-				float deltaZ = size[2] <= 1 ? volaxisSize[2] : volaxisSize[2] / (size[2] - 1);
+				// Slice spacing is the extent depth divided by the slice count. Example: depth 100
+				// over 100 slices gives 1.0. A single slice takes the whole depth, so there is no
+				// division by zero.
+				float deltaZ = size[2] <= 1 ? volaxisSize[2] : volaxisSize[2] / size[2];
 
 				// Half a voxel on each axis. The extent is shifted by this so the image position
 				// lands on the first voxel center.
