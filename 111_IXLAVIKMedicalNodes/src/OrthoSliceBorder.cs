@@ -56,7 +56,11 @@ using IXLAVIK.VolumeViz.Elements;
             // frame without a sensor.
             m_switch.whichChild.Value = borderEnabled ? (int)SoSwitch.SO_SWITCH_ALL :
                                                   (int)SoSwitch.SO_SWITCH_NONE;
-            if (!borderEnabled) return;
+            if (!borderEnabled)
+            {
+                action.ForwardTraversal(m_scene);
+                return;
+            }
 
             // get the border node
             SoVertexProperty borderVP = m_geometry.vertexProperty.Value as SoVertexProperty;
