@@ -608,7 +608,9 @@ public int recompute (SoNode scene, SbPlane plane, bool polyMode, float epsilon)
             if ( faceArraySize < 3 ) {
                 m_indices.RemoveAt( m_indices.Count - 1);
                 m_indices.RemoveAt( m_indices.Count - 1);
-                if ( m_indices.Count > 0 && m_indices[m_indices.Count-1] == -1) {
+                // The previous face's -1 is dropped only when no chain follows; otherwise the next
+                // chain would join that face.
+                if ( m_indices.Count > 0 && m_indices[m_indices.Count-1] == -1 && numSegsUnused < 3) {
                     m_indices.RemoveAt( m_indices.Count - 1);
                 }
             }
