@@ -16,8 +16,7 @@ using IXLAVIK.VolumeViz.Details;
         {
             globalFactor = new SoSFFloat(this, "globalFactor", SoField.FieldTypes.EXPOSED_FIELD, 1.0f);
             label = new SoSFString(this, "label", SoField.FieldTypes.EXPOSED_FIELD, "mm");
-            // initPos is static, so every Ruler shares one start point and constructing any Ruler
-            // resets it to the origin for all of them.
+            // Each Ruler keeps its own start point, which begins at the origin.
             initPos = new SbVec3f(0.0f, 0.0f, 0.0f);
             label.Value = "mm";
             CommonConstructor();
@@ -232,7 +231,7 @@ using IXLAVIK.VolumeViz.Details;
         public SoSFFloat globalFactor;
         public SoSFString label;
 
-        private static SbVec3f initPos;
+        private SbVec3f initPos;
 
         private SoCone m_leftCone;
         private SoCone m_rightCone;
