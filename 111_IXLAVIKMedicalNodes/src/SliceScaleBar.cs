@@ -257,7 +257,7 @@ using IXLAVIK.Inventor.Elements;
 
             // The flag is set by the field sensor and consumed here, so the projection runs only
             // during a render or bounding-box traversal, when view volume state is available.
-            if (m_cameraChanged)
+            if (m_cameraChanged && trackedCamera.Value is SoCamera)
             {
                 m_cameraChanged = false;
                 updateAxis = true;
