@@ -118,6 +118,14 @@ public class SbMathTests
     }
 
     [Fact]
+    public void NativeArrayOverAnArrayHoldsItsElements()
+    {
+        var stream = new IXLAVIK.Inventor.Generic.SbNativeArray<int>(new[] { 4, 5, 6 });
+        Assert.Equal(new[] { 4, 5, 6 }, stream.ToArray());
+        Assert.Equal(0, new IXLAVIK.Inventor.Generic.SbNativeArray<int>(new int[0]).Length);
+    }
+
+    [Fact]
     public void ViewVolumeProjectsToTheWindowAndBack()
     {
         var vv = new SbViewVolume();

@@ -414,6 +414,7 @@ namespace IXLAVIK.Inventor.Generic
 		{
 			m_size = 0;
 			m_capacity = 0;
+			bool emptySource = array == null || array.Length == 0;
 			if (array == null || array.Length == 0)
 			{
 				// Create a dummy buffer
@@ -431,7 +432,7 @@ namespace IXLAVIK.Inventor.Generic
 			Initialize(
 				Marshal.UnsafeAddrOfPinnedArrayElement(array, offsetIndex),
 				Marshal.SizeOf(new T()),
-				array.Length - offsetIndex,
+				emptySource ? 0 : array.Length - offsetIndex,
 				array.Length - offsetIndex,
 				writable);
 			m_buffer = array;
@@ -628,14 +629,22 @@ namespace IXLAVIK.Inventor.Generic
 				ArgumentOutOfRange("offset");
 			if (count < 0)
 				ArgumentOutOfRange("count");
-			if (m_buffer != null)
+			if (m_buffer != null && pinningHandle.IsAllocated == false)
 				throw new InvalidOperationException();
 			if (m_size - offset < count)
 				throw new ArgumentException();
 
 			T[] array = new T[count];
-			byte* pDetinationArray = (byte*)Marshal.UnsafeAddrOfPinnedArrayElement(array, 0).ToPointer();
-			Inventor.Buffer.memcpy((byte*)pData, offset * m_sizeofElement, pDetinationArray, 0, count * m_sizeofElement);
+			GCHandle hDestination = GCHandle.Alloc(array, GCHandleType.Pinned);
+			try
+			{
+				byte* pDetinationArray = (byte*)Marshal.UnsafeAddrOfPinnedArrayElement(array, 0).ToPointer();
+				Inventor.Buffer.memcpy((byte*)pData, offset * m_sizeofElement, pDetinationArray, 0, count * m_sizeofElement);
+			}
+			finally
+			{
+				hDestination.Free();
+			}
 			return array;
 		}
 		/// <summary>
