@@ -233,9 +233,9 @@ namespace IXLAVIK.Inventor
             {
                 min[index] = Math.Max(this.min[index], box.min[index]);
                 max[index] = Math.Min(this.max[index], box.max[index]);
-                // Disjoint boxes return default, a box with both corners at zero, not EmptyBox.
+                // Disjoint boxes return EmptyBox.
                 if (max[index] < min[index])
-                    return default(SbBox3i32);
+                    return EmptyBox;
             }
             return new SbBox3i32(min, max);
         }
