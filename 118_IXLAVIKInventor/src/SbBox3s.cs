@@ -233,10 +233,9 @@ namespace IXLAVIK.Inventor
             {
                 min[index] = Math.Max(this.min[index], box.min[index]);
                 max[index] = Math.Min(this.max[index], box.max[index]);
-                // Any axis with no overlap returns default, a box with min and max both at zero,
-                // not EmptyBox.
+                // Any axis with no overlap returns EmptyBox.
                 if (max[index] < min[index])
-                    return default(SbBox3s);
+                    return EmptyBox;
             }
             return new SbBox3s(min, max);
         }
@@ -470,11 +469,11 @@ namespace IXLAVIK.Inventor
                 SbVec3f six = point - GetCenter();
                 short X; short Y; short Z;
                 this.GetSize(out X, out Y, out Z);
-                // Half extents are truncated to whole units; a size of 5 gives 2. Zero half
+                // Half extents keep their fraction; a size of 5 gives 2.5. Zero half
                 // extents skip the division.
-                short num1 = (short)((double)X / 2.0);
-                short num2 = (short)((double)Y / 2.0);
-                short num3 = (short)((double)Z / 2.0);
+                float num1 = (float)X / 2f;
+                float num2 = (float)Y / 2f;
+                float num3 = (float)Z / 2f;
                 if ((double)num1 > 0.0)
                     six.X /= num1;
                 if ((double)num2 > 0.0)
@@ -482,11 +481,10 @@ namespace IXLAVIK.Inventor
                 if ((double)num3 > 0.0)
                     six.Z /= num3;
                 SbVec3f quadrant = default;
-                // The ratios are truncated to whole numbers before comparing, so a ratio of 0.9
-                // becomes 0.
-                quadrant.X = (short)Math.Abs(six.X);
-                quadrant.Y = (short)Math.Abs(six.Y);
-                quadrant.Z = (short)Math.Abs(six.Z);
+                // The absolute ratios are compared as they are, so a ratio of 0.9 stays 0.9.
+                quadrant.X = Math.Abs(six.X);
+                quadrant.Y = Math.Abs(six.Y);
+                quadrant.Z = Math.Abs(six.Z);
                 sbVec3f = quadrant;
                 if ((double)sbVec3f.X > 1.0)
                     sbVec3f.X = 1f;
@@ -496,33 +494,33 @@ namespace IXLAVIK.Inventor
                     sbVec3f.Z = 1f;
                 // The dominant axis or axes are pushed to 1, then signed by the side of the point
                 // and scaled by the half extent about the center.
-                if ((int)quadrant.X > (int)quadrant.Y && (int)quadrant.X > (int)quadrant.Z)
+                if (quadrant.X > quadrant.Y && quadrant.X > quadrant.Z)
                     sbVec3f.X = 1f;
-                else if ((int)quadrant.Y > (int)quadrant.X && (int)quadrant.Y > (int)quadrant.Z)
+                else if (quadrant.Y > quadrant.X && quadrant.Y > quadrant.Z)
                 {
                     sbVec3f.Y = 1f;
                 }
-                else if ((int)quadrant.Z > (int)quadrant.X && (int)quadrant.Z > (int)quadrant.Y)
+                else if (quadrant.Z > quadrant.X && quadrant.Z > quadrant.Y)
                 {
                     sbVec3f.Z = 1f;
                 }
-                else if ((int)quadrant.X == (int)quadrant.Y && (int)quadrant.X == (int)quadrant.Z)
+                else if (quadrant.X == quadrant.Y && quadrant.X == quadrant.Z)
                 {
                     sbVec3f.X = 1f;
                     sbVec3f.Y = 1f;
                     sbVec3f.Z = 1f;
                 }
-                else if ((int)quadrant.X == (int)quadrant.Y)
+                else if (quadrant.X == quadrant.Y)
                 {
                     sbVec3f.X = 1f;
                     sbVec3f.Y = 1f;
                 }
-                else if ((int)quadrant.X == (int)quadrant.Z)
+                else if (quadrant.X == quadrant.Z)
                 {
                     sbVec3f.X = 1f;
                     sbVec3f.Z = 1f;
                 }
-                else if ((int)quadrant.Y == (int)quadrant.Z)
+                else if (quadrant.Y == quadrant.Z)
                 {
                     sbVec3f.Y = 1f;
                     sbVec3f.Z = 1f;
