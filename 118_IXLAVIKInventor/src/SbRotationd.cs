@@ -416,8 +416,8 @@ namespace IXLAVIK.Inventor
             SbRotationd o = (SbRotationd)obj;
             if (!Object.ReferenceEquals(o, null))
             {
-                // Compares only x, y and z exactly; w is not compared.
-                return (this[0] == o[0] && this[1] == o[1] && this[2] == o[2]);
+                // Compares x, y, z and w exactly.
+                return (this[0] == o[0] && this[1] == o[1] && this[2] == o[2] && this[3] == o[3]);
             }
             return false;
         }
