@@ -53,9 +53,9 @@ namespace IXLAVIK.Inventor
 
         public static SbTime MaxTime()
         {
-            // The Int64 seconds value is passed to Convert.ToInt32 in SetValue, which throws
-            // OverflowException.
-            return new SbTime(Int64.MaxValue, 999999);
+            // The seconds value is passed to Convert.ToInt32 in SetValue, so the Int32 maximum is
+            // the largest it accepts.
+            return new SbTime(Int32.MaxValue, 999999);
         }
 
         public void SetValue(double sec)
@@ -159,9 +159,8 @@ namespace IXLAVIK.Inventor
         {
 	        long sa = t0.timeVal.tv_sec - t1.timeVal.tv_sec;
 	        long ua = t0.timeVal.tv_usec - t1.timeVal.tv_usec;
-	        // Borrows whole seconds only while the seconds part stays positive; a negative result
-	        // keeps a negative usec.
-	        while (ua < 0L && sa > 0L) {
+	        // Borrows whole seconds until usec is non-negative, also for a negative result.
+	        while (ua < 0L) {
 		        ua += 1000000L;
 		        sa--;
 	        }

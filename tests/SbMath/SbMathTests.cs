@@ -126,6 +126,16 @@ public class SbMathTests
     }
 
     [Fact]
+    public void TimesCompareByTheirValueBelowZeroAndUpToMaxTime()
+    {
+        SbTime diff = new SbTime(0.0) - new SbTime(1.5);
+        Assert.Equal(-1.5, diff.GetValue(), 6);
+        Assert.True(diff < new SbTime(-1.2));
+        Assert.True(diff == new SbTime(-1.5));
+        Assert.True(new SbTime(1.0) < SbTime.MaxTime());
+    }
+
+    [Fact]
     public void ViewVolumeProjectsToTheWindowAndBack()
     {
         var vv = new SbViewVolume();
