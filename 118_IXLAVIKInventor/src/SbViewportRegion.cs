@@ -75,17 +75,19 @@ public struct SbViewportRegion
         }
 
         /// <summary>
-        /// Width and height are cast to Int16, so values above 32767 wrap to negative numbers
-        /// before they reach the stored 32-bit size.
+        /// The 32-bit window size is stored exactly; only the 16-bit copies keep the low 16 bits
+        /// for values above 32767.
         /// </summary>
         public SbViewportRegion(SbVec2i32 winSize)
             : this((Int16)winSize.X, (Int16)winSize.Y, 1.0f)
         {
+            SetWindowSize(winSize);
         }
 
         public SbViewportRegion(SbVec2i32 winSize, float newScale)
             : this((Int16)winSize.X, (Int16)winSize.Y, newScale)
         {
+            SetWindowSize(winSize);
         }
 
     /// <summary>
