@@ -488,14 +488,23 @@ namespace Surfacer
 			formula = textBox1.Text;
 			string dec = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
-			// Both comma and period become the current culture's separator, so either is accepted.
-			float minValX = Convert.ToSingle(advancedTextBoxAMin.Text.Replace(",", dec).Replace(".", dec));
-			float maxValX = Convert.ToSingle(advancedTextBoxAMax.Text.Replace(",", dec).Replace(".", dec));
-			int numValX = Convert.ToInt32(advancedTextBoxXPoints.Text.Replace(",", dec).Replace(".", dec));
+			float minValX, maxValX, minValY, maxValY;
+			int numValX, numValY;
+			try
+			{
+				// Both comma and period become the current culture's separator, so either is accepted.
+				minValX = Convert.ToSingle(advancedTextBoxAMin.Text.Replace(",", dec).Replace(".", dec));
+				maxValX = Convert.ToSingle(advancedTextBoxAMax.Text.Replace(",", dec).Replace(".", dec));
+				numValX = Convert.ToInt32(advancedTextBoxXPoints.Text.Replace(",", dec).Replace(".", dec));
 
-			float minValY = Convert.ToSingle(advancedTextBoxBMin.Text.Replace(",", dec).Replace(".", dec));
-			float maxValY = Convert.ToSingle(advancedTextBoxBMax.Text.Replace(",", dec).Replace(".", dec));
-			int numValY = Convert.ToInt32(advancedTextBoxYPoints.Text.Replace(",", dec).Replace(".", dec));
+				minValY = Convert.ToSingle(advancedTextBoxBMin.Text.Replace(",", dec).Replace(".", dec));
+				maxValY = Convert.ToSingle(advancedTextBoxBMax.Text.Replace(",", dec).Replace(".", dec));
+				numValY = Convert.ToInt32(advancedTextBoxYPoints.Text.Replace(",", dec).Replace(".", dec));
+			}
+			catch (FormatException)
+			{
+				return;
+			}
 
 			UpdateView(minValX, maxValX, numValX, minValY, maxValY, numValY);
 		}
