@@ -1250,8 +1250,6 @@ namespace Interaction
 
             viewer.ViewAll();
 
-            // The dragger is added here after seproot is already in root.
-            root.AddChild(currentDragger);
             viewer.ViewAll();
         }
 

@@ -29,4 +29,20 @@ public class InteractionTests
             Assert.True(Private.Get<SoTransform>(form, "transRoot").rotation.IsConnectedFromField());
         }
     }
+
+    [Fact]
+    public void NoneTakesTheSpotLightDraggerOutOfTheScene()
+    {
+        using (var form = new Interaction.Interaction())
+        {
+            form.Start();
+            var root = Private.Get<SoSeparator>(form, "root");
+            Private.Get<RadioButton>(form, "optDraggerSpotLight").PerformClick();
+            var spot = Assert.IsType<SoSpotLightDragger>(Private.Get<SoDragger>(form, "currentDragger"));
+
+            Private.Get<RadioButton>(form, "optDraggerNone").PerformClick();
+            Assert.Equal(-1, root.FindChild(spot));
+            Assert.Equal(-1, Private.Get<SoSeparator>(form, "seproot").FindChild(spot));
+        }
+    }
 }
