@@ -45,6 +45,7 @@ namespace MobileAppRenderingService
                 // process ending at once.
                 Console.CancelKeyPress += delegate (object sender, ConsoleCancelEventArgs cancelArgs)
                 {
+                    cancelArgs.Cancel = true;
                     _running = false;
                 };
 
