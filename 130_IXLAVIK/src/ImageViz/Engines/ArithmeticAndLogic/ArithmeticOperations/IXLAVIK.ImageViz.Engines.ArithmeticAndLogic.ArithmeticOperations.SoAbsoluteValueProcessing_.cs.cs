@@ -103,6 +103,7 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
         static SoAbsoluteValueProcessing() {
             classInitialized = true;
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IXLAVIK.Inventor.SoNetBase).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SoImageVizEngine).TypeHandle);
             NativeDerivedClassInit();
         }
     }
