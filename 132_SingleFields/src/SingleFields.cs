@@ -936,8 +936,8 @@ namespace SingleFields
 				}
 				else
 				{
-					cone.bottomRadius.Value = int.Parse(txtBottomRadiusTrackBarCone.Text);
-					TrackBarBottomRadiusCone.Value = int.Parse(txtBottomRadiusTrackBarCone.Text);
+					cone.bottomRadius.Value = Math.Max(TrackBarBottomRadiusCone.Minimum, int.Parse(txtBottomRadiusTrackBarCone.Text));
+					TrackBarBottomRadiusCone.Value = Math.Max(TrackBarBottomRadiusCone.Minimum, int.Parse(txtBottomRadiusTrackBarCone.Text));
 				}
 			}
 			else if((!IsDigit(txtBottomRadiusTrackBarCone.Text)) && (e.KeyValue == 13))
@@ -965,8 +965,8 @@ namespace SingleFields
 				}
 				else
 				{
-					text.spacing.Value = int.Parse(txtSpacingTrackBarText.Text);
-					TrackBarSpacingText.Value = int.Parse(txtSpacingTrackBarText.Text);
+					text.spacing.Value = Math.Max(TrackBarSpacingText.Minimum, int.Parse(txtSpacingTrackBarText.Text));
+					TrackBarSpacingText.Value = Math.Max(TrackBarSpacingText.Minimum, int.Parse(txtSpacingTrackBarText.Text));
 				}
 			}
 			else if((!IsDigit(txtSpacingTrackBarText.Text)) && (e.KeyValue == 13))
@@ -990,8 +990,8 @@ namespace SingleFields
 				}
 				else
 				{
-					image.height.Value = int.Parse(txtHeightTrackBarImage.Text);
-					TrackBarImageHeight.Value = int.Parse(txtHeightTrackBarImage.Text);
+					image.height.Value = Math.Max(TrackBarImageHeight.Minimum, int.Parse(txtHeightTrackBarImage.Text));
+					TrackBarImageHeight.Value = Math.Max(TrackBarImageHeight.Minimum, int.Parse(txtHeightTrackBarImage.Text));
 				}
 			}
 			else if((!IsDigit(txtHeightTrackBarImage.Text)) && (e.KeyValue == 13))

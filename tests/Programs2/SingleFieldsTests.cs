@@ -30,4 +30,21 @@ public class SingleFieldsTests
             Assert.Equal(5f, cone.height.Value);
         }
     }
+
+    [Fact]
+    public void NegativeBottomRadiusStopsAtTheSliderMinimum()
+    {
+        using (var form = new SingleFields.SingleFields())
+        {
+            form.Start();
+            var cone = Private.Get<SoCone>(form, "cone");
+            var slider = Private.Get<TrackBar>(form, "TrackBarBottomRadiusCone");
+            var box = Private.Get<TextBox>(form, "txtBottomRadiusTrackBarCone");
+
+            box.Text = "-4";
+            Private.Call(form, "txtBottomRadiusTrackBarCone_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(0, slider.Value);
+            Assert.Equal(0f, cone.bottomRadius.Value);
+        }
+    }
 }
