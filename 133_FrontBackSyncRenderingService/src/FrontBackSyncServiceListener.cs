@@ -11,6 +11,7 @@ namespace FrontBackSyncRenderingService
     class FrontBackSyncServiceListener : IXLAVIK.RemoteViz.Rendering.ServiceListener
     {
         private FrontBackSyncRenderAreaListener renderAreaListener;
+        private readonly object mvpLock = new object();
 
         private void ComputeBoxMVP(SoAction _pAction)
         {
@@ -38,10 +39,10 @@ namespace FrontBackSyncRenderingService
         public override void OnInstantiatedRenderArea(RenderArea renderArea)
         {
             // To synchronize the matrices (MVP, window size) sent to the front-end
-            renderAreaListener = new FrontBackSyncRenderAreaListener();
+            var areaListener = new FrontBackSyncRenderAreaListener();
             // The listener must exist before the callback fires, because ComputeBoxMVP writes into
             // it.
-            renderArea.AddListener(renderAreaListener);
+            renderArea.AddListener(areaListener);
 
             // To interact with the cone from the client
             renderArea.TouchManager.AddDefaultRecognizers();
@@ -69,7 +70,14 @@ namespace FrontBackSyncRenderingService
             var clbk = new SoCallback();
             // Placed right after the cone and before the text transform, so the model matrix it
             // reads does not include the text offset.
-            clbk.CallbackHandler = ComputeBoxMVP;
+            clbk.CallbackHandler = action =>
+            {
+                lock (mvpLock)
+                {
+                    renderAreaListener = areaListener;
+                    ComputeBoxMVP(action);
+                }
+            };
 
             // Then the callback is triggered from OnPreRender user-defined callback
 
