@@ -91,6 +91,16 @@ public class ActionsTests
     }
 
     [Fact]
+    public void CallbackActionWithNoTailTraversalHandlerContinues()
+    {
+        var action = new SoCallbackAction();
+        var cube = new SoCube();
+
+        Assert.Equal(SoCallbackAction.Responses.CONTINUE, action.raise_PreTailTraversal(action, cube));
+        Assert.Equal(SoCallbackAction.Responses.CONTINUE, action.raise_PostTailTraversal(action, cube));
+    }
+
+    [Fact]
     public void ScheduledSensorRunsItsDelegateWhenSensorsAreProcessed()
     {
         int calls = 0;

@@ -97,9 +97,10 @@ global::IXLAVIK.Inventor.Actions.SoCallbackAction action,
 global::IXLAVIK.Inventor.Nodes.SoNode node){return this.InvokePostTailEventDelegates(action, node);}private global::IXLAVIK.Inventor.Actions.SoCallbackAction.Responses InvokePreTailEventDelegates(
 global::IXLAVIK.Inventor.Actions.SoCallbackAction action, 
 global::IXLAVIK.Inventor.Nodes.SoNode node){
-// GetInvocationList is called on the field with no null check, so raising with no subscribers
-// throws NullReferenceException. The field is read without the lock.
-foreach(var del in this.preTailTraversal.GetInvocationList())
+// With no subscribers CONTINUE is returned. The field is read once, without the lock.
+var tmpVarpreTail = this.preTailTraversal;
+if(tmpVarpreTail == null) return Responses.CONTINUE;
+foreach(var del in tmpVarpreTail.GetInvocationList())
 			{
 				Responses ret = ((CallbackActionCB)del).Invoke(action, node);
 				// Stops at the first ABORT or PRUNE; later delegates are not called. For example,
@@ -113,8 +114,10 @@ foreach(var del in this.preTailTraversal.GetInvocationList())
 			}return Responses.CONTINUE;}private global::IXLAVIK.Inventor.Actions.SoCallbackAction.Responses InvokePostTailEventDelegates(
 global::IXLAVIK.Inventor.Actions.SoCallbackAction action, 
 global::IXLAVIK.Inventor.Nodes.SoNode node){
-// Throws when no delegate is subscribed, the same as the pre-tail helper.
-foreach(var del in this.postTailTraversal.GetInvocationList())
+// Returns CONTINUE when no delegate is subscribed, the same as the pre-tail helper.
+var tmpVarpostTail = this.postTailTraversal;
+if(tmpVarpostTail == null) return Responses.CONTINUE;
+foreach(var del in tmpVarpostTail.GetInvocationList())
 			{
 				Responses ret = ((CallbackActionCB)del).Invoke(action, node);
 				if(ret != Responses.CONTINUE)
