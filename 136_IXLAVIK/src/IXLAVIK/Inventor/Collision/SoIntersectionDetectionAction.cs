@@ -101,8 +101,11 @@ namespace IXLAVIK.Inventor.Collision
             Resps ACT_2;
             // With no handlers run the result stays NEXT_SHAPE.
             ACT_2 = Resps.NEXT_SHAPE;
-            // Assumes at least one handler is attached; GetInvocationList is called on the
-            // delegate directly.
+            // Returns at once when no handler is attached; otherwise GetInvocationList is called
+            // on the delegate directly.
+            if (intersection == null) {
+                return ACT_2;
+            }
             global::System.Delegate[] arrayOfEventHandler = ((System.MulticastDelegate)intersection).GetInvocationList();
             {
                 int ITER_0;
