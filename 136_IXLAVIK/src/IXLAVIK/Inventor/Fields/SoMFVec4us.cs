@@ -100,6 +100,7 @@ using IXLAVIK.Inventor.GL;
                 {
                     throw new System.ArgumentOutOfRangeException(String.Format("Index out of range [{0}, {1}]", 0, "INFINITE"));
                 }
+                OnSet1Value(index);
                 IntPtr _unmanagedObject = UnmanagedHandle;
                 global::SoMFVec4us* _pobj = (global::SoMFVec4us*)_unmanagedObject;
                 SoMFVec4usWrapper.Set1Value(_pobj, index,x,y,z,w);
