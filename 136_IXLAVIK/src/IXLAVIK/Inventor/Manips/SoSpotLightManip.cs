@@ -108,7 +108,8 @@ using System.ComponentModel;
 
 			NativeMethods.OIVR7_SoSpotLightManip_TransferFieldValues(SoNetBase.GetUnmanagedHandle(from), SoNetBase.GetUnmanagedHandle(to));
 
-			// Only the target is kept alive past the native call; the source is not.
+			// Both the source and the target are kept alive past the native call.
+			GC.KeepAlive(from);
 			GC.KeepAlive(to);
 		}
 
