@@ -165,6 +165,7 @@ namespace IXLAVIK.Inventor.Misc
 			// The native list is copied into a new managed list; the caller gets only managed
 			// wrappers.
 			__result0__ = global::Module1.ctbk(p0, p1);
+			GC.KeepAlive(data);
 			pathList.CopyFrom(__result0__);
 			return pathList;
 		}
