@@ -359,9 +359,15 @@ namespace IXLAVIK.Inventor.Nodes
         /// Holds one managed callback and a weak reference slot in the reference manager, from
         /// allocation in the constructor until removal on disposal.
         /// </summary>
-        public class EventCallbackInternalStruct
+        public class EventCallbackInternalStruct : System.IDisposable
         {
             protected bool m_hasDispose;
+
+            public void Dispose()
+            {
+                DisposeInternal(true);
+                m_hasDispose = true;
+            }
 
             public SoEventCallback.EventCB Cb;
 
