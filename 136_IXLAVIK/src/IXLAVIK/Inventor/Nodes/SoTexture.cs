@@ -323,12 +323,12 @@ using IXLAVIK.Inventor.Errors.SoReadErrors;
       /// <summary>
       /// selects the mipmap that most closely matches the size of the pixel being textured and selects the texture value from this by using the <see cref="LINEAR"/> criterion.
       /// </summary>
-      LINEAR_MIPMAP_NEAREST = 0x2071,
+      LINEAR_MIPMAP_NEAREST = 0x2701,
 
       /// <summary>
       /// selects the two mipmaps that most closely match the size of the pixel being textured and uses the <see cref="LINEAR"/> criterion to produce a texture value from each mipmap. These values are averaged to produce a final value.
       /// </summary>
-      LINEAR_MIPMAP_LINEAR = 0x2073,
+      LINEAR_MIPMAP_LINEAR = 0x2703,
     }
 
     /// <summary>
