@@ -7,6 +7,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Threading;
 using IXLAVIK.Inventor.Base;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Misc;
@@ -47,6 +48,16 @@ using IXLAVIK.Inventor.Fields;
         /// </summary>
         internal static URLCallback m_fetchURLCallBack;
         internal static URLCallback m_highlightURLCallBack;
+
+        /// <summary>
+        /// Number of constructed anchors not yet disposed.
+        /// </summary>
+        private static int s_liveAnchorCount;
+
+        /// <summary>
+        /// True once this anchor has been added to s_liveAnchorCount.
+        /// </summary>
+        private bool m_countedAsLive;
 
 
          #endregion constructors
@@ -282,6 +293,9 @@ using IXLAVIK.Inventor.Fields;
                     throw new Exception("Unexpected behavior of static constructors.");
                 }
 
+                m_countedAsLive = true;
+                Interlocked.Increment(ref s_liveAnchorCount);
+
                 completeConstruction = true;
             }
             finally
@@ -325,6 +339,9 @@ using IXLAVIK.Inventor.Fields;
 
                 InitializeManagedFields();
 
+                m_countedAsLive = true;
+                Interlocked.Increment(ref s_liveAnchorCount);
+
                 completeConstruction = true;
             }
             finally
@@ -355,10 +372,13 @@ using IXLAVIK.Inventor.Fields;
             }
 
             // Runs only on the first disposal, so a second call leaves the static callbacks alone.
-            if (this.HasDispose == false)
+            if (this.HasDispose == false && m_countedAsLive)
             {
-                // The callbacks are static, so disposing of any one anchor clears them for every
-                // anchor.
+                m_countedAsLive = false;
+                // The callbacks are static, so they are cleared only when the last live anchor
+                // is disposed.
+                if (Interlocked.Decrement(ref s_liveAnchorCount) == 0)
+                {
                 if (FetchURLCallBack != null)
                 {
                     m_fetchURLCallBack = null;
@@ -367,6 +387,7 @@ using IXLAVIK.Inventor.Fields;
                 if (HighlightURLCallBack != null)
                 {
                     m_highlightURLCallBack = null;
+                }
                 }
             }
             // The base class releases the native object after the callbacks are cleared.
