@@ -28,6 +28,7 @@ using IXLAVIK.Inventor.SensorClasses;
         /// before it allocates a new one.
         /// </summary>
         private GCHandle m_setGLRenderAction_ra_StrongReference;
+        private System.Collections.Generic.Dictionary<System.Int32, GCHandle> m_setGLRenderAction_ra_indexStrongReferences = new System.Collections.Generic.Dictionary<System.Int32, GCHandle>();
         private GCHandle m_setAntialiasingEventListener_listener_StrongReference;
         private GCHandle m_setHandleEventAction_hea_StrongReference;
         private GCHandle m_setAntialiasing_advancedParameters_StrongReference;
@@ -128,6 +129,8 @@ using IXLAVIK.Inventor.SensorClasses;
                 if (m_setAntialiasingEventListener_listener_StrongReference.IsAllocated) m_setAntialiasingEventListener_listener_StrongReference.Free();
                 if (m_setHandleEventAction_hea_StrongReference.IsAllocated) m_setHandleEventAction_hea_StrongReference.Free();
                 if (m_setGLRenderAction_ra_StrongReference.IsAllocated) m_setGLRenderAction_ra_StrongReference.Free();
+                foreach (GCHandle indexHandle in m_setGLRenderAction_ra_indexStrongReferences.Values) if (indexHandle.IsAllocated) indexHandle.Free();
+                m_setGLRenderAction_ra_indexStrongReferences.Clear();
 
                 if (AbortRenderCallback != null)
                 {
@@ -280,8 +283,7 @@ using IXLAVIK.Inventor.SensorClasses;
         /// <seealso cref="GetRenderCallback" />
         public void SetGLRenderAction(SoGLRenderAction ra)
         {
-            // There is one pin slot for both SetGLRenderAction overloads. Setting an action at one
-            // index releases the pin on an action set at another index.
+            // This overload has its own pin slot. The indexed overload keeps one pin per index.
             if (m_setGLRenderAction_ra_StrongReference.IsAllocated) m_setGLRenderAction_ra_StrongReference.Free();
             if (ra != null) m_setGLRenderAction_ra_StrongReference = System.Runtime.InteropServices.GCHandle.Alloc(ra, System.Runtime.InteropServices.GCHandleType.Normal);
             NativeIvSoSceneManager.setGLRenderAction((SoSceneManager*)this.UnmanagedHandle.ToPointer(), (SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(ra).ToPointer());
@@ -300,8 +302,13 @@ using IXLAVIK.Inventor.SensorClasses;
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void SetGLRenderAction(SoGLRenderAction ra, System.Int32 i)
         {
-            if (m_setGLRenderAction_ra_StrongReference.IsAllocated) m_setGLRenderAction_ra_StrongReference.Free();
-            if (ra != null) m_setGLRenderAction_ra_StrongReference = System.Runtime.InteropServices.GCHandle.Alloc(ra, System.Runtime.InteropServices.GCHandleType.Normal);
+            GCHandle oldHandle;
+            if (m_setGLRenderAction_ra_indexStrongReferences.TryGetValue(i, out oldHandle))
+            {
+                if (oldHandle.IsAllocated) oldHandle.Free();
+                m_setGLRenderAction_ra_indexStrongReferences.Remove(i);
+            }
+            if (ra != null) m_setGLRenderAction_ra_indexStrongReferences[i] = System.Runtime.InteropServices.GCHandle.Alloc(ra, System.Runtime.InteropServices.GCHandleType.Normal);
             NativeIvSoSceneManager.setGLRenderAction((SoSceneManager*)this.UnmanagedHandle.ToPointer(), (SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(ra).ToPointer(), (Int32)i);
             System.GC.KeepAlive(this);
         }
