@@ -1,5 +1,9 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
+using IXLAVIK.Inventor.VRMLnodes;
 using Xunit;
 
 public class NodesTests
@@ -99,5 +103,29 @@ public class NodesTests
         blue.diffuseColor.SetValue(0f, 0f, 1f);
         Assert.Equal(new SbColor(1f, 0f, 0f), red.diffuseColor[0]);
         Assert.Equal(new SbColor(0f, 0f, 1f), blue.diffuseColor[0]);
+    }
+
+    /// <summary>An inline node as a read scene gives it (the class has no public constructor).</summary>
+    static SoVRMLInline Inline()
+    {
+        IntPtr native = Marshal.AllocHGlobal(512);
+        Marshal.Copy(new byte[512], 0, native, 512);
+        var command = Enum.ToObject(typeof(SoNetBase).GetNestedType("ConstructorCommand", BindingFlags.NonPublic | BindingFlags.Public), 0);
+        return (SoVRMLInline)Activator.CreateInstance(typeof(SoVRMLInline), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { native, command }, null);
+    }
+
+    [Fact]
+    public void DisposingOneVrmlInlineKeepsTheFetchCallbackForTheOthers()
+    {
+        SoVRMLInline.FetchURLCallback fetch = (url, node) => { };
+        SoVRMLInline.FetchURLCallBack = fetch;
+        var first = Inline();
+        var second = Inline();
+
+        first.Dispose();
+        Assert.Same(fetch, SoVRMLInline.FetchURLCallBack);
+
+        second.Dispose();
+        SoVRMLInline.FetchURLCallBack = null;
     }
 }

@@ -23,6 +23,7 @@ using IXLAVIK.Inventor.Nodes;
     {
         private SoSFBool m_load;
         private static bool classInitialized;
+        private static int liveInstanceCount;
         private SoMFFilePathString m_url;
         private SoSFVec3f m_bboxCenter;
         private SoSFVec3f m_bboxSize;
@@ -39,11 +40,11 @@ using IXLAVIK.Inventor.Nodes;
             if (disposingManaged && !IsDisposable)
                 throw new IllegalObjectStateException("Object still referenced.");
 
-            // The fetch callback is static, so disposing any single inline node clears it for
-            // every node of this type, not only this one.
+            // The fetch callback is static, so it is cleared only when the last live inline node
+            // of this type is disposed.
             if (!HasDispose)
             {
-                if (SoVRMLInline.FetchURLCallBack != null)
+                if (System.Threading.Interlocked.Decrement(ref liveInstanceCount) == 0 && SoVRMLInline.FetchURLCallBack != null)
                     SoVRMLInline.FetchURLCallBack = null;
             }
 
@@ -70,6 +71,7 @@ using IXLAVIK.Inventor.Nodes;
         protected internal SoVRMLInline(System.IntPtr obj, ConstructorCommand c)
             : base(ConstructorCommand.InstanceInternal)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             bool constructed = false;
             try
             {
@@ -100,6 +102,7 @@ using IXLAVIK.Inventor.Nodes;
         protected internal SoVRMLInline(ConstructorCommand c)
             : base(c)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             bool constructed = false;
             try
             {
