@@ -166,6 +166,7 @@ using System.ComponentModel;
             // The index comes straight from the native call, with no managed mapping for a node
             // that is not found.
             int retValue = Module1.eppx(((global::SoVRMLSwitch*)(tmpthis.ToPointer())), ((global::SoNode*)(tmpchoice1.ToPointer())));
+            GC.KeepAlive(choice1);
             return retValue;
         }
         /// <summary>
