@@ -70,6 +70,10 @@ namespace IXLAVIK.Inventor.Win {
                 if (this.m_setGraphicConfigTemplate_gTemplate_StrongReference.IsAllocated) {
                     this.m_setGraphicConfigTemplate_gTemplate_StrongReference.Free();
                 }
+                if ((null != this.m_hookAdapter)) {
+                    this.m_hookAdapter.RemoveAllHook();
+                    System.Windows.Forms.Application.RemoveMessageFilter(this.m_hookAdapter);
+                }
                 // Derived cleanup runs after the pinned references are released and before the
                 // base class disposes the native object.
                 this.SoWinGLWidgetDispose(disposingManaged);
