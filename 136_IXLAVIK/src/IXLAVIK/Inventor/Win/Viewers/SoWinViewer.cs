@@ -8,6 +8,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using System.Text;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Components.Stereo;
 using IXLAVIK.Inventor.Nodes;
@@ -435,9 +436,17 @@ using IXLAVIK.Inventor.Nodes;
 		{
 			// A null name is passed to the native side as a null pointer. Marshal.FreeHGlobal does
 			// nothing for IntPtr.Zero, so the free below needs no null check.
-			IntPtr intPtr = (fileName != null) ? Marshal.StringToHGlobalAnsi(fileName) : IntPtr.Zero;
+			IntPtr intPtr = (fileName != null) ? StringToHGlobalUTF8(fileName) : IntPtr.Zero;
 			((global::SoWinViewer*)UnmanagedHandle.ToPointer())->saveSceneGraphUTF8((sbyte*)(void*)intPtr);
 			Marshal.FreeHGlobal(intPtr);
+		}
+
+		private static IntPtr StringToHGlobalUTF8(string s)
+		{
+			byte[] bytes = Encoding.UTF8.GetBytes(s + "\0");
+			IntPtr ptr = Marshal.AllocHGlobal(bytes.Length);
+			Marshal.Copy(bytes, 0, ptr, bytes.Length);
+			return ptr;
 		}
 
 		/// <summary>
