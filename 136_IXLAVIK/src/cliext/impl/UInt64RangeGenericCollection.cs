@@ -12,9 +12,13 @@ namespace cliext.impl {
 		
 		unsafe int ICollection<ulong>.Count {
 			get {
-				// Subtracts the two pointers and shifts right by 3, which divides the byte
-				// difference by 8.
-				int count = (int)((long)_Mylast - (long)_Myfirst >> 3);
+				// Counts the elements by walking the range from the first to the last iterator.
+				int count = 0;
+				using (IEnumerator<ulong> e = ((IEnumerable<ulong>)this).GetEnumerator()) {
+					while (e.MoveNext()) {
+						count++;
+					}
+				}
 				GC.KeepAlive(this);
 				return count;
 			}
