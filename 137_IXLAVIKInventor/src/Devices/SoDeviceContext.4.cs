@@ -105,6 +105,7 @@ namespace IXLAVIK.Inventor.Devices
 
 			// Unresolve managed
 			System.GC.KeepAlive( sharedGroup );
+			System.GC.KeepAlive( this );
 			// The native call's result is normalised to a plain true or false; KeepAlive above
 			// keeps sharedGroup reachable until the native call has returned, so its handle cannot
 			// be finalised mid-call.
@@ -125,6 +126,7 @@ namespace IXLAVIK.Inventor.Devices
 
 			// Call into unmanaged
 			global::SoDeviceContextSharedGroup * unmanagedReturn = global::Module1.bph( (global::SoDeviceContext *)unmanagedObject.ToPointer() );
+			System.GC.KeepAlive( this );
 			// A null native group means the context belongs to no group; null is returned without
 			// a wrapper lookup.
 			if ( unmanagedReturn == null )
@@ -150,6 +152,7 @@ namespace IXLAVIK.Inventor.Devices
 
 			// Call into unmanaged
 			global::Module1.bpf( (global::SoDeviceContext *)unmanagedObject.ToPointer(), sharable );
+			System.GC.KeepAlive( this );
 			// GEN: End 2498
 
 		}
@@ -169,6 +172,7 @@ namespace IXLAVIK.Inventor.Devices
 
 			// Call into unmanaged
 			if ( global::Module1.bpg( (global::SoDeviceContext *)unmanagedObject.ToPointer() ) ) returnValue = true; else returnValue = false;
+			System.GC.KeepAlive( this );
 
 			// The native result is normalised to true or false before returning.
 			return returnValue;
