@@ -14,7 +14,7 @@ namespace IXLAVIK.Inventor.Devices
     /// <summary>
     /// Managed wrapper for a native rendering device context that can join a shared group.
     /// </summary>
-    public unsafe class SoDeviceContext : SoDisposable
+    public unsafe partial class SoDeviceContext : SoDisposable
     {
         protected SoDeviceContext()
             : base(SoNetBase.ConstructorCommand.DontCreateInstance)
