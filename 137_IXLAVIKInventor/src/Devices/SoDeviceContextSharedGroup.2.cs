@@ -96,8 +96,8 @@ namespace IXLAVIK.Inventor.Devices {
             else {
                 __ret = false;
             }
-            // Unlike the other overload, only this wrapper is kept alive here, so ctx can be
-            // collected once its handle has been read.
+            // Like the other overload, both wrappers are kept alive until the native call returns.
+            GC.KeepAlive(ctx);
             GC.KeepAlive(this);
             return __ret;
         }
