@@ -118,7 +118,7 @@ namespace IXLAVIK.Inventor.Devices
 		}
 
 		/// <summary>
-		/// Only this group is passed to KeepAlive here, unlike the cache overload, so ctx is not
+		/// Like the cache overload, both this group and ctx are passed to KeepAlive, so ctx is
 		/// held alive by this method during the native call.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -135,6 +135,7 @@ namespace IXLAVIK.Inventor.Devices
 			}
 			finally
 			{
+				GC.KeepAlive(ctx);
 				GC.KeepAlive(this);
 			}
 			return result;
