@@ -69,17 +69,20 @@ namespace IXLAVIK.Inventor.Devices
 		}
 
         /// <summary>
-        /// Unlike the other overloads, this one does not keep ctx alive after its handle is read.
+        /// Like the other overloads, this one keeps ctx alive until the native call returns.
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
         public bool Contains(SoDeviceContext ctx)
 		{
+			bool _return;
 			var __this = this.UnmanagedHandle;
 			var __ctx = SoNetBase.GetUnmanagedHandle(ctx);
 			if ( CvtConvertDevicesNative.SoDeviceContextSharedGroup_Contains((_SoDeviceContextSharedGroup*)(__this.ToPointer()), (_SoDeviceContext*)(__ctx.ToPointer())) )
-			    return true;
+			    _return = true;
 			else
-				return false;
+				_return = false;
+			GC.KeepAlive( ctx);
+			return _return;
 		}
 
         [return:MarshalAs(UnmanagedType.U1)]
