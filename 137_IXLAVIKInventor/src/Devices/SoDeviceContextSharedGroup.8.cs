@@ -262,6 +262,7 @@ namespace IXLAVIK.Inventor.Devices {
                 selfPtr = this.UnmanagedHandle;
                 bool retVal_Native = SoDeviceContextSharedGroup.SoDeviceContextSharedGroup_Contains__SWIG_0(((SoDeviceContextSharedGroup.@__SoDeviceContextSharedGroup*)(selfPtr.ToPointer())), ((SoDeviceContextSharedGroup.@__SoDeviceContext*)(ctxPtr.ToPointer())));
                 bool retVal = retVal_Native;
+                GC.KeepAlive(ctx);
                 return retVal;
             }
         }
@@ -270,8 +271,8 @@ namespace IXLAVIK.Inventor.Devices {
         public bool Contains(SoBaseContextCache @object) {
             IntPtr selfPtr;
             unsafe {
-                // Both Contains overloads convert the argument to a native handle before the call.
-                // This one also calls KeepAlive on its argument after the call.
+                // Both Contains overloads convert the argument to a native handle before the call
+                // and call KeepAlive on it after the call.
                 IntPtr objectPtr = SoNetBase.GetUnmanagedHandle(@object);
                 selfPtr = this.UnmanagedHandle;
                 bool retVal_Native = SoDeviceContextSharedGroup.SoDeviceContextSharedGroup_Contains__SWIG_1(((SoDeviceContextSharedGroup.@__SoDeviceContextSharedGroup*)(selfPtr.ToPointer())), ((SoDeviceContextSharedGroup.@__SoBaseContextCache*)(objectPtr.ToPointer())));
