@@ -142,7 +142,7 @@ namespace IXLAVIK.Inventor.Devices
     }
 
     /// <summary>
-    /// Unlike the cache overload, only the group is kept alive here, not ctx.
+    /// Like the cache overload, both the group and ctx are kept alive for the call.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool Contains(SoDeviceContext ctx)
@@ -155,6 +155,7 @@ namespace IXLAVIK.Inventor.Devices
         ctx_Raw = SoNetBase.GetUnmanagedHandle(ctx);
         constructVar1 = UnmanagedHandle;
         constructVar = global::Module1.ccm((global::SoDeviceContextSharedGroup *)constructVar1, (global::SoDeviceContext *)ctx_Raw);
+        GC.KeepAlive(ctx);
 
 
         ret = constructVar;
