@@ -294,7 +294,7 @@ namespace IXLAVIK.Inventor.Devices {
 
         /// <summary>
         /// Maps count bytes starting at offset and returns a view over the mapped memory. The
-        /// view's length comes from GetSize(), not from count.
+        /// view's length is count, limited to the bytes left in the buffer after offset.
         /// </summary>
         public SbNativeArray<byte> Map(AccessModes accessMode, size_t offset, size_t count) {
             IntPtr selfPtr = this.UnmanagedHandle;
@@ -302,7 +302,9 @@ namespace IXLAVIK.Inventor.Devices {
                 byte* retVal_Native = ((byte*)(SoGLBufferObject.SoGLBufferObject_Map__SWIG_0(((SoGLBufferObject.@__SoGLBufferObject*)(selfPtr.ToPointer())), ((SoGLBufferObject.AccessMode)(accessMode)), offset, count)));
                 // The length is converted from ulong to long. A size above long.MaxValue would
                 // wrap to a negative number.
-                SbNativeArray<byte> retVal = IXLAVIK.Inventor.Generic.SbNativeArrayFactory<byte>.CreateInstance(retVal_Native, ((long)(this.GetSize())), true);
+                size_t bufferSize = this.GetSize();
+                size_t viewSize = Math.Min(count, bufferSize > offset ? bufferSize - offset : 0UL);
+                SbNativeArray<byte> retVal = IXLAVIK.Inventor.Generic.SbNativeArrayFactory<byte>.CreateInstance(retVal_Native, ((long)(viewSize)), true);
                 return retVal;
             }
         }
