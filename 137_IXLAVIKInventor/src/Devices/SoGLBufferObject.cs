@@ -181,8 +181,8 @@ namespace IXLAVIK.Inventor.Devices
 		}
 
         /// <summary>
-        /// The returned array is a view over the mapped memory and is sized by GetSize() whatever
-        /// count is; it is valid only until Unmap.
+        /// The returned array is a view over the mapped memory and is sized by count, limited to
+        /// the bytes from offset to GetSize(); it is valid only until Unmap.
         /// </summary>
         public SbNativeArray<byte> Map( SoBufferObject.AccessModes accessMode, UInt64 offset, UInt64 count)
 		{
@@ -191,7 +191,9 @@ namespace IXLAVIK.Inventor.Devices
 			var u8_offset = offset;
 			var u8_count = count;
 			var _result = CvtConvertDevicesNative.SoGLBufferObject_Map((_SoGLBufferObject*)this.UnmanagedHandle.ToPointer(), (_SoBufferObject.AccessMode)accessMode, u8_offset, u8_count);
-			obj = SbNativeArrayFactory<byte>.CreateInstance( (byte*)_result, (long)this.GetSize(), DontOwnData );
+			var u8_size = (UInt64)this.GetSize();
+			var u8_length = Math.Min(u8_count, u8_size - Math.Min(u8_offset, u8_size));
+			obj = SbNativeArrayFactory<byte>.CreateInstance( (byte*)_result, (long)u8_length, DontOwnData );
 			return obj;
 		}
 
