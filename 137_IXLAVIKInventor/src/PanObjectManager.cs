@@ -380,7 +380,7 @@ namespace IXLAVIK.Inventor
                 return;
 
             // Must come before disabling, or the pending deletes would be stranded.
-            RunDeleteDelegates(false, false);
+            RunDeleteDelegates(false, true);
             s_deleteDelegateEnable = false;
 
             threadExit = true;
