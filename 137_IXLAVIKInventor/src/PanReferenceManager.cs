@@ -262,7 +262,10 @@ namespace IXLAVIK.Inventor
         /// </summary>
         protected internal void RemoveWeakReference(IntPtr weakGCHandle)
         {
-            WeakReferences.Remove(weakGCHandle);
+            lock (Instance)
+            {
+                WeakReferences.Remove(weakGCHandle);
+            }
             GC.KeepAlive(this);
         }
         
@@ -291,23 +294,32 @@ namespace IXLAVIK.Inventor
         /// </summary>
         protected internal void AddWeakReference(IntPtr weakGCHandle)
         {
-            if (!WeakReferences.ContainsKey(weakGCHandle))
-                WeakReferences.Add(weakGCHandle, new IntPtr(0));
+            lock (Instance)
+            {
+                if (!WeakReferences.ContainsKey(weakGCHandle))
+                    WeakReferences.Add(weakGCHandle, new IntPtr(0));
+            }
             GC.KeepAlive(this);
         }
 
         // pinned references
         protected internal void AllocPinnedReference(object targetObject)
         {
-            // Pinned handles are counted and changed without Instance's lock, unlike strong
+            // Pinned handles are counted and changed under Instance's lock, like strong
             // handles.
-            PanReferenceManager.AllocRefCountedReference(PinnedReferences, targetObject, GCHandleType.Pinned);
+            lock (Instance)
+            {
+                PanReferenceManager.AllocRefCountedReference(PinnedReferences, targetObject, GCHandleType.Pinned);
+            }
             GC.KeepAlive(this);
         }
 
         protected internal void FreePinnedReference(object targetObject)
         {
-            PanReferenceManager.FreeRefCountedReference(PinnedReferences, targetObject);
+            lock (Instance)
+            {
+                PanReferenceManager.FreeRefCountedReference(PinnedReferences, targetObject);
+            }
             GC.KeepAlive(this);
         }
 
