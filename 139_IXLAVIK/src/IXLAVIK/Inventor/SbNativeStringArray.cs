@@ -20,14 +20,14 @@ namespace IXLAVIK.Inventor
                 this.InitConstructor ((global::SbName*)data, size);
         }
         /// <summary>
-        /// Without a size the count is zero, so WellKnown is true while the array holds no
-        /// elements.
+        /// Without a size the count is negative, so WellKnown is false and the length is
+        /// unknown.
         /// </summary>
         internal unsafe SbNativeStringArray(void* data, NativeType nativeType){
             if (nativeType == NativeType.SB_STRING)
-                this.InitConstructor ((global::SbString*)data, 0);
+                this.InitConstructor ((global::SbString*)data, -1);
             else
-                this.InitConstructor ((global::SbName*)data, 0);
+                this.InitConstructor ((global::SbName*)data, -1);
         }
         private unsafe void InitConstructor(global::SbName* data,Int32 size){
             this.nativeType = NativeType.SB_NAME;			
