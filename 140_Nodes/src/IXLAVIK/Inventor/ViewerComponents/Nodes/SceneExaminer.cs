@@ -249,7 +249,7 @@ using System;
                 if (_navigation.SeekMode != value)
                 {
                     _navigation.SeekMode = value;
-                    if (InteractionMode == InteractionModes.Navigation && value == true)
+                    if (InteractionMode == InteractionModes.Navigation && value == false)
                         _navigation.StopSeek();                    
                 }
             }
