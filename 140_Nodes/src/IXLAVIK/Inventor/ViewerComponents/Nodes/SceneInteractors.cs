@@ -69,6 +69,7 @@ using System.Timers;
         private int _interactiveCount;
         private SoHandleEventAction _currentAction;
         private Timer _interactionEndTimer;
+        private readonly object _interactionLock = new object();
         /// <summary>
         /// Milliseconds without input after which a drag or zoom counts as finished.
         /// </summary>
@@ -111,7 +112,10 @@ using System.Timers;
         /// </summary>
         private void OnInteractionEnd(Object source, ElapsedEventArgs e)
         {
-            InteractiveCountDec();
+            lock (_interactionLock)
+            {
+                InteractiveCountDec();
+            }
         }
 
         public NavigationInteraction(SceneInteractor sceneInteractor)
@@ -495,14 +499,17 @@ using System.Timers;
         {
             // Each new input restarts the timer, so a continuous drag counts once and ends 500 ms
             // after the last event.
-            if (_interactionEndTimer.Enabled)
+            lock (_interactionLock)
             {
-                _interactionEndTimer.Stop();
-            } else
-            {
-                InteractiveCountInc();
+                if (_interactionEndTimer.Enabled)
+                {
+                    _interactionEndTimer.Stop();
+                } else
+                {
+                    InteractiveCountInc();
+                }
+                _interactionEndTimer.Start();
             }
-            _interactionEndTimer.Start();
         }
 
         public class SeekModeEventArgs : EventArgs
