@@ -129,9 +129,9 @@ namespace IXLAVIK.Inventor.Win
 			}
 			IntPtr unmanagedHandle = GetUnmanagedHandle(newLight);
 			IntPtr unmanagedHandle2 = base.UnmanagedHandle;
-			// Only this object is kept alive after the call. The light object is not passed to
-			// GC.KeepAlive.
+			// Both the light object and this object are kept alive until the native call returns.
 			Module1.bzl((global::SoWinDirectionalLightEditor*)(void*)unmanagedHandle2, (global::SoDirectionalLight*)(void*)unmanagedHandle);
+			GC.KeepAlive(newLight);
 			GC.KeepAlive(this);
 		}
 	}
