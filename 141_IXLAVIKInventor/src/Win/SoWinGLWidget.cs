@@ -91,7 +91,11 @@ namespace IXLAVIK.Inventor.Win
     
         private void SoWinGLWidgetDispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposingManaged)
         {
-
+            if (disposingManaged && null != m_hookAdapter)
+            {
+                m_hookAdapter.RemoveAllHook();
+                Application.RemoveMessageFilter(m_hookAdapter);
+            }
         }
     
         [EditorBrowsable(EditorBrowsableState.Never)]
