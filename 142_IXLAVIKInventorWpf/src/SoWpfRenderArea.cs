@@ -119,18 +119,18 @@ namespace IXLAVIK.Inventor.Wpf
             // twice, but both reads come from the same event.
             _mouseButtonEvent.SetPosition(new SbVec2f((float)e.GetPosition(this).X, (float)(ActualHeight - e.GetPosition(this).Y)));
 
-            // The comparisons use equality, so a flag is set only when that modifier is held
-            // alone. Shift+Ctrl together leave all three flags false.
-            _mouseButtonEvent.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _mouseButtonEvent.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _mouseButtonEvent.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
+            // Each flag tests its own modifier bit, so a flag is set whenever that modifier is
+            // held, alone or together with others such as Shift+Ctrl.
+            _mouseButtonEvent.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _mouseButtonEvent.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _mouseButtonEvent.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
             // This reflects the live state of the left button, whichever button changed. During a
             // right-click it is true only if the left button is also held down.
             _mouseButtonEvent.SetButton1Down(e.LeftButton == MouseButtonState.Pressed);
 
-            // Unlike the touch handlers, the raw timestamp is passed here without dividing by
-            // 1000, so mouse and touch times reach the scene in different units.
-            _mouseButtonEvent.SetTime(new SbTime(e.Timestamp));
+            // As in the touch handlers, the millisecond timestamp is divided by 1000, so mouse
+            // and touch times reach the scene in the same units.
+            _mouseButtonEvent.SetTime(new SbTime(e.Timestamp / 1000.0));
 
             // The WPF event is marked handled only when the scene consumes it. Otherwise it goes
             // to the base handler so normal WPF routing continues. The null check keeps a control
@@ -169,12 +169,12 @@ namespace IXLAVIK.Inventor.Wpf
             _mouseButtonEvent.SetState(e.ClickCount == 2 ? SoButtonEvent.States.DOWN_AND_UP /* double click */ : SoButtonEvent.States.UP);
             _mouseButtonEvent.SetPosition(new SbVec2f((float)e.GetPosition(this).X, (float)(ActualHeight - e.GetPosition(this).Y)));
 
-            _mouseButtonEvent.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _mouseButtonEvent.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _mouseButtonEvent.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
+            _mouseButtonEvent.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _mouseButtonEvent.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _mouseButtonEvent.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
             _mouseButtonEvent.SetButton1Down(e.LeftButton == MouseButtonState.Pressed);
 
-            _mouseButtonEvent.SetTime(new SbTime(e.Timestamp));
+            _mouseButtonEvent.SetTime(new SbTime(e.Timestamp / 1000.0));
 
             if (Source != null && Source.SceneManager.ProcessEvent(_mouseButtonEvent))
             {
@@ -197,12 +197,12 @@ namespace IXLAVIK.Inventor.Wpf
             _location2Event.SetEventSource(SoLocation2Event.EventSources.ENTER_WINDOW);
             _location2Event.SetPosition(new SbVec2f((float)e.GetPosition(this).X, (float)(ActualHeight - e.GetPosition(this).Y)));
 
-            _location2Event.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _location2Event.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _location2Event.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
+            _location2Event.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _location2Event.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _location2Event.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
             _location2Event.SetButton1Down(e.LeftButton == MouseButtonState.Pressed);
 
-            _location2Event.SetTime(new SbTime(e.Timestamp));
+            _location2Event.SetTime(new SbTime(e.Timestamp / 1000.0));
 
             if (Source != null && Source.SceneManager.ProcessEvent(_location2Event))
             {
@@ -223,12 +223,12 @@ namespace IXLAVIK.Inventor.Wpf
             _location2Event.SetEventSource(SoLocation2Event.EventSources.LEAVE_WINDOW);
             _location2Event.SetPosition(new SbVec2f((float)e.GetPosition(this).X, (float)(ActualHeight - e.GetPosition(this).Y)));
 
-            _location2Event.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _location2Event.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _location2Event.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
+            _location2Event.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _location2Event.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _location2Event.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
             _location2Event.SetButton1Down(e.LeftButton == MouseButtonState.Pressed);
 
-            _location2Event.SetTime(new SbTime(e.Timestamp));
+            _location2Event.SetTime(new SbTime(e.Timestamp / 1000.0));
 
             if (Source != null && Source.SceneManager.ProcessEvent(_location2Event))
             {
@@ -249,12 +249,12 @@ namespace IXLAVIK.Inventor.Wpf
             _location2Event.SetEventSource(SoLocation2Event.EventSources.MOUSE_MOVE);
             _location2Event.SetPosition(new SbVec2f((float)e.GetPosition(this).X, (float)(ActualHeight - e.GetPosition(this).Y)));
 
-            _location2Event.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _location2Event.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _location2Event.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
+            _location2Event.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _location2Event.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _location2Event.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
             _location2Event.SetButton1Down(e.LeftButton == MouseButtonState.Pressed);
 
-            _location2Event.SetTime(new SbTime(e.Timestamp));
+            _location2Event.SetTime(new SbTime(e.Timestamp / 1000.0));
 
             if (Source != null && Source.SceneManager.ProcessEvent(_location2Event))
             {
@@ -276,9 +276,9 @@ namespace IXLAVIK.Inventor.Wpf
             _mouseWheelEvent.SetDelta(e.Delta);
             _mouseWheelEvent.SetPosition(new SbVec2f((float)e.GetPosition(this).X, (float)(ActualHeight - e.GetPosition(this).Y)));
 
-            _mouseWheelEvent.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _mouseWheelEvent.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _mouseWheelEvent.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
+            _mouseWheelEvent.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _mouseWheelEvent.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _mouseWheelEvent.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
             _mouseWheelEvent.SetButton1Down(e.LeftButton == MouseButtonState.Pressed);
 
             // Wheel events set no time, so the event keeps the time from its last use.
@@ -301,10 +301,10 @@ namespace IXLAVIK.Inventor.Wpf
             // Keys that have no mapping are sent as VC_ANY instead of being dropped.
             _keyboardEvent.SetKey(KeyboardTranslator(e));
             _keyboardEvent.SetState(SoButtonEvent.States.DOWN);
-            _keyboardEvent.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _keyboardEvent.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _keyboardEvent.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
-            _keyboardEvent.SetTime(new SbTime(e.Timestamp));
+            _keyboardEvent.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _keyboardEvent.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _keyboardEvent.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
+            _keyboardEvent.SetTime(new SbTime(e.Timestamp / 1000.0));
 
             if (Source != null && Source.SceneManager.ProcessEvent(_keyboardEvent))
             {
@@ -324,10 +324,10 @@ namespace IXLAVIK.Inventor.Wpf
         {
             _keyboardEvent.SetKey(KeyboardTranslator(e));
             _keyboardEvent.SetState(SoButtonEvent.States.UP);
-            _keyboardEvent.SetShiftDown(Keyboard.Modifiers == ModifierKeys.Shift);
-            _keyboardEvent.SetAltDown(Keyboard.Modifiers == ModifierKeys.Alt);
-            _keyboardEvent.SetCtrlDown(Keyboard.Modifiers == ModifierKeys.Control);
-            _keyboardEvent.SetTime(new SbTime(e.Timestamp));
+            _keyboardEvent.SetShiftDown((Keyboard.Modifiers & ModifierKeys.Shift) != 0);
+            _keyboardEvent.SetAltDown((Keyboard.Modifiers & ModifierKeys.Alt) != 0);
+            _keyboardEvent.SetCtrlDown((Keyboard.Modifiers & ModifierKeys.Control) != 0);
+            _keyboardEvent.SetTime(new SbTime(e.Timestamp / 1000.0));
 
             if (Source != null && Source.SceneManager.ProcessEvent(_keyboardEvent))
             {
