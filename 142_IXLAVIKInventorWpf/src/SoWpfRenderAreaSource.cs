@@ -214,16 +214,19 @@ using IXLAVIK.Inventor.Touch;
                 return;
             }
 
+            // SetBackBuffer and AddDirtyRect must be called between Lock and Unlock.
+            Lock();
             try
             {
-                // SetBackBuffer and AddDirtyRect must be called between Lock and Unlock.
-                Lock();
                 SetBackBuffer(D3DResourceType.IDirect3DSurface9, backBuffer);
-                AddDirtyRect(new Int32Rect(0, 0, 312, 519));
-                Unlock();
+                AddDirtyRect(new Int32Rect(0, 0, base.PixelWidth, base.PixelHeight));
             }
             catch
             {
+            }
+            finally
+            {
+                Unlock();
             }
         }
 
