@@ -95,5 +95,10 @@ namespace IXLAVIK.LDM.Actions
       /// This class has no documentation.
       /// </summary>
       private static bool classInitialized;
+
+      static SoLdmValuationActionInterface()
+      {
+        classInitialized = true;
+      }
   }
 }
