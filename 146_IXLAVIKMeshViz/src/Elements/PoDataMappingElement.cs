@@ -118,10 +118,10 @@ using System.Diagnostics.CodeAnalysis;
             
             // A null mapping is passed as a null native handle.
             IXLAVIK.MeshViz.Elements.NativeMethods.PoDataMappingElement_Set((global::SoState *)SoNetBase.GetUnmanagedHandle(state),(global::SoNode *)SoNetBase.GetUnmanagedHandle(node),(global::PbDataMapping *)SoNetBase.GetUnmanagedHandle(dataMapping));
-            // Only state and node are kept alive here; the mapping is not, so the caller must keep
-            // it reachable while native code uses it.
+            // State, node and mapping are kept alive until the native call returns.
             GC.KeepAlive(state);
             GC.KeepAlive(node);
+            GC.KeepAlive(dataMapping);
             
          }
          
