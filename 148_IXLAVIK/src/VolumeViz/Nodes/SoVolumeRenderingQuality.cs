@@ -174,9 +174,9 @@ using IXLAVIK.Inventor.Capi;
       static SoVolumeRenderingQuality()
       {
          classInitialized = true;
-         // Forces SoNetBase's static setup to run before this class registers with the native
+         // Forces SoVolumeShader's static setup to run before this class registers with the native
          // side.
-         RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
+         RuntimeHelpers.RunClassConstructor(typeof(SoVolumeShader).TypeHandle);
          NativeDerivedClassInit();
       }
 
