@@ -39,6 +39,8 @@ namespace MPEGFrameRenderer
 		string					_currentPathData;
 		SoWinExaminerViewer		_viewer;
 		Panel						_parent;
+		// True while the MPEG file is open.
+		bool					_fileOpen = false;
 		private System.Windows.Forms.Panel controlPanel;
 		private System.Windows.Forms.Panel viewerPanel;
 
@@ -69,6 +71,11 @@ namespace MPEGFrameRenderer
 		{
 			if( disposing )
 			{
+				if(_fileOpen)
+				{
+					_fileOpen = false;
+					MPEGRenderer.CloseFile();
+				}
 				if(components != null)
 				{
 					components.Dispose();
@@ -180,6 +187,7 @@ namespace MPEGFrameRenderer
 				index++ ;
 
 			MPEGRenderer.OpenFile("MPEGOutput" + index + ".mpg");
+			_fileOpen = true;
 
 			//***********************************************************
 			// Create a simple scene graph, with a material and a model
@@ -375,6 +383,7 @@ namespace MPEGFrameRenderer
 				{
 					if (keybrdEvent.GetKey() == SoKeyboardEvent.Keys.C) 
 					{
+						_fileOpen = false;
 						MPEGRenderer.CloseFile();
 						// The file is finished before the form closes. Closing the main form also
 						// ends Application.Run.
