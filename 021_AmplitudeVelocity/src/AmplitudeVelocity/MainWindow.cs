@@ -55,6 +55,7 @@ namespace AmplitudeVelocity
         private SoSwitch m_volumeSwitch;
         private SoTransferFunction pTransFunc1, pTransFunc2;
         private SoVolumeRender m_vRender;
+        private SbNativeArray<byte> m_velocityArray;
 
         private const int AMPLITUDE_ID = 1;
         private const int VELOCITY_ID = 2;
@@ -502,6 +503,7 @@ namespace AmplitudeVelocity
             }
             SoVolumeData velData = new SoVolumeData();
             SbNativeArray<byte> velArray = new SbNativeArray<byte>(data);
+            m_velocityArray = velArray;
             // The array is handed over with the NO_COPY policy and the volume dimensions given by
             // volDim, so its length must equal w*h*d.
             velData.data.SetValue(volDim, new SbDataType(SbDataType.DataTypes.UNSIGNED_BYTE), 0, velArray, SoSFArray.CopyPolicies.NO_COPY);
