@@ -25,6 +25,7 @@ namespace simpleShader
 
         private System.Windows.Forms.Panel viewerPanel;
         private SoWinExaminerViewer _viewer;
+        private SbNativeArray<byte> _volumeValues;
 
         private bool USE_SHADER_FILE = true;
         private string SHADER_FILENAME = "$OIVNETHOME/examples/source/Medical/Rendering/Techniques/MedicalSimpleShader/simpleShader.glsl";
@@ -153,6 +154,7 @@ namespace simpleShader
             }
 
             SbNativeArray<byte> volumeValues = new SbNativeArray<byte>(values);
+            _volumeValues = volumeValues;
 
             SoVolumeData dataset = new SoVolumeData();
             // With NO_COPY the node uses volumeValues' buffer as it is, so that array must stay
