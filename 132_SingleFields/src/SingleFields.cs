@@ -909,8 +909,8 @@ namespace SingleFields
 				}
 				else
 				{
-					cone.height.Value = int.Parse(txtHeightTrackBarCone.Text);
-					TrackBarHeightCone.Value = int.Parse(txtHeightTrackBarCone.Text);
+					cone.height.Value = Math.Max(TrackBarHeightCone.Minimum, int.Parse(txtHeightTrackBarCone.Text));
+					TrackBarHeightCone.Value = Math.Max(TrackBarHeightCone.Minimum, int.Parse(txtHeightTrackBarCone.Text));
 				}
 			}
 			else if((!IsDigit(txtHeightTrackBarCone.Text)) && (e.KeyValue == 13))
@@ -1014,8 +1014,8 @@ namespace SingleFields
 				}
 				else
 				{
-					image.width.Value = int.Parse(txtWidthTrackBarImage.Text);
-					TrackBarImageWidth.Value = int.Parse(txtWidthTrackBarImage.Text);
+					image.width.Value = Math.Max(TrackBarImageWidth.Minimum, int.Parse(txtWidthTrackBarImage.Text));
+					TrackBarImageWidth.Value = Math.Max(TrackBarImageWidth.Minimum, int.Parse(txtWidthTrackBarImage.Text));
 				}
 			}
 			else if((!IsDigit(txtWidthTrackBarImage.Text)) && (e.KeyValue == 13))
