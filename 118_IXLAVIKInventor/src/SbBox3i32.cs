@@ -466,11 +466,11 @@ namespace IXLAVIK.Inventor
                 SbVec3f six = point - GetCenter();
                 int X; int Y; int Z;
                 this.GetSize(out X, out Y, out Z);
-                // Half extents are truncated; a size of 7 gives 3. Zero half extents skip the
-                // division.
-                int num1 = (int)((double)X / 2.0);
-                int num2 = (int)((double)Y / 2.0);
-                int num3 = (int)((double)Z / 2.0);
+                // Half extents keep their fraction; a size of 7 gives 3.5. Zero half extents skip
+                // the division.
+                float num1 = (float)X / 2f;
+                float num2 = (float)Y / 2f;
+                float num3 = (float)Z / 2f;
                 if ((double)num1 > 0.0)
                     six.X /= num1;
                 if ((double)num2 > 0.0)
@@ -478,10 +478,10 @@ namespace IXLAVIK.Inventor
                 if ((double)num3 > 0.0)
                     six.Z /= num3;
                 SbVec3f quadrant = default;
-                // Ratios are truncated to whole numbers before the dominant axis is chosen.
-                quadrant.X = (int)Math.Abs(six.X);
-                quadrant.Y = (int)Math.Abs(six.Y);
-                quadrant.Z = (int)Math.Abs(six.Z);
+                // The absolute ratios are compared as they are to choose the dominant axis.
+                quadrant.X = Math.Abs(six.X);
+                quadrant.Y = Math.Abs(six.Y);
+                quadrant.Z = Math.Abs(six.Z);
                 sbVec3f = quadrant;
                 if ((double)sbVec3f.X > 1.0)
                     sbVec3f.X = 1f;
@@ -489,33 +489,33 @@ namespace IXLAVIK.Inventor
                     sbVec3f.Y = 1f;
                 if ((double)sbVec3f.Z > 1.0)
                     sbVec3f.Z = 1f;
-                if ((int)quadrant.X > (int)quadrant.Y && (int)quadrant.X > (int)quadrant.Z)
+                if (quadrant.X > quadrant.Y && quadrant.X > quadrant.Z)
                     sbVec3f.X = 1f;
-                else if ((int)quadrant.Y > (int)quadrant.X && (int)quadrant.Y > (int)quadrant.Z)
+                else if (quadrant.Y > quadrant.X && quadrant.Y > quadrant.Z)
                 {
                     sbVec3f.Y = 1f;
                 }
-                else if ((int)quadrant.Z > (int)quadrant.X && (int)quadrant.Z > (int)quadrant.Y)
+                else if (quadrant.Z > quadrant.X && quadrant.Z > quadrant.Y)
                 {
                     sbVec3f.Z = 1f;
                 }
-                else if ((int)quadrant.X == (int)quadrant.Y && (int)quadrant.X == (int)quadrant.Z)
+                else if (quadrant.X == quadrant.Y && quadrant.X == quadrant.Z)
                 {
                     sbVec3f.X = 1f;
                     sbVec3f.Y = 1f;
                     sbVec3f.Z = 1f;
                 }
-                else if ((int)quadrant.X == (int)quadrant.Y)
+                else if (quadrant.X == quadrant.Y)
                 {
                     sbVec3f.X = 1f;
                     sbVec3f.Y = 1f;
                 }
-                else if ((int)quadrant.X == (int)quadrant.Z)
+                else if (quadrant.X == quadrant.Z)
                 {
                     sbVec3f.X = 1f;
                     sbVec3f.Z = 1f;
                 }
-                else if ((int)quadrant.Y == (int)quadrant.Z)
+                else if (quadrant.Y == quadrant.Z)
                 {
                     sbVec3f.Y = 1f;
                     sbVec3f.Z = 1f;
