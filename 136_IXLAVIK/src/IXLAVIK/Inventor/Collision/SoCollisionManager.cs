@@ -98,8 +98,11 @@ namespace IXLAVIK.Inventor.Collision
 		private Resps InvokeCollisionEventDelegates([In][Out] ref SoCollidingPrimitive @object, [In][Out] ref SoCollidingPrimitive scene)
 		{
 			Resps resps = Resps.NEXT_PRIMITIVE;
-			// With no subscribers this field is null and GetInvocationList throws, so raising
-			// needs at least one handler attached.
+			// With no subscribers this field is null and NEXT_PRIMITIVE is returned at once.
+			if (collision == null)
+			{
+				return resps;
+			}
 			Delegate[] invocationList = collision.GetInvocationList();
 			for (int num = 0; num < invocationList.Length; num++)
 			{
