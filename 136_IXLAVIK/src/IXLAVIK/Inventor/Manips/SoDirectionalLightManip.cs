@@ -58,8 +58,9 @@ namespace IXLAVIK.Inventor.Manips
             var toObj = ((global::SoDirectionalLight*)umto.ToPointer());
             OIVNET_MODULE.SoDirectionalLightManip_TransferFieldValues(fromObj, toObj);
 
-            // Keeps the destination wrapper alive until the native copy has returned, so its
-            // finalizer cannot release the native object mid-call.
+            // Keeps the source and destination wrappers alive until the native copy has returned,
+            // so their finalizers cannot release the native objects mid-call.
+            GC.KeepAlive(from);
             GC.KeepAlive(to);
         }
         /// <summary>

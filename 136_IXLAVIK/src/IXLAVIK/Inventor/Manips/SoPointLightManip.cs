@@ -56,8 +56,9 @@ namespace IXLAVIK.Inventor.Manips
             var toObj = ((global::SoPointLight*)umto.ToPointer());
             OIVNET_MODULE.SoPointLightManip_TransferFieldValues(fromObj, toObj);
 
-            // Prevents the destination wrapper from being finalized while native code writes into
-            // it.
+            // Prevents the source and destination wrappers from being finalized while native code
+            // reads and writes them.
+            GC.KeepAlive(from);
             GC.KeepAlive(to);
         }
         [return: MarshalAs(UnmanagedType.U1)]

@@ -103,6 +103,7 @@ namespace IXLAVIK.Inventor.Manips
             pInstance1 = SoNetBase.GetUnmanagedHandle(to);
             t__to1 = ((global::SoTransform*)(pInstance1.ToPointer()));
             Module1.ddiz(((global::SoTransform*)(pInstance0.ToPointer())), t__to1);
+            System.GC.KeepAlive(from);
             System.GC.KeepAlive(to);
         }
 
