@@ -21,12 +21,11 @@ public partial class SoCallbackAction
 /// Holds one managed pre-callback delegate and registers this holder with the reference manager, so
 /// native code can reach it through WeakReference for as long as the registration lasts.
 /// </summary>
-public class PreCallbackInternalStruct
+public class PreCallbackInternalStruct : IDisposable
 {
 	#region protected fields
 	/// <summary>
-	/// Nothing shown ever sets this, so DisposeInternal removes the weak reference each time it is
-	/// called.
+	/// Set by Dispose, so DisposeInternal removes the weak reference only once.
 	/// </summary>
 	protected bool m_hasDispose = false;
 	#endregion
@@ -49,7 +48,7 @@ public class PreCallbackInternalStruct
 	protected void DisposeInternal(
 	bool disposingManaged)
 	{
-		// A second call still reaches RemoveWeakReference, because the flag is never raised.
+		// A call after Dispose skips RemoveWeakReference, because Dispose raises the flag.
 		if(!m_hasDispose){
 			PanReferenceManager.RemoveWeakReference(this);
 			
@@ -77,6 +76,15 @@ public class PreCallbackInternalStruct
 		// Registration comes after Cb is cleared, so a lookup through the handle never sees a
 		// half-initialised delegate field.
 		PanReferenceManager.AllocWeakReference(this);
+	}
+	
+	/// <summary>
+	/// Removes the weak reference once; the owning action calls it when it is disposed.
+	/// </summary>
+	public void Dispose()
+	{
+		DisposeInternal(true);
+		m_hasDispose = true;
 	}
 	
 	#endregion
@@ -130,7 +138,7 @@ public class PreCallbackInternalStruct
 /// <summary>
 /// Same shape as PreCallbackInternalStruct, but for a delegate run after a node is traversed.
 /// </summary>
-public class PostCallbackInternalStruct
+public class PostCallbackInternalStruct : IDisposable
 {
 	#region protected fields
 	protected bool m_hasDispose = false;
@@ -179,6 +187,15 @@ public class PostCallbackInternalStruct
 		PanReferenceManager.AllocWeakReference(this);
 	}
 	
+	/// <summary>
+	/// Removes the weak reference once; the owning action calls it when it is disposed.
+	/// </summary>
+	public void Dispose()
+	{
+		DisposeInternal(true);
+		m_hasDispose = true;
+	}
+	
 	#endregion
 	
 	/// <summary>
@@ -223,7 +240,7 @@ public class PostCallbackInternalStruct
 /// Holder for a per-triangle delegate, registered with the reference manager the same way as the
 /// node callbacks.
 /// </summary>
-public class TriangleCallbackInternalStruct
+public class TriangleCallbackInternalStruct : IDisposable
 {
 	#region protected fields
 	protected bool m_hasDispose = false;
@@ -270,6 +287,15 @@ public class TriangleCallbackInternalStruct
 		Cb = null;
 		
 		PanReferenceManager.AllocWeakReference(this);
+	}
+	
+	/// <summary>
+	/// Removes the weak reference once; the owning action calls it when it is disposed.
+	/// </summary>
+	public void Dispose()
+	{
+		DisposeInternal(true);
+		m_hasDispose = true;
 	}
 	
 	#endregion
@@ -320,7 +346,7 @@ public class TriangleCallbackInternalStruct
 /// Holder for a per-line-segment delegate, with the same registration lifetime as the other
 /// holders.
 /// </summary>
-public class LineSegmentCallbackInternalStruct
+public class LineSegmentCallbackInternalStruct : IDisposable
 {
 	#region protected fields
 	protected bool m_hasDispose = false;
@@ -369,6 +395,15 @@ public class LineSegmentCallbackInternalStruct
 		PanReferenceManager.AllocWeakReference(this);
 	}
 	
+	/// <summary>
+	/// Removes the weak reference once; the owning action calls it when it is disposed.
+	/// </summary>
+	public void Dispose()
+	{
+		DisposeInternal(true);
+		m_hasDispose = true;
+	}
+	
 	#endregion
 	
 	/// <summary>
@@ -412,7 +447,7 @@ public class LineSegmentCallbackInternalStruct
 /// <summary>
 /// Holder for a per-point delegate, with the same registration lifetime as the other holders.
 /// </summary>
-public class PointCallbackInternalStruct
+public class PointCallbackInternalStruct : IDisposable
 {
 	#region protected fields
 	protected bool m_hasDispose = false;
@@ -459,6 +494,15 @@ public class PointCallbackInternalStruct
 		Cb = null;
 		
 		PanReferenceManager.AllocWeakReference(this);
+	}
+	
+	/// <summary>
+	/// Removes the weak reference once; the owning action calls it when it is disposed.
+	/// </summary>
+	public void Dispose()
+	{
+		DisposeInternal(true);
+		m_hasDispose = true;
 	}
 	
 	#endregion

@@ -174,9 +174,8 @@ private static void NativeDerivedClassInit()
 protected override void DisposeInternal(
 bool disposingManaged)
 {
-	// Each map gets its own lock and pass, and holders are disposed only on the managed path. The
-	// holders shown do not implement IDisposable, so the cast yields null for them and these loops
-	// dispose nothing.
+	// Each map gets its own lock and pass, and holders are disposed only on the managed path; each
+	// holder's Dispose removes its weak reference.
 	if(!base.HasDispose){
 		lock (PanReferenceManager.Instance)
 		{
