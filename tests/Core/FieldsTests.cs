@@ -62,6 +62,18 @@ public class FieldsTests
     }
 
     [Fact]
+    public void FieldOnAUserBufferDoesNotGrowThroughEitherSet1Value()
+    {
+        var coords = new SoCoordinate3();
+        SoMFVec3f point = coords.point;
+        point.SetValuesBuffer(new[] { new SbVec3f(1, 0, 0), new SbVec3f(0, 1, 0) });
+
+        Assert.Throws<InvalidOperationException>(() => point.Set1Value(2, new SbVec3f(0, 0, 1)));
+        Assert.Throws<InvalidOperationException>(() => point.Set1Value(2, 0, 0, 1));
+        Assert.Equal(2, point.Count);
+    }
+
+    [Fact]
     public void FieldIsFoundByNameOnItsContainer()
     {
         var settings = new Settings();

@@ -167,6 +167,7 @@ using IXLAVIK.Inventor.SbLinear;
             {
                 throw new ArgumentOutOfRangeException(String.Format("Index out of range [{0}, {1}]", 0, "INFINITE"));
             }
+            OnSet1Value(index);
             UnmanagedHandle __r = UnmanagedHandle;
 
             IXLAVIK_Base._IXLAVIK_Inventor_Fields_SoMFVec3f_set1_value((global::SoMFVec3f *)__r.ToPointer(), index, x, y, z);
