@@ -27,6 +27,7 @@ using IXLAVIK.Inventor.Nodes;
         private SoSFColor m_blendColor;
         private SoSFTime m_elapsedTime;
         private static bool classInitialized;
+        private static int liveInstanceCount;
         private SoSFBool m_isActive;
         private SoSFBool m_isPaused;
         private SoSFTime m_startTime;
@@ -50,11 +51,11 @@ using IXLAVIK.Inventor.Nodes;
             if (disposingManaged && !IsDisposable)
                 throw new IllegalObjectStateException("Object still referenced.");
 
-            // The prequalify callback is static, so disposing any one movie texture clears it for
-            // all of them.
+            // The prequalify callback is static, so it is cleared only when the last live movie
+            // texture is disposed.
             if (!HasDispose)
             {
-                if (SoVRMLMovieTexture.PrequalifyFileCallBack != null)
+                if (System.Threading.Interlocked.Decrement(ref liveInstanceCount) == 0 && SoVRMLMovieTexture.PrequalifyFileCallBack != null)
                     SoVRMLMovieTexture.PrequalifyFileCallBack = null;
             }
 
@@ -68,6 +69,7 @@ using IXLAVIK.Inventor.Nodes;
         protected internal SoVRMLMovieTexture(System.IntPtr obj, ConstructorCommand c)
             : base(ConstructorCommand.InstanceInternal)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             bool constructed = false;
             try
             {
@@ -92,6 +94,7 @@ using IXLAVIK.Inventor.Nodes;
         protected internal SoVRMLMovieTexture(ConstructorCommand c)
             : base(c)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             bool constructed = false;
             try
             {
