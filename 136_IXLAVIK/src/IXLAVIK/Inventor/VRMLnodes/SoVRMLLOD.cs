@@ -159,6 +159,7 @@ using System.ComponentModel;
             // The index is returned exactly as the native call gives it; no managed check or
             // translation is made for a node that is absent.
             int retValue = Module1.epcc(((global::SoVRMLLOD*)(tmpthis.ToPointer())), ((global::SoNode*)(tmplevel1.ToPointer())));
+            GC.KeepAlive(level1);
             return retValue;
         }
         /// <summary>
