@@ -178,6 +178,7 @@ using System;
 			int __result;
 			__result = NativeMethods.OIVR7_SoNodeKitListPart_FindChild(this.UnmanagedHandle, SoNetBase.GetUnmanagedHandle(child));
 
+			GC.KeepAlive(child);
 			GC.KeepAlive(this);
 
 			return __result;
