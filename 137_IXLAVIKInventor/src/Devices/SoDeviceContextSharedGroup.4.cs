@@ -108,6 +108,7 @@ public class SoDeviceContextSharedGroup : SoDisposable
         var __ctx = SoNetBase.GetUnmanagedHandle(ctx);
         var __sharedGroup = UnmanagedHandle;
         var __ret = NativeMethods.SoDeviceContextSharedGroup_Contains(__sharedGroup.ToPointer(), __ctx.ToPointer());
+        System.GC.KeepAlive(ctx);
         System.GC.KeepAlive(this);
         return __ret;
     }

@@ -162,8 +162,10 @@ namespace IXLAVIK.Inventor.Devices
 			// Call into unmanaged
 			if ( global::Module1.bpp( (global::SoDeviceContextSharedGroup *)unmanagedObject.ToPointer(), (global::SoDeviceContext *)unmanagedArg0.ToPointer() ) ) returnValue = true; else returnValue = false;
 
+			// Unresolve managed
+			System.GC.KeepAlive( ctx );
 			// This overload passes a context rather than a cache to the same native entry point
-			// and, unlike the cache overload, has no KeepAlive on its argument.
+			// and, like the cache overload, keeps its argument alive until the call has returned.
 			return returnValue;
 		}
 

@@ -97,6 +97,7 @@ public class SoDeviceContextSharedGroup : SoDisposable
       var ptr0 = GetUnmanagedHandle(ctx);
       var pointer0 = UnmanagedHandle;
       var result = NativeMethods.SoDeviceContextSharedGroup_Contains((global::SoDeviceContextSharedGroup*)pointer0.ToPointer(), (global::SoDeviceContext*)ptr0.ToPointer());
+      GC.KeepAlive(ctx);
       return result;
     }
   }
