@@ -68,6 +68,7 @@ namespace IXLAVIK.Inventor.Devices
 			else
 			    _return = false;
 			GC.KeepAlive( sharedGroup);
+			GC.KeepAlive( this);
 			return _return;
 		}
 
@@ -79,6 +80,7 @@ namespace IXLAVIK.Inventor.Devices
 		{
             SoDeviceContextSharedGroup _return = null;
 			var _result = CvtConvertDevicesNative.SoDeviceContext_GetSharedGroup((_SoDeviceContext*)this.UnmanagedHandle.ToPointer());
+			GC.KeepAlive( this);
 			if ( _result == null)
 				_return = null;
 			else
@@ -91,15 +93,19 @@ namespace IXLAVIK.Inventor.Devices
         [return:MarshalAs(UnmanagedType.U1)]
         public bool IsSharable()
 		{
+			bool _return;
 			if ( CvtConvertDevicesNative.SoDeviceContext_IsSharable((_SoDeviceContext*)this.UnmanagedHandle.ToPointer()) )
-			    return true;
+			    _return = true;
 			else
-			    return false;
+			    _return = false;
+			GC.KeepAlive( this);
+			return _return;
 		}
 
         public void SetSharable([MarshalAs(UnmanagedType.U1)] bool sharable)
 		{
 			CvtConvertDevicesNative.SoDeviceContext_SetSharable((_SoDeviceContext*)this.UnmanagedHandle.ToPointer(), sharable);
+			GC.KeepAlive( this);
 		}
     }
 }

@@ -236,6 +236,7 @@ namespace IXLAVIK.Inventor.Devices {
                 // KeepAlive comes after the native call on purpose; moving it earlier would let
                 // the group be finalized during the call.
                 GC.KeepAlive(sharedGroup);
+                GC.KeepAlive(this);
                 return retVal;
             }
         }
@@ -250,6 +251,7 @@ namespace IXLAVIK.Inventor.Devices {
                 {
                     IntPtr selfPtr = this.UnmanagedHandle;
                     retVal_Native = SoDeviceContext.SoDeviceContext_GetSharedGroup(((SoDeviceContext.@__SoDeviceContext*)(selfPtr.ToPointer())));
+                    GC.KeepAlive(this);
                 }
                 // A null pointer is checked here so that fromPtr is never called with one.
                 if ((retVal_Native == null)) {
@@ -265,6 +267,7 @@ namespace IXLAVIK.Inventor.Devices {
                 IntPtr selfPtr = this.UnmanagedHandle;
                 bool retVal_Native = SoDeviceContext.SoDeviceContext_IsSharable(((SoDeviceContext.@__SoDeviceContext*)(selfPtr.ToPointer())));
                 bool retVal = retVal_Native;
+                GC.KeepAlive(this);
                 return retVal;
             }
         }
@@ -277,6 +280,7 @@ namespace IXLAVIK.Inventor.Devices {
             unsafe {
                 IntPtr selfPtr = this.UnmanagedHandle;
                 SoDeviceContext.SoDeviceContext_SetSharable(((SoDeviceContext.@__SoDeviceContext*)(selfPtr.ToPointer())), sharable);
+                GC.KeepAlive(this);
             }
         }
     }
