@@ -53,17 +53,17 @@ namespace IXLAVIK.Inventor
         }
 
         /// <summary>
-        /// Builds the array with an element count of 0.
+        /// Builds the array with an element count of -1: the length is unknown.
         /// </summary>
         internal SbNativeStringArray(void* data, NativeType nativeType)
         {
             if (nativeType == NativeType.SB_STRING)
             {
-                this.InitConstructor((global::SbString*)data, 0);
+                this.InitConstructor((global::SbString*)data, -1);
             }
             else
             {
-                this.InitConstructor((global::SbName*)data, 0);
+                this.InitConstructor((global::SbName*)data, -1);
             }
         }
 
@@ -73,8 +73,7 @@ namespace IXLAVIK.Inventor
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                // False only for a negative count. Both constructors shown give 0 or the passed
-                // size.
+                // False only for a negative count, as the constructor without a size gives.
                 return elementCount >= 0;
             }
         }
