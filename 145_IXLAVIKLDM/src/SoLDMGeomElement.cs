@@ -221,5 +221,10 @@ using IXLAVIK.Inventor.UI;
       /// This class has no documentation.
       /// </summary>
       private static bool classInitialized;
+
+      static SoLDMGeomElement()
+      {
+        classInitialized = true;
+      }
   }
 }
