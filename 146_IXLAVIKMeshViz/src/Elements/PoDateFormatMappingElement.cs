@@ -118,10 +118,10 @@ using System.Diagnostics.CodeAnalysis;
             
             // A null date format mapping is passed as a null native handle.
             IXLAVIK.MeshViz.Elements.NativeMethods.PoDateFormatMappingElement_Set((global::SoState *)SoNetBase.GetUnmanagedHandle(state),(global::SoNode *)SoNetBase.GetUnmanagedHandle(node),(global::PbDateFormatMapping *)SoNetBase.GetUnmanagedHandle(dateFormatMapping));
-            // Only state and node are kept alive; the caller must keep the mapping reachable for
-            // as long as native code holds it.
+            // State, node and mapping are kept alive until the native call returns.
             GC.KeepAlive(state);
             GC.KeepAlive(node);
+            GC.KeepAlive(dateFormatMapping);
             
          }
          

@@ -117,10 +117,10 @@ using System.Diagnostics.CodeAnalysis;
             
             
             IXLAVIK.MeshViz.Elements.NativeMethods.PoDomainElement_Set((global::SoState *)SoNetBase.GetUnmanagedHandle(state),(global::SoNode *)SoNetBase.GetUnmanagedHandle(node),(global::PbDomain *)SoNetBase.GetUnmanagedHandle(domain));
-            // The domain is not kept alive here; the caller keeps it reachable while native code
-            // uses it.
+            // State, node and domain are kept alive until the native call returns.
             GC.KeepAlive(state);
             GC.KeepAlive(node);
+            GC.KeepAlive(domain);
             
          }
          

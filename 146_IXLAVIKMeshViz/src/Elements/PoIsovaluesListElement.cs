@@ -118,10 +118,10 @@ using System.Diagnostics.CodeAnalysis;
             
             // A null list is passed as a null native handle.
             IXLAVIK.MeshViz.Elements.NativeMethods.PoIsovaluesListElement_Set((global::SoState *)SoNetBase.GetUnmanagedHandle(state),(global::SoNode *)SoNetBase.GetUnmanagedHandle(node),(global::PbIsovaluesList *)SoNetBase.GetUnmanagedHandle(isovaluesList));
-            // Only state and node are kept alive; the caller must keep the list reachable while
-            // native code holds it.
+            // State, node and list are kept alive until the native call returns.
             GC.KeepAlive(state);
             GC.KeepAlive(node);
+            GC.KeepAlive(isovaluesList);
             
          }
          

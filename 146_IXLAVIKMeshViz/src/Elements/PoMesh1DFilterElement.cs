@@ -89,8 +89,8 @@ public class PoMesh1DFilterElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   }
 
   /// <summary>
-  /// The filter is passed as a raw handle and is not kept alive here, unlike state and node, so the
-  /// caller must keep it reachable during the call.
+  /// The filter is passed as a raw handle and is kept alive, like state and node, until the call
+  /// returns.
   /// </summary>
   public static unsafe void Set(
     IXLAVIK.Inventor.Misc.SoState state,
@@ -105,5 +105,6 @@ public class PoMesh1DFilterElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     Module1.rsy((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PoMesh1DFilter*) ((System.IntPtr) filterPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
+    System.GC.KeepAlive((object) filter);
   }
 }

@@ -61,12 +61,12 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
       throw new Exception("Unexpected behavior of static constructors.");
     nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
     nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    // The mesh wrapper is not covered by KeepAlive below, so the caller must keep it reachable
-    // until rur returns.
+    // The mesh wrapper is kept alive below, with state and node, until rur returns.
     nint meshPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) mesh);
     Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh3D*) ((System.IntPtr) meshPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
+    System.GC.KeepAlive((object) mesh);
   }
 
   public static unsafe void Set(
@@ -82,6 +82,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh2D*) ((System.IntPtr) meshPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
+    System.GC.KeepAlive((object) mesh);
   }
 
   public static unsafe void Set(
@@ -97,6 +98,7 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh1D*) ((System.IntPtr) meshPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
+    System.GC.KeepAlive((object) mesh);
   }
 
   [EditorBrowsable(EditorBrowsableState.Never)]

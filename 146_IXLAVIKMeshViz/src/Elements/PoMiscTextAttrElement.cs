@@ -65,7 +65,7 @@ public class PoMiscTextAttrElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   }
 
   /// <summary>
-  /// miscTextAttr gets no KeepAlive, so the caller must keep it reachable until rwk returns.
+  /// miscTextAttr is kept alive, like state and node, until rwk returns.
   /// </summary>
   public static unsafe void Set(
     IXLAVIK.Inventor.Misc.SoState state,
@@ -80,6 +80,7 @@ public class PoMiscTextAttrElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     Module1.rwk((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMiscTextAttr*) ((System.IntPtr) textAttrPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
+    System.GC.KeepAlive((object) miscTextAttr);
   }
 
   [EditorBrowsable(EditorBrowsableState.Never)]

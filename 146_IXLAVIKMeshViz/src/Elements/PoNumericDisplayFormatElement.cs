@@ -65,8 +65,7 @@ public class PoNumericDisplayFormatElement : IXLAVIK.Inventor.Elements.SoReplace
   }
 
   /// <summary>
-  /// numericDisplayFormat gets no KeepAlive, so its handle stays valid only while the caller keeps
-  /// the object reachable.
+  /// numericDisplayFormat is kept alive, like state and node, until ryg returns.
   /// </summary>
   public static unsafe void Set(
     IXLAVIK.Inventor.Misc.SoState state,
@@ -81,6 +80,7 @@ public class PoNumericDisplayFormatElement : IXLAVIK.Inventor.Elements.SoReplace
     Module1.ryg((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbNumericDisplayFormat*) ((System.IntPtr) formatPtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
+    System.GC.KeepAlive((object) numericDisplayFormat);
   }
 
   [EditorBrowsable(EditorBrowsableState.Never)]

@@ -70,8 +70,8 @@ public class PoProfileElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   }
 
   /// <summary>
-  /// The parameter named filter is the profile. It gets no KeepAlive, so the caller must keep it
-  /// reachable until sbo returns.
+  /// The parameter named filter is the profile. It is kept alive, like state and node, until sbo
+  /// returns.
   /// </summary>
   public static unsafe void Set(
     IXLAVIK.Inventor.Misc.SoState state,
@@ -86,6 +86,7 @@ public class PoProfileElement : IXLAVIK.Inventor.Elements.SoReplacedElement
     Module1.sbo((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PoProfile*) ((System.IntPtr) profilePtr).ToPointer());
     System.GC.KeepAlive((object) state);
     System.GC.KeepAlive((object) node);
+    System.GC.KeepAlive((object) filter);
   }
 
   /// <summary>
