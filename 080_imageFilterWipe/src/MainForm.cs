@@ -518,7 +518,10 @@ namespace imageFilterWipe
                 // most one image.
                 int delta = pos[1] - m_mousePosition[1];
 
-                GoToNewImage(delta);
+                if (delta != 0)
+                {
+                    GoToNewImage(delta);
+                }
             }
             else if (m_mouseMode == MouseMode.MOUSE_CHANGE_WINCW)
             {
