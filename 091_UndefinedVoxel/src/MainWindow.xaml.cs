@@ -15,6 +15,7 @@ namespace UndefinedVoxel
   public partial class MainWindow : Window
   {
     private SoVolumeData m_volData;
+    private SbNativeArray<byte> m_dataArrayWrapper;
 
     /// <summary>
     /// Undefined value
@@ -216,6 +217,7 @@ namespace UndefinedVoxel
       // NO_COPY makes the node read straight from this wrapped buffer instead of keeping its own
       // copy, so volData and the wrapper back the displayed volume for the node's lifetime.
       SbNativeArray<byte> dataArrayWrapper = new SbNativeArray<byte>(volData); // Wrap array into a SbNativeArray.
+      m_dataArrayWrapper = dataArrayWrapper;
 
       volumeData.data.SetValue(new SbVec3i32(volDim, volDim, volDim),
         new SbDataType(SbDataType.DataTypes.UNSIGNED_BYTE),
