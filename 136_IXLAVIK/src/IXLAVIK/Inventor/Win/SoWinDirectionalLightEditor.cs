@@ -98,6 +98,7 @@ namespace IXLAVIK.Inventor.Win
           throw new System.ArgumentNullException();
         } 
         Module1.eqgp((global :: SoWinDirectionalLightEditor *)UnmanagedHandle.ToPointer(), (global :: SoDirectionalLight *)IXLAVIK.Inventor.SoNetBase.GetUnmanagedHandle( newLight ).ToPointer() ); 
+         System.GC.KeepAlive(newLight);
         }
 
         public unsafe void Attach(IXLAVIK.Inventor.SoPath pathToLight) 
