@@ -24,6 +24,11 @@ namespace IXLAVIK.Inventor.VRMLnodes
         private static DeleteDelegate deleteDelegate;
         private static bool classInitialized;
 
+        static SoVRMLInterpOutput()
+        {
+            classInitialized = true;
+        }
+
         //constructors
         [EditorBrowsable(EditorBrowsableState.Never)]
         protected override void DisposeInternal(bool disposingManaged)

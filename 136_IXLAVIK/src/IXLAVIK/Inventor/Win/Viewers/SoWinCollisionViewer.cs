@@ -28,6 +28,10 @@ using IXLAVIK.Inventor;
 		#region Private Fields
 		private static DeleteDelegate deleteDelegate;
 		private static bool classInitialized;
+		static SoWinCollisionViewer()
+		{
+			classInitialized = true;
+		}
 		#endregion
 
 		#region Internal Members
