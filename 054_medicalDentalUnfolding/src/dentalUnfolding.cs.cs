@@ -111,7 +111,7 @@ namespace medicalDentalUnfolding
             if (!input.OpenFile(SCENEGRAPHFILE))
             {
                 MessageBox.Show("Cannot open:\n$OIVNETHOME/examples/source/Medical/Rendering/Visualization/medicalDentalUnfolding/dentalUnfolding.iv", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Application.Exit();
+                Environment.Exit(1);
             }
             //For windows othewise, the real 2D text could not appear
             SoPreferences.SetValue("IXLAVIK_BUFFER_REGION_ENABLE", "0");
@@ -142,7 +142,7 @@ namespace medicalDentalUnfolding
             if (readRoot == null)
             {
                 MessageBox.Show("Cannot create Clipping scenegraph");
-                Application.Exit();
+                Environment.Exit(1);
             }
             readRoot.SetName("Clipping Root");
             _root.AddChild(readRoot);

@@ -130,7 +130,7 @@ namespace medicalCutting
 								"Error",
 								MessageBoxButtons.OK,
 								MessageBoxIcon.Exclamation);
-				Application.Exit();
+				Environment.Exit(1);
 			}
 
 			_root = new SoSeparator();
@@ -170,7 +170,7 @@ namespace medicalCutting
 			if (body == null)
 			{
 				MessageBox.Show("Cannot create Clipping scenegraph");
-				Application.Exit();
+				Environment.Exit(1);
 			}
 			body.SetName("Clipping Root");
 			_root.AddChild(body);

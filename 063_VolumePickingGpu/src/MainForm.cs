@@ -59,7 +59,7 @@ namespace VolumePickingGpu
             if (renderScene == null)
             {
                 MessageBox.Show("File 'simpleVolumeRender.iv' not found");
-                Application.Exit();
+                System.Environment.Exit(1);
             }
             g_root.AddChild(renderScene);
 
@@ -86,7 +86,7 @@ namespace VolumePickingGpu
             if (infoScene == null)
             {
                 MessageBox.Show("Unable to open 'info.iv'");
-                Application.Exit();
+                System.Environment.Exit(1);
             }
 
             // find material and text nodes
