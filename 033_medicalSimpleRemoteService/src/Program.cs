@@ -49,8 +49,9 @@ namespace medicalSimpleRemoteService
             Console.WriteLine("\n=> Drag&Drop the demo HTML file in your favorite HTML5 browser.");
             Console.WriteLine("\nHTML: " + ixlavikNetHome + "/examples/source/Medical/Web/MedicalSimpleRemote/Clients/HTML5/index.html\n");
 
-            // Ctrl+C only clears the flag; the loop then exits and the service is closed normally.
-            Console.CancelKeyPress += (sender, args) => _running = false;
+            // Ctrl+C only clears the flag and cancels the termination; the loop then exits and the
+            // service is closed normally.
+            Console.CancelKeyPress += (sender, args) => { _running = false; args.Cancel = true; };
             while (_running)
             {
                 // The dispatch must be called periodically to read the client messages and send the stream of pictures.

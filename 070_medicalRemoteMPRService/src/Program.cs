@@ -34,9 +34,9 @@ namespace medicalRemoteMPRService
                 Console.WriteLine("\nHTML: " + dirname + "/examples/source/Medical/Web/MedicalRemoteMPR/Clients/HTML5/index.html\n");
 
 
-                // Ctrl+C only clears the flag; the handler does not set args.Cancel, so the
-                // process may still terminate at once, before the loop ends.
-                Console.CancelKeyPress += (sender, args) => { _running = false; };
+                // Ctrl+C only clears the flag and cancels the termination, so the loop ends and the
+                // service is closed.
+                Console.CancelKeyPress += (sender, args) => { _running = false; args.Cancel = true; };
 
                 // The loop must call Dispatch itself; sleeping 1 ms between passes keeps it from
                 // spinning a core while staying responsive.

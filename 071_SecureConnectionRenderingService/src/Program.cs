@@ -52,10 +52,10 @@ namespace SecureConnectionRenderingService
                 Console.WriteLine("The SecureConnection Rendering Service is running. Press Ctrl + C to stop.");
 
                 // Handle Ctrl + C events
-                Console.CancelKeyPress += delegate
+                Console.CancelKeyPress += delegate (object sender, ConsoleCancelEventArgs cancelArgs)
                 {
-                    // The cancel event is not marked handled, so the process may end before the
-                    // loop exits and Close runs.
+                    // Cancelling the event keeps the process alive until the loop exits and Close runs.
+                    cancelArgs.Cancel = true;
                     _running = false;
                 };
 
