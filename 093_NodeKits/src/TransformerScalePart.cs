@@ -37,9 +37,13 @@ namespace NodeKits
             {
                 _savedPart = _currentSepPart.Copy() as SoSeparator;
                 // Inserting at index 0 puts the material ahead of the group's other children so it
-                // affects the shapes drawn after it.
-                _materialShapes = new SoMaterial();
-                ((SoGroup)_currentSepPart.GetChild(0)).InsertChild(_materialShapes, 0);
+                // affects the shapes drawn after it. A part wrapped again reuses the one inserted.
+                _materialShapes = ((SoGroup)_currentSepPart.GetChild(0)).GetChild(0) as SoMaterial;
+                if (_materialShapes == null)
+                {
+                    _materialShapes = new SoMaterial();
+                    ((SoGroup)_currentSepPart.GetChild(0)).InsertChild(_materialShapes, 0);
+                }
             }
         }
 
@@ -54,8 +58,9 @@ namespace NodeKits
             cplx.value.Value = 0.7f;
 
             // Inserting at 2 shifts the old child at 2 up to 3, so the next line replaces that
-            // shifted node. Each call inserts another complexity node, moving the indices again.
-            childGroup.InsertChild(cplx, 2);
+            // shifted node. Later calls reuse the complexity node already at 2.
+            if (!(childGroup.GetChild(2) is SoComplexity))
+                childGroup.InsertChild(cplx, 2);
             childGroup.ReplaceChild(3, newNode);
         }
 

@@ -909,8 +909,8 @@ namespace SingleFields
 				}
 				else
 				{
-					cone.height.Value = int.Parse(txtHeightTrackBarCone.Text);
-					TrackBarHeightCone.Value = int.Parse(txtHeightTrackBarCone.Text);
+					cone.height.Value = Math.Max(TrackBarHeightCone.Minimum, int.Parse(txtHeightTrackBarCone.Text));
+					TrackBarHeightCone.Value = Math.Max(TrackBarHeightCone.Minimum, int.Parse(txtHeightTrackBarCone.Text));
 				}
 			}
 			else if((!IsDigit(txtHeightTrackBarCone.Text)) && (e.KeyValue == 13))
@@ -936,8 +936,8 @@ namespace SingleFields
 				}
 				else
 				{
-					cone.bottomRadius.Value = int.Parse(txtBottomRadiusTrackBarCone.Text);
-					TrackBarBottomRadiusCone.Value = int.Parse(txtBottomRadiusTrackBarCone.Text);
+					cone.bottomRadius.Value = Math.Max(TrackBarBottomRadiusCone.Minimum, int.Parse(txtBottomRadiusTrackBarCone.Text));
+					TrackBarBottomRadiusCone.Value = Math.Max(TrackBarBottomRadiusCone.Minimum, int.Parse(txtBottomRadiusTrackBarCone.Text));
 				}
 			}
 			else if((!IsDigit(txtBottomRadiusTrackBarCone.Text)) && (e.KeyValue == 13))
@@ -965,8 +965,8 @@ namespace SingleFields
 				}
 				else
 				{
-					text.spacing.Value = int.Parse(txtSpacingTrackBarText.Text);
-					TrackBarSpacingText.Value = int.Parse(txtSpacingTrackBarText.Text);
+					text.spacing.Value = Math.Max(TrackBarSpacingText.Minimum, int.Parse(txtSpacingTrackBarText.Text));
+					TrackBarSpacingText.Value = Math.Max(TrackBarSpacingText.Minimum, int.Parse(txtSpacingTrackBarText.Text));
 				}
 			}
 			else if((!IsDigit(txtSpacingTrackBarText.Text)) && (e.KeyValue == 13))
@@ -990,8 +990,8 @@ namespace SingleFields
 				}
 				else
 				{
-					image.height.Value = int.Parse(txtHeightTrackBarImage.Text);
-					TrackBarImageHeight.Value = int.Parse(txtHeightTrackBarImage.Text);
+					image.height.Value = Math.Max(TrackBarImageHeight.Minimum, int.Parse(txtHeightTrackBarImage.Text));
+					TrackBarImageHeight.Value = Math.Max(TrackBarImageHeight.Minimum, int.Parse(txtHeightTrackBarImage.Text));
 				}
 			}
 			else if((!IsDigit(txtHeightTrackBarImage.Text)) && (e.KeyValue == 13))
@@ -1014,8 +1014,8 @@ namespace SingleFields
 				}
 				else
 				{
-					image.width.Value = int.Parse(txtWidthTrackBarImage.Text);
-					TrackBarImageWidth.Value = int.Parse(txtWidthTrackBarImage.Text);
+					image.width.Value = Math.Max(TrackBarImageWidth.Minimum, int.Parse(txtWidthTrackBarImage.Text));
+					TrackBarImageWidth.Value = Math.Max(TrackBarImageWidth.Minimum, int.Parse(txtWidthTrackBarImage.Text));
 				}
 			}
 			else if((!IsDigit(txtWidthTrackBarImage.Text)) && (e.KeyValue == 13))
