@@ -1,5 +1,5 @@
-// Stand-in for the native side of the volume parts (VolumeViz, LDM): the functions that the managed wrappers
-// added for issue 12 call. Like the rest of stubs/, it keeps what a wrapper sets on a native object so that the
+// Stand-in for the native side of the volume parts (VolumeViz, LDM): the functions that the VolumeViz and LDM
+// wrappers call. Like the rest of stubs/, it keeps what a wrapper sets on a native object so that the
 // wrapper reads it back; it reads no data file (.ldm, .vol, .sgy, DICOM), converts nothing and computes nothing
 // that the engine computes (value ranges, histograms, tiles): those answer "nothing known".
 using System;
