@@ -118,8 +118,7 @@ namespace IXLAVIK.Inventor.Devices
 			{
 				throw new Exception("Unexpected behavior of static constructors.");
 			}
-			bool result = (NativeModule.IsGLBufferObjectAvailable() ? true : false);
-			return result;
+			return NativeModule.IsGLBufferObjectAvailable();
 		}
 
 		public void Memcpy(SoBufferObject source, ulong destOffset)
@@ -221,7 +220,7 @@ namespace IXLAVIK.Inventor.Devices
 		public unsafe bool IsValid()
 		{
 			IntPtr unmanagedHandle = base.UnmanagedHandle;
-			bool result = (NativeModule.IsGLBufferObjectValid((global::SoGLBufferObject*)unmanagedHandle.ToPointer()) ? true : false);
+			bool result = NativeModule.IsGLBufferObjectValid((global::SoGLBufferObject*)unmanagedHandle.ToPointer());
 			GC.KeepAlive(this);
 			return result;
 		}

@@ -80,8 +80,7 @@ namespace IXLAVIK.Inventor.Devices
 			{
 				// Looks up the managed wrapper for the native pointer. The as cast gives null, not
 				// an exception, if the result is of another type.
-				SoGLContext sting = NativeModule.GetManagedGLContext(ptr, typeof(SoGLContext)) as SoGLContext;
-				result = sting;
+				result = NativeModule.GetManagedGLContext(ptr, typeof(SoGLContext)) as SoGLContext;
 			}
 			return result;
 		}
@@ -91,8 +90,7 @@ namespace IXLAVIK.Inventor.Devices
 		/// </summary>
 		public static SoGLContext GetCurrent()
 		{
-			SoGLContext result = GetCurrent(false);
-			return result;
+			return GetCurrent(false);
 		}
 
 		public unsafe SbGPUCapabilities GetContextGraphicsCapabilities()
@@ -113,8 +111,7 @@ namespace IXLAVIK.Inventor.Devices
 			RuntimeHelpers.RunClassConstructor(typeof(SoNetBase).TypeHandle);
 			// This cast depends on SharedGroupPolicies matching the native enum order: DISABLED,
 			// CONSERVATIVE, AGGRESSIVE.
-			SharedGroupPolicies result = (SharedGroupPolicies)NativeModule.GetGLContextSharedGroupPolicy();
-			return result;
+			return (SharedGroupPolicies)NativeModule.GetGLContextSharedGroupPolicy();
 		}
 
 		public static unsafe SbGPUCapabilities GetGraphicsCapabilities()
@@ -142,8 +139,7 @@ namespace IXLAVIK.Inventor.Devices
 			}
 			else
 			{
-				SoGLContext sting = NativeModule.GetManagedGLContext(ptr, typeof(SoGLContext)) as SoGLContext;
-				result = sting;
+				result = NativeModule.GetManagedGLContext(ptr, typeof(SoGLContext)) as SoGLContext;
 			}
 			return result;
 		}
@@ -163,8 +159,7 @@ namespace IXLAVIK.Inventor.Devices
 			}
 			else
 			{
-				SoGLContext sting = NativeModule.GetManagedGLContext(ptr, typeof(SoGLContext)) as SoGLContext;
-				result = sting;
+				result = NativeModule.GetManagedGLContext(ptr, typeof(SoGLContext)) as SoGLContext;
 			}
 			return result;
 		}
@@ -192,7 +187,7 @@ namespace IXLAVIK.Inventor.Devices
 		public unsafe bool SwapBuffers()
 		{
 			IntPtr unmanagedHandle = base.UnmanagedHandle;
-			bool result = (NativeModule.SwapGLContextBuffers((global::SoGLContext*)unmanagedHandle.ToPointer()) ? true : false);
+			bool result = NativeModule.SwapGLContextBuffers((global::SoGLContext*)unmanagedHandle.ToPointer());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -201,7 +196,7 @@ namespace IXLAVIK.Inventor.Devices
 		public unsafe bool IsValidForCurrent()
 		{
 			IntPtr unmanagedHandle = base.UnmanagedHandle;
-			bool result = (NativeModule.IsGLContextValidForCurrent((global::SoGLContext*)unmanagedHandle.ToPointer()) ? true : false);
+			bool result = NativeModule.IsGLContextValidForCurrent((global::SoGLContext*)unmanagedHandle.ToPointer());
 			GC.KeepAlive(this);
 			return result;
 		}
