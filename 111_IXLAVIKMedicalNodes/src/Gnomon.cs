@@ -89,7 +89,7 @@ using System.Linq;
 			/* build graph */
 			m_displaySwitch = new IXLAVIK.Inventor.Nodes.SoSwitch();
 			// The gnomon starts hidden. BuildGnomon shows it only if the embedded geometry parses.
-			m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;
+			m_displaySwitch.whichChild.Value = IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;
 			
 			/* callback */
 			m_callback = new IXLAVIK.Inventor.Nodes.SoCallback();
@@ -157,7 +157,7 @@ using System.Linq;
 			{
 				m_geometry.AddChild(gnomonSceneGraph);
 				/* display enabled by default */
-				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;				
+				m_displaySwitch.whichChild.Value = IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;				
 			}
 		}
 		/// <summary>
@@ -167,9 +167,9 @@ using System.Linq;
 		protected void UpdateGnomonVisibility()
 		{
 			if (isDisplayed.Value)
-				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;
+				m_displaySwitch.whichChild.Value = IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_ALL;
 			else
-				m_displaySwitch.whichChild.Value = (int)IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;
+				m_displaySwitch.whichChild.Value = IXLAVIK.Inventor.Nodes.SoSwitch.SO_SWITCH_NONE;
 		}	
 		
 		private void GnomonRenderCB(IXLAVIK.Inventor.Actions.SoAction action)

@@ -54,8 +54,8 @@ using IXLAVIK.VolumeViz.Elements;
             bool borderEnabled = border.Value;
             // The switch is set again on every render, so toggling border takes effect on the next
             // frame without a sensor.
-            m_switch.whichChild.Value = borderEnabled ? (int)SoSwitch.SO_SWITCH_ALL :
-                                                  (int)SoSwitch.SO_SWITCH_NONE;
+            m_switch.whichChild.Value = borderEnabled ? SoSwitch.SO_SWITCH_ALL :
+                                                  SoSwitch.SO_SWITCH_NONE;
             if (!borderEnabled)
             {
                 action.ForwardTraversal(m_scene);
@@ -130,7 +130,7 @@ using IXLAVIK.VolumeViz.Elements;
             {
                 // With no volume data only the outline is hidden; the scene is still traversed
                 // below.
-                m_switch.whichChild.Value = (int)SoSwitch.SO_SWITCH_NONE;
+                m_switch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
             }
 
             // The data is drawn by the inner slice in m_scene, not by the base class render.
@@ -164,8 +164,8 @@ using IXLAVIK.VolumeViz.Elements;
 
             // add border support nodes and nodes
             m_switch = new SoSwitch();
-            m_switch.whichChild.Value = border.Value ? (int)SoSwitch.SO_SWITCH_ALL :
-                                                      (int)SoSwitch.SO_SWITCH_NONE;
+            m_switch.whichChild.Value = border.Value ? SoSwitch.SO_SWITCH_ALL :
+                                                      SoSwitch.SO_SWITCH_NONE;
             m_scene.AddChild(m_switch);
             SoPolygonOffset polygonOffset = new SoPolygonOffset();
             // Negative offset pulls the outline toward the viewer so it is not hidden by the

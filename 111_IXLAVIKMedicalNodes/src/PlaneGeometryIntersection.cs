@@ -164,7 +164,7 @@ using IXLAVIK.Inventor.Sensors;
 
         void resetGeometry()
         {
-            m_impl.m_switch.whichChild.Value = (int)SoSwitch.SO_SWITCH_NONE;
+            m_impl.m_switch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
         }
     }
 
