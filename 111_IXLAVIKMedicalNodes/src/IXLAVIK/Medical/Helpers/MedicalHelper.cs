@@ -661,10 +661,10 @@ using IXLAVIK.Medical.Nodes;
 
 		public static SoNode ExampleDicomAnnotation(string filename)
 		{
-			SoSeparator seaInstance = new SoSeparator();
+			SoSeparator dicomAnnotation = new SoSeparator();
 			///Check out given dicom filepath
 			if (!(filename.Length > 0))
-				return seaInstance;
+				return dicomAnnotation;
 
 			DicomInfo dicomInfoLT = new DicomInfo();
 			dicomInfoLT.fileName.Value = filename;
@@ -684,7 +684,7 @@ using IXLAVIK.Medical.Nodes;
 			dicomInfoLT.DisplayDicomInfo("Image rows (height) : ", 0x0028, 0x0010);
 			dicomInfoLT.DisplayDicomInfo("Image columns (width) : ", 0x0028, 0x0011);
 
-			seaInstance.AddChild(dicomInfoLT);
+			dicomAnnotation.AddChild(dicomInfoLT);
 
 
 
@@ -697,7 +697,7 @@ using IXLAVIK.Medical.Nodes;
 			dicomInfoRB.DisplayDicomInfo("Thickness : ", 0x0018, 0x0050);			//SliceThickness
 			dicomInfoRB.DisplayDicomInfo("kVp : ", 0x0018, 0x0060);					//X ray kV current
 
-			seaInstance.AddChild(dicomInfoRB);
+			dicomAnnotation.AddChild(dicomInfoRB);
 
 
 
@@ -710,9 +710,9 @@ using IXLAVIK.Medical.Nodes;
 			dicomInfoRT.DisplayDicomInfo("Aquisition date : ", 0x0008, 0x0022);		//AquisitionDate
 			dicomInfoRT.DisplayDicomInfo("Patient's Age : ", 0x0010, 0x1010);		//Patient's Age
 			dicomInfoRT.DisplayDicomInfo("Sex : ", 0x0010, 0x0040);					//Patient Sex
-			seaInstance.AddChild(dicomInfoRT);
+			dicomAnnotation.AddChild(dicomInfoRT);
 
-			return seaInstance;
+			return dicomAnnotation;
 		}
 
 		/// <summary>
