@@ -18,8 +18,8 @@ using IXLAVIK.Inventor;
         /// <summary>
         /// Switch values: SwitchAll shows every child and SwitchNone shows none.
         /// </summary>
-        private const int SwitchAll = -3;
-        private const int SwitchNone = -1;
+        private const int SwitchAll = SoSwitch.SO_SWITCH_ALL;
+        private const int SwitchNone = SoSwitch.SO_SWITCH_NONE;
 
         private readonly SoCameraInteractor _perspInteractor;
         private readonly SoCameraInteractor _orthoInteractor;

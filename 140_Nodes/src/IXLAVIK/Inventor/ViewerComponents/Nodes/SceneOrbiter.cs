@@ -22,8 +22,8 @@ using System;
         /// Same switch values as in SceneInteractor, redeclared here because the base constants are
         /// private.
         /// </summary>
-        private const int SwitchAll = -3;
-        private const int SwitchNone = -1;
+        private const int SwitchAll = SoSwitch.SO_SWITCH_ALL;
+        private const int SwitchNone = SoSwitch.SO_SWITCH_NONE;
 
         private InteractionOrbiter _interaction;
         private SoViewingCube _viewingCube;
