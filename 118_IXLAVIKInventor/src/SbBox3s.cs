@@ -466,7 +466,7 @@ namespace IXLAVIK.Inventor
             }
             else
             {
-                SbVec3f six = point - GetCenter();
+                SbVec3f dir = point - GetCenter();
                 short X; short Y; short Z;
                 this.GetSize(out X, out Y, out Z);
                 // Half extents keep their fraction; a size of 5 gives 2.5. Zero half
@@ -475,16 +475,16 @@ namespace IXLAVIK.Inventor
                 float num2 = (float)Y / 2f;
                 float num3 = (float)Z / 2f;
                 if ((double)num1 > 0.0)
-                    six.X /= num1;
+                    dir.X /= num1;
                 if ((double)num2 > 0.0)
-                    six.Y /= num2;
+                    dir.Y /= num2;
                 if ((double)num3 > 0.0)
-                    six.Z /= num3;
+                    dir.Z /= num3;
                 SbVec3f quadrant = default;
                 // The absolute ratios are compared as they are, so a ratio of 0.9 stays 0.9.
-                quadrant.X = Math.Abs(six.X);
-                quadrant.Y = Math.Abs(six.Y);
-                quadrant.Z = Math.Abs(six.Z);
+                quadrant.X = Math.Abs(dir.X);
+                quadrant.Y = Math.Abs(dir.Y);
+                quadrant.Z = Math.Abs(dir.Z);
                 sbVec3f = quadrant;
                 if ((double)sbVec3f.X > 1.0)
                     sbVec3f.X = 1f;
@@ -527,7 +527,7 @@ namespace IXLAVIK.Inventor
                 }
                 for (int index = 0; index < 3; ++index)
                 {
-                    if ((double)six[index] < 0.0)
+                    if ((double)dir[index] < 0.0)
                         sbVec3f[index] = -sbVec3f[index];
                 }
                 sbVec3f.X *= num1;
