@@ -912,9 +912,9 @@ namespace IXLAVIK.Inventor {
             nearToFar = farPlane - nearPlane;
 
             // The box spans the x/y extents between the far plane and the near plane.
-            var ruf = new SbVec3f(left, bottom, -farPlane);
-            var llf_ = new SbVec3f(right, top, -nearDist);
-            frustumBbox = new SbBox3f(ruf, llf_);
+            var farLowerLeft = new SbVec3f(left, bottom, -farPlane);
+            var nearUpperRight = new SbVec3f(right, top, -nearDist);
+            frustumBbox = new SbBox3f(farLowerLeft, nearUpperRight);
         }
 
         /// <summary>
