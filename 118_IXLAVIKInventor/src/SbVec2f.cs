@@ -16,7 +16,7 @@ namespace IXLAVIK.Inventor
 		[StructLayout(LayoutKind.Explicit, Size=  sizeof(float) * 2)]
 		internal unsafe struct _vecfixed
 		{
-			[FieldOffset(0)] internal fixed float _0_11[2];
+			[FieldOffset(0)] internal fixed float elements[2];
 			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(4)] fixed float _1[1];
 		}
@@ -43,12 +43,12 @@ namespace IXLAVIK.Inventor
 				unsafe {
 					// Pinning this is needed to take the address of the fixed buffer inside a
 					// struct instance.
-					fixed (SbVec2f* pThis = &this) { return (*pThis).vec._0_11[0]; }
+					fixed (SbVec2f* pThis = &this) { return (*pThis).vec.elements[0]; }
 				}
 			}
 			set{
 				unsafe {
-					fixed ( SbVec2f* pThis = &this) { (*pThis).vec._0_11[0] = value ; }
+					fixed ( SbVec2f* pThis = &this) { (*pThis).vec.elements[0] = value ; }
 				}
 			}
 		}

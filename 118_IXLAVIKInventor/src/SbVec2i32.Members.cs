@@ -10,8 +10,8 @@ namespace IXLAVIK.Inventor
     {
         public int Y
         {
-            get { fixed (SbVec2i32* p = &this) { return (*p).vec._0_11[1]; } }
-            set { fixed (SbVec2i32* p = &this) { (*p).vec._0_11[1] = value; } }
+            get { fixed (SbVec2i32* p = &this) { return (*p).vec.elements[1]; } }
+            set { fixed (SbVec2i32* p = &this) { (*p).vec.elements[1] = value; } }
         }
 
         /// <summary>
@@ -23,12 +23,12 @@ namespace IXLAVIK.Inventor
             get
             {
                 if ((uint)i >= 2) throw new IndexOutOfRangeException();
-                fixed (SbVec2i32* p = &this) { return (*p).vec._0_11[i]; }
+                fixed (SbVec2i32* p = &this) { return (*p).vec.elements[i]; }
             }
             set
             {
                 if ((uint)i >= 2) throw new IndexOutOfRangeException();
-                fixed (SbVec2i32* p = &this) { (*p).vec._0_11[i] = value; }
+                fixed (SbVec2i32* p = &this) { (*p).vec.elements[i] = value; }
             }
         }
 
@@ -36,8 +36,8 @@ namespace IXLAVIK.Inventor
         {
             fixed (SbVec2i32* p = &this)
             {
-                (*p).vec._0_11[0] = x;
-                (*p).vec._0_11[1] = y;
+                (*p).vec.elements[0] = x;
+                (*p).vec.elements[1] = y;
             }
         }
 

@@ -14,7 +14,7 @@ namespace IXLAVIK.Inventor
 		[StructLayout(LayoutKind.Explicit, Size = sizeof(short) * 2)]
 		internal unsafe struct _vecfixed
 		{
-			[FieldOffset(0)] internal fixed short _0_11[2];
+			[FieldOffset(0)] internal fixed short elements[2];
 			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(2)] fixed short _1[1];
 		}		
@@ -39,12 +39,12 @@ namespace IXLAVIK.Inventor
 			get{
 				unsafe {
 					// The fixed buffer is only reachable through a pinned pointer to this.
-					fixed (SbVec2s* pThis = &this) { return (*pThis).vec._0_11[0]; }
+					fixed (SbVec2s* pThis = &this) { return (*pThis).vec.elements[0]; }
 				}
 			}
 			set{
 				unsafe {
-					fixed ( SbVec2s* pThis = &this) { (*pThis).vec._0_11[0] = value ; }
+					fixed ( SbVec2s* pThis = &this) { (*pThis).vec.elements[0] = value ; }
 				}
 			}
 		}

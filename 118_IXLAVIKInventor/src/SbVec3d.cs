@@ -25,7 +25,7 @@ namespace IXLAVIK.Inventor
 		[StructLayout(LayoutKind.Explicit, Size = sizeof(double) * 3)]
 		internal unsafe struct _vecfixed
 		{
-			[FieldOffset(0)] internal fixed double _0_11[3];
+			[FieldOffset(0)] internal fixed double elements[3];
 			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(8)] fixed double _1[1]; [FieldOffset(16)] fixed double _2[1];
 		}
@@ -51,12 +51,12 @@ namespace IXLAVIK.Inventor
 			get{
 				unsafe {
 					// The fixed buffer is only reachable through a pinned pointer to this.
-					fixed (SbVec3d* pThis = &this) { return (*pThis).vec._0_11[0]; }
+					fixed (SbVec3d* pThis = &this) { return (*pThis).vec.elements[0]; }
 				}
 			}
 			set{
 				unsafe {
-					fixed ( SbVec3d* pThis = &this) { (*pThis).vec._0_11[0] = value ; }
+					fixed ( SbVec3d* pThis = &this) { (*pThis).vec.elements[0] = value ; }
 				}
 			}
 		}

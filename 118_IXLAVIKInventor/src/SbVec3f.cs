@@ -26,7 +26,7 @@ namespace IXLAVIK.Inventor
 		[StructLayout(LayoutKind.Explicit, Size = sizeof(float) * 3)]
 		internal unsafe struct _vecfixed
 		{
-			[FieldOffset(0)] internal fixed float _0_11[3];
+			[FieldOffset(0)] internal fixed float elements[3];
 			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(4)] fixed float _1[1]; [FieldOffset(8)] fixed float _2[1];
 		}
@@ -52,12 +52,12 @@ namespace IXLAVIK.Inventor
 			get{
 				unsafe {
 					// The fixed buffer is only reachable through a pinned pointer to this.
-					fixed (SbVec3f* pThis = &this) { return (*pThis).vec._0_11[0]; }
+					fixed (SbVec3f* pThis = &this) { return (*pThis).vec.elements[0]; }
 				}
 			}
 			set{
 				unsafe {
-					fixed ( SbVec3f* pThis = &this) { (*pThis).vec._0_11[0] = value ; }
+					fixed ( SbVec3f* pThis = &this) { (*pThis).vec.elements[0] = value ; }
 				}
 			}
 		}

@@ -10,14 +10,14 @@ namespace IXLAVIK.Inventor
     {
         public int Y
         {
-            get { fixed (SbVec3i32* p = &this) { return (*p).vec._0_11[1]; } }
-            set { fixed (SbVec3i32* p = &this) { (*p).vec._0_11[1] = value; } }
+            get { fixed (SbVec3i32* p = &this) { return (*p).vec.elements[1]; } }
+            set { fixed (SbVec3i32* p = &this) { (*p).vec.elements[1] = value; } }
         }
 
         public int Z
         {
-            get { fixed (SbVec3i32* p = &this) { return (*p).vec._0_11[2]; } }
-            set { fixed (SbVec3i32* p = &this) { (*p).vec._0_11[2] = value; } }
+            get { fixed (SbVec3i32* p = &this) { return (*p).vec.elements[2]; } }
+            set { fixed (SbVec3i32* p = &this) { (*p).vec.elements[2] = value; } }
         }
 
         /// <summary>
@@ -29,12 +29,12 @@ namespace IXLAVIK.Inventor
             get
             {
                 if ((uint)i >= 3) throw new IndexOutOfRangeException();
-                fixed (SbVec3i32* p = &this) { return (*p).vec._0_11[i]; }
+                fixed (SbVec3i32* p = &this) { return (*p).vec.elements[i]; }
             }
             set
             {
                 if ((uint)i >= 3) throw new IndexOutOfRangeException();
-                fixed (SbVec3i32* p = &this) { (*p).vec._0_11[i] = value; }
+                fixed (SbVec3i32* p = &this) { (*p).vec.elements[i] = value; }
             }
         }
 
@@ -42,9 +42,9 @@ namespace IXLAVIK.Inventor
         {
             fixed (SbVec3i32* p = &this)
             {
-                (*p).vec._0_11[0] = x;
-                (*p).vec._0_11[1] = y;
-                (*p).vec._0_11[2] = z;
+                (*p).vec.elements[0] = x;
+                (*p).vec.elements[1] = y;
+                (*p).vec.elements[2] = z;
             }
         }
 

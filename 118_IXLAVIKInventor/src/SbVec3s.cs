@@ -14,7 +14,7 @@ namespace IXLAVIK.Inventor
 		[StructLayout(LayoutKind.Explicit, Size = sizeof(short) * 3)]
 		internal unsafe struct _vecfixed
 		{
-			[FieldOffset(0)] internal fixed short _0_11[3];
+			[FieldOffset(0)] internal fixed short elements[3];
 			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(2)] fixed short _1[1]; [FieldOffset(4)] fixed short _2[1];
 		}
@@ -51,12 +51,12 @@ namespace IXLAVIK.Inventor
 			get{
 				unsafe {
 					// The fixed buffer is only reachable through a pinned pointer to this.
-					fixed (SbVec3s* pThis = &this) { return (*pThis).vec._0_11[0]; }
+					fixed (SbVec3s* pThis = &this) { return (*pThis).vec.elements[0]; }
 				}
 			}
 			set{
 				unsafe {
-					fixed ( SbVec3s* pThis = &this) { (*pThis).vec._0_11[0] = value ; }
+					fixed ( SbVec3s* pThis = &this) { (*pThis).vec.elements[0] = value ; }
 				}
 			}
 		}

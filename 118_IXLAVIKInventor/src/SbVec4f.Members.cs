@@ -10,20 +10,20 @@ namespace IXLAVIK.Inventor
     {
         public float Y
         {
-            get { fixed (SbVec4f* p = &this) { return (*p).vec._0_11[1]; } }
-            set { fixed (SbVec4f* p = &this) { (*p).vec._0_11[1] = value; } }
+            get { fixed (SbVec4f* p = &this) { return (*p).vec.elements[1]; } }
+            set { fixed (SbVec4f* p = &this) { (*p).vec.elements[1] = value; } }
         }
 
         public float Z
         {
-            get { fixed (SbVec4f* p = &this) { return (*p).vec._0_11[2]; } }
-            set { fixed (SbVec4f* p = &this) { (*p).vec._0_11[2] = value; } }
+            get { fixed (SbVec4f* p = &this) { return (*p).vec.elements[2]; } }
+            set { fixed (SbVec4f* p = &this) { (*p).vec.elements[2] = value; } }
         }
 
         public float W
         {
-            get { fixed (SbVec4f* p = &this) { return (*p).vec._0_11[3]; } }
-            set { fixed (SbVec4f* p = &this) { (*p).vec._0_11[3] = value; } }
+            get { fixed (SbVec4f* p = &this) { return (*p).vec.elements[3]; } }
+            set { fixed (SbVec4f* p = &this) { (*p).vec.elements[3] = value; } }
         }
 
         /// <summary>
@@ -35,12 +35,12 @@ namespace IXLAVIK.Inventor
             get
             {
                 if ((uint)i >= 4) throw new IndexOutOfRangeException();
-                fixed (SbVec4f* p = &this) { return (*p).vec._0_11[i]; }
+                fixed (SbVec4f* p = &this) { return (*p).vec.elements[i]; }
             }
             set
             {
                 if ((uint)i >= 4) throw new IndexOutOfRangeException();
-                fixed (SbVec4f* p = &this) { (*p).vec._0_11[i] = value; }
+                fixed (SbVec4f* p = &this) { (*p).vec.elements[i] = value; }
             }
         }
 
@@ -48,10 +48,10 @@ namespace IXLAVIK.Inventor
         {
             fixed (SbVec4f* p = &this)
             {
-                (*p).vec._0_11[0] = x;
-                (*p).vec._0_11[1] = y;
-                (*p).vec._0_11[2] = z;
-                (*p).vec._0_11[3] = w;
+                (*p).vec.elements[0] = x;
+                (*p).vec.elements[1] = y;
+                (*p).vec.elements[2] = z;
+                (*p).vec.elements[3] = w;
             }
         }
 

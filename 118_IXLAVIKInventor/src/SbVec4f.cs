@@ -14,7 +14,7 @@ namespace IXLAVIK.Inventor
 		[StructLayout(LayoutKind.Explicit, Size = sizeof(float) * 4)]
 		internal unsafe struct _vecfixed
 		{
-			[FieldOffset(0)] internal fixed float _0_11[4];
+			[FieldOffset(0)] internal fixed float elements[4];
 			// Mono copies and compares only the elements its fields cover (by-value passing, Equals); these overlap the rest.
 			[FieldOffset(4)] fixed float _1[1]; [FieldOffset(8)] fixed float _2[1]; [FieldOffset(12)] fixed float _3[1];
 		}
@@ -40,12 +40,12 @@ namespace IXLAVIK.Inventor
 			get{
 				unsafe {
 					// The fixed buffer is only reachable through a pinned pointer to this.
-					fixed (SbVec4f* pThis = &this) { return (*pThis).vec._0_11[0]; }
+					fixed (SbVec4f* pThis = &this) { return (*pThis).vec.elements[0]; }
 				}
 			}
 			set{
 				unsafe {
-					fixed ( SbVec4f* pThis = &this) { (*pThis).vec._0_11[0] = value ; }
+					fixed ( SbVec4f* pThis = &this) { (*pThis).vec.elements[0] = value ; }
 				}
 			}
 		}
