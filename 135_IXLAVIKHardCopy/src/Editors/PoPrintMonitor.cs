@@ -73,9 +73,9 @@ namespace IXLAVIK.HardCopy.Editors
             // The handle is read on every call, so calls after the native object is gone use a
             // stale pointer.
             IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* thisRef = (IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor*)this.UnmanagedHandle;
-            global::SoPath* someRef3 = (global::SoPath*)Inventor.SoNetBase.GetUnmanagedHandle(path);
+            global::SoPath* nativePath = (global::SoPath*)Inventor.SoNetBase.GetUnmanagedHandle(path);
 
-            IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal1(thisRef, someRef3);
+            IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal1(thisRef, nativePath);
             // Keeps path reachable until the native call returns, so it cannot be finalized
             // mid-call.
             GC.KeepAlive(path);
@@ -84,9 +84,9 @@ namespace IXLAVIK.HardCopy.Editors
         public unsafe void SetApply(Inventor.Nodes.SoNode node)
         {
             IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* thisRef = (IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor*)this.UnmanagedHandle;
-            global::SoNode* someRef3 = (global::SoNode*)Inventor.SoNetBase.GetUnmanagedHandle(node);
+            global::SoNode* nativeNode = (global::SoNode*)Inventor.SoNetBase.GetUnmanagedHandle(node);
 
-            IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal2(thisRef, someRef3);
+            IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal2(thisRef, nativeNode);
             // Keeps node reachable until the native call returns.
             GC.KeepAlive(node);
         }
@@ -111,9 +111,9 @@ namespace IXLAVIK.HardCopy.Editors
                 paths[i] = Inventor.SoNetBase.GetUnmanagedHandle(pathList[i]);
             int tmpobeysRules = obeysRules ? 1 : 0;
 
-            fixed (IntPtr* someRef3 = paths)
+            fixed (IntPtr* nativePaths = paths)
             {
-                IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal3(thisRef, (global::SoPath**)someRef3, paths.Length, tmpobeysRules);
+                IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setApplyInternal3(thisRef, (global::SoPath**)nativePaths, paths.Length, tmpobeysRules);
             }
             GC.KeepAlive(pathList);
         }
@@ -219,11 +219,11 @@ namespace IXLAVIK.HardCopy.Editors
             }
 
             IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor* thisRef = (IXLAVIK.HardCopy.Unmanaged.PoPrintMonitor*)this.UnmanagedHandle;
-            global::SoVectorizeAction* someRef2 = (global::SoVectorizeAction*)Inventor.SoNetBase.GetUnmanagedHandle(action);
+            global::SoVectorizeAction* nativeAction = (global::SoVectorizeAction*)Inventor.SoNetBase.GetUnmanagedHandle(action);
             // The native side takes the flag as an int, 1 for true and 0 for false.
             int tmpisDestroyed = isDestroyed ? 1 : 0;
 
-            IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setAction(thisRef, someRef2, tmpisDestroyed);
+            IXLAVIK.HardCopy.Unmanaged.Module1.PoPrintMonitor_setAction(thisRef, nativeAction, tmpisDestroyed);
         }
 
         System.Runtime.InteropServices.GCHandle m_setAction_action_StrongReference;
