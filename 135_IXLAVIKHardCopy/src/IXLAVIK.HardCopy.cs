@@ -35,7 +35,7 @@ public class SoCGMVectorOutput : SoVectorOutput {
       bool result = NativeMethods.CgmIsIndexed((global::SoCGMVectorOutput*) unmanagedHandle.ToPointer()) != 0;
       // Keeps this wrapper reachable until the native call returns, so a finalizer cannot release
       // the native object while the raw pointer taken above is still in use.
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return result;
     }
 
@@ -52,23 +52,22 @@ public class SoCGMVectorOutput : SoVectorOutput {
       int num = flag ? 1 : 0;
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       NativeMethods.CgmSetIndexed((global::SoCGMVectorOutput*) unmanagedHandle.ToPointer(), num);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public unsafe int GetVersion()
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
-      int x = NativeMethods.CgmGetVersion((global::SoCGMVectorOutput*) unmanagedHandle.ToPointer());
-      GC.KeepAlive((object) this);
-      int num = x;
-      return num;
+      int version = NativeMethods.CgmGetVersion((global::SoCGMVectorOutput*) unmanagedHandle.ToPointer());
+      GC.KeepAlive(this);
+      return version;
     }
 
     public unsafe void SetVersion(int vers)
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       NativeMethods.CgmSetVersion((global::SoCGMVectorOutput*) unmanagedHandle.ToPointer(), vers);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public void SetVersion()
@@ -82,7 +81,7 @@ public class SoCGMVectorOutput : SoVectorOutput {
       int num = flag ? 1 : 0;
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       NativeMethods.CgmSetBinary((global::SoCGMVectorOutput*) unmanagedHandle.ToPointer(), num);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public void SetBinary()
@@ -96,7 +95,7 @@ public class SoCGMVectorOutput : SoVectorOutput {
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       bool result = NativeMethods.CgmIsBinary((global::SoCGMVectorOutput*) unmanagedHandle.ToPointer()) != 0;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return result;
     }
 }
@@ -118,7 +117,7 @@ public class SoGDIVectorOutput : SoVectorOutput {
       // Passes the native device context, or the display handle when there is no device context,
       // as the GDI target.
       NativeMethods.GdiOpenFile((global::SoGDIVectorOutput*) unmanagedHandle.ToPointer(), (HDC__*) hdc.getDeviceContextOrDisplay());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -128,7 +127,7 @@ public class SoGDIVectorOutput : SoVectorOutput {
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       NativeMethods.GdiOpenFile((global::SoGDIVectorOutput*) unmanagedHandle.ToPointer());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 }
 public class SoHPGLVectorOutput : SoVectorOutput {
@@ -166,7 +165,7 @@ public class SoPSVectorOutput : SoVectorOutput {
       int num = flag ? 1 : 0;
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       NativeMethods.PsSetColored((global::SoPSVectorOutput*) unmanagedHandle.ToPointer(), num);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -174,7 +173,7 @@ public class SoPSVectorOutput : SoVectorOutput {
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       bool result = NativeMethods.PsGetColored((global::SoPSVectorOutput*) unmanagedHandle.ToPointer()) != 0;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return result;
     }
 
@@ -182,7 +181,7 @@ public class SoPSVectorOutput : SoVectorOutput {
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       uint level = NativeMethods.PsGetLevel((global::SoPSVectorOutput*) unmanagedHandle.ToPointer());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return level;
     }
 
@@ -194,14 +193,14 @@ public class SoPSVectorOutput : SoVectorOutput {
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       NativeMethods.PsSetLevel((global::SoPSVectorOutput*) unmanagedHandle.ToPointer(), level);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public unsafe float GetNumericAccuracy()
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       float accuracy = NativeMethods.PsGetNumericAccuracy((global::SoPSVectorOutput*) unmanagedHandle.ToPointer());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return accuracy;
     }
 
@@ -213,7 +212,7 @@ public class SoPSVectorOutput : SoVectorOutput {
     {
       IntPtr unmanagedHandle = this.UnmanagedHandle;
       NativeMethods.PsSetNumericAccuracyFactor((global::SoPSVectorOutput*) unmanagedHandle.ToPointer(), factor);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 }
 }
