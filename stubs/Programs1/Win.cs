@@ -1,5 +1,5 @@
 // Stand-in for native functions the first programs rest on: the render area (its viewport, the events its callback
-// leaves, which go to the scene), the GL widget share context, MPEG recording, and the functions their toolkit mends add.
+// leaves, which go to the scene), the GL widget share context, MPEG recording, lasso selection and pie-chart slice picking.
 internal unsafe partial class Module1
 {
     /// <summary>SoWinGLWidget::getShareContext: the stand-in has no GL context, so nothing is shared (no context, id 0).</summary>
