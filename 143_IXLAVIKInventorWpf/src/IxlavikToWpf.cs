@@ -58,8 +58,7 @@ using System.Runtime.ExceptionServices;
         internal unsafe int GetMultiSampleCount()
         {
             // m_glToDx is passed as it stands, including while still null.
-            int result = Module1.getMultiSampleCount((IxlavikDirect3D9Renderer*)m_glToDx);
-            return result;
+            return Module1.getMultiSampleCount(m_glToDx);
         }
 
         /// <summary>
