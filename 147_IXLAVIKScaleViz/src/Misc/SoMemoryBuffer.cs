@@ -63,7 +63,7 @@ namespace IXLAVIK.ScaleViz.Misc
 			if (!classInitialized)
 				throw new Exception("Unexpected behavior of static constructors.");
 			// A buffer created without an element count holds one element.
-			CommonConstructor(data, size, Convert.ToUInt64(1), null);
+			CommonConstructor(data, size, 1, null);
 			
 			InitializeManagedFields();
 		}
@@ -119,7 +119,7 @@ namespace IXLAVIK.ScaleViz.Misc
 		public void SetSize(ulong size)
 		{
 			// Same as SetSize(size, 1).
-			SetSize(size, Convert.ToUInt64(1));
+			SetSize(size, 1);
 		}
 
 		/// <summary>
