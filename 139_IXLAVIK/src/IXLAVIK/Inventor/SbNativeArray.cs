@@ -109,8 +109,7 @@ namespace IXLAVIK.Inventor
 		{
 			// pData is never released here and may be null; the pointer is valid only while its
 			// target stays alive or pinned.
-			System.IntPtr retVal = (System.IntPtr)pData;
-            return retVal;
+			return (System.IntPtr)pData;
 		}
 	}
 
@@ -123,8 +122,7 @@ namespace IXLAVIK.Inventor
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal System.Object GetDataObject()
         {
-            System.Object retVal = DataObject;
-            return retVal;
+            return DataObject;
         }
 #endregion
 
