@@ -501,7 +501,7 @@ using IXLAVIK.Medical.Nodes;
 			return true;
 		}
 
-		//! \brief Create orientation markers (e.g. a, p, r, l, s & i) as sea separator.
+		//! \brief Create orientation markers (e.g. a, p, r, l, s & i) as a separator.
 		//! \param[in] orthoSlice The ortho slice who supports the markers.
 		//! \return the node containing orientation markers.
 		public static SoSeparator BuildSliceOrientationMarkers(SoOrthoSlice? orthoSlice)
@@ -529,7 +529,7 @@ using IXLAVIK.Medical.Nodes;
 			return separator;
 		}
 
-		//! \brief Create slice scale bars (horizontal & vertical) as sea separator.
+		//! \brief Create slice scale bars (horizontal & vertical) as a separator.
 		//! \param[in] camera The slice camera.
 		//! \return the node containing slice scale bars (horizontal & vertical)
 		public static SoSeparator BuildSliceScaleBars(SoCamera camera)
@@ -572,7 +572,7 @@ using IXLAVIK.Medical.Nodes;
 
 		//! \brief Build annotation of a standard medical image view (orientation markers, scale bars & DICOM info).
 		//! \param[in] camera The camera to optimize precision display
-		//! \param[in] sliceNode The slice sea node
+		//! \param[in] sliceNode The slice node
 		//! \param[in] filename The source filename to display in top right header
 		//! \return a node containing slice annotation
 		public static SoSeparator BuildSliceAnnotation(SoCamera camera, SoOrthoSlice sliceNode, string filename)
