@@ -98,9 +98,9 @@ global::IXLAVIK.Inventor.Nodes.SoNode node){return this.InvokePostTailEventDeleg
 global::IXLAVIK.Inventor.Actions.SoCallbackAction action, 
 global::IXLAVIK.Inventor.Nodes.SoNode node){
 // With no subscribers CONTINUE is returned. The field is read once, without the lock.
-var tmpVarpreTail = this.preTailTraversal;
-if(tmpVarpreTail == null) return Responses.CONTINUE;
-foreach(var del in tmpVarpreTail.GetInvocationList())
+var preTailHandlers = this.preTailTraversal;
+if(preTailHandlers == null) return Responses.CONTINUE;
+foreach(var del in preTailHandlers.GetInvocationList())
 			{
 				Responses ret = ((CallbackActionCB)del).Invoke(action, node);
 				// Stops at the first ABORT or PRUNE; later delegates are not called. For example,
@@ -115,9 +115,9 @@ foreach(var del in tmpVarpreTail.GetInvocationList())
 global::IXLAVIK.Inventor.Actions.SoCallbackAction action, 
 global::IXLAVIK.Inventor.Nodes.SoNode node){
 // Returns CONTINUE when no delegate is subscribed, the same as the pre-tail helper.
-var tmpVarpostTail = this.postTailTraversal;
-if(tmpVarpostTail == null) return Responses.CONTINUE;
-foreach(var del in tmpVarpostTail.GetInvocationList())
+var postTailHandlers = this.postTailTraversal;
+if(postTailHandlers == null) return Responses.CONTINUE;
+foreach(var del in postTailHandlers.GetInvocationList())
 			{
 				Responses ret = ((CallbackActionCB)del).Invoke(action, node);
 				if(ret != Responses.CONTINUE)
