@@ -98,31 +98,31 @@ namespace IXLAVIK.Inventor.Collision
 
         private Resps InvokeIntersectionEventDelegates([In, Out]ref SoIntersectingPrimitive name_0, [In, Out]ref SoIntersectingPrimitive name_1)
         {
-            Resps ACT_2;
+            Resps resps;
             // With no handlers run the result stays NEXT_SHAPE.
-            ACT_2 = Resps.NEXT_SHAPE;
+            resps = Resps.NEXT_SHAPE;
             // Returns at once when no handler is attached; otherwise GetInvocationList is called
             // on the delegate directly.
             if (intersection == null) {
-                return ACT_2;
+                return resps;
             }
-            global::System.Delegate[] arrayOfEventHandler = ((System.MulticastDelegate)intersection).GetInvocationList();
+            global::System.Delegate[] invocationList = ((System.MulticastDelegate)intersection).GetInvocationList();
             {
-                int ITER_0;
-                ITER_0 = default(int);
-                for (; (ITER_0 < arrayOfEventHandler.Length); ITER_0 = (ITER_0 + 1)) {
-                    IntersectionCB IntersectionCBDelegate = ((IntersectionCB)arrayOfEventHandler[ITER_0]);
-                    ACT_2 = IntersectionCBDelegate(ref name_0, ref name_1);
+                int i;
+                i = default(int);
+                for (; (i < invocationList.Length); i = (i + 1)) {
+                    IntersectionCB handler = ((IntersectionCB)invocationList[i]);
+                    resps = handler(ref name_0, ref name_1);
                     // ABORT stops at once and later handlers never run; in every other case the
                     // last handler's answer wins.
-                    if (ACT_2 == Resps.ABORT
+                    if (resps == Resps.ABORT
                         ) {
                         System.GC.KeepAlive(this);
                         return Resps.ABORT;
                     }
                 }
             }
-            return ACT_2;
+            return resps;
         }
 
         protected void InitializeManagedFields(
