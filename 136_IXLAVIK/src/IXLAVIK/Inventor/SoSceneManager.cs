@@ -309,7 +309,7 @@ using IXLAVIK.Inventor.SensorClasses;
                 m_setGLRenderAction_ra_indexStrongReferences.Remove(i);
             }
             if (ra != null) m_setGLRenderAction_ra_indexStrongReferences[i] = System.Runtime.InteropServices.GCHandle.Alloc(ra, System.Runtime.InteropServices.GCHandleType.Normal);
-            NativeIvSoSceneManager.setGLRenderAction((SoSceneManager*)this.UnmanagedHandle.ToPointer(), (SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(ra).ToPointer(), (Int32)i);
+            NativeIvSoSceneManager.setGLRenderAction((SoSceneManager*)this.UnmanagedHandle.ToPointer(), (SoGLRenderAction*)SoNetBase.GetUnmanagedHandle(ra).ToPointer(), i);
             System.GC.KeepAlive(this);
         }
 

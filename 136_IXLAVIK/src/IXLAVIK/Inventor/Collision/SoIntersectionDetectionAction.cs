@@ -106,7 +106,7 @@ namespace IXLAVIK.Inventor.Collision
             if (intersection == null) {
                 return resps;
             }
-            global::System.Delegate[] invocationList = ((System.MulticastDelegate)intersection).GetInvocationList();
+            global::System.Delegate[] invocationList = intersection.GetInvocationList();
             {
                 int i;
                 i = default(int);
