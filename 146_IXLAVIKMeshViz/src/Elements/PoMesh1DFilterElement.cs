@@ -99,12 +99,12 @@ public class PoMesh1DFilterElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMesh1DFilterElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    nint filterPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) filter);
+    nint statePtr = SoNetBase.GetUnmanagedHandle(state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle(node);
+    nint filterPtr = SoNetBase.GetUnmanagedHandle(filter);
     Module1.rsy((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PoMesh1DFilter*) ((System.IntPtr) filterPtr).ToPointer());
-    System.GC.KeepAlive((object) state);
-    System.GC.KeepAlive((object) node);
-    System.GC.KeepAlive((object) filter);
+    System.GC.KeepAlive(state);
+    System.GC.KeepAlive(node);
+    System.GC.KeepAlive(filter);
   }
 }

@@ -59,14 +59,14 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
+    nint statePtr = SoNetBase.GetUnmanagedHandle(state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle(node);
     // The mesh wrapper is kept alive below, with state and node, until rur returns.
-    nint meshPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) mesh);
+    nint meshPtr = SoNetBase.GetUnmanagedHandle(mesh);
     Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh3D*) ((System.IntPtr) meshPtr).ToPointer());
-    System.GC.KeepAlive((object) state);
-    System.GC.KeepAlive((object) node);
-    System.GC.KeepAlive((object) mesh);
+    System.GC.KeepAlive(state);
+    System.GC.KeepAlive(node);
+    System.GC.KeepAlive(mesh);
   }
 
   public static unsafe void Set(
@@ -76,13 +76,13 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    nint meshPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) mesh);
+    nint statePtr = SoNetBase.GetUnmanagedHandle(state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle(node);
+    nint meshPtr = SoNetBase.GetUnmanagedHandle(mesh);
     Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh2D*) ((System.IntPtr) meshPtr).ToPointer());
-    System.GC.KeepAlive((object) state);
-    System.GC.KeepAlive((object) node);
-    System.GC.KeepAlive((object) mesh);
+    System.GC.KeepAlive(state);
+    System.GC.KeepAlive(node);
+    System.GC.KeepAlive(mesh);
   }
 
   public static unsafe void Set(
@@ -92,13 +92,13 @@ public class PoMeshElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMeshElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    nint meshPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) mesh);
+    nint statePtr = SoNetBase.GetUnmanagedHandle(state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle(node);
+    nint meshPtr = SoNetBase.GetUnmanagedHandle(mesh);
     Module1.rur((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMesh1D*) ((System.IntPtr) meshPtr).ToPointer());
-    System.GC.KeepAlive((object) state);
-    System.GC.KeepAlive((object) node);
-    System.GC.KeepAlive((object) mesh);
+    System.GC.KeepAlive(state);
+    System.GC.KeepAlive(node);
+    System.GC.KeepAlive(mesh);
   }
 
   [EditorBrowsable(EditorBrowsableState.Never)]

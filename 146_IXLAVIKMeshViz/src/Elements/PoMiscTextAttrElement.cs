@@ -74,13 +74,13 @@ public class PoMiscTextAttrElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoMiscTextAttrElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    nint textAttrPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) miscTextAttr);
+    nint statePtr = SoNetBase.GetUnmanagedHandle(state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle(node);
+    nint textAttrPtr = SoNetBase.GetUnmanagedHandle(miscTextAttr);
     Module1.rwk((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbMiscTextAttr*) ((System.IntPtr) textAttrPtr).ToPointer());
-    System.GC.KeepAlive((object) state);
-    System.GC.KeepAlive((object) node);
-    System.GC.KeepAlive((object) miscTextAttr);
+    System.GC.KeepAlive(state);
+    System.GC.KeepAlive(node);
+    System.GC.KeepAlive(miscTextAttr);
   }
 
   [EditorBrowsable(EditorBrowsableState.Never)]

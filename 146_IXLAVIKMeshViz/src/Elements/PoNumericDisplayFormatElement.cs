@@ -74,13 +74,13 @@ public class PoNumericDisplayFormatElement : IXLAVIK.Inventor.Elements.SoReplace
   {
     if (!PoNumericDisplayFormatElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    nint formatPtr = SoNetBase.GetUnmanagedHandle((SoNetBase) numericDisplayFormat);
+    nint statePtr = SoNetBase.GetUnmanagedHandle(state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle(node);
+    nint formatPtr = SoNetBase.GetUnmanagedHandle(numericDisplayFormat);
     Module1.ryg((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PbNumericDisplayFormat*) ((System.IntPtr) formatPtr).ToPointer());
-    System.GC.KeepAlive((object) state);
-    System.GC.KeepAlive((object) node);
-    System.GC.KeepAlive((object) numericDisplayFormat);
+    System.GC.KeepAlive(state);
+    System.GC.KeepAlive(node);
+    System.GC.KeepAlive(numericDisplayFormat);
   }
 
   [EditorBrowsable(EditorBrowsableState.Never)]

@@ -80,13 +80,13 @@ public class PoProfileElement : IXLAVIK.Inventor.Elements.SoReplacedElement
   {
     if (!PoProfileElement.classInitialized)
       throw new Exception("Unexpected behavior of static constructors.");
-    nint statePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) state);
-    nint nodePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) node);
-    nint profilePtr = SoNetBase.GetUnmanagedHandle((SoNetBase) filter);
+    nint statePtr = SoNetBase.GetUnmanagedHandle(state);
+    nint nodePtr = SoNetBase.GetUnmanagedHandle(node);
+    nint profilePtr = SoNetBase.GetUnmanagedHandle(filter);
     Module1.sbo((SoState*) ((System.IntPtr) statePtr).ToPointer(), (SoNode*) ((System.IntPtr) nodePtr).ToPointer(), (PoProfile*) ((System.IntPtr) profilePtr).ToPointer());
-    System.GC.KeepAlive((object) state);
-    System.GC.KeepAlive((object) node);
-    System.GC.KeepAlive((object) filter);
+    System.GC.KeepAlive(state);
+    System.GC.KeepAlive(node);
+    System.GC.KeepAlive(filter);
   }
 
   /// <summary>
