@@ -145,7 +145,7 @@ using IXLAVIK.Inventor.GL;
             var valueSize_z = this.GetSize()[2];
             long sizeOfRow = (long)valueSize_z * valueSize_y;
             // Byte length is element size times x*y*z; for example 2-byte elements in a 4x3x2
-            // array give 2*24 = 48 bytes. The product x*y*z is computed in long before widening.
+            // array give 2*24 = 48 bytes. The product x*y*z is computed in long.
             long resultSize = (long)(this.GetValueSize() * (ulong)(size[0] * sizeOfRow));
 
             // Wraps the native buffer with the computed length; it is only valid while this field

@@ -97,8 +97,8 @@ namespace IXLAVIK.ImageViz.Engines.ArithmeticAndLogic.ArithmeticOperations {
         }
 
         /// <summary>
-        /// Flag first, because NativeDerivedClassInit throws while it is false; SoNetBase is forced
-        /// to initialise before the native call.
+        /// Flag first, because NativeDerivedClassInit throws while it is false; SoNetBase and
+        /// SoImageVizEngine are forced to initialise before the native call.
         /// </summary>
         static SoAbsoluteValueProcessing() {
             classInitialized = true;
