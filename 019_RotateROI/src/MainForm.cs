@@ -19,7 +19,7 @@ namespace RotateROI
 {
   public class MainForm : Form
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private SplitContainer splitContainer1;
     private Button button1;
     private const string VOL_FILE = "$OIVNETHOME/examples/data/Medical/files/head.ldm";
@@ -46,7 +46,7 @@ namespace RotateROI
       this.splitContainer1.Location = new Point(0, 0);
       this.splitContainer1.Margin = new Padding(4);
       this.splitContainer1.Name = "splitContainer1";
-      this.splitContainer1.Panel2.Controls.Add((Control) this.button1);
+      this.splitContainer1.Panel2.Controls.Add(this.button1);
       this.splitContainer1.Size = new Size(1006, 588);
       this.splitContainer1.SplitterDistance = 874;
       this.splitContainer1.SplitterWidth = 5;
@@ -62,7 +62,7 @@ namespace RotateROI
       this.AutoScaleDimensions = new SizeF(8f, 16f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(1024, 633);
-      this.Controls.Add((Control) this.splitContainer1);
+      this.Controls.Add(this.splitContainer1);
       this.Margin = new Padding(4);
       this.Name = nameof (MainForm);
       this.Text = "Rotate ROI";
@@ -84,20 +84,20 @@ namespace RotateROI
       SoSeparator node1 = new SoSeparator();
       SoPerspectiveCamera node2 = new SoPerspectiveCamera();
       node2.orientation.SetValue(new SbVec3f(-0.85f, -0.34f, -0.4f), 4.729f);
-      node1.AddChild((SoNode) node2);
+      node1.AddChild(node2);
       SoSeparator node3 = new SoSeparator();
-      node1.AddChild((SoNode) node3);
+      node1.AddChild(node3);
       SoSeparator node4 = new SoSeparator();
-      node3.AddChild((SoNode) node4);
+      node3.AddChild(node4);
       SoInteractiveComplexity interactiveComplexity = new SoInteractiveComplexity();
       interactiveComplexity.fieldSettings[0] = "SoComplexity value 0.25 0.5";
       interactiveComplexity.fieldSettings[1] = "SoVolumeRender interpolation LINEAR CUBIC";
       interactiveComplexity.refinementDelay.Value = 0.0f;
-      node4.AddChild((SoNode) new SoComplexity());
+      node4.AddChild(new SoComplexity());
       SoVolumeData node5 = new SoVolumeData();
       node5.SetName("VolData");
       node5.fileName.Value = "$OIVNETHOME/examples/data/Medical/files/head.ldm";
-      node4.AddChild((SoNode) node5);
+      node4.AddChild(node5);
       // The size is only known after fileName has been assigned above, so this read must follow
       // it.
       SbVec3i32 size = node5.data.GetSize();
@@ -125,26 +125,26 @@ namespace RotateROI
       // volume render added later under node4.
       SoGroup node6 = new SoGroup();
       node6.SetName("Rotated_ROI");
-      node4.AddChild((SoNode) node6);
+      node4.AddChild(node6);
       // The dragger sits in its own separator so its transform does not move the clipping cube a
       // second time.
       SoSeparator node7 = new SoSeparator();
       node7.SetName("ROI_Dragger");
-      node6.AddChild((SoNode) node7);
+      node6.AddChild(node7);
       this.m_dragger = new SoTransformerDragger();
       this.m_dragger.translation.Value = center;
       this.m_dragger.scaleFactor.Value = sbVec3f;
-      node7.AddChild((SoNode) this.m_dragger);
+      node7.AddChild(this.m_dragger);
       SoVolumeClippingGroup node8 = new SoVolumeClippingGroup();
       node8.SetName("ROI_Geometry");
-      node6.AddChild((SoNode) node8);
+      node6.AddChild(node8);
       SoTransform soTransform = new SoTransform();
-      ((SoField) soTransform.scaleFactor).ConnectFrom((SoField) this.m_dragger.scaleFactor);
-      ((SoField) soTransform.rotation).ConnectFrom((SoField) this.m_dragger.rotation);
-      ((SoField) soTransform.translation).ConnectFrom((SoField) this.m_dragger.translation);
-      node8.AddChild((SoNode) soTransform);
+      soTransform.scaleFactor.ConnectFrom(this.m_dragger.scaleFactor);
+      soTransform.rotation.ConnectFrom(this.m_dragger.rotation);
+      soTransform.translation.ConnectFrom(this.m_dragger.translation);
+      node8.AddChild(soTransform);
       SoCube node9 = new SoCube();
-      node8.AddChild((SoNode) node9);
+      node8.AddChild(node9);
       SoDataRange soDataRange = new SoDataRange();
       // Only data wider than one byte gets its range from the actual min and max. 8-bit data keeps
       // the node's default range.
@@ -156,29 +156,29 @@ namespace RotateROI
         soDataRange.min.Value = min1;
         soDataRange.max.Value = max1;
       }
-      node4.AddChild((SoNode) soDataRange);
+      node4.AddChild(soDataRange);
       SoTransferFunction node10 = new SoTransferFunction();
       node10.predefColorMap.Value = SoTransferFunction.PredefColorMaps.STANDARD;
       // Color map entries below minValue are rendered fully transparent.
       node10.minValue.Value = 69;
-      node4.AddChild((SoNode) node10);
-      node4.AddChild((SoNode) new SoMaterial());
+      node4.AddChild(node10);
+      node4.AddChild(new SoMaterial());
       SoVolumeRenderingQuality node11 = new SoVolumeRenderingQuality();
       node11.interpolateOnMove.Value = true;
       node11.preIntegrated.Value = true;
       node11.deferredLighting.Value = true;
       node11.lightingModel.Value = SoVolumeRenderingQuality.LightingModels.OPENGL;
       node11.surfaceScalarExponent.Value = 5f;
-      node4.AddChild((SoNode) node11);
+      node4.AddChild(node11);
       SoVolumeRender node12 = new SoVolumeRender();
       node12.numSlicesControl.Value = SoVolumeRender.NumSlicesControls.AUTOMATIC;
       node12.lowScreenResolutionScale.Value = 2;
       node12.subdivideTile.Value = true;
       node12.samplingAlignment.Value = SoVolumeRender.SamplingAlignments.BOUNDARY_ALIGNED;
-      node4.AddChild((SoNode) node12);
-      node3.AddChild((SoNode) MedicalHelper.CreateBoundingBox(node5.extent.Value, new SbColor(1f, 0.5f, 0.0f)));
+      node4.AddChild(node12);
+      node3.AddChild(MedicalHelper.CreateBoundingBox(node5.extent.Value, new SbColor(1f, 0.5f, 0.0f)));
       node1.AddChild(MedicalHelper.ExampleLogoNode());
-      node1.AddChild((SoNode) new Gnomon());
+      node1.AddChild(new Gnomon());
       TextBox textBox = new TextBox();
       textBox.position.SetValue(0.0f, -0.99f, 0.0f);
       textBox.alignmentH.Value = TextBox.AlignmentH.CENTER;
@@ -186,9 +186,9 @@ namespace RotateROI
       textBox.AddLine("Click and drag a 'green ball' to rotate the ROI.");
       textBox.AddLine("Shift-click and drag a 'white cube' to scale along 1 axis.");
       textBox.AddLine("Shift-click and drag a face of the ROI to drag along 1 axis.");
-      node1.AddChild((SoNode) textBox);
-      this.m_viewer = new SoWinExaminerViewer((Control) this.splitContainer1.Panel1, "", true, SoWinFullViewer.BuildFlags.BUILD_ALL, SoWinViewer.Types.EDITOR);
-      this.m_viewer.SetSceneGraph((SoNode) node1);
+      node1.AddChild(textBox);
+      this.m_viewer = new SoWinExaminerViewer(this.splitContainer1.Panel1, "", true, SoWinFullViewer.BuildFlags.BUILD_ALL, SoWinViewer.Types.EDITOR);
+      this.m_viewer.SetSceneGraph(node1);
       this.m_viewer.SetTitle("Rotated ROI");
       this.m_viewer.SetDecoration(false);
       // With viewing off, mouse events go to the dragger instead of orbiting the camera.
@@ -236,13 +236,13 @@ namespace RotateROI
         3, 7
       };
       SoIndexedLineSet node5 = new SoIndexedLineSet();
-      node5.vertexProperty.Value = (SoNode) node4;
+      node5.vertexProperty.Value = node4;
       node5.coordIndex.SetValues(0, values);
       SoSeparator node6 = new SoSeparator();
-      node6.AddChild((SoNode) node1);
-      node6.AddChild((SoNode) node3);
-      node6.AddChild((SoNode) node2);
-      node6.AddChild((SoNode) node5);
+      node6.AddChild(node1);
+      node6.AddChild(node3);
+      node6.AddChild(node2);
+      node6.AddChild(node5);
       return node6;
     }
 
