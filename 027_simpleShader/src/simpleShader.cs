@@ -134,7 +134,7 @@ namespace simpleShader
 
             IXLAVIK.VolumeViz.Nodes.SoVolumeShader volumeShader = new IXLAVIK.VolumeViz.Nodes.SoVolumeShader();
 
-            volumeShader.shaderObject[3] = fshader;
+            volumeShader.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = fshader;
             // Applies the shader to the volume rendering only.
             volumeShader.forVolumeOnly.Value = true;
 

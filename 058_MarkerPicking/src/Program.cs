@@ -70,7 +70,7 @@ namespace MarkerPicking
             fs.AddShaderParameter("data1", 1);
             fs.AddShaderParameter("data2", 2);
             SoVolumeShader shader = new SoVolumeShader();
-            shader.shaderObject[3] = fs;
+            shader.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = fs;
 
             // volume tf
             SoTransferFunction tf1 = new SoTransferFunction();

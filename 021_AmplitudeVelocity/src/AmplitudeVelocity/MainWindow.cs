@@ -154,7 +154,7 @@ namespace AmplitudeVelocity
             SoVolumeRenderingQuality vrquality = new SoVolumeRenderingQuality();
             // The same shader object is used here and by the volume shader below, so one parameter
             // update affects both slice and volume rendering.
-            vrquality.shaderObject[3] = shader;
+            vrquality.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = shader;
             multiSep.AddChild(vrquality);
 
             // POST-SHADER: render the combined datasets.
@@ -178,7 +178,7 @@ namespace AmplitudeVelocity
 
             // Shader to display volume in VR mode.
             SoVolumeShader volumeShader = new SoVolumeShader();
-            volumeShader.shaderObject[3] = shader;
+            volumeShader.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = shader;
             multiSep.AddChild(volumeShader);
             //Interactives slices
             m_orthoAmplitudeSwitch = new SoSwitch();

@@ -107,7 +107,7 @@ namespace AmplitudeVelocity
             fragmentShader.parameter[2] = this.paramCombinedPercentage;
 
             SoVolumeShader volumeShader = new SoVolumeShader();
-            volumeShader.shaderObject[3] = fragmentShader;
+            volumeShader.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = fragmentShader;
             // False lets the shader apply to the ortho slice, not only to volume rendering.
             volumeShader.forVolumeOnly.Value = false;
 
