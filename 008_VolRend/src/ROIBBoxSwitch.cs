@@ -34,8 +34,8 @@ namespace VolRend
             // configures the second.
             updateInitTransform();
             AddChild(_bboxRoot);
-            // -1 selects no child, so the box is not drawn until whichChild is changed.
-            whichChild.Value = -1; // OFF
+            // No child is selected, so the box is not drawn until whichChild is changed.
+            whichChild.Value = SO_SWITCH_NONE;
         }
 
         public void update()

@@ -16,12 +16,6 @@ namespace VolRend
 {
     public partial class ROIControl : UserControl
     {
-        /// <summary>
-        /// Open Inventor whichChild values: -1 shows no child, -3 shows all children.
-        /// </summary>
-        private const int SO_SWITCH_NONE = -1;
-        private const int SO_SWITCH_ALL = -3;
-
         public ROIControl()
         {
             InitializeComponent();
@@ -98,7 +92,7 @@ namespace VolRend
                 // On the sub-volume tab the manipulator is constrained whatever the checkbox says,
                 // and the sub-volume outline is hidden.
                 RoiManip.constrained.Value = true;
-                VolRendGraph.Instance.VolRenderSwitch.RoiSubVolumeBBoxSwitch.whichChild.Value = SO_SWITCH_NONE;
+                VolRendGraph.Instance.VolRenderSwitch.RoiSubVolumeBBoxSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
             }
             else
             {
@@ -139,7 +133,7 @@ namespace VolRend
 
         private void enable_CheckedChanged(object sender, EventArgs e)
         {
-            VolRendGraph.Instance.VolRenderSwitch.VolumeROISwitch.whichChild.Value = enable.Checked ? SO_SWITCH_ALL : SO_SWITCH_NONE;
+            VolRendGraph.Instance.VolRenderSwitch.VolumeROISwitch.whichChild.Value = enable.Checked ? SoSwitch.SO_SWITCH_ALL : SoSwitch.SO_SWITCH_NONE;
             cameraTab.Enabled = enable.Checked;
         }
 
@@ -208,7 +202,7 @@ namespace VolRend
 
         private void subVolBBox_CheckedChanged(object sender, EventArgs e)
         {
-            VolRendGraph.Instance.VolRenderSwitch.RoiSubVolumeBBoxSwitch.whichChild.Value = subVolBBox.Checked ? SO_SWITCH_ALL : SO_SWITCH_NONE;
+            VolRendGraph.Instance.VolRenderSwitch.RoiSubVolumeBBoxSwitch.whichChild.Value = subVolBBox.Checked ? SoSwitch.SO_SWITCH_ALL : SoSwitch.SO_SWITCH_NONE;
         }                
     }
 }

@@ -123,15 +123,15 @@ namespace VolRend
             _orthoSlicesSwitch = new SoSwitch();
             // -3 shows every child of the switch, so all slices and their draggers render
             // together.
-            _orthoSlicesSwitch.whichChild.Value = -3;
+            _orthoSlicesSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
             AddChild(_orthoSlicesSwitch);
 
             _orthoSlicesListSwitch = new SoSwitch();
-            _orthoSlicesListSwitch.whichChild.Value = -3;
+            _orthoSlicesListSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
             _orthoSlicesSwitch.AddChild(_orthoSlicesListSwitch);
 
             _obliqueSliceSwitch = new SoSwitch();
-            _obliqueSliceSwitch.whichChild.Value = -1;
+            _obliqueSliceSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
             AddChild(_obliqueSliceSwitch);
             AddObliqueSlice();
             // Recentres the oblique slice whenever the loaded data changes.
@@ -163,7 +163,7 @@ namespace VolRend
             SoSeparator separator = new SoSeparator();
 
             SoSwitch switchDragger = new SoSwitch();
-            switchDragger.whichChild.Value = -3;
+            switchDragger.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
 
             var dragger = new SoOrthoSliceDragger();
             var transform = new SoTransform();
@@ -200,7 +200,7 @@ namespace VolRend
             var dragAllSwitch = new SoSwitch();
             // Hidden by default; it is this switch, not _obliqueSliceSwitch, that shows the jack
             // handle.
-            dragAllSwitch.whichChild.Value = -1;
+            dragAllSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
             dragAllSwitch.AddChild(_draggerObliSlice);
 
             var separator = new SoSeparator();
@@ -218,7 +218,7 @@ namespace VolRend
             _obliqueSliceSwitch.AddChild(GetGroupObliqueSlice());
             // Child 0 is the dragger separator, child 1 the slice group and child 2 the clip
             // plane; -1 hides all three until a caller picks a child.
-            _obliqueSliceSwitch.whichChild.Value = -1;
+            _obliqueSliceSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
 
             _clipPlane = new SoClipPlane();
             _clipPlane.on.Value = false;
@@ -276,7 +276,7 @@ namespace VolRend
                     var switchOrthoSlices = new SoSwitch();
                     SwitchOrthoSlicesArray.Add(switchOrthoSlices);
                     // Activate all nodes from this SoSwitch.
-                    switchOrthoSlices.whichChild.Value = -3;
+                    switchOrthoSlices.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
                     _orthoSlicesListSwitch.AddChild(switchOrthoSlices);
 
                     // Add dragger for orthogonal slices in the SoSwitch

@@ -41,8 +41,8 @@ namespace VolRend
         {
             set
             {
-                // -3 means SO_SWITCH_ALL, so all three children are drawn; -1 means none.
-                whichChild.Value = value ? -3 : -1;
+                // All three children are drawn, or none.
+                whichChild.Value = value ? SO_SWITCH_ALL : SO_SWITCH_NONE;
             }
         }
 
