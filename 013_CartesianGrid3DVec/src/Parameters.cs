@@ -1150,17 +1150,17 @@ namespace CartesianGrid3DVec
 		private void checkBoxVecFields_Click(object sender, EventArgs e)
 		{
 			if (checkBoxVecFields.Checked)
-				_cartesianGrid3DVec.MeshFieldSwitch.whichChild.Value = -3;
+				_cartesianGrid3DVec.MeshFieldSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
 			else
-				_cartesianGrid3DVec.MeshFieldSwitch.whichChild.Value = -1;
+				_cartesianGrid3DVec.MeshFieldSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
 		}
 
 		private void checkBoxMeshSkin_Click(object sender, EventArgs e)
 		{
 			if (checkBoxMeshSkin.Checked)
-				_cartesianGrid3DVec.MeshSkinSwitch.whichChild.Value = -3;
+				_cartesianGrid3DVec.MeshSkinSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
 			else
-				_cartesianGrid3DVec.MeshSkinSwitch.whichChild.Value = -1;
+				_cartesianGrid3DVec.MeshSkinSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
 		}
 
 		private void comboBoxTypeOfElimination_SelectedIndexChanged(object sender, System.EventArgs e)
