@@ -149,23 +149,23 @@ namespace Meteo2D
 			_MeshLimitSwitch.AddChild(_MeshLimit);
 			// -3 shows every child (SO_SWITCH_ALL); -1 shows none. Filled, outline and contours
 			// start shown, edges and sides start hidden.
-			_MeshLimitSwitch.whichChild.Value =  -3;
+			_MeshLimitSwitch.whichChild.Value = MeshViewer.ALL;
 			
 			_MeshContouringSwitch = new SoSwitch();
 			_MeshContouringSwitch.AddChild(_MeshContouring);
-			_MeshContouringSwitch.whichChild.Value =  -3;
+			_MeshContouringSwitch.whichChild.Value = MeshViewer.ALL;
 			
 			_MeshFilledSwitch = new SoSwitch();
 			_MeshFilledSwitch.AddChild(_MeshFilled);
-			_MeshFilledSwitch.whichChild.Value = -3;
+			_MeshFilledSwitch.whichChild.Value = MeshViewer.ALL;
 			
 			_MeshLinesSwitch = new SoSwitch();
 			_MeshLinesSwitch.AddChild(_MeshLines);
-			_MeshLinesSwitch.whichChild.Value = -1;
+			_MeshLinesSwitch.whichChild.Value = MeshViewer.NONE;
 			
 			_MeshSidesSwitch = new SoSwitch();
 			_MeshSidesSwitch.AddChild(_MeshSides);
-			_MeshSidesSwitch.whichChild.Value = -1;
+			_MeshSidesSwitch.whichChild.Value = MeshViewer.NONE;
 		
             //ajout des domaines autour du maO
 			if(null != _domain)

@@ -115,7 +115,7 @@ namespace Meteo2D
         _MeshVecFieldSwitch = new SoSwitch();
         _MeshVecFieldSwitch.AddChild( _MeshVecField );
         // Hidden at build time; SetVectorFieldEnabled shows it.
-        _MeshVecFieldSwitch.whichChild.Value = -1;
+        _MeshVecFieldSwitch.whichChild.Value = MeshViewer.NONE;
 
         SoPickStyle pickStyle = new SoPickStyle();
         pickStyle.style.Value = SoPickStyle.Styles.UNPICKABLE;
