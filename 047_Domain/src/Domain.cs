@@ -42,8 +42,7 @@ namespace Domain
             InitializeComponent();
 
             viewer = new SoWinExaminerViewer(this);
-            // The antialiasing mode is passed as a cast integer, not a named member.
-            viewer.SetAntialiasing(3.0f, (SoSceneManager.AntialiasingModes)4);
+            viewer.SetAntialiasing(3.0f, SoSceneManager.AntialiasingModes.SUPERSAMPLING);
      
             viewer.SetTitle("Domain");
             
@@ -242,7 +241,7 @@ namespace Domain
             PoDomain domain = new PoDomain();
             domain.min.SetValue(-20, -10, -1);
             domain.max.SetValue(-10, 40, 1);
-            domain.transformType.Value = (PoDomain.TransformTypes)0;
+            domain.transformType.Value = PoDomain.TransformTypes.TRANSFORM_01;
 
             scene.AddChild(domain);
             

@@ -85,7 +85,7 @@ namespace cappingGeometry
             m_viewer.SetSize(MedicalHelper.ExampleWindowSize());
 
             // Enable transparency for the capping polygon.
-            m_viewer.SetTransparencyType((IXLAVIK.Inventor.Actions.SoGLRenderAction.TransparencyTypes)2);
+            m_viewer.SetTransparencyType(IXLAVIK.Inventor.Actions.SoGLRenderAction.TransparencyTypes.OPAQUE_FIRST);
             m_viewer.SetDecoration(false);
             // With viewing off, mouse events reach the scene so the dragger can be moved.
             m_viewer.SetViewing(false);

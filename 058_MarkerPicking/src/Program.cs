@@ -41,7 +41,7 @@ namespace MarkerPicking
             SoVRImageDataReader tiffLightImageReader = new SoVRImageDataReader(tiffFileAdapter);
 
             SoConvertImageProcessing convertImageProcessing = new SoConvertImageProcessing();
-            convertImageProcessing.dataType.Value = (SoConvertImageProcessing.DataTypes)5;
+            convertImageProcessing.dataType.Value = SoConvertImageProcessing.DataTypes.BINARY;
             convertImageProcessing.inImage.Value = tiffFileAdapter;
 
             // Reset voxels values to 0
