@@ -178,7 +178,7 @@ namespace VolRend
         default: break;
       }
 
-      ((SoGroup)VolRendGraph.Instance.VolRenderSwitch.VolClippingGeomSwitch).ReplaceChild(2, ClippingGroup.GetChild(0));
+      VolRendGraph.Instance.VolRenderSwitch.VolClippingGeomSwitch.ReplaceChild(2, ClippingGroup.GetChild(0));
     }
 
     // -----------------------------------------------

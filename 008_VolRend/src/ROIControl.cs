@@ -46,7 +46,7 @@ namespace VolRend
 
         private void subVolumeFieldChanged(SoSensor sensor)
         {
-            this.boxControl1.Box = ((SoROI)ROIControl.RoiManip).subVolume.Value;
+            this.boxControl1.Box = ROIControl.RoiManip.subVolume.Value;
         }
 
         private void volumeExtentFieldChanged(SoSensor sensor)
@@ -65,7 +65,7 @@ namespace VolRend
 
         private void Instance_FileChanged(object sender, EventArgs e)
         {
-            this.roiManipSubVolumeFieldSensor.Attach(((SoROI)ROIControl.RoiManip).subVolume);
+            this.roiManipSubVolumeFieldSensor.Attach(ROIControl.RoiManip.subVolume);
             this.volumeDataExtentFieldSensor.Attach(VolRendGraph.Instance.VolumeData.extent);
 
             // Bounds are inclusive voxel indices, so the upper corner is size minus one; a
@@ -197,7 +197,7 @@ namespace VolRend
             // The flags go to both nodes so the mode is kept when the manipulator is shown or
             // hidden.
             Roi.flags.Value = flags;
-            ((SoROI)ROIControl.RoiManip).flags.Value = flags;
+            ROIControl.RoiManip.flags.Value = flags;
         }
 
         private void subVolBBox_CheckedChanged(object sender, EventArgs e)

@@ -102,7 +102,7 @@ namespace VolRend
            volumeGeometry.coordIndex.SetValues(0, coordIndex);
 
            // Specify vertex ordering and shape type.
-           ((SoVertexShape)volumeGeometry).vertexProperty.Value = vertexProperty;
+           volumeGeometry.vertexProperty.Value = vertexProperty;
            volumeGeometry.offset.Value = 0;
            volumeGeometry.clipGeometry.Value = false;
 

@@ -180,8 +180,8 @@ namespace PieChart3D
 			pieChart3D.sliceToTranslateValue.Set1Value(0, TRANSLATE_VALUE);
 		    pieChart3D.extAnnotTextFontSize.Value = 0.04f;
 		    
-		    ((SoBaseKit) pieChart3D).Set("sliceBorderApp.drawStyle", "lineWidth 2");
-		    ((SoBaseKit) pieChart3D).Set("extAnnotBoxBorderApp.material", "diffuseColor 0 0 0");
+		    pieChart3D.Set("sliceBorderApp.drawStyle", "lineWidth 2");
+		    pieChart3D.Set("extAnnotBoxBorderApp.material", "diffuseColor 0 0 0");
 		    
 		    /////////////////////////////////////////////////////////////////////
 			//	Creates the scene graph

@@ -285,7 +285,7 @@ namespace imageFilterToggle
             // up when the switch flips between them.
             volData.extent.Value = m_volData.extent.Value;
 
-            ((SoLDMResourceParameters)volData.ldmResourceParameters.Value).tileDimension.Value = ((SoLDMResourceParameters)m_volData.ldmResourceParameters.Value).tileDimension.Value;
+            volData.ldmResourceParameters.Value.tileDimension.Value = m_volData.ldmResourceParameters.Value.tileDimension.Value;
 
 			filteredSliceSG.AddChild(volData);
 

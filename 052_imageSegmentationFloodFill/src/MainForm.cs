@@ -589,7 +589,7 @@ namespace imageSegmentationFloodFill
       }
       else if (m_mouseMode == MouseMode.MOUSE_CHANGE_WINCW)
       {
-        SbVec2s currMouse = ((SoEvent)lme).GetPosition();
+        SbVec2s currMouse = lme.GetPosition();
         int shiftX = currMouse[0] - m_mousePosition[0];
         int shiftY = currMouse[1] - m_mousePosition[1];
         SbVec2f winCtrWidth = MedicalHelper.DicomGetWindowCenterWidth(m_dataRange);

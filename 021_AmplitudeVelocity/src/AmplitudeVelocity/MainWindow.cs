@@ -249,9 +249,9 @@ namespace AmplitudeVelocity
         {
             // The id list is cleared and then rebuilt from both check boxes, so the order and
             // count always reflect the current check state and no stale id survives.
-            if (((SoMField)m_vRender.dataSetIds).Count > 0)
+            if (m_vRender.dataSetIds.Count > 0)
             {
-                ((SoMField)m_vRender.dataSetIds).DeleteValues(0, ((SoMField)m_vRender.dataSetIds).Count);
+                m_vRender.dataSetIds.DeleteValues(0, m_vRender.dataSetIds.Count);
             }
             int id_num = 0;
 
@@ -269,7 +269,7 @@ namespace AmplitudeVelocity
             }
             // With no ids the switch hides the render node entirely instead of traversing it with
             // an empty list.
-            m_volumeSwitch.whichChild.Value = ((SoMField)m_vRender.dataSetIds).Count == 0 ? SoSwitch.SO_SWITCH_NONE : SoSwitch.SO_SWITCH_ALL;
+            m_volumeSwitch.whichChild.Value = m_vRender.dataSetIds.Count == 0 ? SoSwitch.SO_SWITCH_NONE : SoSwitch.SO_SWITCH_ALL;
         }
 
         /// <summary>
