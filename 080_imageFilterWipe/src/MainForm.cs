@@ -163,8 +163,8 @@ namespace imageFilterWipe
 
             // Switch holding the text annotations.
             SoSwitch infoSwitch = new SoSwitch();
-            // -3 makes the switch traverse every child, so all annotations are shown.
-            infoSwitch.whichChild.Value = -3; // SO_SWITCH_ALL
+            // SO_SWITCH_ALL makes the switch traverse every child, so all annotations are shown.
+            infoSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
             root.AddChild(infoSwitch);
 
             BuildAnnotations(infoSwitch);

@@ -481,9 +481,9 @@ namespace _2DTransferFunction
                 pointsInCam.Add(new SbVec2f(polyLDrawerSender.point[i][0], polyLDrawerSender.point[i][1]));
             }
             switchNode = new SoSwitch();
-            // -3 traverses every child, so the manip, material and shape of a new region are all
-            // active from the start.
-            switchNode.whichChild.Value = -3;
+            // SO_SWITCH_ALL traverses every child, so the manip, material and shape of a new region
+            // are all active from the start.
+            switchNode.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
             SoSeparator shapesRoot = InventorTools.SceneGraph.SearchName<SoSeparator>(pRoot, "shapesRoot");
             SoSeparator separator = new SoSeparator();
             // ADD a new child to shapesRoot

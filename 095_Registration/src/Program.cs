@@ -373,8 +373,8 @@ namespace Registration
                     searchAction.SetInterest(SoSearchAction.Interests.FIRST);
                     searchAction.Apply(m_root);
                     m_manipulator.ReplaceNode(searchAction.GetPath());
-                    m_swithDraggerMovingImage.whichChild.Value = -1;
-                    m_swithDraggerFixedImage.whichChild.Value = -1;
+                    m_swithDraggerMovingImage.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
+                    m_swithDraggerFixedImage.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
                 }
                 else
                 {

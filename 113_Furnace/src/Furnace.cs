@@ -364,17 +364,17 @@ namespace Furnace
 			// Create a switch that allow to choose whether the filled mesh will be visible or not
 			meshFilledSwitch = new SoSwitch();
 			meshFilledSwitch.AddChild(meshFilled);
-			// -3 shows all children and -1 shows none. The filled mesh starts visible while
-			// contour lines and captors start hidden, matching the unchecked boxes.
-			meshFilledSwitch.whichChild.Value = -3;
+			// The filled mesh starts visible while contour lines and captors start hidden,
+			// matching the unchecked boxes.
+			meshFilledSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
 
 			// Create a switch that allow to choose whether contourin lines will be visible or not
 			meshContouringSwitch = new SoSwitch();
 			meshContouringSwitch.AddChild(meshContouring);
-			meshContouringSwitch.whichChild.Value = -1;
+			meshContouringSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
 			// Create a switch that allow to choose whether captors "spheres" will be visible or not
 			captorsSwitch = new SoSwitch();
-			captorsSwitch.whichChild.Value = -1;
+			captorsSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
 
 			//Create Scene Graph
 			SoSeparator local = new SoSeparator();
@@ -762,13 +762,13 @@ namespace Furnace
 			// the start state. Through this handler exactly one of the two is visible at a time.
 			if(checkBoxShwomeshFilled.Checked)
 			{
-				meshFilledSwitch.whichChild.Value = -1;
-				meshContouringSwitch.whichChild.Value = -3;
+				meshFilledSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
+				meshContouringSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
 			}
 			else
 			{
-				meshFilledSwitch.whichChild.Value = -3;
-				meshContouringSwitch.whichChild.Value = -1;
+				meshFilledSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
+				meshContouringSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
 			}
 		}
 
@@ -776,11 +776,11 @@ namespace Furnace
 		{
 			if(checkBoxShowCaptors.Checked)
 			{
-				captorsSwitch.whichChild.Value = -3;
+				captorsSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
 			}
 			else
 			{
-				captorsSwitch.whichChild.Value = -1;
+				captorsSwitch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
 			}
 		}
 

@@ -87,7 +87,7 @@ namespace HorizonInVolume
                 horizonRoot.AddChild(new SoHeightFieldRender());
 
                 SliceDisplay = true;
-                m_shaderSwitch.whichChild.Value = -3;
+                m_shaderSwitch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
                 VolumeRenderDisplay = true;
                 VolumeSkinDisplay = false;
                 HorizonDisplay = true;

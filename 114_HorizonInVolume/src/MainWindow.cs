@@ -59,16 +59,15 @@ namespace HorizonInVolume
 
             static void DisplaySwitch(SoSwitch switchNode, bool value)
             {
-                // -3 and -1 are the Open Inventor SO_SWITCH_ALL and SO_SWITCH_NONE values, so
-                // "shown" means that every child is traversed.
-                switchNode.whichChild.Value = value ? -3 : -1;
+                // "Shown" means that every child is traversed.
+                switchNode.whichChild.Value = value ? SoSwitch.SO_SWITCH_ALL : SoSwitch.SO_SWITCH_NONE;
             }
 
             static bool IsSwitchDisplayed(SoSwitch switchNode)
             {
                 // Only SO_SWITCH_ALL counts as displayed. A switch set to a single child index
                 // reads as hidden.
-                return switchNode.whichChild.Value == -3;
+                return switchNode.whichChild.Value == SoSwitch.SO_SWITCH_ALL;
             }
 
             static float GetOpacity(SoMFFloat transparencyField, double power)

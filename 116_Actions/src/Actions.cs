@@ -493,9 +493,8 @@ namespace Actions
         
         private void RemoveLineSet()
         {
-            // -1 is SO_SWITCH_NONE. This only hides the box and keeps its nodes for the next
-            // DrawLineSet.
-            _switch.whichChild.Value = -1;
+            // This only hides the box and keeps its nodes for the next DrawLineSet.
+            _switch.whichChild.Value = SoSwitch.SO_SWITCH_NONE;
         }
         
         private void DrawLineSet(SoSeparator separator)
@@ -509,9 +508,9 @@ namespace Actions
             SbBox3f bbox = getBboxAction.GetBoundingBox();
             RemoveLineSet();
             GetCoordinate3(bbox);
-            // -3 is SO_SWITCH_ALL, so the draw style, coordinates and line set all apply together.
+            // SO_SWITCH_ALL applies the draw style, coordinates and line set together.
             // The box is hidden first and its corners are refilled before it is shown again.
-            _switch.whichChild.Value = -3;
+            _switch.whichChild.Value = SoSwitch.SO_SWITCH_ALL;
         }
         
         private void SetColor(SoSeparator separator)
