@@ -173,7 +173,7 @@ namespace multiChannel
 			SoVolumeRenderingQuality volumeRender = new SoVolumeRenderingQuality();
 			// The index picks the shader stage this program takes over, so it must agree with what
 			// the GLSL file defines.
-			volumeRender.shaderObject.Set1Value(3, shaderProgram);
+			volumeRender.shaderObject.Set1Value((int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR, shaderProgram);
 			volumeRender.forVolumeOnly.Value = true;
 
 			return volumeRender;

@@ -52,11 +52,11 @@ namespace imageFilterWipe
 			soShaderParameter1f2.name.Value = "positionY";
 			soShaderParameter1f2.value.ConnectFrom(this.positionY);
 			soFragmentShader.parameter[soFragmentShader.parameter.Count] = soShaderParameter1f2;
-			base.shaderObject[3] = soFragmentShader;
+			base.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = soFragmentShader;
 			base.interpolateOnMove.Value = true;
 			this._volumeShader = new SoVolumeShader();
 			// Both nodes share one fragment shader, so the same uniforms drive each.
-			this._volumeShader.shaderObject[3] = soFragmentShader;
+			this._volumeShader.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = soFragmentShader;
 			this._fragmentShader = soFragmentShader;
 			this._dividerSensor = new SoFieldSensor { Action = this.DividerVisibleChanged };
 			this._dividerSensor.Attach(this.dividerVisible);

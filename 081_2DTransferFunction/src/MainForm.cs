@@ -437,7 +437,7 @@ namespace _2DTransferFunction
             sampler3DshaderParam.value.Value = 1;
             fragShader.parameter[1] = sampler3DshaderParam;
 
-            volumeQuality.shaderObject[3] = fragShader;
+            volumeQuality.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = fragShader;
             volumeQuality.lighting.Value = true;
 
             // Set up subscene
