@@ -278,42 +278,31 @@ namespace EventCallBackHandlers
             if (SoKeyboardEvent.IsKeyReleaseEvent(keyboardEvent, keyboardEvent.GetKey()))
             {
                 //En fonction de la touche utiliser on operera une translation differente
-                //==
-                //== (Key)65361 => Flechette de gauche
-                //== (Key)65362 => Flechette du haut
-                //== (Key)65363 => Flechette de droite
-                //== (Key)65364 => Flechette du bas
-                //==
-                //== (Key)65365 => Page up
-                //== (Key)65366 => Page Down
-                //== (Key)65360 => Key Home
-                //== (Key)65367 => Key End
-
-                if ((int)keyboardEvent.GetKey() == 65361)
+                if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.LEFT_ARROW)
                     //Translation de -0.2f en x
                     this.currentTranslationx -= 0.2f;
-                else if ((int)keyboardEvent.GetKey() == 65362)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.UP_ARROW)
                     //Translation de 0.2f en y
                     this.currentTranslationy += 0.2f;
-                else if ((int)keyboardEvent.GetKey() == 65363)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.RIGHT_ARROW)
                     //Translation de 0.2f en x
                     this.currentTranslationx += 0.2f;
-                else if ((int)keyboardEvent.GetKey() == 65364)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.DOWN_ARROW)
                     //Translation de -0.2f en y
                     this.currentTranslationy -= 0.2f;
-                else if ((int)keyboardEvent.GetKey() == 65365)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.PAGE_UP)
                     //Translation de 2f en y
                     this.currentTranslationy += 2f;
-                else if ((int)keyboardEvent.GetKey() == 65366)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.PAGE_DOWN)
                     //Translation de -2f en y
                     this.currentTranslationy -= 2f;
-                else if ((int)keyboardEvent.GetKey() == 65360)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.HOME)
                     //Translation de -2f en x
                     this.currentTranslationx -= 2f;
-                else if ((int)keyboardEvent.GetKey() == 65367)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.END)
                     //Translation de 2f en x
                     this.currentTranslationx += 2f;
-                else if ((int)keyboardEvent.GetKey() == 65535)
+                else if (keyboardEvent.GetKey() == SoKeyboardEvent.Keys.KEY_DELETE)
                 {
                     //Parcourir le tableau contenant les objets selectionnés
                     //deselectionner les conditions reset Controle
