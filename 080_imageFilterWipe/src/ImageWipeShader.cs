@@ -33,7 +33,7 @@ namespace imageFilterWipe
 			soFragmentShader.sourceType.Value = SoShaderObject.SourceTypes.GLSL_PROGRAM;
             if (dividerVisible.Value)
             {
-                soFragmentShader.sourceProgram.Value = SliceFragmentShaderSource2;
+                soFragmentShader.sourceProgram.Value = SliceWithDividerFragmentShaderSource;
             }
             else
             {
@@ -41,17 +41,17 @@ namespace imageFilterWipe
             }
 			soFragmentShader.AddShaderParameter("data1", 1);
 			soFragmentShader.AddShaderParameter("data2", 2);
-			SoShaderParameter1f soShaderParameter1f = new SoShaderParameter1f();
-			soShaderParameter1f.name.Value = "positionX";
+			SoShaderParameter1f positionXParameter = new SoShaderParameter1f();
+			positionXParameter.name.Value = "positionX";
 			// Connected rather than copied, so setting positionX later updates the uniform without
 			// rebuilding the shader.
-			soShaderParameter1f.value.ConnectFrom(this.positionX);
+			positionXParameter.value.ConnectFrom(this.positionX);
 			// Writing at index Count appends after the data1 and data2 parameters.
-			soFragmentShader.parameter[soFragmentShader.parameter.Count] = soShaderParameter1f;
-			SoShaderParameter1f soShaderParameter1f2 = new SoShaderParameter1f();
-			soShaderParameter1f2.name.Value = "positionY";
-			soShaderParameter1f2.value.ConnectFrom(this.positionY);
-			soFragmentShader.parameter[soFragmentShader.parameter.Count] = soShaderParameter1f2;
+			soFragmentShader.parameter[soFragmentShader.parameter.Count] = positionXParameter;
+			SoShaderParameter1f positionYParameter = new SoShaderParameter1f();
+			positionYParameter.name.Value = "positionY";
+			positionYParameter.value.ConnectFrom(this.positionY);
+			soFragmentShader.parameter[soFragmentShader.parameter.Count] = positionYParameter;
 			base.shaderObject[(int)SoVolumeShader.ShaderPositions.FRAGMENT_COMPUTE_COLOR] = soFragmentShader;
 			base.interpolateOnMove.Value = true;
 			this._volumeShader = new SoVolumeShader();
@@ -63,7 +63,7 @@ namespace imageFilterWipe
 		}
 		private void DividerVisibleChanged(SoSensor sensor)
 		{
-			this._fragmentShader.sourceProgram.Value = this.dividerVisible.Value ? SliceFragmentShaderSource2 : SliceFragmentShaderSource;
+			this._fragmentShader.sourceProgram.Value = this.dividerVisible.Value ? SliceWithDividerFragmentShaderSource : SliceFragmentShaderSource;
 		}
 		public override SoNode.RenderModes GetRenderEngineMode()
 		{
@@ -93,7 +93,7 @@ vec4 VVizComputeFragmentColor(in VVIZ_DATATYPE vox, in vec3 texCoord)
         /// color map 0; (0.7,0.3) gives data2 with color map 1. Fragments within 0.001 of positionX
         /// are painted red.
         /// </summary>
-        private const string SliceFragmentShaderSource2 =
+        private const string SliceWithDividerFragmentShaderSource =
 @"//!ixlavik_include <VolumeViz/vvizGetData_frag.h>
 //!ixlavik_include <VolumeViz/vvizTransferFunction_frag.h>
 uniform VVizDataSetId data1;
