@@ -37,10 +37,10 @@ namespace StandardSceneGraphHandling {
         /// Channels are written as 0–255 values divided by 255 to give the 0–1 range diffuseColor
         /// takes.
         /// </summary>
-        private float[] CUBE_COLOR = { (float)(238.0f / 255.0f), (float)(216.0f / 255.0f), (float)(161.0f / 255.0f) };
-        private float[] CONE_COLOR = { (float)(145.0f / 255.0f), (float)(44.0f / 255.0f), (float)(238.0f / 255.0f) };
-        private float[] SPHERE_COLOR = { (float)(72.0f / 255.0f), (float)(118.0f / 255.0f), (float)(255.0f / 255.0f) };
-        private float[] CYLINDER_COLOR = { (float)(255.0f / 255.0f), (float)(153.0f / 255.0f), (float)(0.0f / 255.0f) };
+        private float[] CUBE_COLOR = { 238.0f / 255.0f, 216.0f / 255.0f, 161.0f / 255.0f };
+        private float[] CONE_COLOR = { 145.0f / 255.0f, 44.0f / 255.0f, 238.0f / 255.0f };
+        private float[] SPHERE_COLOR = { 72.0f / 255.0f, 118.0f / 255.0f, 255.0f / 255.0f };
+        private float[] CYLINDER_COLOR = { 255.0f / 255.0f, 153.0f / 255.0f, 0.0f / 255.0f };
         SoSeparator nodeToDelete;
 
         SoSeparator lastNodeSelected;
