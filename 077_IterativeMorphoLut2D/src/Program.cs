@@ -37,12 +37,12 @@ namespace IterativeMorphoLut2D
 
             // create the engine used for the step by step application of the morphological operation on iterative mode (i.e step by step)
             // define the lut used by the engine in this example a thinning lut is used
-            var ipm_step = new SoIterativeMorphoLutProcessing2D();
-            ipm_step.InBinaryImage.Value = reader;
+            var ipm_thin = new SoIterativeMorphoLutProcessing2D();
+            ipm_thin.InBinaryImage.Value = reader;
             // Five passes at most; the engine stops earlier if a pass changes no voxel.
-            ipm_step.InIterations.SetValue(5);
-            ipm_step.InOperationMode.SetValue(SoIterativeMorphoLutProcessing2D.OperationMode.Thinning);
-            ipm_step.InRotationMode.SetValue(SoIterativeMorphoLutProcessing2D.RotationMode.RotateVertices);
+            ipm_thin.InIterations.SetValue(5);
+            ipm_thin.InOperationMode.SetValue(SoIterativeMorphoLutProcessing2D.OperationMode.Thinning);
+            ipm_thin.InRotationMode.SetValue(SoIterativeMorphoLutProcessing2D.RotationMode.RotateVertices);
 
             // A 3x3 kernel is required, since the engine ignores any other size and then never
             // sets its output.
@@ -51,7 +51,7 @@ namespace IterativeMorphoLut2D
             // kernel's default value.
             kernel.SetValue(1, 1, 1);
             kernel.SetValue(2, 2, 1);
-            ipm_step.InKernel2D.SetValue(kernel);
+            ipm_thin.InKernel2D.SetValue(kernel);
 
             // create the engine used for the step by step application of the morphological operation on iterative mode (i.e step by step)
             // define the lut used by the engine in this example a thickening lut is used
@@ -79,11 +79,11 @@ namespace IterativeMorphoLut2D
             adapter.imageData.Value = reader;
             var volume = new SoVolumeData { Reader = adapter };
 
-            var adapterM_step = new SoVRImageDataReader();
+            var adapterM_thin = new SoVRImageDataReader();
             // Connected rather than assigned, so the slice follows the engine output whenever the
             // engine re-evaluates.
-            adapterM_step.imageData.ConnectFrom(ipm_step.OutBinaryImage);
-            var volumeM_step = new SoVolumeData { Reader = adapterM_step };
+            adapterM_thin.imageData.ConnectFrom(ipm_thin.OutBinaryImage);
+            var volumeM_thin = new SoVolumeData { Reader = adapterM_thin };
 
             var adapterM_thick = new SoVRImageDataReader();
             adapterM_thick.imageData.ConnectFrom(ipm_thick.OutBinaryImage);
@@ -95,53 +95,53 @@ namespace IterativeMorphoLut2D
             Root.whichChildren.Set("[ 0, 1, 2 ]");
 
             // thickening view
+            var orthoSliceThick = new SoOrthoSlice();
+            orthoSliceThick.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
+
+            var transFctThick = new SoTransferFunction();
+            transFctThick.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.STANDARD);
+            // A minimum and maximum of 1 map the single object value to the colour map, so only
+            // object voxels get colour and AlphaBinary hides the rest.
+            transFctThick.minValue.SetValue(1);
+            transFctThick.maxValue.SetValue(1);
+
+            var sepThick = new SoSeparator();
+            sepThick.AddChild(volumeM_thick);
+            sepThick.AddChild(transFctThick);
+            sepThick.AddChild(orthoSliceThick);
+            Root.AddChild(sepThick);
+
+            // original view
             var orthoSliceOriginal = new SoOrthoSlice();
             orthoSliceOriginal.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
 
             var transFctOriginal = new SoTransferFunction();
-            transFctOriginal.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.STANDARD);
-            // A minimum and maximum of 1 map the single object value to the colour map, so only
-            // object voxels get colour and AlphaBinary hides the rest.
-            transFctOriginal.minValue.SetValue(1);
-            transFctOriginal.maxValue.SetValue(1);
+            transFctOriginal.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.GREY);
+            // The original picture keeps a grey range of 128 to 255, unlike the 1 to 1 range of
+            // the two result layers.
+            transFctOriginal.minValue.SetValue(128);
+            transFctOriginal.maxValue.SetValue(255);
 
             var sepOriginal = new SoSeparator();
-            sepOriginal.AddChild(volumeM_thick);
+            sepOriginal.AddChild(volume);
             sepOriginal.AddChild(transFctOriginal);
             sepOriginal.AddChild(orthoSliceOriginal);
             Root.AddChild(sepOriginal);
 
-            // original view
-            var orthoSliceMorpho = new SoOrthoSlice();
-            orthoSliceMorpho.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
-
-            var transFctMorpho = new SoTransferFunction();
-            transFctMorpho.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.GREY);
-            // The original picture keeps a grey range of 128 to 255, unlike the 1 to 1 range of
-            // the two result layers.
-            transFctMorpho.minValue.SetValue(128);
-            transFctMorpho.maxValue.SetValue(255);
-
-            var sepMorpho = new SoSeparator();
-            sepMorpho.AddChild(volume);
-            sepMorpho.AddChild(transFctMorpho);
-            sepMorpho.AddChild(orthoSliceMorpho);
-            Root.AddChild(sepMorpho);
-
             // thinning view
-            var orthoSliceMorpho2 = new SoOrthoSlice();
-            orthoSliceMorpho2.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
+            var orthoSliceThin = new SoOrthoSlice();
+            orthoSliceThin.alphaUse.SetValue(SoSlice.AlphaUses.AlphaBinary);
 
-            var transFctMorpho2 = new SoTransferFunction();
-            transFctMorpho2.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.BLUE_RED);
-            transFctMorpho2.minValue.SetValue(1);
-            transFctMorpho2.maxValue.SetValue(1);
+            var transFctThin = new SoTransferFunction();
+            transFctThin.predefColorMap.SetValue(SoTransferFunction.PredefColorMaps.BLUE_RED);
+            transFctThin.minValue.SetValue(1);
+            transFctThin.maxValue.SetValue(1);
 
-            var sepMorpho2 = new SoSeparator();
-            sepMorpho2.AddChild(volumeM_step);
-            sepMorpho2.AddChild(transFctMorpho2);
-            sepMorpho2.AddChild(orthoSliceMorpho2);
-            Root.AddChild(sepMorpho2);
+            var sepThin = new SoSeparator();
+            sepThin.AddChild(volumeM_thin);
+            sepThin.AddChild(transFctThin);
+            sepThin.AddChild(orthoSliceThin);
+            Root.AddChild(sepThin);
 
             // Set-up the windows
             Application.EnableVisualStyles();
