@@ -352,10 +352,10 @@ namespace imageFilterWipe
             infoAnatomy.alignmentV.Value = TextBox.AlignmentV.TOP;
             // Each call takes a DICOM tag as a (group, element) pair. An empty prefix shows only
             // the value.
-            infoAnatomy.DisplayDicomInfo("", (ushort)0x0010, (ushort)0x0010);
-            infoAnatomy.DisplayDicomInfo("", (ushort)0x0010, (ushort)0x0030);
-            infoAnatomy.DisplayDicomInfo("", (ushort)0x0008, (ushort)0x1030);
-            infoAnatomy.DisplayDicomInfo("", (ushort)0x0008, (ushort)0x103E);
+            infoAnatomy.DisplayDicomInfo("", 0x0010, 0x0010);
+            infoAnatomy.DisplayDicomInfo("", 0x0010, 0x0030);
+            infoAnatomy.DisplayDicomInfo("", 0x0008, 0x1030);
+            infoAnatomy.DisplayDicomInfo("", 0x0008, 0x103E);
             root.AddChild(infoAnatomy);
 
             // Add patient information
@@ -365,9 +365,9 @@ namespace imageFilterWipe
             infoAcq.alignmentH.Value = TextBox.AlignmentH.RIGHT;
             infoAcq.alignmentV.Value = TextBox.AlignmentV.TOP;
             infoAcq.textAlignH.Value = TextBox.AlignmentH.RIGHT;
-            infoAcq.DisplayDicomInfo("", (ushort)0x0008, (ushort)0x0080);
-            infoAcq.DisplayDicomInfo("", (ushort)0x0008, (ushort)0x0090);
-            infoAcq.DisplayDicomInfo("", (ushort)0x0008, (ushort)0x1090);
+            infoAcq.DisplayDicomInfo("", 0x0008, 0x0080);
+            infoAcq.DisplayDicomInfo("", 0x0008, 0x0090);
+            infoAcq.DisplayDicomInfo("", 0x0008, 0x1090);
             root.AddChild(infoAcq);
 
             // Add acquisition information
@@ -377,10 +377,10 @@ namespace imageFilterWipe
             infoAcq1.alignmentH.Value = TextBox.AlignmentH.RIGHT;
             infoAcq1.alignmentV.Value = TextBox.AlignmentV.BOTTOM;
             infoAcq1.textAlignH.Value = TextBox.AlignmentH.RIGHT;
-            infoAcq1.DisplayDicomInfo("", (ushort)0x0008, (ushort)0x0060);
-            infoAcq1.DisplayDicomInfo("mA: ", (ushort)0x0018, (ushort)0x1151);
-            infoAcq1.DisplayDicomInfo("kV: ", (ushort)0x0018, (ushort)0x0060);
-            infoAcq1.DisplayDicomInfo("", (ushort)0x0008, (ushort)0x0022);
+            infoAcq1.DisplayDicomInfo("", 0x0008, 0x0060);
+            infoAcq1.DisplayDicomInfo("mA: ", 0x0018, 0x1151);
+            infoAcq1.DisplayDicomInfo("kV: ", 0x0018, 0x0060);
+            infoAcq1.DisplayDicomInfo("", 0x0008, 0x0022);
             root.AddChild(infoAcq1);
 
 
