@@ -43,10 +43,10 @@ namespace LabelAnalysis
             SoTransferFunction colormapSelector = new SoTransferFunction();
             colormapSelector.LoadColormap(LabelColormap);
 
-            SoOrthoSlice volumeRendering = new SoOrthoSlice();
+            SoOrthoSlice orthoSlice = new SoOrthoSlice();
             // Interpolating label values would blend neighboring labels into colors of unrelated
             // labels.
-            volumeRendering.interpolation.Value =
+            orthoSlice.interpolation.Value =
                 SoVolumeShape.Interpolations.NEAREST;
 
             // Maps label values 0 to 255 straight onto the 256-entry label colormap.
@@ -58,7 +58,7 @@ namespace LabelAnalysis
             root.AddChild(volumeData);
             root.AddChild(dataRange);
             root.AddChild(colormapSelector);
-            root.AddChild(volumeRendering);
+            root.AddChild(orthoSlice);
 
             // Quantify each labelled particle using the SoLabelAnalysisQuantification node
             //
