@@ -559,24 +559,24 @@ namespace _2DTransferFunction
                                                   new SbVec3i32( dataSetSize[0] - 1,
                                                                  dataSetSize[1] - 1,
                                                                  dataSetSize[2] - 1 ) );
-            SbBox3f tileExtent = ((SoDataSet) volData).extent.Value;
+            SbBox3f tileExtent = volData.extent.Value;
 
             SoLDMDataAccess.DataInfoBox sliceInfoBox;
             SoBufferObject temp = null;
 
             // The first call passes no buffer and only reports the size needed for level 0, the
             // full-resolution data. The second call fills a buffer of that size.
-            sliceInfoBox = ((SoDataSet) volData).GetLdmDataAccess().GetData( 0, bufferSize, temp );
+            sliceInfoBox = volData.GetLdmDataAccess().GetData( 0, bufferSize, temp );
 
             if (sliceInfoBox.BufferSize > 0)
             {
                 cpuBufferObject.SetSize( (ulong) sliceInfoBox.BufferSize );
 
                 //We get the data once again, this time we store the buffer.
-                sliceInfoBox = ((SoDataSet) volData).GetLdmDataAccess().GetData( 0, bufferSize, cpuBufferObject );
+                sliceInfoBox = volData.GetLdmDataAccess().GetData( 0, bufferSize, cpuBufferObject );
 
                 // Retrieve the volume type
-                SoDataSet.DataTypes dataType = ((SoDataSet) volData).GetDataType();
+                SoDataSet.DataTypes dataType = volData.GetDataType();
                 return sliceInfoBox;
             }
             // When the size is zero, the info is returned without reading any data.

@@ -83,7 +83,7 @@ namespace NodeKits
             // Passing true makes the kit create the part if it does not exist yet; the cast
             // assumes the part is a separator, and a null result leaves the part without a saved
             // copy or material.
-            _currentSepPart = (SoSeparator)((SoBaseKit)_dragger).GetPart(_partName, true);
+            _currentSepPart = (SoSeparator)_dragger.GetPart(_partName, true);
             if (_currentSepPart != null)
             {
                 // Keeps a deep copy of the part as it was before any shape or colour change, taken
@@ -127,7 +127,7 @@ namespace NodeKits
         private void Initialize()
         {
 
-            _currentSepPart = (SoSeparator)((SoBaseKit)_dragger).GetPart(_partName, true);
+            _currentSepPart = (SoSeparator)_dragger.GetPart(_partName, true);
             if (_currentSepPart != null)
             {
                 _savedPart = (SoSeparator)_currentSepPart.Copy();
@@ -150,7 +150,7 @@ namespace NodeKits
 
         private void InitializeActive()
         {
-            SoSeparator currentActiveSep = (SoSeparator)((SoBaseKit)_dragger).GetPart(_partName + "Active", true);
+            SoSeparator currentActiveSep = (SoSeparator)_dragger.GetPart(_partName + "Active", true);
             if (currentActiveSep != null)
             {
                 SoMaterial matShape = new SoMaterial();
@@ -176,7 +176,7 @@ namespace NodeKits
         }
         private void Initialize()
         {
-            _currentSepPart = (SoSeparator)((SoBaseKit)_dragger).GetPart(_partName, true);
+            _currentSepPart = (SoSeparator)_dragger.GetPart(_partName, true);
             if (_currentSepPart != null)
             {
                 _savedPart = (SoSeparator)_currentSepPart.Copy();
@@ -206,7 +206,7 @@ namespace NodeKits
         private void Initialize()
         {
 
-            _currentSepPart = (SoSeparator)((SoBaseKit)_dragger).GetPart(_partName, true);
+            _currentSepPart = (SoSeparator)_dragger.GetPart(_partName, true);
             if (_currentSepPart != null)
             {
                 _savedPart = (SoSeparator)_currentSepPart.Copy();

@@ -725,23 +725,23 @@ namespace Actions
                     // Each loaded child is assumed to be a named separator whose child 2 is the
                     // shape. The list index i becomes the map value, which keeps the map aligned
                     // with the list box.
-                    shapesListBox.Items.Add(((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i)).GetName());
-                    nameSeparatorMap.Add(((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i)).GetName(), i);
+                    shapesListBox.Items.Add(((SoSeparator)separatorShapesAdded.GetChild(i)).GetName());
+                    nameSeparatorMap.Add(((SoSeparator)separatorShapesAdded.GetChild(i)).GetName(), i);
                     // The per-type counters are advanced by the number of loaded shapes of each
                     // kind.
-                    if (((SoGroup)((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i))).GetChild(2) is SoCone)
+                    if (((SoSeparator)separatorShapesAdded.GetChild(i)).GetChild(2) is SoCone)
                     {
                         _numberofCone++;
                     }
-                    else if (((SoGroup)((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i))).GetChild(2) is SoCube)
+                    else if (((SoSeparator)separatorShapesAdded.GetChild(i)).GetChild(2) is SoCube)
                     {
                         _numberofCube++;
                     }
-                    else if (((SoGroup)((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i))).GetChild(2) is SoSphere)
+                    else if (((SoSeparator)separatorShapesAdded.GetChild(i)).GetChild(2) is SoSphere)
                     {
                         _numberofSphere++;
                     }
-                    else if (((SoGroup)((SoSeparator)((SoGroup)separatorShapesAdded).GetChild(i))).GetChild(2) is SoCylinder)
+                    else if (((SoSeparator)separatorShapesAdded.GetChild(i)).GetChild(2) is SoCylinder)
                     {
                         _numberofCylinder++;
                     }
