@@ -334,7 +334,7 @@ namespace medicalMultiView
             root.AddChild(new Gnomon());
 
             // 3D viewer creation
-            viewer3D = new SoWinExaminerViewer((Control)this.viewerPanel);
+            viewer3D = new SoWinExaminerViewer(this.viewerPanel);
             viewer3D.SetTitle("3D Rendering");
 
             viewer3D.SetDecoration(false);

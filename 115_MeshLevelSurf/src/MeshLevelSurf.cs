@@ -104,7 +104,7 @@ namespace MeshLevelSurf
         public void LaunchDemo()
         {
             // the viewer
-            _viewer = new SoWinExaminerViewer((Control) _parent, "Name", true, SoWinFullViewer.BuildFlags.BUILD_ALL, SoWinViewer.Types.BROWSER);
+            _viewer = new SoWinExaminerViewer(_parent, "Name", true, SoWinFullViewer.BuildFlags.BUILD_ALL, SoWinViewer.Types.BROWSER);
 
             // create some shared data
             _root = new SoSeparator();
