@@ -180,12 +180,12 @@ namespace medicalMultiView
                     // The slices showed can come from a volume larger than 7 x 7.
                     // After the first case (0 ,0), all the other slices are displayed in their
 					// respective order.
-					data.orthoSlize_Z[i, j] = new SoOrthoSlice();
+					data.orthoSlice_Z[i, j] = new SoOrthoSlice();
                     // Post-increment: this view gets the current index and the next view gets the
                     // following slice.
-                    data.orthoSlize_Z[i, j].sliceNumber.Value = sliceIndex++;
-                    data.orthoSlize_Z[i, j].axis.Value = SoOrthoSlice.AxisType.Z;
-                    sepZ.AddChild(data.orthoSlize_Z[i, j]);
+                    data.orthoSlice_Z[i, j].sliceNumber.Value = sliceIndex++;
+                    data.orthoSlice_Z[i, j].axis.Value = SoOrthoSlice.AxisType.Z;
+                    sepZ.AddChild(data.orthoSlice_Z[i, j]);
 
                     // Every separator created for each orthoslice is added to the orthonormal root.
                     orthoSep.AddChild(sepZ);
@@ -448,7 +448,7 @@ namespace medicalMultiView
             {
                 for (int i = 0; i < NUM_I; ++i, ++firstIndex)
                 {
-                    data.orthoSlize_Z[i, j].sliceNumber.Value = firstIndex;
+                    data.orthoSlice_Z[i, j].sliceNumber.Value = firstIndex;
                     // Reframe the camera of each view.
 					( ( data.view[ i, j].GetPart( "cameraKit.camera", true)) as SoOrthographicCamera).ViewAll( this.data.sep, new SbViewportRegion(1, 1));
                 }
@@ -552,14 +552,14 @@ namespace medicalMultiView
         // of the views.
         public SoSeparator sep;
 
-        public SoOrthoSlice[,] orthoSlize_Z;
+        public SoOrthoSlice[,] orthoSlice_Z;
         public PoView[,] view;
 
         public DataEvent()
         {
             // The 7 × 7 sizes must match NUM_I and NUM_J in MainForm, or the loops there index out
             // of range.
-            orthoSlize_Z = new SoOrthoSlice[7, 7];
+            orthoSlice_Z = new SoOrthoSlice[7, 7];
             view = new PoView[7, 7];
             sep = new SoSeparator();
         }

@@ -20,17 +20,17 @@ public class medicalMultiViewTests
             Private.Set(form, "_maxSliceIndex", 556);
             var grid = Private.Get<SoWinRenderArea>(form, "orthoViewer");
             var data = Private.Get<medicalMultiView.DataEvent>(form, "data");
-            Assert.Equal(279u, data.orthoSlize_Z[0, 0].sliceNumber.Value);
+            Assert.Equal(279u, data.orthoSlice_Z[0, 0].sliceNumber.Value);
 
             MedicalPrograms.Key(grid, SoKeyboardEvent.Keys.UP_ARROW);
-            Assert.Equal(289u, data.orthoSlize_Z[0, 0].sliceNumber.Value);
-            Assert.Equal(289u + 48, data.orthoSlize_Z[6, 6].sliceNumber.Value);
+            Assert.Equal(289u, data.orthoSlice_Z[0, 0].sliceNumber.Value);
+            Assert.Equal(289u + 48, data.orthoSlice_Z[6, 6].sliceNumber.Value);
             var text = Private.Get<TextBox>(form, "_orthoText1");
             Assert.Equal("First image: 289", ((IXLAVIK.Inventor.Nodes.SoText2)text.GetChild(text.GetNumChildren() - 1)).stringField[0]);
 
             for (int i = 0; i < 30; i++)
                 MedicalPrograms.Key(grid, SoKeyboardEvent.Keys.DOWN_ARROW);
-            Assert.Equal(0u, data.orthoSlize_Z[0, 0].sliceNumber.Value);
+            Assert.Equal(0u, data.orthoSlice_Z[0, 0].sliceNumber.Value);
             MedicalPrograms.CloseOthers(form);
         }
     }
