@@ -45,8 +45,8 @@ namespace WelveFen
             // first value must stay the lower one.
             tresh.thresholdLevel.Value = new SbVec2f(0.05f, 0.1f);
 
-            // The Welvefen stores one symmetric matrix per pixel as three channels, read below as
-            // 0 = d_xx, 1 = d_xy, 2 = d_yy.
+            // The Hessian image stores one symmetric matrix per pixel as three channels, read below
+            // as 0 = d_xx, 1 = d_xy, 2 = d_yy.
             var hessianFull = hessian.outSymmetricMatrixImage.Value;
             
             var d_xx = new SoProxyDataAdapter();
