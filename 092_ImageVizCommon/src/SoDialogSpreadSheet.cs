@@ -16,8 +16,7 @@ namespace ImageVizCommon
         public SoDialogSpreadSheet()
         {
             SpreadSheet = new SoSFLabelAnalysisResult(this, "spreadSheet", SoField.FieldTypes.SF_FIELD, null);
-            var f = new SoFieldSensor { Action = SpreadSheetFieldChanged };
-            _spreadSheetFieldSensor = f;
+            _spreadSheetFieldSensor = new SoFieldSensor { Action = SpreadSheetFieldChanged };
             _spreadSheetFieldSensor.Attach(SpreadSheet);
         }
 
