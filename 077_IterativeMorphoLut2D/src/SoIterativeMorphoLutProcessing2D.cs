@@ -178,8 +178,7 @@ namespace IterativeMorphoLut2D
             // as input.
             do
             {
-                var srcImage = iterImage;
-                ipm.inBinaryImage.Value = srcImage;
+                ipm.inBinaryImage.Value = iterImage;
                 iterImage = ipm.outBinaryImage.Value;
                 // Reading the modified count after the output is taken gives the changes made by
                 // this pass; zero means the image is stable.
