@@ -415,7 +415,7 @@ namespace IXLAVIK.Inventor.Generic
 			m_size = 0;
 			m_capacity = 0;
 			bool emptySource = array == null || array.Length == 0;
-			if (array == null || array.Length == 0)
+			if (emptySource)
 			{
 				// Create a dummy buffer
 				// We have known issues with zero-size arrays
