@@ -1,6 +1,3 @@
-using System;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.VRMLnodes;
@@ -105,22 +102,13 @@ public class NodesTests
         Assert.Equal(new SbColor(0f, 0f, 1f), blue.diffuseColor[0]);
     }
 
-    /// <summary>An inline node as a read scene gives it (the class has no public constructor).</summary>
-    static SoVRMLInline Inline()
-    {
-        IntPtr native = Marshal.AllocHGlobal(512);
-        Marshal.Copy(new byte[512], 0, native, 512);
-        var command = Enum.ToObject(typeof(SoNetBase).GetNestedType("ConstructorCommand", BindingFlags.NonPublic | BindingFlags.Public), 0);
-        return (SoVRMLInline)Activator.CreateInstance(typeof(SoVRMLInline), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { native, command }, null);
-    }
-
     [Fact]
     public void DisposingOneVrmlInlineKeepsTheFetchCallbackForTheOthers()
     {
         SoVRMLInline.FetchURLCallback fetch = (url, node) => { };
         SoVRMLInline.FetchURLCallBack = fetch;
-        var first = Inline();
-        var second = Inline();
+        var first = Private.Wrapper<SoVRMLInline>();
+        var second = Private.Wrapper<SoVRMLInline>();
 
         first.Dispose();
         Assert.Same(fetch, SoVRMLInline.FetchURLCallBack);

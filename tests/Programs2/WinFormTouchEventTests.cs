@@ -1,6 +1,4 @@
 using System;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Actions;
 using IXLAVIK.Inventor.Gestures.Events;
@@ -15,10 +13,7 @@ public class WinFormTouchEventTests
     /// <summary>A long tap as the touch screen's recognizer reports it (the event class has no public constructor).</summary>
     static SoLongTapGestureEvent LongTap()
     {
-        IntPtr native = Marshal.AllocHGlobal(512);
-        Marshal.Copy(new byte[512], 0, native, 512);
-        var command = Enum.ToObject(typeof(SoNetBase).GetNestedType("ConstructorCommand", BindingFlags.NonPublic | BindingFlags.Public), 0);
-        return (SoLongTapGestureEvent)Activator.CreateInstance(typeof(SoLongTapGestureEvent), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { native, command }, null);
+        return Private.Wrapper<SoLongTapGestureEvent>();
     }
 
     [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using IXLAVIK.Inventor;
 using IXLAVIK.Inventor.Events;
 using IXLAVIK.Inventor.Nodes;
 using IXLAVIK.Inventor.Win.Viewers;
@@ -46,6 +48,15 @@ static class Private
     public static T Child<T>(SoNode group, int index) where T : SoNode
     {
         return (T)((SoGroup)group).GetChild(index);
+    }
+
+    /// <summary>A wrapper over a zeroed native object, as native code hands one out (for classes with no public constructor).</summary>
+    public static T Wrapper<T>() where T : SoNetBase
+    {
+        IntPtr native = Marshal.AllocHGlobal(512);
+        Marshal.Copy(new byte[512], 0, native, 512);
+        var command = Enum.ToObject(typeof(SoNetBase).GetNestedType("ConstructorCommand", BindingFlags.NonPublic | BindingFlags.Public), 0);
+        return (T)Activator.CreateInstance(typeof(T), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { native, command }, null);
     }
 
     /// <summary>Collects what nothing holds (the wrappers a program dropped), as happens while a program runs.</summary>
