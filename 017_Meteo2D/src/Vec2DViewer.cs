@@ -24,7 +24,8 @@ namespace Meteo2D
   public class Vec2DViewer
   {
     /// <summary>
-    /// Not read by the shown code; the starting length is computed from the scene size.
+    /// Parameters starts the Vec Length box at this value, which replaces the length BuildSceneGraph
+    /// computes from the scene size and the peak vector length.
     /// </summary>
     public static float DEFAULT_VEC_LENGTH = 2.5f;
 
@@ -97,13 +98,12 @@ namespace Meteo2D
       if (d_float>dim)
         dim = d_float;
 
-        // The value is read but nothing in the shown code uses it, so arrow length does not depend
-        // on peak speed.
+        // The longest arrow is 5% of the scene, whatever the unit of the vectors.
         float max_velocity;
         pb_mesh.GetMaxVecsSet(0, out max_velocity);
 
         // ////////// BEGIN : Vector Field ///////////
-        _VecLengthFactor = 0.05f*dim;
+        _VecLengthFactor = 0.05f*dim/max_velocity;
         _MeshVecField = new PoMesh2DVec();
         _MeshVecField.vecsIndex.Value = 0;
         _MeshVecField.bodyLengthFactor.Value = _VecLengthFactor;

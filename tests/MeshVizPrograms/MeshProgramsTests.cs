@@ -71,6 +71,21 @@ public class MeshProgramsTests
     }
 
     [Fact]
+    public void Meteo2DVectorsStartAtAFixedShareOfTheSceneWhateverTheirUnit()
+    {
+        // Winds of up to 20 m/s over Meteo2D's 50 by 50 grid: the longest arrow is 5% of 50.
+        var grid = new PoRegularCartesianGrid2D();
+        grid.SetGeometry(2, 1, 0, 0, 50, 50);
+        grid.AddVecsSet(0, new[] { new SbVec3f(12, 16, 0), new SbVec3f(3, 4, 0) });
+        var domain = new PoDomain();
+        domain.min.Value = new SbVec3f(0, 0, 0);
+        domain.max.Value = new SbVec3f(50, 50, 1);
+        var viewer = new Meteo2D.Vec2DViewer();
+        viewer.BuildSceneGraph(grid.GetMesh(), domain, new SoSwitch().whichChild, new PoNonLinearDataMapping2());
+        Assert.Equal(2.5f / 20, Private.Get<PoMesh2DVec>(viewer, "_MeshVecField").bodyLengthFactor.Value, 6);
+    }
+
+    [Fact]
     public void MeshThresholdHidesTheUndefinedValue()
     {
         using (var form = new MeshThreshold.MeshThreshold())
