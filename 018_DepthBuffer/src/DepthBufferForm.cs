@@ -105,8 +105,8 @@ namespace DepthBuffer
             rootSep.AddChild(coordNode);
             rootSep.AddChild(shapeHints);
             // Each separator keeps its material and depth settings from reaching the other shape.
-            rootSep.AddChild(poly2);
             rootSep.AddChild(poly1);
+            rootSep.AddChild(poly2);
 
             // Assign the scene- graph to the viewer
             viewer.SetSceneGraph(rootSep);
