@@ -169,13 +169,13 @@ namespace IterativeMorphoLut2D
                     break;
 
                 case ((int)IterativMorphoLutHandler.MorphoSettings.Erosion):
-                    // The Erosion setting shows the thickening layer together with the original.
-                    Root.whichChildren.Set("[ 0, 1 ]");
+                    // The Erosion setting shows the original together with the thinning layer.
+                    Root.whichChildren.Set("[ 1, 2 ]");
                     break;
 
                 case ((int)IterativMorphoLutHandler.MorphoSettings.Dilation):
-                    // The Dilation setting shows the original together with the thinning layer.
-                    Root.whichChildren.Set("[ 1, 2 ]");
+                    // The Dilation setting shows the thickening layer together with the original.
+                    Root.whichChildren.Set("[ 0, 1 ]");
                     break;
                 default:
                     // Any value that does not match a setting falls back to showing the original

@@ -1,8 +1,13 @@
+using System;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Windows.Forms;
+using IXLAVIK.Inventor;
 using IXLAVIK.ImageViz;
 using IXLAVIK.ImageViz.Nodes.Images;
 using IXLAVIK.Inventor.Engines;
 using IXLAVIK.Inventor.Fields;
+using IXLAVIK.Inventor.Nodes;
 using IterativeMorphoLut2D;
 using Xunit;
 
@@ -12,6 +17,29 @@ public class IterativeMorphoLut2DTests
     static void Call(SoEngine engine, string method, params object[] args)
     {
         typeof(SoEngine).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(engine, args);
+    }
+
+    /// <summary>The layers a multi-switch was given as text (the stand-in keeps the text and parses none).</summary>
+    static string Shown(SoMultiSwitch root)
+    {
+        var kept = Private.Get<Dictionary<IntPtr, Dictionary<string, object>>>(Private.Type("IXLAVIK.Inventor", "NativeStandIn"), "objects");
+        return (string)kept[SoNetBase.GetUnmanagedHandle(root.whichChildren)]["text"];
+    }
+
+    [Fact]
+    public void ErosionShowsTheThinnedLayerAndDilationTheThickenedOne()
+    {
+        ImageVizPrograms.RunMain("IterativeMorphoLut2D", form =>
+        {
+            // Root's children: 0 the thickened layer, 1 the original, 2 the thinned layer.
+            var root = Private.Get<SoMultiSwitch>(Private.Type("IterativeMorphoLut2D", "IterativeMorphoLut2D.Program"), "Root");
+            var operation = Private.Get<ComboBox>(form, "operationType");
+            operation.SelectedIndex = 1;
+            Assert.Equal("Erosion", operation.SelectedItem.ToString());
+            Assert.Equal("[ 1, 2 ]", Shown(root));
+            operation.SelectedIndex = 2;
+            Assert.Equal("[ 0, 1 ]", Shown(root));
+        });
     }
 
     [Fact]
