@@ -369,8 +369,6 @@ namespace MedicalSegmentation
 				SbImageDataAdapterHelper.GetAppropriateAdapter(INPUT_DATASET);
 			SoImageDataAdapter markerAdapter =
 				SbImageDataAdapterHelper.GetAppropriateAdapter(INPUT_MARKER_DATASET);
-			markerAdapter.interpretation.Value =
-				SoImageDataAdapter.Interpretations.LABEL;
 
 			// On failure the method returns with m_root still empty, so nothing is displayed.
 			if (inputAdapter == null || markerAdapter == null)
@@ -378,6 +376,8 @@ namespace MedicalSegmentation
 				MessageBox.Show(string.Format("Unable to load datasets\n"));
 				return;
 			}
+			markerAdapter.interpretation.Value =
+				SoImageDataAdapter.Interpretations.LABEL;
 
 			// Create and set camera
 			SoPerspectiveCamera myCamera = new SoPerspectiveCamera();
