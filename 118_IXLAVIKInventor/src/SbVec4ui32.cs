@@ -104,10 +104,10 @@ namespace IXLAVIK.Inventor
         /// <summary>
         ///  Counts the dot product with the given vector.
         /// </summary>
-        public int Dot(SbVec4ui32 v)
+        public long Dot(SbVec4ui32 v)
         {
-            // The result is an int although the components are uint, so large values overflow or
-            // turn negative.
+            // The result is a long: it holds four products of components up to about 1.5e9;
+            // larger components still overflow.
             return Dot(ref v);
         }
 

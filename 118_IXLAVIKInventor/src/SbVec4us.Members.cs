@@ -72,9 +72,9 @@ namespace IXLAVIK.Inventor
             SetValue(v[0], v[1], v[2], v[3]);
         }
 
-        public int Dot(ref SbVec4us v)
+        public long Dot(ref SbVec4us v)
         {
-            return (int)X * (int)v.X + (int)Y * (int)v.Y + (int)Z * (int)v.Z + (int)W * (int)v.W;
+            return (long)X * (long)v.X + (long)Y * (long)v.Y + (long)Z * (long)v.Z + (long)W * (long)v.W;
         }
 
         /// <summary>

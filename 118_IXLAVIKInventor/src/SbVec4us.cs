@@ -104,10 +104,10 @@ namespace IXLAVIK.Inventor
         /// <summary>
         ///  Counts the dot product with the given vector.
         /// </summary>
-        public int Dot(SbVec4us v)
+        public long Dot(SbVec4us v)
         {
-            // The int sum can overflow: 65535² is already above 2^31 / 1, roughly 4.29e9 compared
-            // with 2.15e9.
+            // The sum is a long: 65535² is already above 2^31, and four such products reach about
+            // 1.7e10.
             return Dot(ref v);
         }
 

@@ -19,6 +19,16 @@ public class SbMathTests
     }
 
     [Fact]
+    public void DotOfUnsignedVectorsNearTheShortMaximumKeepsItsFullValue()
+    {
+        // 4 x 65535 x 65535 is above the int range.
+        var us = new SbVec4us(65535);
+        Assert.Equal(17179344900L, us.Dot(us));
+        var ui = new SbVec4ui32(65535u);
+        Assert.Equal(17179344900L, ui.Dot(ui));
+    }
+
+    [Fact]
     public void RotationTurnsVectorsCounterclockwiseAndComposesFirstToLast()
     {
         var quarterZ = new SbRotation(new SbVec3f(0, 0, 1), (float)(Math.PI / 2));
