@@ -83,6 +83,18 @@ public class VolumeVizTests
     }
 
     [Fact]
+    public void VolumeRenderPassesTheNativeCodeOfItsProjectionMode()
+    {
+        var render = new SoVolumeRender();
+        render.renderMode.Value = SoVolumeRender.RenderModes.MAX_INTENSITY_PROJECTION;
+#pragma warning disable CS0618 // GetValue reads the code the native node receives
+        Assert.Equal(1, render.renderMode.GetValue());
+        render.renderMode.Value = SoVolumeRender.RenderModes.MIN_INTENSITY_PROJECTION;
+        Assert.Equal(2, render.renderMode.GetValue());
+#pragma warning restore CS0618
+    }
+
+    [Fact]
     public void RoiAndItsManipKeepBoxSubVolumeAndFlags()
     {
         // As 008's ROI panel: the manip is set through its SoROI fields.

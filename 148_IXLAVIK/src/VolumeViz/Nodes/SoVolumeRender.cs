@@ -24,13 +24,13 @@ namespace IXLAVIK.VolumeViz.Nodes
       /// </summary>
       VOLUME_RENDERING,
       /// <summary>
-      /// Minimum Intensity Projection render mode.
-      /// </summary>
-      MIN_INTENSITY_PROJECTION,
-      /// <summary>
       /// Maximum Intensity Projection render mode.
       /// </summary>
       MAX_INTENSITY_PROJECTION,
+      /// <summary>
+      /// Minimum Intensity Projection render mode.
+      /// </summary>
+      MIN_INTENSITY_PROJECTION,
       /// <summary>
       /// Sum of Intensities Projection render mode.
       /// </summary>
