@@ -272,9 +272,10 @@ using IXLAVIK.Inventor.Wpf;
             var width = (short) Math.Max(newSize.Width, 1);
             var height = (short) Math.Max(newSize.Height, 1);
 
-            // Compares against the stored pixel properties; an unchanged size neither resizes nor
-            // schedules a redraw.
-            if (height != PixelHeight || width != PixelWidth)
+            // Compares against the render core's size, which the pixel properties already hold
+            // when they are set from outside; an unchanged size neither resizes nor schedules a
+            // redraw.
+            if (height != GetSize()[1] || width != GetSize()[0])
             {
                 SetSize(new SbVec2i32(width, height));
                 GetSceneManager().ScheduleRedraw();
