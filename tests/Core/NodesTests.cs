@@ -116,4 +116,25 @@ public class NodesTests
         second.Dispose();
         SoVRMLInline.FetchURLCallBack = null;
     }
+
+    [Fact]
+    public void DisposingOneTextureKeepsThePrequalifyCallbackForTheOthers()
+    {
+        SoExtTexture2.PrequalifyFileCB ext = (name, texture) => true;
+        SoVRMLImageTexture.ImagePrequalifyFileCallback image = (name, texture) => true;
+        Private.Set(typeof(SoExtTexture2), "m_prequalifyFileCallback", ext);
+        SoVRMLImageTexture.PrequalifyFileCallBack = image;
+        var exts = new[] { Private.Wrapper<SoExtTexture2>(), Private.Wrapper<SoExtTexture2>() };
+        var images = new[] { Private.Wrapper<SoVRMLImageTexture>(), Private.Wrapper<SoVRMLImageTexture>() };
+
+        exts[0].Dispose();
+        images[0].Dispose();
+        Assert.Same(ext, SoExtTexture2.PrequalifyFileCallback);
+        Assert.Same(image, SoVRMLImageTexture.PrequalifyFileCallBack);
+
+        exts[1].Dispose();
+        images[1].Dispose();
+        Private.Set(typeof(SoExtTexture2), "m_prequalifyFileCallback", null);
+        SoVRMLImageTexture.PrequalifyFileCallBack = null;
+    }
 }

@@ -27,10 +27,11 @@ static class Private
         return (T)type.GetField(name, Any).GetValue(o is Type ? null : o);
     }
 
-    /// <summary>Sets a program's private field (to a node its scene file would give: the engine reads the file).</summary>
+    /// <summary>Sets a program's private field (to a node its scene file would give: the engine reads the file), or a type's static.</summary>
     public static void Set(object o, string name, object value)
     {
-        o.GetType().GetField(name, Any).SetValue(o, value);
+        var type = o as Type ?? o.GetType();
+        type.GetField(name, Any).SetValue(o is Type ? null : o, value);
     }
 
     public static void Call(object o, string name, params object[] args)

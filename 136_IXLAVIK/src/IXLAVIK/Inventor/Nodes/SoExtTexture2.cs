@@ -26,6 +26,7 @@ using IXLAVIK.Inventor.Nodes;
         /// setup has run.
         /// </summary>
         private static bool classInitialized;
+        private static int liveInstanceCount;
 
         [return: MarshalAs(UnmanagedType.U1)]
         public delegate bool PrequalifyFileCB(string filename, SoExtTexture2 texture);
@@ -40,6 +41,7 @@ using IXLAVIK.Inventor.Nodes;
         protected internal SoExtTexture2(SoNetBase.ConstructorCommand c)
             : base(c)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             // The flag becomes true only after every step in the try block has succeeded. If a
             // step throws, the finally block sees false and disposes the base object, so a
             // half-built wrapper does not keep its native state.
@@ -90,9 +92,9 @@ using IXLAVIK.Inventor.Nodes;
                 throw new IllegalObjectStateException("Object still referenced.");
             }
 
-            // The prequalify callback is static and shared by every instance. On the first dispose
-            // of any instance it is cleared, which removes it for all other textures as well.
-            if (!HasDispose && PrequalifyFileCallback != null)
+            // The prequalify callback is static and shared by every instance, so it is cleared only
+            // when the last live texture is disposed.
+            if (!HasDispose && System.Threading.Interlocked.Decrement(ref liveInstanceCount) == 0 && PrequalifyFileCallback != null)
             {
                 m_prequalifyFileCallback = null;
             }
@@ -107,6 +109,7 @@ using IXLAVIK.Inventor.Nodes;
         /// </summary>
         protected internal unsafe SoExtTexture2(System.IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.Deferred)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             var declareWorkaroundVariableToPreventCsFileErrConfuseTheValueIsNotUsed = false;
             try
             {

@@ -88,10 +88,12 @@ using IXLAVIK.Inventor.Nodes;
 		protected static ImagePrequalifyFileUserDataCallback pfUserDataCB = null;
 		protected static object pfUserData = null;
 		static private bool classInitialized = false;
+		static private int liveInstanceCount;
 		private SoMFFilePathString m_url;
 
 		protected internal SoVRMLImageTexture(SoNetBase.ConstructorCommand c) : base(c)
 		{
+			System.Threading.Interlocked.Increment(ref liveInstanceCount);
 			var succeeded = false;
 			try {
 				if (classInitialized == false) {
@@ -109,6 +111,7 @@ using IXLAVIK.Inventor.Nodes;
 
 		protected internal SoVRMLImageTexture(IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.MANAGED)
 		{
+			System.Threading.Interlocked.Increment(ref liveInstanceCount);
 			var succeeded = false;
 			try {
 				if (classInitialized == false) {
@@ -152,9 +155,9 @@ using IXLAVIK.Inventor.Nodes;
 					throw new IllegalObjectStateException(@"Object still referenced.");
 				}
 			}
-			// Clears the static callback on the first dispose only. Since it is static, disposing
-			// any one image texture removes it for all of them.
-			if (HasDispose == false && PrequalifyFileCallBack != null) {
+			// The callback is static, so it is cleared only when the last live image texture is
+			// disposed.
+			if (HasDispose == false && System.Threading.Interlocked.Decrement(ref liveInstanceCount) == 0 && PrequalifyFileCallBack != null) {
 				PrequalifyFileCallBack = null;
 			}
 			// Base disposal runs after the callback has been detached.
