@@ -115,4 +115,19 @@ public class ActionsTests
         Assert.Equal(1, calls);
         Assert.False(sensor.IsScheduled());
     }
+
+    [Fact]
+    public void DisposingOneSplitGeometryActionKeepsThePreTraversalCallbackForTheOthers()
+    {
+        SoSplitGeometryAction.PreCallback pre = (action, node, id, x, y, z) => { };
+        Private.Set(typeof(SoSplitGeometryAction), "m_preTraversal", pre);
+        var first = Private.Wrapper<SoSplitGeometryAction>();
+        var second = Private.Wrapper<SoSplitGeometryAction>();
+
+        first.Dispose();
+        Assert.Same(pre, SoSplitGeometryAction.PreTraversal);
+
+        second.Dispose();
+        Private.Set(typeof(SoSplitGeometryAction), "m_preTraversal", null);
+    }
 }

@@ -137,4 +137,25 @@ public class NodesTests
         Private.Set(typeof(SoExtTexture2), "m_prequalifyFileCallback", null);
         SoVRMLImageTexture.PrequalifyFileCallBack = null;
     }
+
+    [Fact]
+    public void DisposingOneWwwInlineOrVrmlAnchorKeepsTheFetchCallbackForTheOthers()
+    {
+        SoWWWInline.FetchURLCallback inline = (url, node) => { };
+        SoVRMLAnchor.FetchURLCallback anchor = (url, node) => { };
+        Private.Set(typeof(SoWWWInline), "m_fetchURLCallBack", inline);
+        SoVRMLAnchor.FetchURLFunction = anchor;
+        var inlines = new[] { Private.Wrapper<SoWWWInline>(), Private.Wrapper<SoWWWInline>() };
+        var anchors = new[] { Private.Wrapper<SoVRMLAnchor>(), Private.Wrapper<SoVRMLAnchor>() };
+
+        inlines[0].Dispose();
+        anchors[0].Dispose();
+        Assert.Same(inline, SoWWWInline.FetchURLCallBack);
+        Assert.Same(anchor, SoVRMLAnchor.FetchURLFunction);
+
+        inlines[1].Dispose();
+        anchors[1].Dispose();
+        Private.Set(typeof(SoWWWInline), "m_fetchURLCallBack", null);
+        SoVRMLAnchor.FetchURLFunction = null;
+    }
 }

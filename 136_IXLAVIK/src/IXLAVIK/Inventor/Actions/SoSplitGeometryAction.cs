@@ -12,6 +12,7 @@ namespace IXLAVIK.Inventor.Actions
     public class SoSplitGeometryAction : SoAction
     {
         private static bool classInitialized;
+        private static int liveInstanceCount;
         /// <summary>
         /// Static, so it is shared by every instance of this wrapper, not held per action.
         /// </summary>
@@ -83,10 +84,10 @@ namespace IXLAVIK.Inventor.Actions
             // here can throw if the class flag were unset.
             if (HasDispose == false)
             {
-                if (PreTraversal != null)
+                if (System.Threading.Interlocked.Decrement(ref liveInstanceCount) == 0 && PreTraversal != null)
                 {
-                    // Clearing the static field affects all instances, since the callback is not
-                    // per object.
+                    // The callback is not per object, so it is cleared only when the last live
+                    // action is disposed.
                     m_preTraversal = null;
                 }
             }
@@ -102,6 +103,7 @@ namespace IXLAVIK.Inventor.Actions
         protected internal unsafe SoSplitGeometryAction(IntPtr obj, ConstructorCommand c)
             : base(ConstructorCommand.Inheritance)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             if (classInitialized == false)
             {
                 throw new Exception("Unexpected behavior of static constructors.");
@@ -122,6 +124,7 @@ namespace IXLAVIK.Inventor.Actions
         protected internal SoSplitGeometryAction(ConstructorCommand c)
           : base(c)
         {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             // The dummy constructor does no native work; it only checks that static setup has
             // already happened.
             if (classInitialized == false)

@@ -17,6 +17,7 @@ using IXLAVIK.Inventor.Sensors;
         /// </summary>
         private SoSFNode m_alternateRep;
         private static bool classInitialized;
+        private static int liveInstanceCount;
         private SoSFFilePathString m_name;
         private SoSFVec3f m_bboxCenter;
         private SoSFVec3f m_bboxSize;
@@ -89,9 +90,9 @@ using IXLAVIK.Inventor.Sensors;
             if ((disposingManaged && !this.IsDisposable)) {
                 throw new IllegalObjectStateException("Object still referenced.");
             }
-            // Disposing any live inline node clears the shared static callback, so the callback is
-            // cleared for every instance, not just this one.
-            if ((!this.HasDispose && SoWWWInline.FetchURLCallBack != null)) {
+            // The fetch callback is static, so it is cleared only when the last live inline node is
+            // disposed.
+            if ((!this.HasDispose && System.Threading.Interlocked.Decrement(ref liveInstanceCount) == 0 && SoWWWInline.FetchURLCallBack != null)) {
                 SoWWWInline.m_fetchURLCallBack = null;
             }
             // The base release must run last, after the static state has been cleared while this
@@ -120,6 +121,7 @@ using IXLAVIK.Inventor.Sensors;
         /// </summary>
         protected internal unsafe SoWWWInline(System.IntPtr obj, SoNetBase.ConstructorCommand c)
          : base(SoNetBase.ConstructorCommand.Constructed) {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             // Stays false until every step succeeds; the finally block then disposes a half-built
             // wrapper if any step threw.
             bool shouldDisposeOnError = false;
@@ -155,6 +157,7 @@ using IXLAVIK.Inventor.Sensors;
         // - Method is protected to prevent application code use this method directly.
         protected internal SoWWWInline(SoNetBase.ConstructorCommand c)
          : base(c) {
+            System.Threading.Interlocked.Increment(ref liveInstanceCount);
             // There is no handle to set on this path; only the static-init check can fail before
             // the flag is set.
             bool shouldDisposeOnError = false;

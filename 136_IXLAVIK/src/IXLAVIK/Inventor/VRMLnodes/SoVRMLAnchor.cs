@@ -31,6 +31,7 @@ using IXLAVIK.Inventor.Nodes;
 	{
 		private SoMFString m_parameter;
 		static private bool classInitialized = false;
+		static private int liveInstanceCount;
 		private SoMFString m_url;
 		private SoSFString m_description;
 		/// <summary>
@@ -46,6 +47,7 @@ using IXLAVIK.Inventor.Nodes;
 
 		protected internal SoVRMLAnchor(SoNetBase.ConstructorCommand c) : base(c)
 		{
+			System.Threading.Interlocked.Increment(ref liveInstanceCount);
 			var succeeded = false;
 			try {
 				if (classInitialized == false) {
@@ -63,6 +65,7 @@ using IXLAVIK.Inventor.Nodes;
 
 		protected internal SoVRMLAnchor(IntPtr obj, SoNetBase.ConstructorCommand c) : base(SoNetBase.ConstructorCommand.MANAGED)
 		{
+			System.Threading.Interlocked.Increment(ref liveInstanceCount);
 			var succeeded = false;
 			try {
 				if (classInitialized == false) {
@@ -101,9 +104,9 @@ using IXLAVIK.Inventor.Nodes;
 					throw new IllegalObjectStateException(@"Object still referenced.");
 				}
 			}
-			// Clears the static callback on the first dispose only. Because the callback is
-			// static, disposing any one anchor clears it for all anchors.
-			if (HasDispose == false && FetchURLFunction != null) {
+			// The callback is static, so it is cleared only when the last live anchor is
+			// disposed.
+			if (HasDispose == false && System.Threading.Interlocked.Decrement(ref liveInstanceCount) == 0 && FetchURLFunction != null) {
 				FetchURLFunction = null;
 			}
 			// Base disposal runs last, after the callback has been detached.
