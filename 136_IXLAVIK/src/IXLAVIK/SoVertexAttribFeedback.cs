@@ -98,11 +98,12 @@ namespace IXLAVIK
                {
                    /// <summary>
                    /// These numeric values are the ones stored in the primitiveType field and sent
-                   /// to the native node, so they must stay as they are.
+                   /// to the native node, so they are the native primitive codes: POINTS 0, LINES 1,
+                   /// TRIANGLES 4, as in SoShaderProgram.GeometryInputTypes.
                    /// </summary>
-                   LINES = 0,
-                   POINTS = 1,
-                   TRIANGLES = 2
+                   LINES = 1,
+                   POINTS = 0,
+                   TRIANGLES = 4
                }
 
 #endregion
