@@ -272,10 +272,11 @@ using IXLAVIK.Inventor.Wpf;
             var width = (short) Math.Max(newSize.Width, 1);
             var height = (short) Math.Max(newSize.Height, 1);
 
-            // Compares against the render core's size, which the pixel properties already hold
-            // when they are set from outside; an unchanged size neither resizes nor schedules a
-            // redraw.
-            if (height != GetSize()[1] || width != GetSize()[0])
+            // Compares against the render core's size, not the pixel properties, which already hold
+            // the new value when they are set from outside; an unchanged size neither resizes nor
+            // schedules a redraw.
+            var size = GetSize();
+            if (height != size[1] || width != size[0])
             {
                 SetSize(new SbVec2i32(width, height));
                 GetSceneManager().ScheduleRedraw();
