@@ -109,7 +109,7 @@ using IXLAVIK.Inventor.SensorClasses;
         /// <returns>The underlying scene manager.</returns>
         unsafe public SoSceneManager GetSceneManager()
         {
-            SoSceneManager* native_CBRetVal = NativeIvSoRenderAreaCore.getSceneManager((SoRenderAreaCore*)this.UnmanagedHandle.ToPointer());
+            global::SoSceneManager* native_CBRetVal = NativeIvSoRenderAreaCore.getSceneManager((global::SoRenderAreaCore*)this.UnmanagedHandle.ToPointer());
             if (native_CBRetVal == null)
             {
                 System.GC.KeepAlive(this);
