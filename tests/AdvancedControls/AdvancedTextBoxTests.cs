@@ -28,6 +28,8 @@ public class AdvancedTextBoxTests : IDisposable
             }
         }
 
+        public void Press(KeyPressEventArgs press) { OnKeyPress(press); }
+
         public void PressReturn()
         {
             OnKeyDown(new KeyEventArgs(Keys.Return));
@@ -49,6 +51,28 @@ public class AdvancedTextBoxTests : IDisposable
         var box = new TypedBox { ContentType = Mask.Decimal, DecimalControl = new DecimalControlBounds(5, 0, true) };
         box.Type("92.5.x");
         Assert.Equal("2.5", box.Text);
+    }
+
+    [Fact]
+    public void CopyIsNotBlockedByClipboardTextThatPasteRefuses()
+    {
+        var dec = new TypedBox { ContentType = Mask.Decimal };
+        Clipboard.SetText("abc");
+        var copy = new KeyPressEventArgs((char)3);
+        dec.Press(copy);
+        Assert.False(copy.Handled);
+        var paste = new KeyPressEventArgs((char)22);
+        dec.Press(paste);
+        Assert.True(paste.Handled);
+
+        var dig = new TypedBox { ContentType = Mask.Digit, DigitControl = new DigitControlBounds(10, 0, true) };
+        Clipboard.SetText("99");
+        copy = new KeyPressEventArgs((char)3);
+        dig.Press(copy);
+        Assert.False(copy.Handled);
+        paste = new KeyPressEventArgs((char)22);
+        dig.Press(paste);
+        Assert.True(paste.Handled);
     }
 
     [Fact]

@@ -312,12 +312,12 @@ namespace AdvancedControls
             if (e.KeyChar == (char)3 || e.KeyChar == (char)22 || e.KeyChar == (char)24 || e.KeyChar == (char)26)
             {
                 // Only the clipboard text itself is checked, not the text it would form with the
-                // current contents. An integer outside the activated bounds blocks the key. Any
-                // other clipboard text is let through and left to VerifyAndAdjustContent.
+                // current contents. An integer outside the activated bounds blocks paste only, not
+                // copy, cut or undo; other clipboard text passes and is left to VerifyAndAdjustContent.
                 if (Clipboard.GetDataObject().GetData(DataFormats.Text) is string)
                 {
                     string strIn = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString();
-                    if (IsValidDigit(strIn) && _digitControlBound.Activated)
+                    if (e.KeyChar == (char)22 && IsValidDigit(strIn) && _digitControlBound.Activated)
                     {
                         int transform = int.Parse(strIn);
                         if (transform > this._digitControlBound.Maximum || transform < this._digitControlBound.Minimum)
@@ -390,7 +390,7 @@ namespace AdvancedControls
                 if (Clipboard.GetDataObject().GetData(DataFormats.Text) is string)
                 {
                     string strIn = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString();
-                    e.Handled = !IsValidDecimal(strIn);
+                    e.Handled = e.KeyChar == (char)22 && !IsValidDecimal(strIn);
                 }
 
             }
