@@ -267,11 +267,13 @@ namespace Meteo2D
                 //indice de cellule a afficher
                 String s="cell index : "+cell.GetIndex().ToString();
 
-                // Notification on the index text is turned off and is never turned back on in this
-                // file.
+                // Notification on the index text is turned off while its string is set and turned
+                // back on after.
                 l_CellIndexText.EnableNotify(false);
                 l_CellIndexText.stringField.SetValue(s);
+                l_CellIndexText.EnableNotify(true);
             }
+            _CellFacets.EnableNotify(true);
             l_sceneProbe.EnableNotify(true);
         }
 

@@ -71,6 +71,19 @@ public class MeshProgramsTests
     }
 
     [Fact]
+    public void Meteo2DProbeChangingCellLeavesTheCellShapesAndIndexTextNotifying()
+    {
+        using (var form = new Meteo2D.Meteo2D())
+        {
+            form.Start();
+            var probe = Private.Get<Meteo2D.MeshViewer>(form, "_meshViewer").probViewer;
+            Private.Call(probe, "Change_cell_probeCB", Private.Get<PoMeshProbePoint>(probe, "_MeshProbePoint"), Private.Wrapper<PbCell>());
+            Assert.True(Private.Get<PoCellFacets>(probe, "_CellFacets").EnableNotify(true));
+            Assert.True(Private.Get<SoText2>(probe, "l_CellIndexText").EnableNotify(true));
+        }
+    }
+
+    [Fact]
     public void Meteo2DVectorsStartAtAFixedShareOfTheSceneWhateverTheirUnit()
     {
         // Winds of up to 20 m/s over Meteo2D's 50 by 50 grid: the longest arrow is 5% of 50.
