@@ -1111,8 +1111,8 @@ namespace IXLAVIK.Inventor {
             res.projPoint = projPoint;
             res.projDir = projDir;
 
-            // nearDist is set to the fraction itself, not to a world distance.
-            res.nearDist = nearPlane;
+            // Fraction 1 is the old near plane, so the near distance grows by the depth shift.
+            res.nearDist = nearDist + (1.0f - nearPlane) * nearToFar;
             // Depth becomes the span of the fractions times the old depth. For example, near 0.75,
             // far 0.25 and nearToFar 8 give 4.
             res.nearToFar = (nearPlane - farPlane) * nearToFar;

@@ -157,4 +157,13 @@ public class SbMathTests
         var world = new SbVec3f(0.3f, -0.2f, -2.0f);
         Near(world, vv.ProjectFromScreen(vv.ProjectToScreen(world)));
     }
+
+    [Fact]
+    public void ZNarrowMovesTheNearDistanceByTheDepthShift()
+    {
+        var vv = new SbViewVolume();
+        vv.Perspective((float)(Math.PI / 2), 1.0f, 1.0f, 9.0f);
+        // Fraction 1 is the old near plane (1), fraction 0 the old far plane (9): 0.5 lies at 5.
+        Assert.Equal(5.0f, vv.ZNarrow(0.5f, 0.0f).GetNearDist(), 4);
+    }
 }
