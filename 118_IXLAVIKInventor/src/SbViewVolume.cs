@@ -988,9 +988,9 @@ namespace IXLAVIK.Inventor {
             projPoint.SetValue(0.0, 0.0, 0.0);
             projDir.SetValue(0.0, 0.0, -1.0);
 
-            llfO.Z = nearPlane;
-            lrfO.Z = nearPlane;
-            ulfO.Z = nearPlane;
+            llfO.Z = -nearPlane;
+            lrfO.Z = -nearPlane;
+            ulfO.Z = -nearPlane;
 
             ulfO.Y = top;
             llfO.Y = bottom;

@@ -166,4 +166,14 @@ public class SbMathTests
         // Fraction 1 is the old near plane (1), fraction 0 the old far plane (9): 0.5 lies at 5.
         Assert.Equal(5.0f, vv.ZNarrow(0.5f, 0.0f).GetNearDist(), 4);
     }
+
+    [Fact]
+    public void FrustumPutsTheNearPlaneInFrontOfTheEye()
+    {
+        object boxed = new SbViewVolume();
+        Private.Call(boxed, "Frustum", -1.0f, 1.0f, -1.0f, 1.0f, 1.0f, 9.0f);
+        var vv = (SbViewVolume)boxed;
+        // Halfway in depth the near plane lies 5 in front of the eye, where this 90-degree frustum is 10 wide.
+        Assert.Equal(10.0f, vv.ZNarrow(0.5f, 0.0f).GetWidth(), 4);
+    }
 }
