@@ -1116,6 +1116,11 @@ namespace IXLAVIK.Inventor {
             // Depth becomes the span of the fractions times the old depth. For example, near 0.75,
             // far 0.25 and nearToFar 8 give 4.
             res.nearToFar = (nearPlane - farPlane) * nearToFar;
+            res.stereoAdjustment = stereoAdjustment;
+            res.balanceAdjustment = balanceAdjustment;
+            res.stereoMode = stereoMode;
+            res.mPStereoOffsetSet = mPStereoOffsetSet;
+            res.mPStereoCameraOffset = mPStereoCameraOffset;
 
             // Offset to the new near plane
             oldNear = new SbPlane(

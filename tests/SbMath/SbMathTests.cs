@@ -176,4 +176,17 @@ public class SbMathTests
         // Halfway in depth the near plane lies 5 in front of the eye, where this 90-degree frustum is 10 wide.
         Assert.Equal(10.0f, vv.ZNarrow(0.5f, 0.0f).GetWidth(), 4);
     }
+
+    [Fact]
+    public void NarrowingDepthKeepsTheStereoView()
+    {
+        var vv = new SbViewVolume();
+        vv.Perspective((float)(Math.PI / 2), 1.0f, 1.0f, 9.0f);
+        vv.StereoView = SbViewVolume.StereoMode.LEFT_VIEW;
+        vv.StereoAdjustment = 0.5f;
+        var box = new SbBox3f(0, 0, 0.25f, 1, 1, 0.75f);
+        var narrowed = vv.Narrow(ref box);
+        Assert.Equal(SbViewVolume.StereoMode.LEFT_VIEW, narrowed.StereoView);
+        Assert.Equal(0.5f, narrowed.StereoAdjustment);
+    }
 }
